@@ -1,0 +1,2 @@
+namespace ZenleRex.TaxEngine2019.CRAXML {
+}

@@ -1,0 +1,28 @@
+namespace ZenleRex.TaxEngine2019.T1135XML {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/t1135/2020/1-0-0")]
+    [System.Xml.Serialization.XmlRootAttribute("TaxpayerIdentification", Namespace="http://www.cra-arc.gc.ca/xmlns/t1135/2020/1-0-0", IsNullable=false)]
+    public partial class TaxpayerIdentificationType {
+        
+        private object itemField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("PartnershipTaxpayer", typeof(PartnershipTaxpayerType))]
+        [System.Xml.Serialization.XmlElementAttribute("IndividualTaxpayer", typeof(IndividualTaxpayerType))]
+        [System.Xml.Serialization.XmlElementAttribute("CorporationTaxpayer", typeof(CorporationTaxpayerType))]
+        [System.Xml.Serialization.XmlElementAttribute("TrustTaxpayer", typeof(TrustTaxpayerType))]
+        public object Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+            }
+        }
+    }
+}
