@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using ZenleRex.TDD.Schema.TDDDataRep;
+using static ZenleRex.TDD.Schema.TDDDataRep;
 using System.Xml;
 using ZenleRex.TaxEngine.TaxDataRep;
 

@@ -87,7 +87,7 @@ namespace A
                         // The entered SIN is only checked against other returns when it differs
                         // from the SIN stored on this return. The 9 joined digits fit in an int,
                         // since 999999999 is below int.MaxValue (2147483647).
-                        int storedSin = Convert.ToInt32(EY.MK(OZ.R(5918), OZ.R(27098)));
+                        int storedSin = Convert.ToInt32(EY.MK(global::A.OZ.R(5918), global::A.OZ.R(27098)));
                         int enteredSin = Convert.ToInt32(CI.Text + VI.Text + ZI.Text);
 
                         if (storedSin != enteredSin)
@@ -98,7 +98,7 @@ namespace A
                             if (EY.GR(enteredSin))
                             {
                                 bool rejected = true;
-                                int spouseSin = Convert.ToInt32(EY.MK(EY.SU, OZ.R(5918), OZ.R(27098)));
+                                int spouseSin = Convert.ToInt32(EY.MK(EY.SU, global::A.OZ.R(5918), global::A.OZ.R(27098)));
 
                                 if (KS && spouseSin == enteredSin)
                                 {
@@ -109,7 +109,7 @@ namespace A
                                 {
                                     if (EY.IU)
                                     {
-                                        DialogResult answer = MessageBox.Show(XAU.O(WAU.SpouseSinConfirm), OZ.R(23977), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                                        DialogResult answer = MessageBox.Show(XAU.O(WAU.SpouseSinConfirm), global::A.OZ.R(23977), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                                         // FS keeps the user's confirmation. IV reads it later to
                                         // move the previous SIN onto the spouse's return.
                                         FS = answer == DialogResult.Yes;
@@ -232,12 +232,12 @@ namespace A
                         if (JIR.O == VFR.Standard)
                         {
                             System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(this,
-                                OZ.R(228636));
+                                global::A.OZ.R(228636));
                         }
                         else
                         {
                             System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(this,
-                                OZ.R(228840));
+                                global::A.OZ.R(228840));
                         }
 
                         e.Cancel = true;
@@ -259,7 +259,7 @@ namespace A
                         break;
                     }
 
-                    if (L.WizardPages[index].Tag.Equals(OZ.R(26272)) == true)
+                    if (L.WizardPages[index].Tag.Equals(global::A.OZ.R(26272)) == true)
                     {
                         continue;
                     }
@@ -303,7 +303,7 @@ namespace A
                         break;
                     }
 
-                    if (L.WizardPages[index].Tag.Equals(OZ.R(26272)) == true)
+                    if (L.WizardPages[index].Tag.Equals(global::A.OZ.R(26272)) == true)
                     {
                         continue;
                     }
@@ -336,15 +336,15 @@ namespace A
 
         private bool VC()
         {
-            string error = OZ.R(229096);
+            string error = global::A.OZ.R(229096);
 
             if (JIR.O == VFR.Alternate)
             {
-                error = OZ.R(229209);
+                error = global::A.OZ.R(229209);
             }
 
             if (MessageBox.Show(error,
-                OZ.R(23977), MessageBoxButtons.YesNo) ==
+                global::A.OZ.R(23977), MessageBoxButtons.YesNo) ==
                 DialogResult.Yes)
             {
                 return true;
@@ -393,34 +393,34 @@ namespace A
                 L.EnableBackButton = WizardControl.Status.No;
             }
 
-            RI.Text = EY.MK(OZ.R(5918), OZ.R(5935)).ToString();
-            AI.Text = EY.MK(OZ.R(5918), OZ.R(5957)).ToString();
+            RI.Text = EY.MK(global::A.OZ.R(5918), global::A.OZ.R(5935)).ToString();
+            AI.Text = EY.MK(global::A.OZ.R(5918), global::A.OZ.R(5957)).ToString();
 
             if (RI.Text.Length != 0)
             {
                 if (JIR.O == VFR.Standard)
                 {
-                    this.Text = $"{OZ.R(229339)}{RI.Text}{OZ.R(5954)}{AI.Text}";
+                    this.Text = $"{global::A.OZ.R(229339)}{RI.Text}{global::A.OZ.R(5954)}{AI.Text}";
                 }
                 else
                 {
-                    this.Text = $"{OZ.R(229402)}{RI.Text}{OZ.R(5954)}{AI.Text}";                   
+                    this.Text = $"{global::A.OZ.R(229402)}{RI.Text}{global::A.OZ.R(5954)}{AI.Text}";                   
                 }
             }
 
-            UK.Text = EY.MK(OZ.R(5918), OZ.R(137587)).ToString();
+            UK.Text = EY.MK(global::A.OZ.R(5918), global::A.OZ.R(137587)).ToString();
 
-            string status = EY.MK(OZ.R(5918), OZ.R(229465)).ToString();
+            string status = EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229465)).ToString();
 
-            if (status.Equals(OZ.R(10859)))
+            if (status.Equals(global::A.OZ.R(10859)))
             {
                 EA.Checked = true;
             }
-            else if (status.Equals(OZ.R(10866)))
+            else if (status.Equals(global::A.OZ.R(10866)))
             {
                 FK.Checked = true;
             }
-            else if (status.Equals(OZ.R(91325)))
+            else if (status.Equals(global::A.OZ.R(91325)))
             {
                 KM.Checked = true;
             }
@@ -433,9 +433,9 @@ namespace A
 
             // IndexOf gives -1 for a stored value not in the list, which leaves DA with no
             // selection.
-            DA.SelectedIndex = DA.Items.IndexOf(EY.MK(OZ.R(5918), OZ.R(229488)));
-            int sin = Convert.ToInt32(EY.MK(OZ.R(5918), OZ.R(27098))); // SIN
-            string birthDate = EY.MK(OZ.R(5918), OZ.R(229499)).ToString(); // DOB
+            DA.SelectedIndex = DA.Items.IndexOf(EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229488)));
+            int sin = Convert.ToInt32(EY.MK(global::A.OZ.R(5918), global::A.OZ.R(27098))); // SIN
+            string birthDate = EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229499)).ToString(); // DOB
 
             // Both 555555555 and 0 leave the three SIN boxes empty.
             if (sin == 555555555 || sin == 0)
@@ -453,7 +453,7 @@ namespace A
 
                 if (sinText.Length == 8)
                 {
-                    sinText = OZ.R(9200) + sinText;
+                    sinText = global::A.OZ.R(9200) + sinText;
                 }
 
                 if (sinText.Length == 9)
@@ -501,23 +501,23 @@ namespace A
 
             FS = false;
 
-            GX.Text = EY.JK(OZ.R(46331), OZ.R(229522));
+            GX.Text = EY.JK(global::A.OZ.R(46331), global::A.OZ.R(229522));
         }
 
         //--------------------------------------------------------
 
         private void FV(string firstName, string lastName)
         {
-            string prefix = OZ.R(78919);
-            if (global::A.JL.XI) prefix = OZ.R(78940);
+            string prefix = global::A.OZ.R(78919);
+            if (global::A.JL.XI) prefix = global::A.OZ.R(78940);
 
             if (JIR.O == VFR.Standard)
             {
-                this.Text = this.L.Title = prefix + OZ.R(229529) + firstName + OZ.R(5954) + lastName;
+                this.Text = this.L.Title = prefix + global::A.OZ.R(229529) + firstName + global::A.OZ.R(5954) + lastName;
             }
             else
             {
-                this.Text = this.L.Title = prefix + OZ.R(229582) + firstName + OZ.R(5954) + lastName;
+                this.Text = this.L.Title = prefix + global::A.OZ.R(229582) + firstName + global::A.OZ.R(5954) + lastName;
             }
         }
 
@@ -558,7 +558,7 @@ namespace A
                         // EY.DI is set both before and after the stored SIN is written. Keep both
                         // assignments around the GA call.
                         EY.DI = sin;
-                        EY.GA(OZ.R(5918), OZ.R(27098), 0, sin);
+                        EY.GA(global::A.OZ.R(5918), global::A.OZ.R(27098), 0, sin);
                         EY.DI = sin;
                         PI = sin;
 
@@ -569,16 +569,16 @@ namespace A
                                 VIR spouse = EY.UU;
 
                                 // update the spouse's return - we do not care about the return value
-                                spouse.GA(OZ.R(5918), OZ.R(57973), 0, sin);
+                                spouse.GA(global::A.OZ.R(5918), global::A.OZ.R(57973), 0, sin);
 
                                 // The user confirmed a SIN equal to the spouse's. The old SIN is
                                 // written into this return's spouse field and becomes the spouse's
                                 // own SIN, and EI records it.
                                 if (FS)
                                 {
-                                    EY.GA(OZ.R(5918), OZ.R(57973), 0, previousSin);
+                                    EY.GA(global::A.OZ.R(5918), global::A.OZ.R(57973), 0, previousSin);
                                     spouse.DI = previousSin;
-                                    spouse.GA(OZ.R(5918), OZ.R(27098), 0, previousSin);
+                                    spouse.GA(global::A.OZ.R(5918), global::A.OZ.R(27098), 0, previousSin);
                                     spouse.DI = previousSin;
                                     EI = previousSin;
                                 }
@@ -592,48 +592,48 @@ namespace A
             // return under its own keys, only when they changed.
             if (DI.Equals(RI.Text) == false)
             {
-                EY.GA(OZ.R(5918), OZ.R(5935), 0, RI.Text);
+                EY.GA(global::A.OZ.R(5918), global::A.OZ.R(5935), 0, RI.Text);
 
                 if (EY.IU)
                 {
                     if (EY.SU != -1)
                     {
-                        EY.GA(EY.SU, OZ.R(5918), OZ.R(75341), 0, RI.Text);
+                        EY.GA(EY.SU, global::A.OZ.R(5918), global::A.OZ.R(75341), 0, RI.Text);
                     }
                 }
             }
 
             if (BI.Equals(AI.Text) == false)
             {
-                EY.GA(OZ.R(5918), OZ.R(5957), 0, AI.Text);
+                EY.GA(global::A.OZ.R(5918), global::A.OZ.R(5957), 0, AI.Text);
 
                 if (EY.IU)
                 {
                     if (EY.SU != -1)
                     {
-                        EY.GA(EY.SU, OZ.R(5918), OZ.R(89164), 0, AI.Text);
+                        EY.GA(EY.SU, global::A.OZ.R(5918), global::A.OZ.R(89164), 0, AI.Text);
                     }
                 }
             }
 
-            EY.GA(OZ.R(5918), OZ.R(137587), 0, UK.Text);
+            EY.GA(global::A.OZ.R(5918), global::A.OZ.R(137587), 0, UK.Text);
 
             if (EA.Checked == true)
             {
-                EY.GA(OZ.R(5918), OZ.R(229465), 0, OZ.R(10859));
+                EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229465), 0, global::A.OZ.R(10859));
             }
             else if (FK.Checked == true)
             {
-                EY.GA(OZ.R(5918), OZ.R(229465), 0, OZ.R(10866));
+                EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229465), 0, global::A.OZ.R(10866));
             }
             else
             {
-                EY.GA(OZ.R(5918), OZ.R(229465), 0, OZ.R(91325));
+                EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229465), 0, global::A.OZ.R(91325));
             }
 
             if (DA.SelectedIndex != -1)
             {
-                EY.GA(OZ.R(5918), OZ.R(229488), 0, DA.SelectedItem);
+                EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229488), 0, DA.SelectedItem);
             }
 
             if (MI.Text.Length == 4)
@@ -644,23 +644,23 @@ namespace A
                     {
                         // Indices below 9 (values 1 to 9) get the OZ.R(9200) prefix. EC reads the
                         // birth date back only when the joined string is 8 characters long.
-                        string month = ((TJ.SelectedIndex < 9 ? OZ.R(9200) : "") + Convert.ToString(TJ.SelectedIndex + 1));
-                        string day = ((NI.SelectedIndex < 9 ? OZ.R(9200) : "") + Convert.ToString(NI.SelectedIndex + 1));
-                        string storedBirthDate = EY.MK(OZ.R(5918), OZ.R(229499)).ToString();
+                        string month = ((TJ.SelectedIndex < 9 ? global::A.OZ.R(9200) : "") + Convert.ToString(TJ.SelectedIndex + 1));
+                        string day = ((NI.SelectedIndex < 9 ? global::A.OZ.R(9200) : "") + Convert.ToString(NI.SelectedIndex + 1));
+                        string storedBirthDate = EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229499)).ToString();
                         string birthDate = MI.Text + month + day;
 
                         // A changed birth date is copied to the spouse's return and sets IS, like
                         // a changed SIN.
                         if (birthDate.Equals(storedBirthDate) == false)
                         {
-                            EY.GA(OZ.R(5918), OZ.R(229499), 0, birthDate);
+                            EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229499), 0, birthDate);
                             IS = true;
 
                             if (EY.IU)
                             {
                                 if (EY.SU != -1)
                                 {
-                                    EY.GA(EY.SU, OZ.R(5918), OZ.R(229635), 0, birthDate);
+                                    EY.GA(EY.SU, global::A.OZ.R(5918), global::A.OZ.R(229635), 0, birthDate);
                                 }
                             }
                         }
@@ -668,8 +668,8 @@ namespace A
                 }
             }
 
-            EY.GA(OZ.R(46331), OZ.R(229654), (SL.Checked ? OZ.R(10859) : OZ.R(10866)));
-            EY.GA(OZ.R(46331), OZ.R(229522), (object)GX.Text);
+            EY.GA(global::A.OZ.R(46331), global::A.OZ.R(229654), (SL.Checked ? global::A.OZ.R(10859) : global::A.OZ.R(10866)));
+            EY.GA(global::A.OZ.R(46331), global::A.OZ.R(229522), (object)GX.Text);
 
             this.Cursor = Cursors.Default;
         }
@@ -693,45 +693,45 @@ namespace A
                 {
                     if (ZU.SelectedIndex != -1)
                     {
-                        if (ZU.SelectedItem.Equals(OZ.R(68836)) ||
-                            ZU.SelectedItem.Equals(OZ.R(68891)) ||
-                            ZU.SelectedItem.Equals(OZ.R(68538)) ||
-                            ZU.SelectedItem.Equals(OZ.R(68464)) ||
-                            ZU.SelectedItem.Equals(OZ.R(68497)) ||
-                            ZU.SelectedItem.Equals(OZ.R(68934)) ||
-                            ZU.SelectedItem.Equals(OZ.R(68589)))
+                        if (ZU.SelectedItem.Equals(global::A.OZ.R(68836)) ||
+                            ZU.SelectedItem.Equals(global::A.OZ.R(68891)) ||
+                            ZU.SelectedItem.Equals(global::A.OZ.R(68538)) ||
+                            ZU.SelectedItem.Equals(global::A.OZ.R(68464)) ||
+                            ZU.SelectedItem.Equals(global::A.OZ.R(68497)) ||
+                            ZU.SelectedItem.Equals(global::A.OZ.R(68934)) ||
+                            ZU.SelectedItem.Equals(global::A.OZ.R(68589)))
                         {
                             // WK's Tag decides whether the forward and backward walks skip page
                             // WK. Only the listed ZU items keep it in the flow.
-                            WK.Tag = OZ.R(6189);
+                            WK.Tag = global::A.OZ.R(6189);
                         }
                         else
                         {
-                            WK.Tag = OZ.R(26272);
+                            WK.Tag = global::A.OZ.R(26272);
                         }
                     }
                 }
 
-                EY.GA(OZ.R(5918), OZ.R(26833), 0, QS.Text);
-                EY.GA(OZ.R(5918), OZ.R(229665), 0, this.HN.Text);
-                EY.GA(OZ.R(5918), OZ.R(229680), 0, this.GN.Text);
-                EY.GA(OZ.R(5918), OZ.R(229701), 0, this.MS.Text);
-                EY.GA(OZ.R(5918), OZ.R(229722), 0, this.AK.Text);
-                EY.GA(OZ.R(5918), OZ.R(229733), 0, DT.Text);
-                EY.GA(OZ.R(5918), OZ.R(229738), 0, GM.Text);
+                EY.GA(global::A.OZ.R(5918), global::A.OZ.R(26833), 0, QS.Text);
+                EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229665), 0, this.HN.Text);
+                EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229680), 0, this.GN.Text);
+                EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229701), 0, this.MS.Text);
+                EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229722), 0, this.AK.Text);
+                EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229733), 0, DT.Text);
+                EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229738), 0, GM.Text);
 
-                EY.GA(OZ.R(5918), OZ.R(26847), 0, LS.SelectedItem);
+                EY.GA(global::A.OZ.R(5918), global::A.OZ.R(26847), 0, LS.SelectedItem);
 
                 // A postal code is stored only when both halves are 3 characters. Anything else
                 // stores an empty value.
                 if (PU.Text.Length == 3 && EU.Text.Length == 3)
                 {
                     string postalCode = (PU.Text + EU.Text);
-                    EY.GA(OZ.R(5918), OZ.R(26513), 0, postalCode);
+                    EY.GA(global::A.OZ.R(5918), global::A.OZ.R(26513), 0, postalCode);
                 }
                 else
                 {
-                    EY.GA(OZ.R(5918), OZ.R(26513), 0, "");
+                    EY.GA(global::A.OZ.R(5918), global::A.OZ.R(26513), 0, "");
                 }
 
                 // Phones are stored as 3+3+4 = 10 characters, which RV splits back only when the
@@ -739,17 +739,17 @@ namespace A
                 if (IR.Text.Length == 3 && DU.Text.Length == 3 && UR.Text.Length == 4)
                 {
                     string phone = (IR.Text + DU.Text + UR.Text);
-                    EY.GA(OZ.R(5918), OZ.R(137458), 0, phone);
+                    EY.GA(global::A.OZ.R(5918), global::A.OZ.R(137458), 0, phone);
                 }
                 else
                 {
-                    EY.GA(OZ.R(5918), OZ.R(137458), 0, "");
+                    EY.GA(global::A.OZ.R(5918), global::A.OZ.R(137458), 0, "");
                 }
 
                 if (FR.Text.Length == 3 && BU.Text.Length == 3 && AR.Text.Length == 4)
                 {
                     string secondPhone = (FR.Text + BU.Text + AR.Text);
-                    EY.GA(OZ.R(5918), OZ.R(137488), 0, secondPhone);
+                    EY.GA(global::A.OZ.R(5918), global::A.OZ.R(137488), 0, secondPhone);
 
                     // The extension is written only when it parses as an int. A non-numeric entry
                     // leaves the stored extension unchanged.
@@ -759,32 +759,32 @@ namespace A
 
                         if (int.TryParse(QN.Text, out extension))
                         {
-                            EY.GA(OZ.R(5918), OZ.R(229751), 0, QN.Text);
+                            EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229751), 0, QN.Text);
                         }
                     }
                     else
                     {
-                        EY.GA(OZ.R(5918), OZ.R(229751), 0, "");
+                        EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229751), 0, "");
                     }
                 }
                 else
                 {
-                    EY.GA(OZ.R(5918), OZ.R(137488), 0, "");
-                    EY.GA(OZ.R(5918), OZ.R(229751), 0, "");
+                    EY.GA(global::A.OZ.R(5918), global::A.OZ.R(137488), 0, "");
+                    EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229751), 0, "");
                 }
 
                 if (ZU.SelectedItem != null)
                 {
                     if (ZU.SelectedIndex != -1)
                     {
-                        if (!ZU.SelectedItem.Equals(EY.MK(OZ.R(5918), OZ.R(68417))))
+                        if (!ZU.SelectedItem.Equals(EY.MK(global::A.OZ.R(5918), global::A.OZ.R(68417))))
                         {
-                            EY.GA(OZ.R(5918), OZ.R(68417), 0, ZU.SelectedItem);
+                            EY.GA(global::A.OZ.R(5918), global::A.OZ.R(68417), 0, ZU.SelectedItem);
 
                             // The industry is copied to the spouse's return whenever EY.IU is set.
                             if (EY.IU)
                             {
-                                EY.GA(EY.SU, OZ.R(5918), OZ.R(68417), 0, ZU.SelectedItem);
+                                EY.GA(EY.SU, global::A.OZ.R(5918), global::A.OZ.R(68417), 0, ZU.SelectedItem);
                             }
 
                             IS = true;
@@ -794,7 +794,7 @@ namespace A
 
                 if (ZU.SelectedItem != null)
                 {
-                    if (ZU.SelectedItem.Equals(OZ.R(68836)))
+                    if (ZU.SelectedItem.Equals(global::A.OZ.R(68836)))
                     {
                         EY.GS();
 
@@ -824,28 +824,28 @@ namespace A
 
                 if (ZS.SelectedIndex != -1)
                 {
-                    if (!ZS.SelectedItem.Equals(EY.MK(OZ.R(5918), OZ.R(229762))))
+                    if (!ZS.SelectedItem.Equals(EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229762))))
                     {
-                        EY.GA(OZ.R(5918), OZ.R(229762), 0, ZS.SelectedItem);
+                        EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229762), 0, ZS.SelectedItem);
                     }
                 }
 
                 if (PS.SelectedIndex != -1)
                 {
-                    if (!PS.SelectedItem.Equals(EY.MK(OZ.R(5918), OZ.R(229775))))
+                    if (!PS.SelectedItem.Equals(EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229775))))
                     {
-                        EY.GA(OZ.R(5918), OZ.R(229775), 0, PS.SelectedItem);
+                        EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229775), 0, PS.SelectedItem);
                     }
                 }
 
                 if (EN.Checked == true)
                 {
-                    EY.GA(OZ.R(5918), OZ.R(229790), OZ.R(10859));
+                    EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229790), global::A.OZ.R(10859));
 
                 }
                 else if (PN.Checked == true)
                 {
-                    EY.GA(OZ.R(5918), OZ.R(229790), OZ.R(10866));
+                    EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229790), global::A.OZ.R(10866));
                 }
 
                 if (SQ.Checked == true)
@@ -853,16 +853,16 @@ namespace A
                     // Month and day below 10 get the OZ.R(9200) prefix, the same form RV reads
                     // back when the text is 8 characters.
                     string dateText = (Convert.ToString(IQ.Value.Year) +
-                        (IQ.Value.Month < 10 ? OZ.R(9200) : "") +
+                        (IQ.Value.Month < 10 ? global::A.OZ.R(9200) : "") +
                         Convert.ToString(IQ.Value.Month) +
-                        (IQ.Value.Day < 10 ? OZ.R(9200) : "") +
+                        (IQ.Value.Day < 10 ? global::A.OZ.R(9200) : "") +
                         Convert.ToString(IQ.Value.Day));
 
-                    EY.GA(OZ.R(5918), OZ.R(229801), dateText);
+                    EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229801), dateText);
                 }
                 else
                 {
-                    EY.GA(OZ.R(5918), OZ.R(229801), "");
+                    EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229801), "");
                 }
 
                 this.Cursor = Cursors.Default;
@@ -917,8 +917,8 @@ namespace A
 
             // Business Name
 
-            string titleBlockName = EY.MK(OZ.R(5918), OZ.R(229812)).ToString(); // title block value
-            string businessName = EY.MK(OZ.R(5918), OZ.R(229701)).ToString();
+            string titleBlockName = EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229812)).ToString(); // title block value
+            string businessName = EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229701)).ToString();
 
             // empty? use the title block default
             if (NY == true && businessName.Length == 0 && titleBlockName.Length > 0)
@@ -931,13 +931,13 @@ namespace A
             }
 
             // address
-            this.HN.Text = EY.MK(OZ.R(5918), OZ.R(229665)).ToString();
-            this.GN.Text = EY.MK(OZ.R(5918), OZ.R(229680)).ToString();
-            this.AK.Text = EY.MK(OZ.R(5918), OZ.R(229722)).ToString();
-            this.GM.Text = EY.MK(OZ.R(5918), OZ.R(229738)).ToString();
-            DT.Text = EY.MK(OZ.R(5918), OZ.R(229733)).ToString();
+            this.HN.Text = EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229665)).ToString();
+            this.GN.Text = EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229680)).ToString();
+            this.AK.Text = EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229722)).ToString();
+            this.GM.Text = EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229738)).ToString();
+            DT.Text = EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229733)).ToString();
 
-            QS.Text = EY.MK(OZ.R(5918), OZ.R(26833)).ToString();
+            QS.Text = EY.MK(global::A.OZ.R(5918), global::A.OZ.R(26833)).ToString();
 
             // An empty QS falls back to JIR.M, and an unmatched LS falls back to JIR.M's E mapped
             // through EY.TU.
@@ -946,14 +946,14 @@ namespace A
                 QS.Text = JIR.M.P;
             }
 
-            LS.SelectedIndex = LS.Items.IndexOf(EY.MK(OZ.R(5918), OZ.R(26847)));
+            LS.SelectedIndex = LS.Items.IndexOf(EY.MK(global::A.OZ.R(5918), global::A.OZ.R(26847)));
 
             if (LS.SelectedIndex == -1 && JIR.M != null)
             {
                 LS.SelectedIndex = LS.Items.IndexOf(EY.TU(JIR.M.E));
             }
 
-            value = EY.MK(OZ.R(5918), OZ.R(26513)).ToString();
+            value = EY.MK(global::A.OZ.R(5918), global::A.OZ.R(26513)).ToString();
 
             if (value.Length == 6)
             {
@@ -961,7 +961,7 @@ namespace A
                 EU.Text = value.Substring(3, 3);
             }
 
-            value = EY.MK(OZ.R(5918), OZ.R(137458)).ToString();
+            value = EY.MK(global::A.OZ.R(5918), global::A.OZ.R(137458)).ToString();
             if (value.Length == 10)
             {
                 IR.Text = value.Substring(0, 3);
@@ -969,7 +969,7 @@ namespace A
                 UR.Text = value.Substring(6, 4);
             }
 
-            value = EY.MK(OZ.R(5918), OZ.R(137488)).ToString();
+            value = EY.MK(global::A.OZ.R(5918), global::A.OZ.R(137488)).ToString();
 
             if (value.Length == 10)
             {
@@ -978,22 +978,22 @@ namespace A
                 AR.Text = value.Substring(6, 4);
             }
 
-            this.QN.Text = EY.MK(OZ.R(5918), OZ.R(229751)).ToString();
+            this.QN.Text = EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229751)).ToString();
 
-            ZU.SelectedIndex = ZU.Items.IndexOf(VB(EY.MK(OZ.R(5918), OZ.R(68417))));
+            ZU.SelectedIndex = ZU.Items.IndexOf(VB(EY.MK(global::A.OZ.R(5918), global::A.OZ.R(68417))));
 
             if (ZU.SelectedIndex == -1 && JIR.M != null)
             {
                 ZU.SelectedIndex = ZU.Items.IndexOf(VB(JIR.M.E));
             }
 
-            ZS.SelectedIndex = ZS.Items.IndexOf(VB(EY.MK(OZ.R(5918), OZ.R(229762))));
-            PS.SelectedIndex = PS.Items.IndexOf(VB(EY.MK(OZ.R(5918), OZ.R(229775))));
+            ZS.SelectedIndex = ZS.Items.IndexOf(VB(EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229762))));
+            PS.SelectedIndex = PS.Items.IndexOf(VB(EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229775))));
 
-            EN.Checked = (EY.JK(OZ.R(5918), OZ.R(229790)).Equals(OZ.R(10859)));
-            this.PN.Checked = (EY.JK(OZ.R(5918), OZ.R(229790)).Equals(OZ.R(10866)));
+            EN.Checked = (EY.JK(global::A.OZ.R(5918), global::A.OZ.R(229790)).Equals(global::A.OZ.R(10859)));
+            this.PN.Checked = (EY.JK(global::A.OZ.R(5918), global::A.OZ.R(229790)).Equals(global::A.OZ.R(10866)));
 
-            string dateText = EY.JK(OZ.R(5918), OZ.R(229801));
+            string dateText = EY.JK(global::A.OZ.R(5918), global::A.OZ.R(229801));
 
             if (dateText.Length == 8)
             {
@@ -1009,7 +1009,7 @@ namespace A
                 SQ.Checked = false;
             }
 
-            BW.Text = EY.JK(OZ.R(5918), OZ.R(229829));
+            BW.Text = EY.JK(global::A.OZ.R(5918), global::A.OZ.R(229829));
 
             // Next on this page depends only on UV, run after every field is loaded.
             UV();

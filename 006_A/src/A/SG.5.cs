@@ -39,15 +39,15 @@ namespace A
 			this.TY = true;
 			this.GO.Visible = false;
 			this.PJ.Text = this.BJ.Text = this.DJ.Text = "";
-			string value = this.EY.MK(OZ.R(5918), OZ.R(72125)).ToString();
+			string value = this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(72125)).ToString();
 			if (value.Length == 1)
 			{
 				// The type is stored 1-based as a single character and used 0-based as the combo
 				// index; IP writes it back as SelectedIndex + 1.
 				int returnType = Convert.ToInt32(value) - 1;
-				if (returnType != 0 && returnType != 1 && !this.EY.FU(OZ.R(46331), OZ.R(229840)))
+				if (returnType != 0 && returnType != 1 && !this.EY.FU(global::A.OZ.R(46331), global::A.OZ.R(229840)))
 				{
-					this.D.Tag = OZ.R(26272);
+					this.D.Tag = global::A.OZ.R(26272);
 					this.WM.Enabled = false;
 					this.WM.Checked = false;
 				}
@@ -61,22 +61,22 @@ namespace A
 					{
 						this.WM.Enabled = false;
 					}
-					string coupled = this.EY.MK(OZ.R(5918), OZ.R(57948)).ToString();
-					if (coupled.Equals(OZ.R(10859)))
+					string coupled = this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(57948)).ToString();
+					if (coupled.Equals(global::A.OZ.R(10859)))
 					{
 						this.WM.Checked = true;
 						this.GO.Visible = true;
 						int spouseIndex = this.EY.SU;
 						if (spouseIndex != -1)
 						{
-							int color = this.EY.TK(spouseIndex, OZ.R(5918), OZ.R(91047));
+							int color = this.EY.TK(spouseIndex, global::A.OZ.R(5918), global::A.OZ.R(91047));
 							// A colour of 0 means none is stored, so the button keeps its current
 							// colour. Non-zero values are ToArgb results written by IP.
 							if (color != 0)
 							{
 								this.OO.BackColor = Color.FromArgb(color);
 							}
-							color = this.EY.TK(OZ.R(5918), OZ.R(91047));
+							color = this.EY.TK(global::A.OZ.R(5918), global::A.OZ.R(91047));
 							if (color != 0)
 							{
 								this.NO.BackColor = Color.FromArgb(color);
@@ -85,18 +85,18 @@ namespace A
 					}
 					else
 					{
-						if (coupled.Equals(OZ.R(10866)) || (!this.JS && !this.EY.IU))
+						if (coupled.Equals(global::A.OZ.R(10866)) || (!this.JS && !this.EY.IU))
 						{
 							this.WM.Checked = false;
 						}
 					}
 					if (this.WM.Checked)
 					{
-						this.D.Tag = OZ.R(26272);
+						this.D.Tag = global::A.OZ.R(26272);
 					}
 					else
 					{
-						this.D.Tag = OZ.R(6189);
+						this.D.Tag = global::A.OZ.R(6189);
 					}
 				}
 				// RY is false only while the index is set from stored data.
@@ -111,20 +111,20 @@ namespace A
 				this.NJ.Enabled = false;
 				this.VN.Enabled = false;
 			}
-			value = this.EY.MK(OZ.R(5918), OZ.R(229855)).ToString();
-			this.UU.Checked = (value.Length != 0 && value.Equals(OZ.R(229998)));
-			value = this.EY.MK(OZ.R(137398), OZ.R(150357)).ToString();
-			this.QJ.Checked = (value.Length != 0 && value.Equals(OZ.R(10859)));
-			this.OX.Checked = this.EY.JK(OZ.R(137398), OZ.R(235286)).StartsWith(OZ.R(6189));
+			value = this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229855)).ToString();
+			this.UU.Checked = (value.Length != 0 && value.Equals(global::A.OZ.R(229998)));
+			value = this.EY.MK(global::A.OZ.R(137398), global::A.OZ.R(150357)).ToString();
+			this.QJ.Checked = (value.Length != 0 && value.Equals(global::A.OZ.R(10859)));
+			this.OX.Checked = this.EY.JK(global::A.OZ.R(137398), global::A.OZ.R(235286)).StartsWith(global::A.OZ.R(6189));
 			this.OX.Visible = false;
-			this.EJ.Text = this.EY.MK(OZ.R(5918), OZ.R(75341)).ToString();
-			this.SH.Text = this.EY.MK(OZ.R(5918), OZ.R(89164)).ToString();
-			string sin = this.EY.MK(OZ.R(5918), OZ.R(57973)).ToString();
+			this.EJ.Text = this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(75341)).ToString();
+			this.SH.Text = this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(89164)).ToString();
+			string sin = this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(57973)).ToString();
 			// A stored number of 8 characters is prefixed to reach the 9 characters that the three
 			// 3-digit boxes split into.
 			if (sin.Length == 8)
 			{
-				sin = OZ.R(9200) + sin;
+				sin = global::A.OZ.R(9200) + sin;
 			}
 			if (sin.Length == 9)
 			{
@@ -132,7 +132,7 @@ namespace A
 				this.BJ.Text = sin.Substring(3, 3);
 				this.DJ.Text = sin.Substring(6, 3);
 			}
-			string birthDate = this.EY.MK(OZ.R(5918), OZ.R(229635)).ToString();
+			string birthDate = this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229635)).ToString();
 			if (birthDate.Length == 8)
 			{
 				this.CJ.Text = birthDate.Substring(0, 4);
@@ -150,7 +150,7 @@ namespace A
 				return;
 			}
 			this.VN.Enabled = true;
-			if (this.XM.SelectedIndex != 0 && this.XM.SelectedIndex != 1 && !this.EY.FU(OZ.R(46331), OZ.R(229840)))
+			if (this.XM.SelectedIndex != 0 && this.XM.SelectedIndex != 1 && !this.EY.FU(global::A.OZ.R(46331), global::A.OZ.R(229840)))
 			{
 				this.L.EnableNextButton = WizardControl.Status.Yes;
 				return;
@@ -214,7 +214,7 @@ namespace A
 									{
 										if (this.WJ.SelectedIndex != -1)
 										{
-											int storedSin = Convert.ToInt32(this.EY.MK(OZ.R(5918), OZ.R(57973)));
+											int storedSin = Convert.ToInt32(this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(57973)));
 											int sin = Convert.ToInt32(this.PJ.Text + this.BJ.Text + this.DJ.Text);
 											bool invalid = false;
 											if (sin == 0 || !VGJ.TQ(sin))
@@ -318,49 +318,49 @@ namespace A
 		{
 			// These cross-copy fields: this return's own fields (5935, 5957, 27098, 229499) fill
 			// the spouse return's spouse fields (75341, 89164, 57973, 229635).
-			spouseReturn.GA(OZ.R(5918), OZ.R(75341), 0, this.EY.MK(OZ.R(5918), OZ.R(5935)));
-			spouseReturn.GA(OZ.R(5918), OZ.R(89164), 0, this.EY.MK(OZ.R(5918), OZ.R(5957)));
-			spouseReturn.GA(OZ.R(5918), OZ.R(57973), 0, this.EY.MK(OZ.R(5918), OZ.R(27098)));
-			spouseReturn.GA(OZ.R(5918), OZ.R(229635), 0, this.EY.MK(OZ.R(5918), OZ.R(229499)));
+			spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(75341), 0, this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(5935)));
+			spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(89164), 0, this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(5957)));
+			spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(57973), 0, this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(27098)));
+			spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(229635), 0, this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229499)));
 			if (!this.JS)
 			{
 				return;
 			}
-			spouseReturn.GA(OZ.R(5918), OZ.R(57948), 0, OZ.R(10866));
-			spouseReturn.GA(OZ.R(5918), OZ.R(57948), 0, OZ.R(10859));
-			spouseReturn.GA(OZ.R(5918), OZ.R(229812), 0, "");
-			spouseReturn.GA(OZ.R(5918), OZ.R(229665), 0, this.EY.MK(OZ.R(5918), OZ.R(229665)));
-			spouseReturn.GA(OZ.R(5918), OZ.R(229680), 0, this.EY.MK(OZ.R(5918), OZ.R(229680)));
-			spouseReturn.GA(OZ.R(5918), OZ.R(229701), 0, this.EY.MK(OZ.R(5918), OZ.R(229701)));
-			spouseReturn.GA(OZ.R(5918), OZ.R(229733), 0, this.EY.MK(OZ.R(5918), OZ.R(229733)));
-			spouseReturn.GA(OZ.R(5918), OZ.R(229738), 0, this.EY.MK(OZ.R(5918), OZ.R(229738)));
-			spouseReturn.GA(OZ.R(5918), OZ.R(229722), 0, this.EY.MK(OZ.R(5918), OZ.R(229722)));
-			spouseReturn.GA(OZ.R(5918), OZ.R(26833), 0, this.EY.MK(OZ.R(5918), OZ.R(26833)));
-			spouseReturn.GA(OZ.R(5918), OZ.R(26847), 0, this.EY.MK(OZ.R(5918), OZ.R(26847)));
-			spouseReturn.GA(OZ.R(5918), OZ.R(26513), 0, this.EY.MK(OZ.R(5918), OZ.R(26513)));
+			spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(57948), 0, global::A.OZ.R(10866));
+			spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(57948), 0, global::A.OZ.R(10859));
+			spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(229812), 0, "");
+			spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(229665), 0, this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229665)));
+			spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(229680), 0, this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229680)));
+			spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(229701), 0, this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229701)));
+			spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(229733), 0, this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229733)));
+			spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(229738), 0, this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229738)));
+			spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(229722), 0, this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229722)));
+			spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(26833), 0, this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(26833)));
+			spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(26847), 0, this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(26847)));
+			spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(26513), 0, this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(26513)));
 			// An existing value in the spouse return is kept; it is only filled when empty.
-			if (spouseReturn.JK(OZ.R(5918), OZ.R(137458)).Length == 0)
+			if (spouseReturn.JK(global::A.OZ.R(5918), global::A.OZ.R(137458)).Length == 0)
 			{
-				spouseReturn.GA(OZ.R(5918), OZ.R(137458), 0, this.EY.MK(OZ.R(5918), OZ.R(137458)));
+				spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(137458), 0, this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(137458)));
 			}
-			string setting = this.EY.JK(OZ.R(5918), OZ.R(68417));
-			spouseReturn.GA(OZ.R(5918), OZ.R(68417), 0, setting);
-			if (setting.Equals(OZ.R(68836)))
+			string setting = this.EY.JK(global::A.OZ.R(5918), global::A.OZ.R(68417));
+			spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(68417), 0, setting);
+			if (setting.Equals(global::A.OZ.R(68836)))
 			{
 				spouseReturn.GS();
 			}
-			spouseReturn.GA(OZ.R(5918), OZ.R(229762), 0, this.EY.MK(OZ.R(5918), OZ.R(229762)));
-			string dateValue = this.EY.JK(OZ.R(5918), OZ.R(235301));
+			spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(229762), 0, this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229762)));
+			string dateValue = this.EY.JK(global::A.OZ.R(5918), global::A.OZ.R(235301));
 			// When an 8-character date exists, the spouse return gets it and type 1 (combo index
 			// 0) instead of this return's type.
 			if (dateValue.Length == 8)
 			{
-				spouseReturn.GA(OZ.R(5918), OZ.R(235320), 0, dateValue);
-				spouseReturn.GA(OZ.R(5918), OZ.R(72125), 0, 1);
+				spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(235320), 0, dateValue);
+				spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(72125), 0, 1);
 				return;
 			}
-			spouseReturn.GA(OZ.R(5918), OZ.R(72125), 0, this.EY.MK(OZ.R(5918), OZ.R(72125)));
-			spouseReturn.GA(OZ.R(5918), OZ.R(235320), 0, "");
+			spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(72125), 0, this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(72125)));
+			spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(235320), 0, "");
 		}
 
 		private void IP(object sender, EventArgs e)
@@ -371,41 +371,41 @@ namespace A
 			{
 				return;
 			}
-			if (this.XM.SelectedIndex != 0 && this.XM.SelectedIndex != 1 && !this.EY.FU(OZ.R(46331), OZ.R(229840)))
+			if (this.XM.SelectedIndex != 0 && this.XM.SelectedIndex != 1 && !this.EY.FU(global::A.OZ.R(46331), global::A.OZ.R(229840)))
 			{
-				this.D.Tag = OZ.R(26272);
-				this.TH.Tag = OZ.R(26272);
-				this.UH.Tag = OZ.R(26272);
+				this.D.Tag = global::A.OZ.R(26272);
+				this.TH.Tag = global::A.OZ.R(26272);
+				this.UH.Tag = global::A.OZ.R(26272);
 			}
 			else if (this.WM.Checked)
 			{
-				this.D.Tag = OZ.R(26272);
-				this.P.Tag = OZ.R(26272);
-				this.TH.Tag = OZ.R(6189);
+				this.D.Tag = global::A.OZ.R(26272);
+				this.P.Tag = global::A.OZ.R(26272);
+				this.TH.Tag = global::A.OZ.R(6189);
 				if (!this.KS && this.JS)
 				{
-					this.UH.Tag = OZ.R(6189);
+					this.UH.Tag = global::A.OZ.R(6189);
 				}
 				else
 				{
-					this.UH.Tag = OZ.R(26272);
+					this.UH.Tag = global::A.OZ.R(26272);
 					this.L.EnableBackButton = WizardControl.Status.Yes;
 				}
 			}
 			else
 			{
-				this.D.Tag = OZ.R(6189);
-				this.P.Tag = OZ.R(6189);
-				this.UH.Tag = OZ.R(26272);
-				this.TH.Tag = OZ.R(26272);
+				this.D.Tag = global::A.OZ.R(6189);
+				this.P.Tag = global::A.OZ.R(6189);
+				this.UH.Tag = global::A.OZ.R(26272);
+				this.TH.Tag = global::A.OZ.R(26272);
 			}
 			if (this.XM.SelectedIndex != -1)
 			{
-				string storedType = this.EY.MK(OZ.R(5918), OZ.R(72125)).ToString();
+				string storedType = this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(72125)).ToString();
 				string returnType = Convert.ToString(this.XM.SelectedIndex + 1);
 				if (!returnType.Equals(storedType))
 				{
-					this.EY.GA(OZ.R(5918), OZ.R(72125), 0, returnType);
+					this.EY.GA(global::A.OZ.R(5918), global::A.OZ.R(72125), 0, returnType);
 					this.IS = true;
 				}
 			}
@@ -424,17 +424,17 @@ namespace A
 			// here, so the name, number and date boxes are not stored.
 			if (this.XM.SelectedIndex != 0 && this.XM.SelectedIndex != 1)
 			{
-				if (!this.EY.FU(OZ.R(46331), OZ.R(229840)))
+				if (!this.EY.FU(global::A.OZ.R(46331), global::A.OZ.R(229840)))
 				{
-					if (!this.EY.FU(OZ.R(46331), OZ.R(72152)))
+					if (!this.EY.FU(global::A.OZ.R(46331), global::A.OZ.R(72152)))
 					{
-						this.EY.GA(OZ.R(5918), OZ.R(229855), 0, OZ.R(229892));
-						this.EY.GA(OZ.R(5918), OZ.R(55554), 0, 0.0);
-						this.EY.GA(OZ.R(5918), OZ.R(75341), 0, "");
-						this.EY.GA(OZ.R(5918), OZ.R(89164), 0, "");
-						this.EY.GA(OZ.R(5918), OZ.R(57973), 0, 0);
-						this.EY.GA(OZ.R(5918), OZ.R(229635), 0, "");
-						this.EY.GA(OZ.R(137398), OZ.R(150357), 0, "");
+						this.EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229855), 0, global::A.OZ.R(229892));
+						this.EY.GA(global::A.OZ.R(5918), global::A.OZ.R(55554), 0, 0.0);
+						this.EY.GA(global::A.OZ.R(5918), global::A.OZ.R(75341), 0, "");
+						this.EY.GA(global::A.OZ.R(5918), global::A.OZ.R(89164), 0, "");
+						this.EY.GA(global::A.OZ.R(5918), global::A.OZ.R(57973), 0, 0);
+						this.EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229635), 0, "");
+						this.EY.GA(global::A.OZ.R(137398), global::A.OZ.R(150357), 0, "");
 						this.EY.IU = false;
 						return;
 					}
@@ -448,7 +448,7 @@ namespace A
 					this.EY.KJ(QAU.MA, WAU.NH, this.EJ.Text);
 				}
 			}
-			this.EY.GA(OZ.R(5918), OZ.R(75341), 0, this.EJ.Text);
+			this.EY.GA(global::A.OZ.R(5918), global::A.OZ.R(75341), 0, this.EJ.Text);
 			if (this.SH.Text.Length != 0)
 			{
 				if (!this.JV(this.SH.Text))
@@ -456,7 +456,7 @@ namespace A
 					this.EY.KJ(QAU.MA, WAU.NH, this.SH.Text);
 				}
 			}
-			this.EY.GA(OZ.R(5918), OZ.R(89164), 0, this.SH.Text);
+			this.EY.GA(global::A.OZ.R(5918), global::A.OZ.R(89164), 0, this.SH.Text);
 			string birthDate = "";
 			if (this.CJ.Text.Length == 4)
 			{
@@ -466,13 +466,13 @@ namespace A
 					// parts. Indices below 9 get the OZ.R(9200) prefix, so XJ index 2 gives the
 					// prefix then "3", and index 10 gives "11". DB depends on this layout when it
 					// reads Substring(4,2) and Substring(6,2).
-					birthDate = this.CJ.Text + ((this.XJ.SelectedIndex < 9) ? OZ.R(9200) : "") + Convert.ToString(this.XJ.SelectedIndex + 1) + ((this.WJ.SelectedIndex < 9) ? OZ.R(9200) : "") + Convert.ToString(this.WJ.SelectedIndex + 1);
-					if (!birthDate.Equals(this.EY.MK(OZ.R(5918), OZ.R(229635)).ToString()))
+					birthDate = this.CJ.Text + ((this.XJ.SelectedIndex < 9) ? global::A.OZ.R(9200) : "") + Convert.ToString(this.XJ.SelectedIndex + 1) + ((this.WJ.SelectedIndex < 9) ? global::A.OZ.R(9200) : "") + Convert.ToString(this.WJ.SelectedIndex + 1);
+					if (!birthDate.Equals(this.EY.MK(global::A.OZ.R(5918), global::A.OZ.R(229635)).ToString()))
 					{
 						this.IS = true;
-						this.EY.GA(OZ.R(5918), OZ.R(229635), 0, birthDate);
-						this.EY.KA(OZ.R(46132));
-						this.EY.KA(OZ.R(45921));
+						this.EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229635), 0, birthDate);
+						this.EY.KA(global::A.OZ.R(46132));
+						this.EY.KA(global::A.OZ.R(45921));
 					}
 				}
 			}
@@ -484,7 +484,7 @@ namespace A
 				int sinNumber = Convert.ToInt32(sin);
 				if (sin.Length == 9)
 				{
-					this.EY.GA(OZ.R(5918), OZ.R(57973), 0, sinNumber);
+					this.EY.GA(global::A.OZ.R(5918), global::A.OZ.R(57973), 0, sinNumber);
 				}
 				if (sin.Length != 9)
 				{
@@ -506,21 +506,21 @@ namespace A
 						{
 							spouseIndex = this.EY.SU;
 						}
-						this.EY.GA(OZ.R(5918), OZ.R(57948), 0, OZ.R(10859));
-						this.EY.GA(OZ.R(5918), OZ.R(91047), 0, this.NO.BackColor.ToArgb());
+						this.EY.GA(global::A.OZ.R(5918), global::A.OZ.R(57948), 0, global::A.OZ.R(10859));
+						this.EY.GA(global::A.OZ.R(5918), global::A.OZ.R(91047), 0, this.NO.BackColor.ToArgb());
 						VIR spouseReturn = JIR.VS(spouseIndex);
-						spouseReturn.GA(OZ.R(5918), OZ.R(27098), 0, sinNumber);
+						spouseReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(27098), 0, sinNumber);
 						spouseReturn.DI = sinNumber;
-						this.EY.GA(spouseIndex, OZ.R(5918), OZ.R(5935), 0, this.EJ.Text);
-						this.EY.GA(spouseIndex, OZ.R(5918), OZ.R(5957), 0, this.SH.Text);
-						this.EY.GA(spouseIndex, OZ.R(5918), OZ.R(229499), 0, birthDate);
-						this.EY.GA(spouseIndex, OZ.R(5918), OZ.R(91047), 0, this.OO.BackColor.ToArgb());
+						this.EY.GA(spouseIndex, global::A.OZ.R(5918), global::A.OZ.R(5935), 0, this.EJ.Text);
+						this.EY.GA(spouseIndex, global::A.OZ.R(5918), global::A.OZ.R(5957), 0, this.SH.Text);
+						this.EY.GA(spouseIndex, global::A.OZ.R(5918), global::A.OZ.R(229499), 0, birthDate);
+						this.EY.GA(spouseIndex, global::A.OZ.R(5918), global::A.OZ.R(91047), 0, this.OO.BackColor.ToArgb());
 						this.FP(spouseReturn);
 						// RS is created at most once, and only while JS is set and ZU shows
 						// OZ.R(68836).
 						if (this.JS && this.RS == null)
 						{
-							if (this.ZU.SelectedItem.Equals(OZ.R(68836)))
+							if (this.ZU.SelectedItem.Equals(global::A.OZ.R(68836)))
 							{
 								this.RS = new AFR(spouseReturn);
 							}
@@ -529,20 +529,20 @@ namespace A
 					else
 					{
 						this.EY.IU = false;
-						this.EY.GA(OZ.R(5918), OZ.R(57948), 0, OZ.R(10866));
+						this.EY.GA(global::A.OZ.R(5918), global::A.OZ.R(57948), 0, global::A.OZ.R(10866));
 					}
 				}
 			}
 			else
 			{
-				this.EY.GA(OZ.R(5918), OZ.R(57973), 0, 0);
+				this.EY.GA(global::A.OZ.R(5918), global::A.OZ.R(57973), 0, 0);
 			}
-			string flagValue = this.QJ.Checked ? OZ.R(10859) : OZ.R(10866);
-			this.EY.GA(OZ.R(137398), OZ.R(150357), 0, flagValue);
+			string flagValue = this.QJ.Checked ? global::A.OZ.R(10859) : global::A.OZ.R(10866);
+			this.EY.GA(global::A.OZ.R(137398), global::A.OZ.R(150357), 0, flagValue);
 			// This flag is stored as OZ.R(10859) only for a non-joint return.
-			flagValue = (this.OX.Checked && !this.WM.Checked) ? OZ.R(10859) : OZ.R(10866);
-			this.EY.GA(OZ.R(137398), OZ.R(235286), 0, flagValue);
-			this.EY.KA(OZ.R(46331));
+			flagValue = (this.OX.Checked && !this.WM.Checked) ? global::A.OZ.R(10859) : global::A.OZ.R(10866);
+			this.EY.GA(global::A.OZ.R(137398), global::A.OZ.R(235286), 0, flagValue);
+			this.EY.KA(global::A.OZ.R(46331));
 		}
 
 		private void UP(object sender, EventArgs e)
@@ -592,7 +592,7 @@ namespace A
 			if (this.JS)
 			{
 				this.EY.HR();
-				this.FV(this.EY.JK(OZ.R(5918), OZ.R(5935)), this.EY.JK(OZ.R(5918), OZ.R(5957)));
+				this.FV(this.EY.JK(global::A.OZ.R(5918), global::A.OZ.R(5935)), this.EY.JK(global::A.OZ.R(5918), global::A.OZ.R(5957)));
 				// After this step KS is set and JS cleared, and the type and ZU combos are
 				// disabled so the linked setup cannot be changed.
 				this.KS = true;
@@ -615,7 +615,7 @@ namespace A
 				string entry = recentFiles[0];
 				// The path is the text after the first OZ.R(58955). If the separator is missing,
 				// IndexOf gives -1 and the whole entry is taken as the path.
-				int separator = entry.IndexOf(OZ.R(58955));
+				int separator = entry.IndexOf(global::A.OZ.R(58955));
 				string path = entry.Substring(separator + 1);
 				this.CH.InitialDirectory = path.Substring(0, path.LastIndexOf(Path.DirectorySeparatorChar));
 				this.CH.FileName = path.Substring(path.LastIndexOf(Path.DirectorySeparatorChar) + 1);
@@ -625,11 +625,11 @@ namespace A
 			string year = Convert.ToString(2019).Substring(2);
 			if (global::A.JL.XI)
 			{
-				this.CH.Filter = string.Format(OZ.R(70452), year);
+				this.CH.Filter = string.Format(global::A.OZ.R(70452), year);
 			}
 			else
 			{
-				this.CH.Filter = string.Format(OZ.R(70547), year);
+				this.CH.Filter = string.Format(global::A.OZ.R(70547), year);
 			}
 			DialogResult dialogResult;
 			try
@@ -657,7 +657,7 @@ namespace A
 					this.CH.Dispose();
 					return false;
 				}
-				if (fileName.Length >= 4 && fileName.Substring(fileName.Length - 4).ToUpper().Equals(OZ.R(76186)))
+				if (fileName.Length >= 4 && fileName.Substring(fileName.Length - 4).ToUpper().Equals(global::A.OZ.R(76186)))
 				{
 					string firstLine;
 					using (StreamReader reader = File.OpenText(fileName))
@@ -666,7 +666,7 @@ namespace A
 					}
 					// Files with this extension whose first line starts with OZ.R(235343) are
 					// rejected with YQ before WU is ever called.
-					if (firstLine.StartsWith(OZ.R(235343)))
+					if (firstLine.StartsWith(global::A.OZ.R(235343)))
 					{
 						this.EY.UJ(QAU.MA, WAU.YQ);
 						this.CH.Dispose();
@@ -683,7 +683,7 @@ namespace A
 				catch (Exception ex)
 				{
 					this.Cursor = Cursors.Default;
-					if (!ex.Message.Equals(OZ.R(152955)))
+					if (!ex.Message.Equals(global::A.OZ.R(152955)))
 					{
 						throw;
 					}
@@ -720,13 +720,13 @@ namespace A
 							{
 								throw ex;
 							}
-							if (!ex2.Message.Equals(OZ.R(152955)))
+							if (!ex2.Message.Equals(global::A.OZ.R(152955)))
 							{
 								throw;
 							}
 							// The first dialog shows an empty prompt. After a wrong password, the
 							// prompt text depends on JIR.O.
-							prompt = (JIR.O == VFR.NB) ? OZ.R(235370) : OZ.R(235457);
+							prompt = (JIR.O == VFR.NB) ? global::A.OZ.R(235370) : global::A.OZ.R(235457);
 						}
 					}
 				}
@@ -760,13 +760,13 @@ namespace A
 		{
 			this.v.Controls.Clear();
 			this.v.Controls.Add(new AG(this.EY));
-			this.w.Tag = OZ.R(26272);
+			this.w.Tag = global::A.OZ.R(26272);
 			string code = this.EY.HU;
 			// These six codes must match those handled in OP, which adds no control for any other
 			// code.
-			if (code == OZ.R(37921) || code == OZ.R(162324) || code == OZ.R(165189) || code == OZ.R(165194) || code == OZ.R(165199) || code == OZ.R(203982))
+			if (code == global::A.OZ.R(37921) || code == global::A.OZ.R(162324) || code == global::A.OZ.R(165189) || code == global::A.OZ.R(165194) || code == global::A.OZ.R(165199) || code == global::A.OZ.R(203982))
 			{
-				this.w.Tag = OZ.R(6189);
+				this.w.Tag = global::A.OZ.R(6189);
 			}
 		}
 
@@ -774,17 +774,17 @@ namespace A
 		{
 			this.w.Controls.Clear();
 			string code = this.EY.HU;
-			if (code != OZ.R(37921))
+			if (code != global::A.OZ.R(37921))
 			{
-				if (code != OZ.R(162324))
+				if (code != global::A.OZ.R(162324))
 				{
-					if (code != OZ.R(165189))
+					if (code != global::A.OZ.R(165189))
 					{
-						if (code != OZ.R(165194))
+						if (code != global::A.OZ.R(165194))
 						{
-							if (code != OZ.R(165199))
+							if (code != global::A.OZ.R(165199))
 							{
-								if (code == OZ.R(203982))
+								if (code == global::A.OZ.R(203982))
 								{
 									this.w.Controls.Add(new ZQ(this.EY));
 								}
@@ -893,57 +893,57 @@ namespace A
 			if (JIR.O == VFR.NA)
 			{
 				string text = value.ToString();
-				if (text == OZ.R(68497))
+				if (text == global::A.OZ.R(68497))
 				{
-					return OZ.R(68464);
+					return global::A.OZ.R(68464);
 				}
-				if (text == OZ.R(68589))
+				if (text == global::A.OZ.R(68589))
 				{
-					return OZ.R(68538);
+					return global::A.OZ.R(68538);
 				}
-				if (text == OZ.R(68677))
+				if (text == global::A.OZ.R(68677))
 				{
-					return OZ.R(68636);
+					return global::A.OZ.R(68636);
 				}
-				if (text == OZ.R(68743))
+				if (text == global::A.OZ.R(68743))
 				{
-					return OZ.R(68720);
+					return global::A.OZ.R(68720);
 				}
-				if (text == OZ.R(68801))
+				if (text == global::A.OZ.R(68801))
 				{
-					return OZ.R(68774);
+					return global::A.OZ.R(68774);
 				}
-				if (text == OZ.R(68934))
+				if (text == global::A.OZ.R(68934))
 				{
-					return OZ.R(68891);
+					return global::A.OZ.R(68891);
 				}
 			}
 			else
 			{
 				string text = value.ToString();
-				if (text == OZ.R(68464))
+				if (text == global::A.OZ.R(68464))
 				{
-					return OZ.R(68497);
+					return global::A.OZ.R(68497);
 				}
-				if (text == OZ.R(68538))
+				if (text == global::A.OZ.R(68538))
 				{
-					return OZ.R(68589);
+					return global::A.OZ.R(68589);
 				}
-				if (text == OZ.R(68636))
+				if (text == global::A.OZ.R(68636))
 				{
-					return OZ.R(68677);
+					return global::A.OZ.R(68677);
 				}
-				if (text == OZ.R(68720))
+				if (text == global::A.OZ.R(68720))
 				{
-					return OZ.R(68743);
+					return global::A.OZ.R(68743);
 				}
-				if (text == OZ.R(68774))
+				if (text == global::A.OZ.R(68774))
 				{
-					return OZ.R(68801);
+					return global::A.OZ.R(68801);
 				}
-				if (text == OZ.R(68891))
+				if (text == global::A.OZ.R(68891))
 				{
-					return OZ.R(68934);
+					return global::A.OZ.R(68934);
 				}
 			}
 			return value.ToString();

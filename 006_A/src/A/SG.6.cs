@@ -25,7 +25,7 @@ namespace A
         {
             if (WY) return;
             WY = true;
-            string sTemp = EY.MK(OZ.R(5918), OZ.R(88848)).ToString();
+            string sTemp = EY.MK(global::A.OZ.R(5918), global::A.OZ.R(88848)).ToString();
             // A period value of any length other than four, including the empty string DP writes,
             // loads as unchecked.
             if (sTemp.Length == 4)
@@ -42,26 +42,26 @@ namespace A
                 VT.Checked = false;
                 XT.Enabled = false;
             }
-            sTemp = EY.MK(OZ.R(5918), OZ.R(235584)).ToString();
+            sTemp = EY.MK(global::A.OZ.R(5918), global::A.OZ.R(235584)).ToString();
             if (sTemp.Length == 4)
             {
                 int mi = Convert.ToInt32(sTemp.Substring(0, 2));
                 int dy = Convert.ToInt32(sTemp.Substring(2, 2));
                 ZT.Checked = true;
                 LT.Value = new DateTime(2020, mi, dy);
-                QQ.Text = String.Format(OZ.R(6199), EY.MK(OZ.R(45180), OZ.R(235603)).ToString());
-                NQ.Text = String.Format(OZ.R(6199), EY.MK(OZ.R(45180), OZ.R(235614)).ToString());
+                QQ.Text = String.Format(global::A.OZ.R(6199), EY.MK(global::A.OZ.R(45180), global::A.OZ.R(235603)).ToString());
+                NQ.Text = String.Format(global::A.OZ.R(6199), EY.MK(global::A.OZ.R(45180), global::A.OZ.R(235614)).ToString());
                 // CHECKBOX
-                YW.Checked = EY.MK(OZ.R(45180), OZ.R(235625)).ToString().Equals(OZ.R(10859));
-                VW.Checked = EY.MK(OZ.R(45180), OZ.R(235642)).ToString().Equals(OZ.R(10859));
+                YW.Checked = EY.MK(global::A.OZ.R(45180), global::A.OZ.R(235625)).ToString().Equals(global::A.OZ.R(10859));
+                VW.Checked = EY.MK(global::A.OZ.R(45180), global::A.OZ.R(235642)).ToString().Equals(global::A.OZ.R(10859));
                 if (EP)
                 {
                     CQ.Visible = true;
                     CQ.Enabled = true;
-                    SW.Text = String.Format(OZ.R(6199), EY.MK(OZ.R(45180), OZ.R(229987)).ToString());
-                    UW.Text = String.Format(OZ.R(6199), EY.MK(OZ.R(45180), OZ.R(229976)).ToString());
-                    EQ.Checked = EY.MK(OZ.R(45180), OZ.R(235659)).ToString().Equals(OZ.R(10859));
-                    ZQ.Checked = EY.MK(OZ.R(45180), OZ.R(235676)).ToString().Equals(OZ.R(10859));
+                    SW.Text = String.Format(global::A.OZ.R(6199), EY.MK(global::A.OZ.R(45180), global::A.OZ.R(229987)).ToString());
+                    UW.Text = String.Format(global::A.OZ.R(6199), EY.MK(global::A.OZ.R(45180), global::A.OZ.R(229976)).ToString());
+                    EQ.Checked = EY.MK(global::A.OZ.R(45180), global::A.OZ.R(235659)).ToString().Equals(global::A.OZ.R(10859));
+                    ZQ.Checked = EY.MK(global::A.OZ.R(45180), global::A.OZ.R(235676)).ToString().Equals(global::A.OZ.R(10859));
                 }
             }
             else
@@ -154,59 +154,59 @@ namespace A
             {
                 // Month and day below 10 get the OZ.R(9200) prefix, so that VP can read the text
                 // back; VP accepts only a four-character value, split as month then day.
-                string mmdd = (XT.Value.Month < 10 ? OZ.R(9200) : "") + Convert.ToString(XT.Value.Month) + (XT.Value.Day < 10 ? OZ.R(9200) : "") + Convert.ToString(XT.Value.Day);
-                EY.GA(OZ.R(5918), OZ.R(88848), 0, mmdd);
+                string mmdd = (XT.Value.Month < 10 ? global::A.OZ.R(9200) : "") + Convert.ToString(XT.Value.Month) + (XT.Value.Day < 10 ? global::A.OZ.R(9200) : "") + Convert.ToString(XT.Value.Day);
+                EY.GA(global::A.OZ.R(5918), global::A.OZ.R(88848), 0, mmdd);
             }
-            else EY.GA(OZ.R(5918), OZ.R(88848), 0, "");
+            else EY.GA(global::A.OZ.R(5918), global::A.OZ.R(88848), 0, "");
             if (ZT.Checked)
             {
-                string mmdd = (LT.Value.Month < 10 ? OZ.R(9200) : "") + Convert.ToString(LT.Value.Month) + (LT.Value.Day < 10 ? OZ.R(9200) : "") + Convert.ToString(LT.Value.Day);
-                EY.GA(OZ.R(5918), OZ.R(235584), 0, mmdd);
+                string mmdd = (LT.Value.Month < 10 ? global::A.OZ.R(9200) : "") + Convert.ToString(LT.Value.Month) + (LT.Value.Day < 10 ? global::A.OZ.R(9200) : "") + Convert.ToString(LT.Value.Day);
+                EY.GA(global::A.OZ.R(5918), global::A.OZ.R(235584), 0, mmdd);
                 double d = 0;
                 // TryParse leaves d at 0 when the text does not parse, so unreadable amounts are
                 // saved as zero.
                 if (NQ.Text.Length != 0) Double.TryParse(NQ.Text, out d);
-                EY.GA(OZ.R(45180), OZ.R(235614), 0, d);
+                EY.GA(global::A.OZ.R(45180), global::A.OZ.R(235614), 0, d);
                 // Flags are written as OZ.R(10859) or OZ.R(10866). VP compares only with
                 // OZ.R(10859), so any other stored value loads as unchecked.
-                EY.GA(OZ.R(45180), OZ.R(235625), 0, YW.Checked ? OZ.R(10859) : OZ.R(10866));
+                EY.GA(global::A.OZ.R(45180), global::A.OZ.R(235625), 0, YW.Checked ? global::A.OZ.R(10859) : global::A.OZ.R(10866));
                 d = 0;
                 if (QQ.Text.Length != 0) Double.TryParse(QQ.Text, out d);
-                EY.GA(OZ.R(45180), OZ.R(235603), 0, d);
-                EY.GA(OZ.R(45180), OZ.R(235642), 0, VW.Checked ? OZ.R(10859) : OZ.R(10866));
+                EY.GA(global::A.OZ.R(45180), global::A.OZ.R(235603), 0, d);
+                EY.GA(global::A.OZ.R(45180), global::A.OZ.R(235642), 0, VW.Checked ? global::A.OZ.R(10859) : global::A.OZ.R(10866));
                 if (EP)
                 {
                     d = 0;
                     if (UW.Text.Length != 0) Double.TryParse(UW.Text, out d);
-                    EY.GA(OZ.R(45180), OZ.R(235659), 0, EQ.Checked ? OZ.R(10859) : OZ.R(10866));
-                    EY.GA(OZ.R(45180), OZ.R(229976), 0, d);
+                    EY.GA(global::A.OZ.R(45180), global::A.OZ.R(235659), 0, EQ.Checked ? global::A.OZ.R(10859) : global::A.OZ.R(10866));
+                    EY.GA(global::A.OZ.R(45180), global::A.OZ.R(229976), 0, d);
                     d = 0;
                     if (SW.Text.Length != 0) Double.TryParse(SW.Text, out d);
-                    EY.GA(OZ.R(45180), OZ.R(229987), 0, d);
-                    EY.GA(OZ.R(45180), OZ.R(235676), 0, ZQ.Checked ? OZ.R(10859) : OZ.R(10866));
+                    EY.GA(global::A.OZ.R(45180), global::A.OZ.R(229987), 0, d);
+                    EY.GA(global::A.OZ.R(45180), global::A.OZ.R(235676), 0, ZQ.Checked ? global::A.OZ.R(10859) : global::A.OZ.R(10866));
                 }
                 else
                 {
                     // When EP is false the extra amounts and flags are reset rather than kept.
-                    EY.GA(OZ.R(45180), OZ.R(229976), 0, 0d);
-                    EY.GA(OZ.R(45180), OZ.R(229987), 0, 0d);
-                    EY.GA(OZ.R(45180), OZ.R(235659), 0, OZ.R(10866));
-                    EY.GA(OZ.R(45180), OZ.R(235676), 0, OZ.R(10866));
+                    EY.GA(global::A.OZ.R(45180), global::A.OZ.R(229976), 0, 0d);
+                    EY.GA(global::A.OZ.R(45180), global::A.OZ.R(229987), 0, 0d);
+                    EY.GA(global::A.OZ.R(45180), global::A.OZ.R(235659), 0, global::A.OZ.R(10866));
+                    EY.GA(global::A.OZ.R(45180), global::A.OZ.R(235676), 0, global::A.OZ.R(10866));
                 }
             }
             else
             {
                 // With the period unchecked, every amount is reset to 0 and every flag to no,
                 // matching the cleared controls in VP.
-                EY.GA(OZ.R(5918), OZ.R(235584), 0, "");
-                EY.GA(OZ.R(45180), OZ.R(235614), 0, 0d);
-                EY.GA(OZ.R(45180), OZ.R(235603), 0, 0d);
-                EY.GA(OZ.R(45180), OZ.R(229976), 0, 0d);
-                EY.GA(OZ.R(45180), OZ.R(229987), 0, 0d);
-                EY.GA(OZ.R(45180), OZ.R(235625), 0, OZ.R(10866));
-                EY.GA(OZ.R(45180), OZ.R(235642), 0, OZ.R(10866));
-                EY.GA(OZ.R(45180), OZ.R(235659), 0, OZ.R(10866));
-                EY.GA(OZ.R(45180), OZ.R(235676), 0, OZ.R(10866));
+                EY.GA(global::A.OZ.R(5918), global::A.OZ.R(235584), 0, "");
+                EY.GA(global::A.OZ.R(45180), global::A.OZ.R(235614), 0, 0d);
+                EY.GA(global::A.OZ.R(45180), global::A.OZ.R(235603), 0, 0d);
+                EY.GA(global::A.OZ.R(45180), global::A.OZ.R(229976), 0, 0d);
+                EY.GA(global::A.OZ.R(45180), global::A.OZ.R(229987), 0, 0d);
+                EY.GA(global::A.OZ.R(45180), global::A.OZ.R(235625), 0, global::A.OZ.R(10866));
+                EY.GA(global::A.OZ.R(45180), global::A.OZ.R(235642), 0, global::A.OZ.R(10866));
+                EY.GA(global::A.OZ.R(45180), global::A.OZ.R(235659), 0, global::A.OZ.R(10866));
+                EY.GA(global::A.OZ.R(45180), global::A.OZ.R(235676), 0, global::A.OZ.R(10866));
             }
         }// DP()
 
@@ -227,8 +227,8 @@ namespace A
                 // True for the first two XM entries or when either EY.FU flag is set. Loading,
                 // checking and saving of SW, UW, EQ and ZQ all depend on it.
                 if (XM.SelectedIndex == 0 || XM.SelectedIndex == 1) return true;
-                if (EY.FU(OZ.R(46331), OZ.R(229840))) return true;
-                if (EY.FU(OZ.R(46331), OZ.R(72152))) return true;
+                if (EY.FU(global::A.OZ.R(46331), global::A.OZ.R(229840))) return true;
+                if (EY.FU(global::A.OZ.R(46331), global::A.OZ.R(72152))) return true;
                 return false;
             }
         }
@@ -258,12 +258,12 @@ namespace A
             DFR G = JIR.M;
             if (JS)
             {
-                if (G.FI.Equals(OZ.R(10859)))
+                if (G.FI.Equals(global::A.OZ.R(10859)))
                 {
-                    if (G.Q == OZ.R(235693)) UM.Checked = true;
-                    else if (G.Q == OZ.R(235702)) SM.Checked = true;
-                    if (G.W == OZ.R(235693)) AM.Checked = true;
-                    else if (G.W == OZ.R(235702)) YQ.Checked = true;
+                    if (G.Q == global::A.OZ.R(235693)) UM.Checked = true;
+                    else if (G.Q == global::A.OZ.R(235702)) SM.Checked = true;
+                    if (G.W == global::A.OZ.R(235693)) AM.Checked = true;
+                    else if (G.W == global::A.OZ.R(235702)) YQ.Checked = true;
                 }
                 else
                 {
@@ -273,18 +273,18 @@ namespace A
             }
             else
             {
-                string sTemp = EY.JK(OZ.R(46280), OZ.R(235715));
-                if (sTemp.Equals(OZ.R(12640))) UM.Checked = true;
-                else if (sTemp.Equals(OZ.R(12643))) SM.Checked = true;
-                sTemp = EY.JK(OZ.R(46280), OZ.R(235722));
-                if (sTemp.Equals(OZ.R(12640))) AM.Checked = true;
-                else if (sTemp.Equals(OZ.R(12643))) YQ.Checked = true;
-                int tp = EY.IK(OZ.R(46280), OZ.R(235729));
+                string sTemp = EY.JK(global::A.OZ.R(46280), global::A.OZ.R(235715));
+                if (sTemp.Equals(global::A.OZ.R(12640))) UM.Checked = true;
+                else if (sTemp.Equals(global::A.OZ.R(12643))) SM.Checked = true;
+                sTemp = EY.JK(global::A.OZ.R(46280), global::A.OZ.R(235722));
+                if (sTemp.Equals(global::A.OZ.R(12640))) AM.Checked = true;
+                else if (sTemp.Equals(global::A.OZ.R(12643))) YQ.Checked = true;
+                int tp = EY.IK(global::A.OZ.R(46280), global::A.OZ.R(235729));
                 // Type 1 means a date in HM (DN) and 3 means TL. Any other value, including the 0
                 // that RE writes, means ZN.
                 if (tp == 1)
                 {
-                    sTemp = EY.JK(OZ.R(46280), OZ.R(235742));
+                    sTemp = EY.JK(global::A.OZ.R(46280), global::A.OZ.R(235742));
                     if (sTemp.Length == 8)
                     {
                         int year = Convert.ToInt32(sTemp.Substring(0, 4));
@@ -302,12 +302,12 @@ namespace A
                 }
                 else ZN.Checked = true;
                 XL.Checked = WL.Checked = QL.Checked = false;
-                sTemp = EY.JK(OZ.R(36816), OZ.R(235759));
+                sTemp = EY.JK(global::A.OZ.R(36816), global::A.OZ.R(235759));
                 // The stored text may hold several markers, so more than one of XL, WL and QL can
                 // end up checked.
-                if (sTemp.Contains(OZ.R(12637))) XL.Checked = true;
-                if (sTemp.Contains(OZ.R(12643))) WL.Checked = true;
-                if (sTemp.Contains(OZ.R(12646))) QL.Checked = true;
+                if (sTemp.Contains(global::A.OZ.R(12637))) XL.Checked = true;
+                if (sTemp.Contains(global::A.OZ.R(12643))) WL.Checked = true;
+                if (sTemp.Contains(global::A.OZ.R(12646))) QL.Checked = true;
             }
             DY = false;
             UE();
@@ -324,59 +324,59 @@ namespace A
         {
             // Clearing LY lets SE reload the next time the page opens.
             LY = false;
-            string sTemp = OZ.R(26305);
-            EY.GA(OZ.R(46280), OZ.R(235766), sTemp);
-            if (! sTemp.Equals(OZ.R(26305)))
+            string sTemp = global::A.OZ.R(26305);
+            EY.GA(global::A.OZ.R(46280), global::A.OZ.R(235766), sTemp);
+            if (! sTemp.Equals(global::A.OZ.R(26305)))
             {
-                if (sTemp.Equals(OZ.R(235773)) || sTemp.Equals(OZ.R(235778)))
+                if (sTemp.Equals(global::A.OZ.R(235773)) || sTemp.Equals(global::A.OZ.R(235778)))
                 {
-                    EY.GA(OZ.R(46280), OZ.R(235783), OZ.R(10859));
-                    EY.GA(OZ.R(46280), OZ.R(235796), OZ.R(10866));
+                    EY.GA(global::A.OZ.R(46280), global::A.OZ.R(235783), global::A.OZ.R(10859));
+                    EY.GA(global::A.OZ.R(46280), global::A.OZ.R(235796), global::A.OZ.R(10866));
                 }
                 else
                 {
-                    EY.GA(OZ.R(46280), OZ.R(235783), OZ.R(10866));
-                    EY.GA(OZ.R(46280), OZ.R(235796), OZ.R(10859));
+                    EY.GA(global::A.OZ.R(46280), global::A.OZ.R(235783), global::A.OZ.R(10866));
+                    EY.GA(global::A.OZ.R(46280), global::A.OZ.R(235796), global::A.OZ.R(10859));
                 }
             }
             else
             {
-                EY.GA(OZ.R(46280), OZ.R(235783), OZ.R(10866));
-                EY.GA(OZ.R(46280), OZ.R(235796), OZ.R(10866));
+                EY.GA(global::A.OZ.R(46280), global::A.OZ.R(235783), global::A.OZ.R(10866));
+                EY.GA(global::A.OZ.R(46280), global::A.OZ.R(235796), global::A.OZ.R(10866));
             }
             // With neither box checked, the stored value falls back to OZ.R(9200), which SE
             // matches to neither box.
-            sTemp = OZ.R(9200);
-            if (UM.Checked) sTemp = OZ.R(12640); else if (SM.Checked) sTemp = OZ.R(12643);
-            EY.GA(OZ.R(46280), OZ.R(235715), sTemp);
-            sTemp = OZ.R(9200);
-            if (AM.Checked) sTemp = OZ.R(12640); else if (YQ.Checked) sTemp = OZ.R(12643);
-            EY.GA(OZ.R(46280), OZ.R(235722), sTemp);
+            sTemp = global::A.OZ.R(9200);
+            if (UM.Checked) sTemp = global::A.OZ.R(12640); else if (SM.Checked) sTemp = global::A.OZ.R(12643);
+            EY.GA(global::A.OZ.R(46280), global::A.OZ.R(235715), sTemp);
+            sTemp = global::A.OZ.R(9200);
+            if (AM.Checked) sTemp = global::A.OZ.R(12640); else if (YQ.Checked) sTemp = global::A.OZ.R(12643);
+            EY.GA(global::A.OZ.R(46280), global::A.OZ.R(235722), sTemp);
             if (DN.Checked)
             {
                 // Example: month 3 and day 5 each get the OZ.R(9200) prefix. The year plus two
                 // plus two characters give the eight that SE requires before it parses.
                 string sTemp1 = HM.Value.Year.ToString(), sTemp2 = HM.Value.Month.ToString(), sTemp3 = HM.Value.Day.ToString();
-                if (sTemp2.Length == 1) sTemp2 = OZ.R(9200) + sTemp2 ;
-                if (sTemp3.Length == 1) sTemp3 = OZ.R(9200) + sTemp3 ;
-                EY.GA(OZ.R(46280), OZ.R(235742), sTemp1 + sTemp2 + sTemp3);
-                EY.GA(OZ.R(46280), OZ.R(235729), 1);
-                EY.GA(OZ.R(46280), OZ.R(235809), OZ.R(10859));
+                if (sTemp2.Length == 1) sTemp2 = global::A.OZ.R(9200) + sTemp2 ;
+                if (sTemp3.Length == 1) sTemp3 = global::A.OZ.R(9200) + sTemp3 ;
+                EY.GA(global::A.OZ.R(46280), global::A.OZ.R(235742), sTemp1 + sTemp2 + sTemp3);
+                EY.GA(global::A.OZ.R(46280), global::A.OZ.R(235729), 1);
+                EY.GA(global::A.OZ.R(46280), global::A.OZ.R(235809), global::A.OZ.R(10859));
                 // Type 1 also sets the OZ.R(235809) flag to yes. Returning here keeps the branches
                 // below from clearing the date just saved.
                 return;
             }
             if (TL.Checked)
             {
-                EY.GA(OZ.R(46280), OZ.R(235729), 3);
-                EY.GA(OZ.R(46280), OZ.R(235809), OZ.R(10859));
-                EY.GA(OZ.R(46280), OZ.R(235742), "");
+                EY.GA(global::A.OZ.R(46280), global::A.OZ.R(235729), 3);
+                EY.GA(global::A.OZ.R(46280), global::A.OZ.R(235809), global::A.OZ.R(10859));
+                EY.GA(global::A.OZ.R(46280), global::A.OZ.R(235742), "");
             }
             else
             {
-                EY.GA(OZ.R(46280), OZ.R(235729), 0);
-                EY.GA(OZ.R(46280), OZ.R(235809), OZ.R(10866));
-                EY.GA(OZ.R(46280), OZ.R(235742), "");
+                EY.GA(global::A.OZ.R(46280), global::A.OZ.R(235729), 0);
+                EY.GA(global::A.OZ.R(46280), global::A.OZ.R(235809), global::A.OZ.R(10866));
+                EY.GA(global::A.OZ.R(46280), global::A.OZ.R(235742), "");
             }
         }// RE
 
@@ -415,7 +415,7 @@ namespace A
                 // control, not just this form's.
                 Crownwood.Magic.Controls.TabControl.ThemeColor = CD.Color;
                 // Stored as a 32-bit ARGB integer, so the alpha channel survives the round trip.
-                EY.GA(OZ.R(5918), OZ.R(91047), 0, CD.Color.ToArgb());
+                EY.GA(global::A.OZ.R(5918), global::A.OZ.R(91047), 0, CD.Color.ToArgb());
                 Refresh();
             }
             CD.Dispose();
@@ -429,7 +429,7 @@ namespace A
                 OO.BackColor = CD.Color;
                 int kk = EY.SU;
                 // When EY.SU is -1 the colour is shown but not saved.
-                if (kk != -1) EY.GA(kk, OZ.R(5918), OZ.R(91047), 0, CD.Color.ToArgb());
+                if (kk != -1) EY.GA(kk, global::A.OZ.R(5918), global::A.OZ.R(91047), 0, CD.Color.ToArgb());
             }
             CD.Dispose();
         }// TE
@@ -441,8 +441,8 @@ namespace A
             if (!PX)
             {
                 PX = true;
-                EV(OZ.R(68278), PO);
-                FY.TI(false, OZ.R(68278));
+                EV(global::A.OZ.R(68278), PO);
+                FY.TI(false, global::A.OZ.R(68278));
             }
         }// ME
 
@@ -451,8 +451,8 @@ namespace A
             if (!PX)
             {
                 PX = true;
-                EV(OZ.R(68285), EO);
-                FY.TI(false, OZ.R(68285));
+                EV(global::A.OZ.R(68285), EO);
+                FY.TI(false, global::A.OZ.R(68285));
             }
         }
         private void QE(object S, EventArgs Z)
@@ -460,8 +460,8 @@ namespace A
             if (!PX)
             {
                 PX = true;
-                EV(OZ.R(68292), YN);
-                FY.TI(false, OZ.R(68292));
+                EV(global::A.OZ.R(68292), YN);
+                FY.TI(false, global::A.OZ.R(68292));
             }
         }
         private void WE(object S, EventArgs Z)
@@ -469,8 +469,8 @@ namespace A
             if (!PX)
             {
                 PX = true;
-                EV(OZ.R(68299), FN);
-                FY.TI(false, OZ.R(68299));
+                EV(global::A.OZ.R(68299), FN);
+                FY.TI(false, global::A.OZ.R(68299));
             }
         }
         private void XE(object S, EventArgs Z)
@@ -478,8 +478,8 @@ namespace A
             if (!PX)
             {
                 PX = true;
-                EV(OZ.R(68306), IN);
-                FY.TI(false, OZ.R(68306));
+                EV(global::A.OZ.R(68306), IN);
+                FY.TI(false, global::A.OZ.R(68306));
             }
         }
         private void YE(object S, EventArgs Z)
@@ -487,8 +487,8 @@ namespace A
             if (!PX)
             {
                 PX = true;
-                EV(OZ.R(68336), UN);
-                FY.TI(false, OZ.R(68336));
+                EV(global::A.OZ.R(68336), UN);
+                FY.TI(false, global::A.OZ.R(68336));
             }
         }
         private void CE(object S, EventArgs Z)
@@ -496,8 +496,8 @@ namespace A
             if (!PX)
             {
                 PX = true;
-                EV(OZ.R(68345), RN);
-                FY.TI(false, OZ.R(68345));
+                EV(global::A.OZ.R(68345), RN);
+                FY.TI(false, global::A.OZ.R(68345));
             }
         }
         private void VE(object S, EventArgs Z)
@@ -505,8 +505,8 @@ namespace A
             if (!PX)
             {
                 PX = true;
-                EV(OZ.R(68372), AN);
-                FY.TI(false, OZ.R(68372));
+                EV(global::A.OZ.R(68372), AN);
+                FY.TI(false, global::A.OZ.R(68372));
             }
         }
         private void ZE(object S, EventArgs Z)
@@ -514,8 +514,8 @@ namespace A
             if (!PX)
             {
                 PX = true;
-                EV(OZ.R(68390), KN);
-                FY.TI(false, OZ.R(68390));
+                EV(global::A.OZ.R(68390), KN);
+                FY.TI(false, global::A.OZ.R(68390));
             }
         }
 
@@ -535,18 +535,18 @@ namespace A
             DialogResult dr = dlg.ShowDialog(this);
             if (dlg.P == 'S')
             {
-                if (EY.FU(OZ.R(46331), OZ.R(72152)))
+                if (EY.FU(global::A.OZ.R(46331), global::A.OZ.R(72152)))
                 {
                     YH.D();
                     // Repeats YH.D with an error message until the OZ.R(55554) value is no longer
                     // near zero or the OZ.R(72167) text starts with OZ.R(6189). The loop has no
                     // other exit.
-                    while (EE((EY.UK(OZ.R(5918), OZ.R(55554)))) && !EY.MK(OZ.R(5918), OZ.R(72167)).ToString().StartsWith(OZ.R(6189)))
+                    while (EE((EY.UK(global::A.OZ.R(5918), global::A.OZ.R(55554)))) && !EY.MK(global::A.OZ.R(5918), global::A.OZ.R(72167)).ToString().StartsWith(global::A.OZ.R(6189)))
                     {
-                        MessageBox.Show(this, XAU.O(WAU.RJ_2022_FORMER_PRACTITIONER), OZ.R(23977), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(this, XAU.O(WAU.RJ_2022_FORMER_PRACTITIONER), global::A.OZ.R(23977), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         YH.D();
                     }
-                    if (EY.FU(OZ.R(46331), OZ.R(231332)))
+                    if (EY.FU(global::A.OZ.R(46331), global::A.OZ.R(231332)))
                     {
                         NJ.Enabled = false;
                         WM.Enabled = false;
@@ -560,7 +560,7 @@ namespace A
             }
             else if (dlg.P == 'W')
             {
-                if (EY.FU(OZ.R(46331), OZ.R(229840)))
+                if (EY.FU(global::A.OZ.R(46331), global::A.OZ.R(229840)))
                 {
                     NJ.Enabled = true;
                     if (JS)
@@ -594,7 +594,7 @@ namespace A
             // message.
             if (DY) return;
             DialogResult dr = MessageBox.Show(
-            JIR.O != VFR.Fiscal ? OZ.R(236644) : OZ.R(235820), OZ.R(237330), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            JIR.O != VFR.Fiscal ? global::A.OZ.R(236644) : global::A.OZ.R(235820), global::A.OZ.R(237330), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private void SFI(object S, EventArgs U)
@@ -650,79 +650,79 @@ namespace A
         {
             // A fiscal filer sees the OneChar text with one message; others see the TwoChar text
             // with another.
-            DialogResult dr = MessageBox.Show(JIR.O == VFR.Fiscal ? OneChar + OZ.R(237379) : TwoChar + OZ.R(237515));
+            DialogResult dr = MessageBox.Show(JIR.O == VFR.Fiscal ? OneChar + global::A.OZ.R(237379) : TwoChar + global::A.OZ.R(237515));
         }
 
         private void HFI(object S, EventArgs U)
         {
-            string pattern = OZ.R(237602);
+            string pattern = global::A.OZ.R(237602);
             Regex regex = new Regex(pattern);
             // The pattern is tested on the trimmed text but removed from the full text, and every
             // match is dropped.
             if (regex.IsMatch(GM.Text.Trim()))
             {
-                JFI(OZ.R(237689), OZ.R(237720));
+                JFI(global::A.OZ.R(237689), global::A.OZ.R(237720));
                 GM.Text = Regex.Replace(GM.Text, pattern, string.Empty);
             }
         }
 
         private void GFI(object S, EventArgs U)
         {
-            string pattern = OZ.R(237761);
+            string pattern = global::A.OZ.R(237761);
             Regex regex = new Regex(pattern);
             if (regex.IsMatch(MS.Text.Trim()))
             {
-                JFI(OZ.R(237840), OZ.R(237863));
+                JFI(global::A.OZ.R(237840), global::A.OZ.R(237863));
                 MS.Text = Regex.Replace(MS.Text, pattern, string.Empty);
             }
         }
 
         private void TFI(object S, EventArgs U)
         {
-            string pattern = OZ.R(237761);
+            string pattern = global::A.OZ.R(237761);
             Regex regex = new Regex(pattern);
             if (regex.IsMatch(QS.Text.Trim()))
             {
-                JFI(OZ.R(237870), OZ.R(237889));
+                JFI(global::A.OZ.R(237870), global::A.OZ.R(237889));
                 QS.Text = Regex.Replace(QS.Text, pattern, string.Empty);
             }
         }
 
         private void MFI(object S, EventArgs U)
         {
-            string pattern = OZ.R(237900);
+            string pattern = global::A.OZ.R(237900);
             Regex regex = new Regex(pattern);
             // A value starting with OZ.R(17202) is also rejected. After the pattern matches are
             // removed, the first character is cut once.
-            if (regex.IsMatch(RI.Text.Trim()) || RI.Text.Trim().StartsWith(OZ.R(17202)))
+            if (regex.IsMatch(RI.Text.Trim()) || RI.Text.Trim().StartsWith(global::A.OZ.R(17202)))
             {
-                JFI(OZ.R(237965), OZ.R(237994));
+                JFI(global::A.OZ.R(237965), global::A.OZ.R(237994));
                 RI.Text = Regex.Replace(RI.Text, pattern, string.Empty);
-                if (RI.Text.Trim().StartsWith(OZ.R(17202))) RI.Text = RI.Text.Substring(1);
+                if (RI.Text.Trim().StartsWith(global::A.OZ.R(17202))) RI.Text = RI.Text.Substring(1);
             }
         }
 
         private void OFI(object S, EventArgs U)
         {
-            string pattern = OZ.R(237900);
+            string pattern = global::A.OZ.R(237900);
             Regex regex = new Regex(pattern);
-            if (regex.IsMatch(AI.Text.Trim()) || AI.Text.Trim().StartsWith(OZ.R(17202)))
+            if (regex.IsMatch(AI.Text.Trim()) || AI.Text.Trim().StartsWith(global::A.OZ.R(17202)))
             {
-                JFI(OZ.R(238007), OZ.R(238034));
+                JFI(global::A.OZ.R(238007), global::A.OZ.R(238034));
                 AI.Text = Regex.Replace(AI.Text, pattern, string.Empty);
-                if (AI.Text.Trim().StartsWith(OZ.R(17202))) AI.Text = AI.Text.Substring(1);
+                if (AI.Text.Trim().StartsWith(global::A.OZ.R(17202))) AI.Text = AI.Text.Substring(1);
             }
         }
 
         private void NFI(object S, EventArgs U)
         {
-            string pattern = OZ.R(237900);
+            string pattern = global::A.OZ.R(237900);
             Regex regex = new Regex(pattern);
-            if (regex.IsMatch(EJ.Text.Trim()) || EJ.Text.Trim().StartsWith(OZ.R(17202)))
+            if (regex.IsMatch(EJ.Text.Trim()) || EJ.Text.Trim().StartsWith(global::A.OZ.R(17202)))
             {
-                JFI(OZ.R(237965), OZ.R(237994));
+                JFI(global::A.OZ.R(237965), global::A.OZ.R(237994));
                 EJ.Text = Regex.Replace(EJ.Text, pattern, string.Empty);
-                if (EJ.Text.Trim().StartsWith(OZ.R(17202))) EJ.Text = EJ.Text.Substring(1);
+                if (EJ.Text.Trim().StartsWith(global::A.OZ.R(17202))) EJ.Text = EJ.Text.Substring(1);
             }
             // BB runs on every call, even when nothing was removed.
             BB();
@@ -730,13 +730,13 @@ namespace A
 
         private void QFI(object S, EventArgs U)
         {
-            string pattern = OZ.R(237900);
+            string pattern = global::A.OZ.R(237900);
             Regex regex = new Regex(pattern);
-            if (regex.IsMatch(SH.Text.Trim()) || SH.Text.Trim().StartsWith(OZ.R(17202)))
+            if (regex.IsMatch(SH.Text.Trim()) || SH.Text.Trim().StartsWith(global::A.OZ.R(17202)))
             {
-                JFI(OZ.R(238007), OZ.R(238034));
+                JFI(global::A.OZ.R(238007), global::A.OZ.R(238034));
                 SH.Text = Regex.Replace(SH.Text, pattern, string.Empty);
-                if (SH.Text.Trim().StartsWith(OZ.R(17202))) SH.Text = SH.Text.Substring(1);
+                if (SH.Text.Trim().StartsWith(global::A.OZ.R(17202))) SH.Text = SH.Text.Substring(1);
             }
             BB();
         }// SH
@@ -746,11 +746,11 @@ namespace A
             if (JIR.O == VFR.Fiscal)
             {
                 // The help file depends on whether JIR.O is VFR.Fiscal.
-                Help.ShowHelp(this, OZ.R(238053));
+                Help.ShowHelp(this, global::A.OZ.R(238053));
             }
             else
             {
-                Help.ShowHelp(this, OZ.R(238321));
+                Help.ShowHelp(this, global::A.OZ.R(238321));
             }
         }
 

@@ -69,7 +69,7 @@ namespace A {
       private void XFI(object sender, EventArgs e) {
          // Capping the picker at today keeps a future start date from being chosen.
          NW.MaxDate = System.DateTime.Now;
-         var dateText = EY.MK(OZ.R(5918), OZ.R(235320)).ToString();
+         var dateText = EY.MK(global::A.OZ.R(5918), global::A.OZ.R(235320)).ToString();
          // Only an 8-character value is read, as yyyyMMdd by position: year 0–3, month 4–5, day
          // 6–7. Anything else leaves the option unchecked and the picker disabled.
          if (dateText.Length == 8) {
@@ -87,7 +87,7 @@ namespace A {
             OW.Checked = false;
             NW.Enabled = false;
          }
-         dateText = EY.MK(OZ.R(5918), OZ.R(238561)).ToString();
+         dateText = EY.MK(global::A.OZ.R(5918), global::A.OZ.R(238561)).ToString();
          if (dateText.Length == 8) {
             int month = Convert.ToInt32(dateText.Substring(4, 2));
             int day = Convert.ToInt32(dateText.Substring(6, 2));
@@ -95,8 +95,8 @@ namespace A {
             // Only month and day come from the stored text, which begins with OZ.R(26242). The
             // year is fixed at 2020, a leap year, so a stored 0229 still builds.
             HW.Value = new System.DateTime(2020, month, day);
-            KW.Text = string.Format(OZ.R(6199), EY.MK(OZ.R(5918), OZ.R(238590)).ToString());
-            AX.Text = string.Format(OZ.R(6199), EY.MK(OZ.R(45180), OZ.R(238621)).ToString());
+            KW.Text = string.Format(global::A.OZ.R(6199), EY.MK(global::A.OZ.R(5918), global::A.OZ.R(238590)).ToString());
+            AX.Text = string.Format(global::A.OZ.R(6199), EY.MK(global::A.OZ.R(45180), global::A.OZ.R(238621)).ToString());
          } else {
             TW.Checked = false;
             HW.Enabled = false;
@@ -107,70 +107,70 @@ namespace A {
          if (OW.Checked) {
             // This writes year, then month, then day; a month or day below 10 gets OZ.R(9200) in
             // front, so XFI can read the parts back by position.
-            var dateText = System.Convert.ToString(NW.Value.Year) + (NW.Value.Month < 10 ? OZ.R(9200) : "") + System.Convert.ToString(NW.Value.Month) + (NW.Value.Day < 10 ? OZ.R(9200) : "") + System.Convert.ToString(NW.Value.Day);
+            var dateText = System.Convert.ToString(NW.Value.Year) + (NW.Value.Month < 10 ? global::A.OZ.R(9200) : "") + System.Convert.ToString(NW.Value.Month) + (NW.Value.Day < 10 ? global::A.OZ.R(9200) : "") + System.Convert.ToString(NW.Value.Day);
             // With EY.IU set, a date on or before 2019-12-31 is refused with a notice. The return
             // comes before anything is stored, so the saved date stays as it was.
             if (EY.IU) {
                if (NW.Value <= new System.DateTime(2019, 12, 31)) {
-                  EY.KJ(QAU.R, WAU.EV, OZ.R(26242));
+                  EY.KJ(QAU.R, WAU.EV, global::A.OZ.R(26242));
                   OW.Checked = false;
                   return;
                };
             };
             // IS is raised only when the new date differs from the stored one.
-            if (!EY.MK(OZ.R(5918), OZ.R(235320)).ToString().Equals(dateText)) {
+            if (!EY.MK(global::A.OZ.R(5918), global::A.OZ.R(235320)).ToString().Equals(dateText)) {
                IS = true;
             };
-            EY.GA(OZ.R(5918), OZ.R(235320), 0, (object)dateText);
+            EY.GA(global::A.OZ.R(5918), global::A.OZ.R(235320), 0, (object)dateText);
             if (EY.IU) {
                if (NW.Value <= new System.DateTime(2020, 12, 31)) {
                   // Only dates in 2020 get this far, since earlier ones returned above. They are
                   // copied to the linked return along with its flag values; a date after June 30
                   // sets one more flag.
                   VIR linkedReturn = EY.UU;
-                  linkedReturn.GA(OZ.R(5918), OZ.R(235301), 0, (object)dateText);
+                  linkedReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(235301), 0, (object)dateText);
                   if (NW.Value >= new System.DateTime(2020, 1, 1)) {
-                     linkedReturn.GA(OZ.R(46331), OZ.R(229840), OZ.R(10859));
-                     linkedReturn.GA(OZ.R(46331), OZ.R(72152), OZ.R(10859));
+                     linkedReturn.GA(global::A.OZ.R(46331), global::A.OZ.R(229840), global::A.OZ.R(10859));
+                     linkedReturn.GA(global::A.OZ.R(46331), global::A.OZ.R(72152), global::A.OZ.R(10859));
                      if (NW.Value > new System.DateTime(2020, 6, 30)) {
-                        linkedReturn.GA(OZ.R(46331), OZ.R(231287), OZ.R(10859));
+                        linkedReturn.GA(global::A.OZ.R(46331), global::A.OZ.R(231287), global::A.OZ.R(10859));
                      };
                      var applies = true;
-                     linkedReturn.GA(OZ.R(46331), OZ.R(231317), applies ? OZ.R(10859) : OZ.R(10866));
-                     linkedReturn.GA(OZ.R(46331), OZ.R(231332), OZ.R(10866));
+                     linkedReturn.GA(global::A.OZ.R(46331), global::A.OZ.R(231317), applies ? global::A.OZ.R(10859) : global::A.OZ.R(10866));
+                     linkedReturn.GA(global::A.OZ.R(46331), global::A.OZ.R(231332), global::A.OZ.R(10866));
                   };
-                  linkedReturn.GA(OZ.R(5918), OZ.R(72125), 0, (object)3);
+                  linkedReturn.GA(global::A.OZ.R(5918), global::A.OZ.R(72125), 0, (object)3);
                };
             };
          } else {
             // Unchecking clears the date on the linked return as well as on this one.
             if (EY.IU) {
-               EY.UU.GA(OZ.R(5918), OZ.R(235301), 0, (object)"");
+               EY.UU.GA(global::A.OZ.R(5918), global::A.OZ.R(235301), 0, (object)"");
             };
-            EY.GA(OZ.R(5918), OZ.R(235320), 0, (object)"");
+            EY.GA(global::A.OZ.R(5918), global::A.OZ.R(235320), 0, (object)"");
          };
          if (TW.Checked) {
-            var dateText = OZ.R(26242) + (HW.Value.Month < 10 ? OZ.R(9200) : "") + System.Convert.ToString(HW.Value.Month) + (HW.Value.Day < 10 ? OZ.R(9200) : "") + System.Convert.ToString(HW.Value.Day);
-            EY.GA(OZ.R(5918), OZ.R(238561), 0, (object)dateText);
+            var dateText = global::A.OZ.R(26242) + (HW.Value.Month < 10 ? global::A.OZ.R(9200) : "") + System.Convert.ToString(HW.Value.Month) + (HW.Value.Day < 10 ? global::A.OZ.R(9200) : "") + System.Convert.ToString(HW.Value.Day);
+            EY.GA(global::A.OZ.R(5918), global::A.OZ.R(238561), 0, (object)dateText);
             double amount = 0;
             if (KW.Text.Length != 0) {
                // An unparsable entry stores 0, since TryParse sets its out value to 0 when it
                // fails.
                bool parsed = double.TryParse(KW.Text, out amount);
             };
-            EY.GA(OZ.R(5918), OZ.R(238590), 0, (object)amount);
+            EY.GA(global::A.OZ.R(5918), global::A.OZ.R(238590), 0, (object)amount);
             // This resets the amount, because TryParse is skipped for an empty box and the first
             // amount would otherwise be stored twice.
             amount = 0;
             if (AX.Text.Length != 0) {
                bool parsedOther = double.TryParse(AX.Text, out amount);
             };
-            EY.GA(OZ.R(45180), OZ.R(238621), 0, (object)amount);
+            EY.GA(global::A.OZ.R(45180), global::A.OZ.R(238621), 0, (object)amount);
          } else {
             // With the option off, the date is stored empty and both amounts as 0.
-            EY.GA(OZ.R(5918), OZ.R(238561), 0, (object)"");
-            EY.GA(OZ.R(5918), OZ.R(238590), 0, (object)0d);
-            EY.GA(OZ.R(45180), OZ.R(238621), 0, (object)0d);
+            EY.GA(global::A.OZ.R(5918), global::A.OZ.R(238561), 0, (object)"");
+            EY.GA(global::A.OZ.R(5918), global::A.OZ.R(238590), 0, (object)0d);
+            EY.GA(global::A.OZ.R(45180), global::A.OZ.R(238621), 0, (object)0d);
          };
       }
       private void CFI(object sender, EventArgs e) {
@@ -182,22 +182,22 @@ namespace A {
       private void ZFI(object sender, EventArgs e) {
          // While JL.XI is set, the name cannot be edited; only a notice is shown.
          if (global::A.JL.XI) {
-            System.Windows.Forms.DialogResult result = MessageBox.Show(JIR.O == VFR.S? OZ.R(239186) : OZ.R(238640),
-            OZ.R(237330), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            System.Windows.Forms.DialogResult result = MessageBox.Show(JIR.O == VFR.S? global::A.OZ.R(239186) : global::A.OZ.R(238640),
+            global::A.OZ.R(237330), MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
          };
          XA dialog = new XA();
          dialog.C = BW.Text;
          if (dialog.ShowDialog(this) == DialogResult.OK) {
             BW.Text = dialog.C;
-            EY.GA(OZ.R(5918), OZ.R(229829), BW.Text);
+            EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229829), BW.Text);
          };
          // A form shown with ShowDialog is not disposed when it closes, so this is done here.
          dialog.Dispose();
       }
       private void DFI(object sender, LinkLabelLinkClickedEventArgs e) {
-         if (JIR.O == VFR.U) Help.ShowHelp(this, OZ.R(99990));
-         else Help.ShowHelp(this, OZ.R(100063));
+         if (JIR.O == VFR.U) Help.ShowHelp(this, global::A.OZ.R(99990));
+         else Help.ShowHelp(this, global::A.OZ.R(100063));
       }
       private void BFI(object sender, EventArgs e) {
          if (XY != null) {
@@ -217,116 +217,116 @@ namespace A {
          if (DY) return;
          // XL, WL and QL each keep their own token in one shared flag string. Checking XL or WL
          // removes QL's token and unchecks QL, and checking QL removes both of the others.
-         string flags = EY.JK(OZ.R(36816), OZ.R(235759));
+         string flags = EY.JK(global::A.OZ.R(36816), global::A.OZ.R(235759));
          if (XL.Checked) {
-            if (flags.Contains(OZ.R(12646))) {
-               flags = flags.Replace(OZ.R(12646), "");
+            if (flags.Contains(global::A.OZ.R(12646))) {
+               flags = flags.Replace(global::A.OZ.R(12646), "");
             };
             QL.Checked = false;
-            if (!flags.Contains(OZ.R(12637))) {
-               flags += OZ.R(12637);
-               EY.GA(OZ.R(36816), OZ.R(235759), flags);
+            if (!flags.Contains(global::A.OZ.R(12637))) {
+               flags += global::A.OZ.R(12637);
+               EY.GA(global::A.OZ.R(36816), global::A.OZ.R(235759), flags);
             };
          } else {
-            if (flags.Contains(OZ.R(12637))) {
-               flags = flags.Replace(OZ.R(12637), "");
-               EY.GA(OZ.R(36816), OZ.R(235759), flags);
+            if (flags.Contains(global::A.OZ.R(12637))) {
+               flags = flags.Replace(global::A.OZ.R(12637), "");
+               EY.GA(global::A.OZ.R(36816), global::A.OZ.R(235759), flags);
             };
          };
          OL.Enabled = XL.Checked;
          if (XL.Checked) {
             // The notice text depends on the language and on whether OZ.R(239588) holds
             // OZ.R(10859).
-            var isSet = EY.JK(OZ.R(45320), OZ.R(239588)).Equals(OZ.R(10859));
+            var isSet = EY.JK(global::A.OZ.R(45320), global::A.OZ.R(239588)).Equals(global::A.OZ.R(10859));
             var message = "";
             if (isSet) {
-               message = JIR.O == VFR.S? OZ.R(239981) : OZ.R(239605);
+               message = JIR.O == VFR.S? global::A.OZ.R(239981) : global::A.OZ.R(239605);
             } else {
-               message = JIR.O == VFR.S? OZ.R(240571) : OZ.R(240309);
+               message = JIR.O == VFR.S? global::A.OZ.R(240571) : global::A.OZ.R(240309);
             };
             MessageBox.Show(message + (JIR.O == VFR.S ? VY + YY : ZY + CY),
-            OZ.R(237330), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            global::A.OZ.R(237330), MessageBoxButtons.OK, MessageBoxIcon.Information);
          };
          UE();
       }
       private void FII(object sender, EventArgs e) {
          if (DY) return;
-         string flags = EY.JK(OZ.R(36816), OZ.R(235759));
+         string flags = EY.JK(global::A.OZ.R(36816), global::A.OZ.R(235759));
          if (WL.Checked) {
-            if (flags.Contains(OZ.R(12646))) {
-               flags = flags.Replace(OZ.R(12646), "");
+            if (flags.Contains(global::A.OZ.R(12646))) {
+               flags = flags.Replace(global::A.OZ.R(12646), "");
             };
             QL.Checked = false;
-            if (!flags.Contains(OZ.R(12643))) {
-               flags += OZ.R(12643);
-               EY.GA(OZ.R(36816), OZ.R(235759), flags);
+            if (!flags.Contains(global::A.OZ.R(12643))) {
+               flags += global::A.OZ.R(12643);
+               EY.GA(global::A.OZ.R(36816), global::A.OZ.R(235759), flags);
             };
          } else {
-            if (flags.Contains(OZ.R(12643))) {
-               flags = flags.Replace(OZ.R(12643), "");
-               EY.GA(OZ.R(36816), OZ.R(235759), flags);
+            if (flags.Contains(global::A.OZ.R(12643))) {
+               flags = flags.Replace(global::A.OZ.R(12643), "");
+               EY.GA(global::A.OZ.R(36816), global::A.OZ.R(235759), flags);
             };
          };
          if (WL.Checked) {
-            string name = EY.JK(OZ.R(5918), OZ.R(229829));
-            var isSet = EY.JK(OZ.R(45320), OZ.R(239588)).Equals(OZ.R(10859));
+            string name = EY.JK(global::A.OZ.R(5918), global::A.OZ.R(229829));
+            var isSet = EY.JK(global::A.OZ.R(45320), global::A.OZ.R(239588)).Equals(global::A.OZ.R(10859));
             var message = "";
             if (isSet) {
-               message = JIR.O == VFR.S? OZ.R(241049) + VY : OZ.R(240785) + ZY;
+               message = JIR.O == VFR.S? global::A.OZ.R(241049) + VY : global::A.OZ.R(240785) + ZY;
             } else { 
                // When that value is not set and the name is 4 characters or fewer, the message
                // part stays empty.
-               if (name.Length > 4) message = JIR.O == VFR.S? OZ.R(241551) + VY : OZ.R(241307) + ZY;
+               if (name.Length > 4) message = JIR.O == VFR.S? global::A.OZ.R(241551) + VY : global::A.OZ.R(241307) + ZY;
             };
             // The wording changes when WL's token is the only one left in the flag string.
-            System.Windows.Forms.DialogResult result = MessageBox.Show(message + (JIR.O == VFR.S? string.Format(OZ.R(242370), (flags.Trim().Equals(OZ.R(12643)) ? "" : OZ.R(242520))) + OZ.R(242531) + YY : string.Format(OZ.R(241749), (flags.Trim().Equals(OZ.R(12643)) ? "" : OZ.R(241909))) + OZ.R(241922) + CY),
-            OZ.R(237330), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            System.Windows.Forms.DialogResult result = MessageBox.Show(message + (JIR.O == VFR.S? string.Format(global::A.OZ.R(242370), (flags.Trim().Equals(global::A.OZ.R(12643)) ? "" : global::A.OZ.R(242520))) + global::A.OZ.R(242531) + YY : string.Format(global::A.OZ.R(241749), (flags.Trim().Equals(global::A.OZ.R(12643)) ? "" : global::A.OZ.R(241909))) + global::A.OZ.R(241922) + CY),
+            global::A.OZ.R(237330), MessageBoxButtons.OK, MessageBoxIcon.Information);
          };
          UE();
       }
       private void III(object sender, EventArgs e) {
          if (DY) return;
-         var flags = EY.JK(OZ.R(36816), OZ.R(235759));
+         var flags = EY.JK(global::A.OZ.R(36816), global::A.OZ.R(235759));
          if (QL.Checked) {
-            if (flags.Contains(OZ.R(12637))) {
-               flags = flags.Replace(OZ.R(12637), "");
+            if (flags.Contains(global::A.OZ.R(12637))) {
+               flags = flags.Replace(global::A.OZ.R(12637), "");
             };
-            if (flags.Contains(OZ.R(12643))) {
-               flags = flags.Replace(OZ.R(12643), "");
+            if (flags.Contains(global::A.OZ.R(12643))) {
+               flags = flags.Replace(global::A.OZ.R(12643), "");
             };
             XL.Checked = WL.Checked = false;
-            if (!flags.Contains(OZ.R(12646))) {
-               flags += OZ.R(12646);
-               EY.GA(OZ.R(36816), OZ.R(235759), flags);
+            if (!flags.Contains(global::A.OZ.R(12646))) {
+               flags += global::A.OZ.R(12646);
+               EY.GA(global::A.OZ.R(36816), global::A.OZ.R(235759), flags);
             };
          } else {
-            if (flags.Contains(OZ.R(12646))) {
-               flags = flags.Replace(OZ.R(12646), "");
-               EY.GA(OZ.R(36816), OZ.R(235759), flags);
+            if (flags.Contains(global::A.OZ.R(12646))) {
+               flags = flags.Replace(global::A.OZ.R(12646), "");
+               EY.GA(global::A.OZ.R(36816), global::A.OZ.R(235759), flags);
             };
          };
          if (QL.Checked) {
-            var name = EY.JK(OZ.R(5918), OZ.R(229829));
+            var name = EY.JK(global::A.OZ.R(5918), global::A.OZ.R(229829));
             // Either that value being set or a name longer than 4 characters picks the first
             // notice.
-            if (EY.JK(OZ.R(45320), OZ.R(239588)).Equals(OZ.R(10859)) || name.Length > 4) {
-               MessageBox.Show(JIR.O == VFR.S? OZ.R(243679) : OZ.R(242905),
-               OZ.R(237330), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (EY.JK(global::A.OZ.R(45320), global::A.OZ.R(239588)).Equals(global::A.OZ.R(10859)) || name.Length > 4) {
+               MessageBox.Show(JIR.O == VFR.S? global::A.OZ.R(243679) : global::A.OZ.R(242905),
+               global::A.OZ.R(237330), MessageBoxButtons.OK, MessageBoxIcon.Information);
             } else {
-               MessageBox.Show(JIR.O == VFR.S? OZ.R(244821) : OZ.R(244423),
-               OZ.R(237330), MessageBoxButtons.OK, MessageBoxIcon.Information);
+               MessageBox.Show(JIR.O == VFR.S? global::A.OZ.R(244821) : global::A.OZ.R(244423),
+               global::A.OZ.R(237330), MessageBoxButtons.OK, MessageBoxIcon.Information);
             };
          };
          UE();
       }
       private void SII(object sender, EventArgs e) {
          XA dialog = new XA();
-         var currentName = EY.JK(OZ.R(5918), OZ.R(229829));
+         var currentName = EY.JK(global::A.OZ.R(5918), global::A.OZ.R(229829));
          dialog.C = currentName;
          if (dialog.ShowDialog(this) == DialogResult.OK) {
             // The name is written back only on OK and only when it changed.
             if (!dialog.C.Equals(currentName)) {
-               EY.GA(OZ.R(5918), OZ.R(229829), dialog.C);
+               EY.GA(global::A.OZ.R(5918), global::A.OZ.R(229829), dialog.C);
             };
          };
          dialog.Dispose();
@@ -340,23 +340,23 @@ namespace A {
       private void AII(object sender, EventArgs e) {
          EL.Visible = UX.Checked;
          // EL shows or hides with UX, and the choice is stored as OZ.R(10859) or OZ.R(72703).
-         EY.GA(OZ.R(72685), OZ.R(72696), UX.Checked ? OZ.R(10859) : OZ.R(72703));
+         EY.GA(global::A.OZ.R(72685), global::A.OZ.R(72696), UX.Checked ? global::A.OZ.R(10859) : global::A.OZ.R(72703));
       }
       private void KII(object sender, LinkLabelLinkClickedEventArgs e) {
          if (JIR.O == VFR.S)
-            Help.ShowHelp(this, OZ.R(245177));
+            Help.ShowHelp(this, global::A.OZ.R(245177));
          else
-            Help.ShowHelp(this, OZ.R(245557));
+            Help.ShowHelp(this, global::A.OZ.R(245557));
       }
       private void JII() {
          try {
             // This picks the embedded instructions by language. The resource name is the assembly
             // name, OZ.R(246043), then the file name.
-            string resourceName = OZ.R(245977);
-            if (JIR.O == VFR.U) resourceName = OZ.R(246010);
+            string resourceName = global::A.OZ.R(245977);
+            if (JIR.O == VFR.U) resourceName = global::A.OZ.R(246010);
             Assembly assembly = Assembly.GetExecutingAssembly();
             string assemblyName = assembly.GetName().Name;
-            Stream stream = assembly.GetManifestResourceStream(assemblyName + OZ.R(246043) + resourceName);
+            Stream stream = assembly.GetManifestResourceStream(assemblyName + global::A.OZ.R(246043) + resourceName);
             byte[] buffer = new byte[stream.Length];
             stream.Position = 0;
             int read = stream.Read(buffer, 0, (int)stream.Length);
@@ -371,23 +371,23 @@ namespace A {
          // Replacing Text moves the caret, so its old position is put back after the matches are
          // removed.
          int position = textBox.SelectionStart;
-         textBox.Text = Regex.Replace(textBox.Text, OZ.R(246066), "");
+         textBox.Text = Regex.Replace(textBox.Text, global::A.OZ.R(246066), "");
          textBox.SelectionStart = position;
       }
       private void GII(object sender, EventArgs e) {
-         GX.Text = EY.JK(OZ.R(46331), OZ.R(229522));
+         GX.Text = EY.JK(global::A.OZ.R(46331), global::A.OZ.R(229522));
          // When this holds OZ.R(91325), GX is locked and JX explains why.
-         if (EY.JK(OZ.R(5918), OZ.R(229465)).Equals(OZ.R(91325))) {
+         if (EY.JK(global::A.OZ.R(5918), global::A.OZ.R(229465)).Equals(global::A.OZ.R(91325))) {
             GX.Enabled = false;
-            JX.Text = JIR.O == VFR.S? OZ.R(246451) : OZ.R(246093);
+            JX.Text = JIR.O == VFR.S? global::A.OZ.R(246451) : global::A.OZ.R(246093);
          };
       }
       private void TII(object sender, EventArgs e) {
-         EY.GA(OZ.R(46331), OZ.R(229522), GX.Text);
+         EY.GA(global::A.OZ.R(46331), global::A.OZ.R(229522), GX.Text);
       }
       private void MII(object sender, LinkLabelLinkClickedEventArgs e) {
-         if (JIR.O == VFR.S) Help.ShowHelp(this, OZ.R(246745));
-         else Help.ShowHelp(this, OZ.R(246832));
+         if (JIR.O == VFR.S) Help.ShowHelp(this, global::A.OZ.R(246745));
+         else Help.ShowHelp(this, global::A.OZ.R(246832));
       }
    }
 }

@@ -440,7 +440,7 @@ namespace A
             NW.Format = HW.Format = XQ.Format = HM.Format = XT.Format = LT.Format = IQ.Format = DateTimePickerFormat.Custom;
             // The same chain gives all seven pickers one shared format string. Changing one picker
             // means breaking it out of the chain.
-            NW.CustomFormat = HW.CustomFormat = XQ.CustomFormat = HM.CustomFormat = XT.CustomFormat = LT.CustomFormat = IQ.CustomFormat = OZ.R(133685);
+            NW.CustomFormat = HW.CustomFormat = XQ.CustomFormat = HM.CustomFormat = XT.CustomFormat = LT.CustomFormat = IQ.CustomFormat = global::A.OZ.R(133685);
 
             // Exactly one of FM and TX is dropped, chosen by JIR.QI, so the wizard never shows
             // both. Any code that later looks up either page must allow for it being absent from
@@ -530,12 +530,12 @@ namespace A
         /// S and U both hold 16 entries, R and A hold 10 each, and K and T hold 12 each. As statics
         /// they are built once per type, not once per window.
         /// </summary>
-        internal static object[] S = new object[] { OZ.R(246923), OZ.R(247012), OZ.R(247129), OZ.R(247198), OZ.R(247328), OZ.R(247443), OZ.R(247504), OZ.R(247567), OZ.R(247703), OZ.R(247798), OZ.R(247893), OZ.R(247992), OZ.R(248061), OZ.R(248118), OZ.R(248205), OZ.R(248324) };
-        internal static object[] U = new object[] { OZ.R(248401), OZ.R(248528), OZ.R(248653), OZ.R(248720), OZ.R(248827), OZ.R(248961), OZ.R(249030), OZ.R(249113), OZ.R(249265), OZ.R(249399), OZ.R(249496), OZ.R(249617), OZ.R(249686), OZ.R(249741), OZ.R(249816), OZ.R(250004) };
-        internal static object[] R = new object[] { OZ.R(250105), OZ.R(250170), OZ.R(250239), OZ.R(250284), OZ.R(250323), OZ.R(250382), OZ.R(250453), OZ.R(250490), OZ.R(250549), OZ.R(250681) };
-        internal static object[] A = new object[] { OZ.R(250760), OZ.R(250839), OZ.R(250908), OZ.R(250959), OZ.R(251000), OZ.R(251061), OZ.R(251148), OZ.R(251197), OZ.R(251254), OZ.R(251388) };
-        internal static object[] K = new object[] { OZ.R(10505), OZ.R(10520), OZ.R(10537), OZ.R(10548), OZ.R(10559), OZ.R(10566), OZ.R(10575), OZ.R(10584), OZ.R(10597), OZ.R(10616), OZ.R(10631), OZ.R(10648) };
-        internal static object[] T = new object[] { OZ.R(10665), OZ.R(10680), OZ.R(10695), OZ.R(10704), OZ.R(10715), OZ.R(10722), OZ.R(10731), OZ.R(10746), OZ.R(10755), OZ.R(10774), OZ.R(10789), OZ.R(10806) };
+        internal static object[] S = new object[] { global::A.OZ.R(246923), global::A.OZ.R(247012), global::A.OZ.R(247129), global::A.OZ.R(247198), global::A.OZ.R(247328), global::A.OZ.R(247443), global::A.OZ.R(247504), global::A.OZ.R(247567), global::A.OZ.R(247703), global::A.OZ.R(247798), global::A.OZ.R(247893), global::A.OZ.R(247992), global::A.OZ.R(248061), global::A.OZ.R(248118), global::A.OZ.R(248205), global::A.OZ.R(248324) };
+        internal static object[] U = new object[] { global::A.OZ.R(248401), global::A.OZ.R(248528), global::A.OZ.R(248653), global::A.OZ.R(248720), global::A.OZ.R(248827), global::A.OZ.R(248961), global::A.OZ.R(249030), global::A.OZ.R(249113), global::A.OZ.R(249265), global::A.OZ.R(249399), global::A.OZ.R(249496), global::A.OZ.R(249617), global::A.OZ.R(249686), global::A.OZ.R(249741), global::A.OZ.R(249816), global::A.OZ.R(250004) };
+        internal static object[] R = new object[] { global::A.OZ.R(250105), global::A.OZ.R(250170), global::A.OZ.R(250239), global::A.OZ.R(250284), global::A.OZ.R(250323), global::A.OZ.R(250382), global::A.OZ.R(250453), global::A.OZ.R(250490), global::A.OZ.R(250549), global::A.OZ.R(250681) };
+        internal static object[] A = new object[] { global::A.OZ.R(250760), global::A.OZ.R(250839), global::A.OZ.R(250908), global::A.OZ.R(250959), global::A.OZ.R(251000), global::A.OZ.R(251061), global::A.OZ.R(251148), global::A.OZ.R(251197), global::A.OZ.R(251254), global::A.OZ.R(251388) };
+        internal static object[] K = new object[] { global::A.OZ.R(10505), global::A.OZ.R(10520), global::A.OZ.R(10537), global::A.OZ.R(10548), global::A.OZ.R(10559), global::A.OZ.R(10566), global::A.OZ.R(10575), global::A.OZ.R(10584), global::A.OZ.R(10597), global::A.OZ.R(10616), global::A.OZ.R(10631), global::A.OZ.R(10648) };
+        internal static object[] T = new object[] { global::A.OZ.R(10665), global::A.OZ.R(10680), global::A.OZ.R(10695), global::A.OZ.R(10704), global::A.OZ.R(10715), global::A.OZ.R(10722), global::A.OZ.R(10731), global::A.OZ.R(10746), global::A.OZ.R(10755), global::A.OZ.R(10774), global::A.OZ.R(10789), global::A.OZ.R(10806) };
         #endregion
         #region Class Variables
         bool LX, XX, YX, CX, VX, ZX, DX;
@@ -547,19 +547,19 @@ namespace A
         /// M and O hold 13 entries each and share several of the same keys, such as 68449, 68849,
         /// 68996, 68434, 68836, 68866 and 68985, though not always in the same order.
         /// </summary>
-        static object[] M = new object[] { OZ.R(68449), OZ.R(68464), OZ.R(68849), OZ.R(68774), OZ.R(68538), OZ.R(68720), OZ.R(68891), OZ.R(68996), OZ.R(68434), OZ.R(68636), OZ.R(68836), OZ.R(68866), OZ.R(68985) };
-        static object[] O = new object[] { OZ.R(68449), OZ.R(68497), OZ.R(68677), OZ.R(68849), OZ.R(68801), OZ.R(68743), OZ.R(68996), OZ.R(68434), OZ.R(68836), OZ.R(68866), OZ.R(68589), OZ.R(68934), OZ.R(68985) };
+        static object[] M = new object[] { global::A.OZ.R(68449), global::A.OZ.R(68464), global::A.OZ.R(68849), global::A.OZ.R(68774), global::A.OZ.R(68538), global::A.OZ.R(68720), global::A.OZ.R(68891), global::A.OZ.R(68996), global::A.OZ.R(68434), global::A.OZ.R(68636), global::A.OZ.R(68836), global::A.OZ.R(68866), global::A.OZ.R(68985) };
+        static object[] O = new object[] { global::A.OZ.R(68449), global::A.OZ.R(68497), global::A.OZ.R(68677), global::A.OZ.R(68849), global::A.OZ.R(68801), global::A.OZ.R(68743), global::A.OZ.R(68996), global::A.OZ.R(68434), global::A.OZ.R(68836), global::A.OZ.R(68866), global::A.OZ.R(68589), global::A.OZ.R(68934), global::A.OZ.R(68985) };
         /// <summary>
         /// N and Q hold 6 entries each.
         /// </summary>
-        static object[] N = new object[] { OZ.R(251491), OZ.R(251506), OZ.R(251541), OZ.R(251556), OZ.R(251573), OZ.R(251592) };
-        static object[] Q = new object[] { OZ.R(251605), OZ.R(251622), OZ.R(251655), OZ.R(251680), OZ.R(251701), OZ.R(251720) };
+        static object[] N = new object[] { global::A.OZ.R(251491), global::A.OZ.R(251506), global::A.OZ.R(251541), global::A.OZ.R(251556), global::A.OZ.R(251573), global::A.OZ.R(251592) };
+        static object[] Q = new object[] { global::A.OZ.R(251605), global::A.OZ.R(251622), global::A.OZ.R(251655), global::A.OZ.R(251680), global::A.OZ.R(251701), global::A.OZ.R(251720) };
         static Color W = SystemColors.Window;
         ZJ FY;
-        static string YY = OZ.R(251743);
-        static string CY = OZ.R(251868);
-        static string VY = OZ.R(252010);
-        static string ZY = OZ.R(252154);
+        static string YY = global::A.OZ.R(251743);
+        static string CY = global::A.OZ.R(251868);
+        static string VY = global::A.OZ.R(252010);
+        static string ZY = global::A.OZ.R(252154);
 
         bool IY;
         bool SY;

@@ -200,7 +200,7 @@ namespace A
             content.CloseButton = false;
             (OI.AddContentWithState(content, Crownwood.Magic.Docking.State.DockLeft) as Crownwood.Magic.Docking.Window).RedockAllowed = false;
             // XT.AI shares the same panel instance that the docking manager hosts.
-            XT.AI = XI;
+            global::A.XT.AI = XI;
         }
 
         private void PH(object sender, EventArgs e)
