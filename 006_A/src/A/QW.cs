@@ -1,0 +1,34 @@
+using System.Globalization;
+using System.Linq;
+
+namespace A
+{
+	/// <summary>
+	/// Amount text in the program's number format (set at start in a.IO): T shows an amount as "{0:n}" does,
+	/// O reads it back, K filters keys typed into an amount box, M drops the blanks from an amount text.
+	/// </summary>
+	public class QW
+	{
+		public static string T(double amount) => amount.ToString("N", CultureInfo.CurrentCulture);
+
+		/// <summary>Reads an amount, with or without group separators and currency sign; text that is no number reads as 0.</summary>
+		public static double O(string text)
+		{
+			double value;
+			return double.TryParse(text, NumberStyles.Number | NumberStyles.AllowCurrencySymbol, CultureInfo.CurrentCulture, out value) ? value : 0;
+		}
+
+		/// <summary>Digits and control keys always; one decimal separator and one minus sign per amount.</summary>
+		public static bool K(string text, char key)
+		{
+			NumberFormatInfo format = NumberFormatInfo.CurrentInfo;
+			if (char.IsDigit(key) || char.IsControl(key))
+				return true;
+			if (format.NumberDecimalSeparator.IndexOf(key) >= 0)
+				return text.IndexOf(format.NumberDecimalSeparator, System.StringComparison.Ordinal) < 0;
+			return format.NegativeSign.IndexOf(key) >= 0 && text.IndexOf(format.NegativeSign, System.StringComparison.Ordinal) < 0;
+		}
+
+		public static string M(string text) => string.Concat(text.Where(c => !char.IsWhiteSpace(c)));
+	}
+}
