@@ -1,4 +1,5 @@
 using ZenleRex.TaxEngine;
+using A;
 
 namespace AppUICtrl
 {

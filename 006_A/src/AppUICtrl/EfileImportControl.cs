@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using ZenleRex.TaxEngine;
+using A;
 
 namespace AppUICtrl
 {

@@ -1,4 +1,5 @@
 using ZenleRex.TaxEngine;
+using A;
 
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using ZenleRex.TaxEngine;
+using A;
 
 namespace ZenleRex
 {
