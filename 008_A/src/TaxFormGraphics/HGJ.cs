@@ -722,15 +722,15 @@ namespace TaxFormGraphics {
 
                bool notBold = AGJ.XA && VT.Equals ( JTJ.R ( 4361 ) );
                PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont( JTJ.R ( 1 ), this.S * factor,
-                  notBold ? PdfSharp.Drawing.XFontStyle.Regular : PdfSharp.Drawing.XFontStyle.Bold,
+                  notBold ? PdfSharp.Drawing.XFontStyleEx.Regular : PdfSharp.Drawing.XFontStyleEx.Bold,
                   new PdfSharp.Drawing.XPdfFontOptions( PdfSharp.Pdf.PdfFontEncoding.Unicode ) );
 
                // The y position adds the font size S and heightPad, unlike ZH, which adds only
                // topPad.
                PointF p = new PointF( ( C.S + leftPad ) * BS + left, ( C.U + this.S + heightPad ) * PS + top );
                
-               PdfSharp.Drawing.XSolidBrush foreBrush = new PdfSharp.Drawing.XSolidBrush( Color.Black );
-               ( ( DGJ ) S ).C.DrawString( s, font, foreBrush, p );
+               PdfSharp.Drawing.XSolidBrush foreBrush = new PdfSharp.Drawing.XSolidBrush( PdfSharp.Drawing.XColors.Black );
+               ( ( DGJ ) S ).C.DrawString( s, font, foreBrush, new PdfSharp.Drawing.XPoint( p.X, p.Y ) );
             }
          }
          catch ( Exception ) {
