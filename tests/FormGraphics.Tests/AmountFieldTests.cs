@@ -41,6 +41,22 @@ namespace FormGraphics.Tests
 		}
 
 		[Fact]
+		public void AmountIsPrintedOnAGraphics()
+		{
+			using (var bitmap = new Bitmap(300, 120))
+			using (var graphics = Graphics.FromImage(bitmap))
+			{
+				graphics.Clear(Color.White);
+				Field(1234.5).ZH(new DGJ { W = graphics }, 0, 0);
+				int dark = 0;
+				for (int x = 0; x < bitmap.Width; x++)
+					for (int y = 0; y < bitmap.Height; y++)
+						if (bitmap.GetPixel(x, y).R < 128) dark++;
+				Assert.True(dark > 50, dark + " dark pixels");
+			}
+		}
+
+		[Fact]
 		public void FieldOfAnotherLanguageLeavesThePageEmpty()
 		{
 			var field = Field(1234.5);
