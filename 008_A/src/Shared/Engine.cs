@@ -5,7 +5,7 @@ using System.Data;
 // The program uses the same names (JIR.O, VFR.*); its fuller JIR, VIR and XAU derive from these (class VIR : global::VIR),
 // so every part reads one language and one return.
 
-/// <summary>Language of the program and of form items; All marks an item drawn in every language.</summary>
+/// <summary>Language of the program (JIR.O) and of form items, All marking an item drawn in every language; the other names are the program's.</summary>
 public enum VFR {
    English, French, All, Alternate, Business, C, CP, CY, E, ED, EN, Exp, F, FI, FederalReturn, Fiscal, KP, MW, NA, NB, O,
    Personal, PersonalUse, Production, ProfessionalOffering, Russian, S, SD, Standard, StandardOffering, StateReturn, Stu, T,

@@ -26,7 +26,7 @@ public struct ITJ {
    }
 }
 
-/// <summary>Kind of field, for its colour and tooltip: K normal, T a field that opens its detail on double-click, R the third kind.</summary>
+/// <summary>Kind of field, for its colour and tooltip; a T field answers a double-click (LM).</summary>
 public enum BGJ { K, T, R }
 
 /// <summary>Type of a form item; U is an amount.</summary>

@@ -13,7 +13,7 @@ public class RGJ {
 
 /// <summary>Drawing target: W a screen or printer Graphics, or C a PDF page's XGraphics.</summary>
 public class DGJ : RGJ {
-   /// <summary>Values of L: the form view (T) and the preview (M); 0 is print or PDF.</summary>
+   /// <summary>Values of L for the outputs on screen, where review mode (VIR.S) marks fields; 0 is print or PDF.</summary>
    public const int T = 1, M = 2;
    /// <summary>Background of editable fields.</summary>
    public static Color K = Color.FromArgb( 225, 235, 255 );
