@@ -69,7 +69,7 @@ namespace TaxServices
 						if (fields[2].Length != 5 || !char.IsLetter(fields[2][0])) return Reply(null, "The EFILE number \"" + fields[2] + "\" is not valid.");
 						if (fields[3].Length == 0 || fields[4].Length == 0) return Reply(null, "The return code and the PIN are required.");
 						if (fields[1] != fields[5]) return Reply(null, "The two user IDs of the request differ.");
-						Requests[Key(fields[2], fields[3])] = new Signing { Name = (fields[6] + " " + fields[7]).Trim() };
+						Requests[Key(fields[2], fields[3])] = new Signing { Name = string.Join(" ", fields.Skip(6).Take(3).Where(f => f.Length != 0 && !f.Contains("@"))) };
 						return Reply("OK", null);
 					case "status":
 						Signing s;
