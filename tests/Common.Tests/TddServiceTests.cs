@@ -110,7 +110,7 @@ namespace Common.Tests
 			Assert.Equal(20.0, data.TuitionEducationTextBook[1].DO);
 			Assert.Equal("2020", data.TuitionEducationTextBook[2].TD);
 			Assert.Equal(30.0, data.TuitionEducationTextBook[2].DO);
-			Assert.True(data.TuitionEducationTextBook[2].IsNull("DM"));
+			Assert.True(data.TuitionEducationTextBook[2].IsFedCarryForwardNull());
 		}
 
 		[Fact]

@@ -43,32 +43,32 @@ namespace ZenleRex.TDD.Schema
         public TDDDataRep()
         {
             DataSetName = "TDDDataRep";
-            Client = Add("Client", "Year:s TTD:s OCP:i CLD:s DRB:s SOP:s RXI:s ImmigrationDate:s EmigrationDate:s BANKRUPT:s RFV:s WITB:s CYRI:s BalanceOwing:d TDDREC:s TDDINS:s TDDCOL:s TDDNOD:s TDDNRS:s", b => new PY(b));
-            CarryOvers = Add("CarryOvers", "InstalmentAmount:d ProvSW:s PostalCodeCSW:s HBPReq:d HBPOut:d HBPUpdtDate:s HBPRepBalance:d LLPReq:d LLPOut:d LLPUpdtDate:s LLPRepBal:d DeduLimit:d UnUsedContractions:d UpdDate:s EmailNotification:s GST:s DirectDeposit:s UnFiledReturn:s ForeignPropDeclared:s ReturnedMail:s", b => new BY(b));
-            LoadLogs = Add("LoadLogs", "ANumPrefix:s AdditionsCode:s AdditionsValue:d AdditionsStrValue:s LabelCtrl:s StrCtrl:s Multiple:s", b => new EY(b));
-            RRSPInfo = Add("RRSPInfo", "T4Count:i ASD:i TD:s DM:d DN:d DO:d DP:d DQ:d DR:d", b => new HC(b));
-            CapitalGainDeduction = Add("CapitalGainDeduction", "T4Count:i ASD:i TD:s DM:d DN:d DO:d DP:d", b => new ZY(b));
-            CapitalGainLoss = Add("CapitalGainLoss", "T4Count:i ASD:i TD:s DM:d DN:d DO:d DP:d DQ:d", b => new DY(b));
-            NonCapitalLoss = Add("NonCapitalLoss", "T4Count:i ASD:i TD:s DM:d DN:d DO:d", b => new FC(b));
-            TuitionEducationTextBook = Add("TuitionEducationTextBook", "T4Count:i TD:s DM:d ProvincialTuition:d", b => new UV(b));
-            T4 = Add("T4", "T4Count:i ASD:i TD:s DE:s DG:s DK:s DH:d DJ:d DP:d DL:d DC:d DB:d DV:d DZ:d DIndicator:s DWIndicator:s DXIndicator:s DT:d DM:d D:d CI:d VI:d P:d E:d FI:d II:d UI:d RI:d AI:d KI:d JI:d HI:d GI:d ZI:d DI:d PI:d EI:d FS:d IS:d SS:d RS:d AS:d KS:d JS:d HS:d GS:d TS:d MS:d", b => new NC(b));
-            T4A = Add("T4A", "T4Count:i ASD:i TD:s DE:s DM:d DO:d DN:d DQ:d DW:d DR:d C:d Z:d B:d P:d E:d FI:d II:d UI:d GI:d VI:d ZI:d TI:d DI:d PI:d MI:d OI:d EI:d FS:d IS:d NI:d RS:d AS:d CI:d WI:d KI:d KS:d HI:d JS:d XI:d HS:d YI:d GS:d QI:d TS:d MS:d OS:d QS:d WS:d XS:d YS:d", b => new WC(b));
-            T4AP = Add("T4AP", "T4Count:i ASD:i TD:s DE:s D211:d D214:d D212:d D213:d D27:d D14:d D216:d D212Count:i D22:d D211Count:i", b => new YC(b));
-            T4AOAS = Add("T4AOAS", "T4Count:i ASD:i TD:s DE:s D205:d D207:d D206:d D208:d D22:d D28:d", b => new XC(b));
-            T4E = Add("T4E", "T4Count:i ASD:i TD:s DE:s D153:d D154:d D155:d D156:d D150:d D151:d D22:d D28:d D157:d D161:d D162:d D166:d D163:d D170:d D167:d D164:d", b => new VC(b));
-            T5 = Add("T5", "T4Count:i ASD:i TD:s DE:s DN:d DQ:d DW:d DL:d FI:d KI:d AI:d JI:d HI:s Z:d B:d D:d P:d UI:d", b => new FV(b));
-            T4RSP = Add("T4RSP", "T4Count:i ASD:i TD:s DE:s DM:d DN:d DQ:d DW:d DC:d DV:d DZ:d DD:d DB:d DP:d E:d DL:s FI:d", b => new EC(b));
-            T4RIF = Add("T4RIF", "T4Count:i ASD:i TD:s DE:s DM:d DO:d DN:d DW:d DL:d DC:d DV:d", b => new DC(b));
-            T5007 = Add("T5007", "T4Count:i ASD:i TD:s DE:s DM:d DO:d", b => new IV(b));
-            T2202 = Add("T2202", "T4Count:i ASD:i TD:s DE:s DM:s STIndCount:i FSClubCount:i CNAME:s DAS:s TotPrtMthCnt:i TotNFTMthsCnt:i TETuFEESAMT:d STSFrmPrd1:s STSToPrd1:s PTMthCnt1:i FTMthCnt1:i STElFeesAmt1:d STSFrmPrd2:s STSToPrd2:s PTMthCnt2:i FTMthCnt2:i STElFeesAmt2:d STSFrmPrd3:s STSToPrd3:s PTMthCnt3:i FTMthCnt3:i STElFeesAmt3:d STSFrmPrd4:s STSToPrd4:s PTMthCnt4:i FTMthCnt4:i STElFeesAmt4:d", b => new MC(b));
-            T3 = Add("T3", "T4Count:i ASD:i TD:s DE:s GI:d HI:d TI:d O:d D:d Q:d P:d AI:d V:d N:d W:d L:d Z:d E:d FI:d II:d UI:d KI:d RI:d JI:d", b => new OC(b));
-            T5008 = Add("T5008", "T4Count:i ASD:i TD:s DE:s DQ:s DD:d DV:d DZ:d DL:d DC:s", b => new SV(b));
-            T1204 = Add("T1204", "T4Count:i ASD:i TD:s DE:s DM:d DO:d DN:s", b => new GC(b));
-            PRPP = Add("PRPP", "T4Count:i ASD:i TD:s DE:s DO:d DQ:d DM:d DN:d DW:d DL:s", b => new SC(b));
-            RentAssist = Add("RentAssist", "T4Count:i ASD:i TD:s DE:s DG:d DN:s", b => new KC(b));
-            RRSP = Add("RRSP", "T4Count:i ASD:i TD:s DE:s DG:s DF:s DH:s DL:d DC:d", b => new JC(b));
-            RC210 = Add("RC210", "T4Count:i ASD:i TD:s DM:d", b => new UC(b));
-            RC62 = Add("RC62", "T4Count:i ASD:i TD:s DM:d DO:d", b => new RC(b));
+            Client = Add("Client", "HasData:i Year:s DisabilityAmountEligibility:s CLD:s DRB:s SOP:s Reassessments:s ImmigrationDate:s EmigrationDate:s IsBankrupt:s IsRefundExamination:s IsWorkingIncomeTaxBenefit:s IsCurrentYearReturn:s BalancingOwing:d RecAccess:s IsInsolved:s ColDebt:s NoDebtInd:s NonResSrcInd:s EmailRegd:s IsNoDD:s IsNoEfile:s NoCRAdebt:s RefundSetoffProg_en:s RefundSetoff_en:s RefundSetoff_fr:s", b => new PY(b));
+            CarryOvers = Add("CarryOvers", "Instalment:d TuitionProvince:s PostalCode:s HBP:d HBPoutstanding:d HBPUpdtDate:s HBPRepBalance:d LLP:d LLPoutstanding:d LLPUpdtDate:s LLPRepBal:d RRSPLimit:d RRSPUnused:d UpdDate:s HasEmail:s IsGSTHSTReturn:s HasDD:s UnfiledReturns:s IsF266:s RetMailIndicator:s", b => new BY(b));
+            LoadLogs = Add("LoadLogs", "Tslip:s AdditionsCode:s Amount:d StringVal:s LabelCtrl:s StrCtrl:s Multiple:s Desc_en:s Desc_fr:s", b => new EY(b));
+            RRSPInfo = Add("RRSPInfo", "T4Count:i HasData:i TaxYear:s Unclaimed:d Undeducted:d CurrentYear:d Deducted:d Available:d HBPorLLP:d", b => new HC(b));
+            CapitalGainDeduction = Add("CapitalGainDeduction", "T4Count:i HasData:i TaxYear:s CapitalGainDeduction:d NetCapitalGainLoss:d NetFarmPropertyDisposition:d NetSmallBusinessShareDisposition:d", b => new ZY(b));
+            CapitalGainLoss = Add("CapitalGainLoss", "T4Count:i HasData:i TaxYear:s InclusionRate:d TaxableCapitalGainAmount:d UnappliedNetLoss:d PriorYearNetLoss:d SubsequentYearNetLoss:d", b => new DY(b));
+            NonCapitalLoss = Add("NonCapitalLoss", "T4Count:i HasData:i TaxYear:s CurrentYearNonCapitalLoss:d PriorYearNonCapitalLoss:d SubsequentYearNonCapitalLoss:d", b => new FC(b));
+            TuitionEducationTextBook = Add("TuitionEducationTextBook", "T4Count:i TaxYear:s FedCarryForward:d ProvincialTuition:d", b => new UV(b));
+            T4 = Add("T4", "T4Count:i HasData:i TD:s DE:s EmpNm:s DK:s DH:d DJ:d DP:d DL:d DC:d DB:d DV:d DZ:d DIndicator:s DWIndicator:s DXIndicator:s DT:d DM:d D:d CI:d VI:d P:d E:d FI:d II:d UI:d RI:d AI:d KI:d JI:d HI:d GI:d ZI:d DI:d PI:d EI:d FS:d IS:d SS:d RS:d AS:d KS:d JS:d HS:d GS:d TS:d MS:d", b => new NC(b));
+            T4A = Add("T4A", "T4Count:i HasData:i TD:s Desc:s DM:d DO:d DN:d DQ:d DW:d DR:d C:d Z:d B:d P:d E:d FI:d II:d UI:d GI:d VI:d ZI:d TI:d DI:d PI:d MI:d OI:d EI:d FS:d IS:d NI:d RS:d AS:d CI:d WI:d KI:d KS:d HI:d JS:d XI:d HS:d YI:d GS:d QI:d TS:d MS:d OS:d QS:d WS:d XS:d YS:d", b => new WC(b));
+            T4AP = Add("T4AP", "T4Count:i HasData:i TD:s DE:s D211:d D214:d D212:d D213:d D27:d D14:d D216:d D212Count:i D22:d D211Count:i", b => new YC(b));
+            T4AOAS = Add("T4AOAS", "T4Count:i HasData:i TD:s Desc:s D205:d D207:d D206:d D208:d D22:d D28:d", b => new XC(b));
+            T4E = Add("T4E", "T4Count:i HasData:i TD:s Desc:s D153:d D154:d D155:d D156:d D150:d D151:d D22:d D28:d D157:d D161:d D162:d D166:d D163:d D170:d D167:d D164:d", b => new VC(b));
+            T5 = Add("T5", "T4Count:i HasData:i TD:s Desc:s DN:d DQ:d DW:d DL:d FI:d KI:d AI:d JI:d HI:s Z:d B:d D:d P:d UI:d", b => new FV(b));
+            T4RSP = Add("T4RSP", "T4Count:i HasData:i TD:s Desc:s DM:d DN:d DQ:d DW:d DC:d DV:d DZ:d DD:d DB:d DP:d E:d DL:s FI:d", b => new EC(b));
+            T4RIF = Add("T4RIF", "T4Count:i HasData:i TD:s Desc:s DM:d DO:d DN:d DW:d DL:d DC:d DV:d", b => new DC(b));
+            T5007 = Add("T5007", "T4Count:i HasData:i TD:s Desc:s DM:d DO:d", b => new IV(b));
+            T2202 = Add("T2202", "T4Count:i HasData:i TD:s DE:s IssuerName:s Line11:i Line12:i Line13:s Line15:s LineB:i LineC:i LineA:d STSFrmPrd1:s STSToPrd1:s PTMthCnt1:i FTMthCnt1:i STElFeesAmt1:d STSFrmPrd2:s STSToPrd2:s PTMthCnt2:i FTMthCnt2:i STElFeesAmt2:d STSFrmPrd3:s STSToPrd3:s PTMthCnt3:i FTMthCnt3:i STElFeesAmt3:d STSFrmPrd4:s STSToPrd4:s PTMthCnt4:i FTMthCnt4:i STElFeesAmt4:d", b => new MC(b));
+            T3 = Add("T3", "T4Count:i HasData:i TD:s Desc:s GI:d HI:d TI:d O:d D:d Q:d P:d AI:d V:d N:d W:d L:d Z:d E:d FI:d II:d UI:d KI:d RI:d JI:d", b => new OC(b));
+            T5008 = Add("T5008", "T4Count:i HasData:i TD:s Desc:s DQ:s DD:d DV:d DZ:d DL:d DC:s", b => new SV(b));
+            T1204 = Add("T1204", "T4Count:i HasData:i TD:s DE:s DM:d DO:d DN:s", b => new GC(b));
+            PRPP = Add("PRPP", "T4Count:i HasData:i TD:s Desc:s DO:d DQ:d DM:d DN:d DW:d DL:s", b => new SC(b));
+            RentAssist = Add("RentAssist", "T4Count:i HasData:i TD:s Desc:s DG:d DN:s", b => new KC(b));
+            RRSP = Add("RRSP", "T4Count:i HasData:i TD:s IssuerName:s RRSPNumber:s ContractNumber:s IsSpouse:s PriorYear:d CurrentYear:d", b => new JC(b));
+            RC210 = Add("RC210", "T4Count:i HasData:i TD:s Line10:d Desc:s", b => new UC(b));
+            RC62 = Add("RC62", "T4Count:i HasData:i TD:s DM:d DO:d Desc:s", b => new RC(b));
         }
 
         private TddTable<R> Add<R>(string name, string columns, Func<DataRowBuilder, R> make) where R : DataRow
@@ -114,73 +114,153 @@ namespace ZenleRex.TDD.Schema
         public class ClientRow : TddRow
         {
             protected ClientRow(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
+            public string ReassessmentInProgress { get => Get<string>("Year"); set => this["Year"] = value; }
+            public bool IsReassessmentInProgressNull() => IsNull("Year");
+            public string DisabilityAmountEligibility { get => Get<string>("DisabilityAmountEligibility"); set => this["DisabilityAmountEligibility"] = value; }
+            public bool IsDisabilityAmountEligibilityNull() => IsNull("DisabilityAmountEligibility");
+            public string Reassessments { get => Get<string>("Reassessments"); set => this["Reassessments"] = value; }
+            public bool IsReassessmentsNull() => IsNull("Reassessments");
+            public string ImmigrationDate { get => Get<string>("ImmigrationDate"); set => this["ImmigrationDate"] = value; }
+            public bool IsImmigrationDateNull() => IsNull("ImmigrationDate");
+            public string EmigrationDate { get => Get<string>("EmigrationDate"); set => this["EmigrationDate"] = value; }
+            public bool IsEmigrationDateNull() => IsNull("EmigrationDate");
+            public string IsBankrupt { get => Get<string>("IsBankrupt"); set => this["IsBankrupt"] = value; }
+            public bool IsIsBankruptNull() => IsNull("IsBankrupt");
+            public string IsRefundExamination { get => Get<string>("IsRefundExamination"); set => this["IsRefundExamination"] = value; }
+            public bool IsIsRefundExaminationNull() => IsNull("IsRefundExamination");
+            public string IsWorkingIncomeTaxBenefit { get => Get<string>("IsWorkingIncomeTaxBenefit"); set => this["IsWorkingIncomeTaxBenefit"] = value; }
+            public bool IsIsWorkingIncomeTaxBenefitNull() => IsNull("IsWorkingIncomeTaxBenefit");
+            public string IsCurrentYearReturn { get => Get<string>("IsCurrentYearReturn"); set => this["IsCurrentYearReturn"] = value; }
+            public bool IsIsCurrentYearReturnNull() => IsNull("IsCurrentYearReturn");
+            public double BalancingOwing { get => Get<double>("BalancingOwing"); set => this["BalancingOwing"] = value; }
+            public bool IsBalancingOwingNull() => IsNull("BalancingOwing");
+            public string RecAccess { get => Get<string>("RecAccess"); set => this["RecAccess"] = value; }
+            public bool IsRecAccessNull() => IsNull("RecAccess");
+            public string IsInsolved { get => Get<string>("IsInsolved"); set => this["IsInsolved"] = value; }
+            public bool IsIsInsolvedNull() => IsNull("IsInsolved");
+            public string ColDebt { get => Get<string>("ColDebt"); set => this["ColDebt"] = value; }
+            public bool IsColDebtNull() => IsNull("ColDebt");
+            public string NoDebtInd { get => Get<string>("NoDebtInd"); set => this["NoDebtInd"] = value; }
+            public bool IsNoDebtIndNull() => IsNull("NoDebtInd");
+            public string NonResSrcInd { get => Get<string>("NonResSrcInd"); set => this["NonResSrcInd"] = value; }
+            public bool IsNonResSrcIndNull() => IsNull("NonResSrcInd");
+            public string EmailRegd { get => Get<string>("EmailRegd"); set => this["EmailRegd"] = value; }
+            public bool IsEmailRegdNull() => IsNull("EmailRegd");
+            public string IsNoDD { get => Get<string>("IsNoDD"); set => this["IsNoDD"] = value; }
+            public bool IsIsNoDDNull() => IsNull("IsNoDD");
+            public string IsNoEfile { get => Get<string>("IsNoEfile"); set => this["IsNoEfile"] = value; }
+            public bool IsIsNoEfileNull() => IsNull("IsNoEfile");
+            public string NoCRAdebt { get => Get<string>("NoCRAdebt"); set => this["NoCRAdebt"] = value; }
+            public bool IsNoCRAdebtNull() => IsNull("NoCRAdebt");
+            public string RefundSetoffProg_en { get => Get<string>("RefundSetoffProg_en"); set => this["RefundSetoffProg_en"] = value; }
+            public bool IsRefundSetoffProg_enNull() => IsNull("RefundSetoffProg_en");
+            public string RefundSetoff_en { get => Get<string>("RefundSetoff_en"); set => this["RefundSetoff_en"] = value; }
+            public bool IsRefundSetoff_enNull() => IsNull("RefundSetoff_en");
+            public string RefundSetoff_fr { get => Get<string>("RefundSetoff_fr"); set => this["RefundSetoff_fr"] = value; }
         }
 
         public class PY : ClientRow
         {
             internal PY(DataRowBuilder rb) : base(rb) { }
+            public int OCP { get => Get<int>("HasData"); set => this["HasData"] = value; }
             public string RIP { get => Get<string>("Year"); set => this["Year"] = value; }
             public bool IsYearNull() => IsNull("Year");
-            public string TTD { get => Get<string>("TTD"); set => this["TTD"] = value; }
-            public int OCP { get => Get<int>("OCP"); set => this["OCP"] = value; }
+            public string TTD { get => Get<string>("DisabilityAmountEligibility"); set => this["DisabilityAmountEligibility"] = value; }
             public string CLD { get => Get<string>("CLD"); set => this["CLD"] = value; }
             public string DRB { get => Get<string>("DRB"); set => this["DRB"] = value; }
             public string SOP { get => Get<string>("SOP"); set => this["SOP"] = value; }
-            public string RXI { get => Get<string>("RXI"); set => this["RXI"] = value; }
-            public string ImmigrationDate { get => Get<string>("ImmigrationDate"); set => this["ImmigrationDate"] = value; }
-            public string EmigrationDate { get => Get<string>("EmigrationDate"); set => this["EmigrationDate"] = value; }
-            public string BANKRUPT { get => Get<string>("BANKRUPT"); set => this["BANKRUPT"] = value; }
-            public string RFV { get => Get<string>("RFV"); set => this["RFV"] = value; }
-            public string WITB { get => Get<string>("WITB"); set => this["WITB"] = value; }
-            public string CYRI { get => Get<string>("CYRI"); set => this["CYRI"] = value; }
-            public double BalanceOwing { get => Get<double>("BalanceOwing"); set => this["BalanceOwing"] = value; }
-            public string TDDREC { get => Get<string>("TDDREC"); set => this["TDDREC"] = value; }
-            public string TDDINS { get => Get<string>("TDDINS"); set => this["TDDINS"] = value; }
-            public string TDDCOL { get => Get<string>("TDDCOL"); set => this["TDDCOL"] = value; }
-            public string TDDNOD { get => Get<string>("TDDNOD"); set => this["TDDNOD"] = value; }
-            public string TDDNRS { get => Get<string>("TDDNRS"); set => this["TDDNRS"] = value; }
+            public string RXI { get => Get<string>("Reassessments"); set => this["Reassessments"] = value; }
+            public string BANKRUPT { get => Get<string>("IsBankrupt"); set => this["IsBankrupt"] = value; }
+            public string RFV { get => Get<string>("IsRefundExamination"); set => this["IsRefundExamination"] = value; }
+            public string WITB { get => Get<string>("IsWorkingIncomeTaxBenefit"); set => this["IsWorkingIncomeTaxBenefit"] = value; }
+            public string CYRI { get => Get<string>("IsCurrentYearReturn"); set => this["IsCurrentYearReturn"] = value; }
+            public double BalanceOwing { get => Get<double>("BalancingOwing"); set => this["BalancingOwing"] = value; }
+            public string TDDREC { get => Get<string>("RecAccess"); set => this["RecAccess"] = value; }
+            public string TDDINS { get => Get<string>("IsInsolved"); set => this["IsInsolved"] = value; }
+            public string TDDCOL { get => Get<string>("ColDebt"); set => this["ColDebt"] = value; }
+            public string TDDNOD { get => Get<string>("NoDebtInd"); set => this["NoDebtInd"] = value; }
+            public string TDDNRS { get => Get<string>("NonResSrcInd"); set => this["NonResSrcInd"] = value; }
         }
         public class CarryOversRow : TddRow
         {
             protected CarryOversRow(DataRowBuilder rb) : base(rb) { }
+            public double Instalment { get => Get<double>("Instalment"); set => this["Instalment"] = value; }
+            public bool IsInstalmentNull() => IsNull("Instalment");
+            public string TuitionProvince { get => Get<string>("TuitionProvince"); set => this["TuitionProvince"] = value; }
+            public bool IsTuitionProvinceNull() => IsNull("TuitionProvince");
+            public string PostalCode { get => Get<string>("PostalCode"); set => this["PostalCode"] = value; }
+            public bool IsPostalCodeNull() => IsNull("PostalCode");
+            public double HBP { get => Get<double>("HBP"); set => this["HBP"] = value; }
+            public bool IsHBPNull() => IsNull("HBP");
+            public double HBPoutstanding { get => Get<double>("HBPoutstanding"); set => this["HBPoutstanding"] = value; }
+            public bool IsHBPoutstandingNull() => IsNull("HBPoutstanding");
+            public double LLP { get => Get<double>("LLP"); set => this["LLP"] = value; }
+            public bool IsLLPNull() => IsNull("LLP");
+            public double LLPoutstanding { get => Get<double>("LLPoutstanding"); set => this["LLPoutstanding"] = value; }
+            public bool IsLLPoutstandingNull() => IsNull("LLPoutstanding");
+            public double RRSPLimit { get => Get<double>("RRSPLimit"); set => this["RRSPLimit"] = value; }
+            public bool IsRRSPLimitNull() => IsNull("RRSPLimit");
+            public double RRSPUnused { get => Get<double>("RRSPUnused"); set => this["RRSPUnused"] = value; }
+            public bool IsRRSPUnusedNull() => IsNull("RRSPUnused");
+            public string HasEmail { get => Get<string>("HasEmail"); set => this["HasEmail"] = value; }
+            public bool IsHasEmailNull() => IsNull("HasEmail");
+            public string IsGSTHSTReturn { get => Get<string>("IsGSTHSTReturn"); set => this["IsGSTHSTReturn"] = value; }
+            public bool IsIsGSTHSTReturnNull() => IsNull("IsGSTHSTReturn");
+            public string HasDD { get => Get<string>("HasDD"); set => this["HasDD"] = value; }
+            public bool IsHasDDNull() => IsNull("HasDD");
+            public string UnfiledReturns { get => Get<string>("UnfiledReturns"); set => this["UnfiledReturns"] = value; }
+            public bool IsUnfiledReturnsNull() => IsNull("UnfiledReturns");
+            public string IsF266 { get => Get<string>("IsF266"); set => this["IsF266"] = value; }
+            public bool IsIsF266Null() => IsNull("IsF266");
+            public string RetMailIndicator { get => Get<string>("RetMailIndicator"); set => this["RetMailIndicator"] = value; }
+            public bool IsRetMailIndicatorNull() => IsNull("RetMailIndicator");
         }
 
         public class BY : CarryOversRow
         {
             internal BY(DataRowBuilder rb) : base(rb) { }
-            public double InstalmentAmount { get => Get<double>("InstalmentAmount"); set => this["InstalmentAmount"] = value; }
-            public string ProvSW { get => Get<string>("ProvSW"); set => this["ProvSW"] = value; }
-            public string PostalCodeCSW { get => Get<string>("PostalCodeCSW"); set => this["PostalCodeCSW"] = value; }
-            public double HBPReq { get => Get<double>("HBPReq"); set => this["HBPReq"] = value; }
-            public double HBPOut { get => Get<double>("HBPOut"); set => this["HBPOut"] = value; }
+            public double InstalmentAmount { get => Get<double>("Instalment"); set => this["Instalment"] = value; }
+            public string ProvSW { get => Get<string>("TuitionProvince"); set => this["TuitionProvince"] = value; }
+            public string PostalCodeCSW { get => Get<string>("PostalCode"); set => this["PostalCode"] = value; }
+            public double HBPReq { get => Get<double>("HBP"); set => this["HBP"] = value; }
+            public double HBPOut { get => Get<double>("HBPoutstanding"); set => this["HBPoutstanding"] = value; }
             public string HBPUpdtDate { get => Get<string>("HBPUpdtDate"); set => this["HBPUpdtDate"] = value; }
             public double HBPRepBalance { get => Get<double>("HBPRepBalance"); set => this["HBPRepBalance"] = value; }
-            public double LLPReq { get => Get<double>("LLPReq"); set => this["LLPReq"] = value; }
-            public double LLPOut { get => Get<double>("LLPOut"); set => this["LLPOut"] = value; }
+            public double LLPReq { get => Get<double>("LLP"); set => this["LLP"] = value; }
+            public double LLPOut { get => Get<double>("LLPoutstanding"); set => this["LLPoutstanding"] = value; }
             public string LLPUpdtDate { get => Get<string>("LLPUpdtDate"); set => this["LLPUpdtDate"] = value; }
             public double LLPRepBal { get => Get<double>("LLPRepBal"); set => this["LLPRepBal"] = value; }
-            public double DeduLimit { get => Get<double>("DeduLimit"); set => this["DeduLimit"] = value; }
-            public double UnUsedContractions { get => Get<double>("UnUsedContractions"); set => this["UnUsedContractions"] = value; }
+            public double DeduLimit { get => Get<double>("RRSPLimit"); set => this["RRSPLimit"] = value; }
+            public double UnUsedContractions { get => Get<double>("RRSPUnused"); set => this["RRSPUnused"] = value; }
             public string UpdDate { get => Get<string>("UpdDate"); set => this["UpdDate"] = value; }
-            public string EmailNotification { get => Get<string>("EmailNotification"); set => this["EmailNotification"] = value; }
-            public string GST { get => Get<string>("GST"); set => this["GST"] = value; }
-            public string DirectDeposit { get => Get<string>("DirectDeposit"); set => this["DirectDeposit"] = value; }
-            public string UnFiledReturn { get => Get<string>("UnFiledReturn"); set => this["UnFiledReturn"] = value; }
-            public string ForeignPropDeclared { get => Get<string>("ForeignPropDeclared"); set => this["ForeignPropDeclared"] = value; }
-            public string ReturnedMail { get => Get<string>("ReturnedMail"); set => this["ReturnedMail"] = value; }
+            public string EmailNotification { get => Get<string>("HasEmail"); set => this["HasEmail"] = value; }
+            public string GST { get => Get<string>("IsGSTHSTReturn"); set => this["IsGSTHSTReturn"] = value; }
+            public string DirectDeposit { get => Get<string>("HasDD"); set => this["HasDD"] = value; }
+            public string UnFiledReturn { get => Get<string>("UnfiledReturns"); set => this["UnfiledReturns"] = value; }
+            public string ForeignPropDeclared { get => Get<string>("IsF266"); set => this["IsF266"] = value; }
+            public string ReturnedMail { get => Get<string>("RetMailIndicator"); set => this["RetMailIndicator"] = value; }
         }
         public class LoadLogsRow : TddRow
         {
             protected LoadLogsRow(DataRowBuilder rb) : base(rb) { }
+            public string Tslip { get => Get<string>("Tslip"); set => this["Tslip"] = value; }
+            public string Box { get => Get<string>("AdditionsCode"); set => this["AdditionsCode"] = value; }
+            public double Amount { get => Get<double>("Amount"); set => this["Amount"] = value; }
+            public string StringVal { get => Get<string>("StringVal"); set => this["StringVal"] = value; }
+            public bool IsStringValNull() => IsNull("StringVal");
+            public string Desc_en { get => Get<string>("Desc_en"); set => this["Desc_en"] = value; }
+            public string Desc_fr { get => Get<string>("Desc_fr"); set => this["Desc_fr"] = value; }
         }
 
         public class EY : LoadLogsRow
         {
             internal EY(DataRowBuilder rb) : base(rb) { }
-            public string ANumPrefix { get => Get<string>("ANumPrefix"); set => this["ANumPrefix"] = value; }
+            public string ANumPrefix { get => Get<string>("Tslip"); set => this["Tslip"] = value; }
             public string AdditionsCode { get => Get<string>("AdditionsCode"); set => this["AdditionsCode"] = value; }
-            public double AdditionsValue { get => Get<double>("AdditionsValue"); set => this["AdditionsValue"] = value; }
-            public string AdditionsStrValue { get => Get<string>("AdditionsStrValue"); set => this["AdditionsStrValue"] = value; }
+            public double AdditionsValue { get => Get<double>("Amount"); set => this["Amount"] = value; }
+            public string AdditionsStrValue { get => Get<string>("StringVal"); set => this["StringVal"] = value; }
             public string LabelCtrl { get => Get<string>("LabelCtrl"); set => this["LabelCtrl"] = value; }
             public string StrCtrl { get => Get<string>("StrCtrl"); set => this["StrCtrl"] = value; }
             public string Multiple { get => Get<string>("Multiple"); set => this["Multiple"] = value; }
@@ -188,90 +268,136 @@ namespace ZenleRex.TDD.Schema
         public class RRSPInfoRow : TddRow
         {
             protected RRSPInfoRow(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
+            public string TaxYear { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
+            public double Unclaimed { get => Get<double>("Unclaimed"); set => this["Unclaimed"] = value; }
+            public bool IsUnclaimedNull() => IsNull("Unclaimed");
+            public double Undeducted { get => Get<double>("Undeducted"); set => this["Undeducted"] = value; }
+            public bool IsUndeductedNull() => IsNull("Undeducted");
+            public double CurrentYear { get => Get<double>("CurrentYear"); set => this["CurrentYear"] = value; }
+            public bool IsCurrentYearNull() => IsNull("CurrentYear");
+            public double Deducted { get => Get<double>("Deducted"); set => this["Deducted"] = value; }
+            public bool IsDeductedNull() => IsNull("Deducted");
+            public double Available { get => Get<double>("Available"); set => this["Available"] = value; }
+            public bool IsAvailableNull() => IsNull("Available");
+            public double HBPorLLP { get => Get<double>("HBPorLLP"); set => this["HBPorLLP"] = value; }
+            public bool IsHBPorLLPNull() => IsNull("HBPorLLP");
         }
 
         public class HC : RRSPInfoRow
         {
             internal HC(DataRowBuilder rb) : base(rb) { }
-            public int ASD { get => Get<int>("ASD"); set => this["ASD"] = value; }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
-            public double DM { get => Get<double>("DM"); set => this["DM"] = value; }
-            public double DN { get => Get<double>("DN"); set => this["DN"] = value; }
-            public double DO { get => Get<double>("DO"); set => this["DO"] = value; }
-            public double DP { get => Get<double>("DP"); set => this["DP"] = value; }
-            public double DQ { get => Get<double>("DQ"); set => this["DQ"] = value; }
-            public double DR { get => Get<double>("DR"); set => this["DR"] = value; }
+            public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
+            public double DM { get => Get<double>("Unclaimed"); set => this["Unclaimed"] = value; }
+            public double DN { get => Get<double>("Undeducted"); set => this["Undeducted"] = value; }
+            public double DO { get => Get<double>("CurrentYear"); set => this["CurrentYear"] = value; }
+            public double DP { get => Get<double>("Deducted"); set => this["Deducted"] = value; }
+            public double DQ { get => Get<double>("Available"); set => this["Available"] = value; }
+            public double DR { get => Get<double>("HBPorLLP"); set => this["HBPorLLP"] = value; }
         }
         public class CapitalGainDeductionRow : TddRow
         {
             protected CapitalGainDeductionRow(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
+            public string TaxYear { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
+            public double CapitalGainDeduction { get => Get<double>("CapitalGainDeduction"); set => this["CapitalGainDeduction"] = value; }
+            public double NetCapitalGainLoss { get => Get<double>("NetCapitalGainLoss"); set => this["NetCapitalGainLoss"] = value; }
+            public double NetFarmPropertyDisposition { get => Get<double>("NetFarmPropertyDisposition"); set => this["NetFarmPropertyDisposition"] = value; }
+            public double NetSmallBusinessShareDisposition { get => Get<double>("NetSmallBusinessShareDisposition"); set => this["NetSmallBusinessShareDisposition"] = value; }
         }
 
         public class ZY : CapitalGainDeductionRow
         {
             internal ZY(DataRowBuilder rb) : base(rb) { }
-            public int ASD { get => Get<int>("ASD"); set => this["ASD"] = value; }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
-            public double DM { get => Get<double>("DM"); set => this["DM"] = value; }
-            public double DN { get => Get<double>("DN"); set => this["DN"] = value; }
-            public double DO { get => Get<double>("DO"); set => this["DO"] = value; }
-            public double DP { get => Get<double>("DP"); set => this["DP"] = value; }
+            public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
+            public double DM { get => Get<double>("CapitalGainDeduction"); set => this["CapitalGainDeduction"] = value; }
+            public double DN { get => Get<double>("NetCapitalGainLoss"); set => this["NetCapitalGainLoss"] = value; }
+            public double DO { get => Get<double>("NetFarmPropertyDisposition"); set => this["NetFarmPropertyDisposition"] = value; }
+            public double DP { get => Get<double>("NetSmallBusinessShareDisposition"); set => this["NetSmallBusinessShareDisposition"] = value; }
         }
         public class CapitalGainLossRow : TddRow
         {
             protected CapitalGainLossRow(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
+            public string TaxYear { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
+            public double InclusionRate { get => Get<double>("InclusionRate"); set => this["InclusionRate"] = value; }
+            public double TaxableCapitalGainAmount { get => Get<double>("TaxableCapitalGainAmount"); set => this["TaxableCapitalGainAmount"] = value; }
+            public double UnappliedNetLoss { get => Get<double>("UnappliedNetLoss"); set => this["UnappliedNetLoss"] = value; }
+            public double PriorYearNetLoss { get => Get<double>("PriorYearNetLoss"); set => this["PriorYearNetLoss"] = value; }
+            public double SubsequentYearNetLoss { get => Get<double>("SubsequentYearNetLoss"); set => this["SubsequentYearNetLoss"] = value; }
         }
 
         public class DY : CapitalGainLossRow
         {
             internal DY(DataRowBuilder rb) : base(rb) { }
-            public int ASD { get => Get<int>("ASD"); set => this["ASD"] = value; }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
-            public double DM { get => Get<double>("DM"); set => this["DM"] = value; }
-            public double DN { get => Get<double>("DN"); set => this["DN"] = value; }
-            public double DO { get => Get<double>("DO"); set => this["DO"] = value; }
-            public double DP { get => Get<double>("DP"); set => this["DP"] = value; }
-            public double DQ { get => Get<double>("DQ"); set => this["DQ"] = value; }
+            public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
+            public double DM { get => Get<double>("InclusionRate"); set => this["InclusionRate"] = value; }
+            public double DN { get => Get<double>("TaxableCapitalGainAmount"); set => this["TaxableCapitalGainAmount"] = value; }
+            public double DO { get => Get<double>("UnappliedNetLoss"); set => this["UnappliedNetLoss"] = value; }
+            public double DP { get => Get<double>("PriorYearNetLoss"); set => this["PriorYearNetLoss"] = value; }
+            public double DQ { get => Get<double>("SubsequentYearNetLoss"); set => this["SubsequentYearNetLoss"] = value; }
         }
         public class NonCapitalLossRow : TddRow
         {
             protected NonCapitalLossRow(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
+            public string TaxYear { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
+            public double CurrentYearNonCapitalLoss { get => Get<double>("CurrentYearNonCapitalLoss"); set => this["CurrentYearNonCapitalLoss"] = value; }
+            public double PriorYearNonCapitalLoss { get => Get<double>("PriorYearNonCapitalLoss"); set => this["PriorYearNonCapitalLoss"] = value; }
+            public double SubsequentYearNonCapitalLoss { get => Get<double>("SubsequentYearNonCapitalLoss"); set => this["SubsequentYearNonCapitalLoss"] = value; }
         }
 
         public class FC : NonCapitalLossRow
         {
             internal FC(DataRowBuilder rb) : base(rb) { }
-            public int ASD { get => Get<int>("ASD"); set => this["ASD"] = value; }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
-            public double DM { get => Get<double>("DM"); set => this["DM"] = value; }
-            public double DN { get => Get<double>("DN"); set => this["DN"] = value; }
-            public double DO { get => Get<double>("DO"); set => this["DO"] = value; }
+            public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
+            public double DM { get => Get<double>("CurrentYearNonCapitalLoss"); set => this["CurrentYearNonCapitalLoss"] = value; }
+            public double DN { get => Get<double>("PriorYearNonCapitalLoss"); set => this["PriorYearNonCapitalLoss"] = value; }
+            public double DO { get => Get<double>("SubsequentYearNonCapitalLoss"); set => this["SubsequentYearNonCapitalLoss"] = value; }
         }
         public class TuitionEducationTextBookRow : TddRow
         {
             protected TuitionEducationTextBookRow(DataRowBuilder rb) : base(rb) { }
+            public string TaxYear { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
+            public bool IsTaxYearNull() => IsNull("TaxYear");
+            public double FedCarryForward { get => Get<double>("FedCarryForward"); set => this["FedCarryForward"] = value; }
+            public bool IsFedCarryForwardNull() => IsNull("FedCarryForward");
+            public double ProvCarryForward { get => Get<double>("ProvincialTuition"); set => this["ProvincialTuition"] = value; }
+            public bool IsProvCarryForwardNull() => IsNull("ProvincialTuition");
         }
 
         public class UV : TuitionEducationTextBookRow
         {
             internal UV(DataRowBuilder rb) : base(rb) { }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
-            public double DM { get => Get<double>("DM"); set => this["DM"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
+            public double DM { get => Get<double>("FedCarryForward"); set => this["FedCarryForward"] = value; }
             public double DO { get => Get<double>("ProvincialTuition"); set => this["ProvincialTuition"] = value; }
             public bool IsProvincialTuitionNull() => IsNull("ProvincialTuition");
         }
         public class T4Row : TddRow
         {
             protected T4Row(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
+            public string EmpNm { get => Get<string>("EmpNm"); set => this["EmpNm"] = value; }
+            public bool IsEmpNmNull() => IsNull("EmpNm");
         }
 
         public class NC : T4Row
         {
             internal NC(DataRowBuilder rb) : base(rb) { }
-            public int ASD { get => Get<int>("ASD"); set => this["ASD"] = value; }
+            public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
             public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
             public string DE { get => Get<string>("DE"); set => this["DE"] = value; }
-            public string DG { get => Get<string>("DG"); set => this["DG"] = value; }
+            public string DG { get => Get<string>("EmpNm"); set => this["EmpNm"] = value; }
             public string DK { get => Get<string>("DK"); set => this["DK"] = value; }
             public double DH { get => Get<double>("DH"); set => this["DH"] = value; }
             public double DJ { get => Get<double>("DJ"); set => this["DJ"] = value; }
@@ -319,14 +445,18 @@ namespace ZenleRex.TDD.Schema
         public class T4ARow : TddRow
         {
             protected T4ARow(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
+            public string Desc { get => Get<string>("Desc"); set => this["Desc"] = value; }
+            public bool IsDescNull() => IsNull("Desc");
         }
 
         public class WC : T4ARow
         {
             internal WC(DataRowBuilder rb) : base(rb) { }
-            public int ASD { get => Get<int>("ASD"); set => this["ASD"] = value; }
+            public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
             public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
-            public string DE { get => Get<string>("DE"); set => this["DE"] = value; }
+            public string DE { get => Get<string>("Desc"); set => this["Desc"] = value; }
             public double DM { get => Get<double>("DM"); set => this["DM"] = value; }
             public double DO { get => Get<double>("DO"); set => this["DO"] = value; }
             public double DN { get => Get<double>("DN"); set => this["DN"] = value; }
@@ -377,12 +507,14 @@ namespace ZenleRex.TDD.Schema
         public class T4APRow : TddRow
         {
             protected T4APRow(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
         }
 
         public class YC : T4APRow
         {
             internal YC(DataRowBuilder rb) : base(rb) { }
-            public int ASD { get => Get<int>("ASD"); set => this["ASD"] = value; }
+            public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
             public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
             public string DE { get => Get<string>("DE"); set => this["DE"] = value; }
             public double D211 { get => Get<double>("D211"); set => this["D211"] = value; }
@@ -399,14 +531,18 @@ namespace ZenleRex.TDD.Schema
         public class T4AOASRow : TddRow
         {
             protected T4AOASRow(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
+            public string Desc { get => Get<string>("Desc"); set => this["Desc"] = value; }
+            public bool IsDescNull() => IsNull("Desc");
         }
 
         public class XC : T4AOASRow
         {
             internal XC(DataRowBuilder rb) : base(rb) { }
-            public int ASD { get => Get<int>("ASD"); set => this["ASD"] = value; }
+            public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
             public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
-            public string DE { get => Get<string>("DE"); set => this["DE"] = value; }
+            public string DE { get => Get<string>("Desc"); set => this["Desc"] = value; }
             public double D205 { get => Get<double>("D205"); set => this["D205"] = value; }
             public double D207 { get => Get<double>("D207"); set => this["D207"] = value; }
             public double D206 { get => Get<double>("D206"); set => this["D206"] = value; }
@@ -417,14 +553,18 @@ namespace ZenleRex.TDD.Schema
         public class T4ERow : TddRow
         {
             protected T4ERow(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
+            public string Desc { get => Get<string>("Desc"); set => this["Desc"] = value; }
+            public bool IsDescNull() => IsNull("Desc");
         }
 
         public class VC : T4ERow
         {
             internal VC(DataRowBuilder rb) : base(rb) { }
-            public int ASD { get => Get<int>("ASD"); set => this["ASD"] = value; }
+            public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
             public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
-            public string DE { get => Get<string>("DE"); set => this["DE"] = value; }
+            public string DE { get => Get<string>("Desc"); set => this["Desc"] = value; }
             public double D153 { get => Get<double>("D153"); set => this["D153"] = value; }
             public double D154 { get => Get<double>("D154"); set => this["D154"] = value; }
             public double D155 { get => Get<double>("D155"); set => this["D155"] = value; }
@@ -445,14 +585,18 @@ namespace ZenleRex.TDD.Schema
         public class T5Row : TddRow
         {
             protected T5Row(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
+            public string Desc { get => Get<string>("Desc"); set => this["Desc"] = value; }
+            public bool IsDescNull() => IsNull("Desc");
         }
 
         public class FV : T5Row
         {
             internal FV(DataRowBuilder rb) : base(rb) { }
-            public int ASD { get => Get<int>("ASD"); set => this["ASD"] = value; }
+            public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
             public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
-            public string DE { get => Get<string>("DE"); set => this["DE"] = value; }
+            public string DE { get => Get<string>("Desc"); set => this["Desc"] = value; }
             public double DN { get => Get<double>("DN"); set => this["DN"] = value; }
             public double DQ { get => Get<double>("DQ"); set => this["DQ"] = value; }
             public double DW { get => Get<double>("DW"); set => this["DW"] = value; }
@@ -471,14 +615,18 @@ namespace ZenleRex.TDD.Schema
         public class T4RSPRow : TddRow
         {
             protected T4RSPRow(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
+            public string Desc { get => Get<string>("Desc"); set => this["Desc"] = value; }
+            public bool IsDescNull() => IsNull("Desc");
         }
 
         public class EC : T4RSPRow
         {
             internal EC(DataRowBuilder rb) : base(rb) { }
-            public int ASD { get => Get<int>("ASD"); set => this["ASD"] = value; }
+            public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
             public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
-            public string DE { get => Get<string>("DE"); set => this["DE"] = value; }
+            public string DE { get => Get<string>("Desc"); set => this["Desc"] = value; }
             public double DM { get => Get<double>("DM"); set => this["DM"] = value; }
             public double DN { get => Get<double>("DN"); set => this["DN"] = value; }
             public double DQ { get => Get<double>("DQ"); set => this["DQ"] = value; }
@@ -496,6 +644,10 @@ namespace ZenleRex.TDD.Schema
         public class T4RIFRow : TddRow
         {
             protected T4RIFRow(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
+            public string Desc { get => Get<string>("Desc"); set => this["Desc"] = value; }
+            public bool IsDescNull() => IsNull("Desc");
             // C# forbids a member named like its class, so the base declares DC.
             public double DC { get => Get<double>("DC"); set => this["DC"] = value; }
         }
@@ -503,9 +655,9 @@ namespace ZenleRex.TDD.Schema
         public class DC : T4RIFRow
         {
             internal DC(DataRowBuilder rb) : base(rb) { }
-            public int ASD { get => Get<int>("ASD"); set => this["ASD"] = value; }
+            public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
             public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
-            public string DE { get => Get<string>("DE"); set => this["DE"] = value; }
+            public string DE { get => Get<string>("Desc"); set => this["Desc"] = value; }
             public double DM { get => Get<double>("DM"); set => this["DM"] = value; }
             public double DO { get => Get<double>("DO"); set => this["DO"] = value; }
             public double DN { get => Get<double>("DN"); set => this["DN"] = value; }
@@ -516,48 +668,74 @@ namespace ZenleRex.TDD.Schema
         public class T5007Row : TddRow
         {
             protected T5007Row(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
+            public string Desc { get => Get<string>("Desc"); set => this["Desc"] = value; }
+            public bool IsDescNull() => IsNull("Desc");
         }
 
         public class IV : T5007Row
         {
             internal IV(DataRowBuilder rb) : base(rb) { }
-            public int ASD { get => Get<int>("ASD"); set => this["ASD"] = value; }
+            public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
             public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
-            public string DE { get => Get<string>("DE"); set => this["DE"] = value; }
+            public string DE { get => Get<string>("Desc"); set => this["Desc"] = value; }
             public double DM { get => Get<double>("DM"); set => this["DM"] = value; }
             public double DO { get => Get<double>("DO"); set => this["DO"] = value; }
         }
         public class T2202Row : TddRow
         {
             protected T2202Row(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
+            public string IssuerName { get => Get<string>("IssuerName"); set => this["IssuerName"] = value; }
+            public bool IsIssuerNameNull() => IsNull("IssuerName");
+            public int Line11 { get => Get<int>("Line11"); set => this["Line11"] = value; }
+            public bool IsLine11Null() => IsNull("Line11");
+            public int Line12 { get => Get<int>("Line12"); set => this["Line12"] = value; }
+            public bool IsLine12Null() => IsNull("Line12");
+            public string Line13 { get => Get<string>("Line13"); set => this["Line13"] = value; }
+            public bool IsLine13Null() => IsNull("Line13");
+            public string Line15 { get => Get<string>("Line15"); set => this["Line15"] = value; }
+            public bool IsLine15Null() => IsNull("Line15");
+            public int LineB { get => Get<int>("LineB"); set => this["LineB"] = value; }
+            public bool IsLineBNull() => IsNull("LineB");
+            public int LineC { get => Get<int>("LineC"); set => this["LineC"] = value; }
+            public bool IsLineCNull() => IsNull("LineC");
+            public double LineA { get => Get<double>("LineA"); set => this["LineA"] = value; }
+            public bool IsLineANull() => IsNull("LineA");
         }
 
         public class MC : T2202Row
         {
             internal MC(DataRowBuilder rb) : base(rb) { }
-            public int ASD { get => Get<int>("ASD"); set => this["ASD"] = value; }
+            public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
             public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
             public string DE { get => Get<string>("DE"); set => this["DE"] = value; }
-            public string DM { get => Get<string>("DM"); set => this["DM"] = value; }
-            public int STIndCount { get => Get<int>("STIndCount"); set => this["STIndCount"] = value; }
-            public int FSClubCount { get => Get<int>("FSClubCount"); set => this["FSClubCount"] = value; }
-            public string CNAME { get => Get<string>("CNAME"); set => this["CNAME"] = value; }
-            public string DAS { get => Get<string>("DAS"); set => this["DAS"] = value; }
-            public int TotPrtMthCnt { get => Get<int>("TotPrtMthCnt"); set => this["TotPrtMthCnt"] = value; }
-            public int TotNFTMthsCnt { get => Get<int>("TotNFTMthsCnt"); set => this["TotNFTMthsCnt"] = value; }
-            public double TETuFEESAMT { get => Get<double>("TETuFEESAMT"); set => this["TETuFEESAMT"] = value; }
+            public string DM { get => Get<string>("IssuerName"); set => this["IssuerName"] = value; }
+            public int STIndCount { get => Get<int>("Line11"); set => this["Line11"] = value; }
+            public int FSClubCount { get => Get<int>("Line12"); set => this["Line12"] = value; }
+            public string CNAME { get => Get<string>("Line13"); set => this["Line13"] = value; }
+            public string DAS { get => Get<string>("Line15"); set => this["Line15"] = value; }
+            public int TotPrtMthCnt { get => Get<int>("LineB"); set => this["LineB"] = value; }
+            public int TotNFTMthsCnt { get => Get<int>("LineC"); set => this["LineC"] = value; }
+            public double TETuFEESAMT { get => Get<double>("LineA"); set => this["LineA"] = value; }
         }
         public class T3Row : TddRow
         {
             protected T3Row(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
+            public string Desc { get => Get<string>("Desc"); set => this["Desc"] = value; }
+            public bool IsDescNull() => IsNull("Desc");
         }
 
         public class OC : T3Row
         {
             internal OC(DataRowBuilder rb) : base(rb) { }
-            public int ASD { get => Get<int>("ASD"); set => this["ASD"] = value; }
+            public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
             public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
-            public string DE { get => Get<string>("DE"); set => this["DE"] = value; }
+            public string DE { get => Get<string>("Desc"); set => this["Desc"] = value; }
             public double GI { get => Get<double>("GI"); set => this["GI"] = value; }
             public double HI { get => Get<double>("HI"); set => this["HI"] = value; }
             public double TI { get => Get<double>("TI"); set => this["TI"] = value; }
@@ -582,14 +760,18 @@ namespace ZenleRex.TDD.Schema
         public class T5008Row : TddRow
         {
             protected T5008Row(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
+            public string Desc { get => Get<string>("Desc"); set => this["Desc"] = value; }
+            public bool IsDescNull() => IsNull("Desc");
         }
 
         public class SV : T5008Row
         {
             internal SV(DataRowBuilder rb) : base(rb) { }
-            public int ASD { get => Get<int>("ASD"); set => this["ASD"] = value; }
+            public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
             public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
-            public string DE { get => Get<string>("DE"); set => this["DE"] = value; }
+            public string DE { get => Get<string>("Desc"); set => this["Desc"] = value; }
             public string DQ { get => Get<string>("DQ"); set => this["DQ"] = value; }
             public double DD { get => Get<double>("DD"); set => this["DD"] = value; }
             public double DV { get => Get<double>("DV"); set => this["DV"] = value; }
@@ -600,12 +782,14 @@ namespace ZenleRex.TDD.Schema
         public class T1204Row : TddRow
         {
             protected T1204Row(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
         }
 
         public class GC : T1204Row
         {
             internal GC(DataRowBuilder rb) : base(rb) { }
-            public int ASD { get => Get<int>("ASD"); set => this["ASD"] = value; }
+            public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
             public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
             public string DE { get => Get<string>("DE"); set => this["DE"] = value; }
             public double DM { get => Get<double>("DM"); set => this["DM"] = value; }
@@ -615,14 +799,18 @@ namespace ZenleRex.TDD.Schema
         public class PRPPRow : TddRow
         {
             protected PRPPRow(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
+            public string Desc { get => Get<string>("Desc"); set => this["Desc"] = value; }
+            public bool IsDescNull() => IsNull("Desc");
         }
 
         public class SC : PRPPRow
         {
             internal SC(DataRowBuilder rb) : base(rb) { }
-            public int ASD { get => Get<int>("ASD"); set => this["ASD"] = value; }
+            public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
             public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
-            public string DE { get => Get<string>("DE"); set => this["DE"] = value; }
+            public string DE { get => Get<string>("Desc"); set => this["Desc"] = value; }
             public double DO { get => Get<double>("DO"); set => this["DO"] = value; }
             public double DQ { get => Get<double>("DQ"); set => this["DQ"] = value; }
             public double DM { get => Get<double>("DM"); set => this["DM"] = value; }
@@ -633,55 +821,80 @@ namespace ZenleRex.TDD.Schema
         public class RentAssistRow : TddRow
         {
             protected RentAssistRow(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
+            public string Desc { get => Get<string>("Desc"); set => this["Desc"] = value; }
+            public bool IsDescNull() => IsNull("Desc");
         }
 
         public class KC : RentAssistRow
         {
             internal KC(DataRowBuilder rb) : base(rb) { }
-            public int ASD { get => Get<int>("ASD"); set => this["ASD"] = value; }
+            public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
             public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
-            public string DE { get => Get<string>("DE"); set => this["DE"] = value; }
+            public string DE { get => Get<string>("Desc"); set => this["Desc"] = value; }
             public double DG { get => Get<double>("DG"); set => this["DG"] = value; }
             public string DN { get => Get<string>("DN"); set => this["DN"] = value; }
         }
         public class RRSPRow : TddRow
         {
             protected RRSPRow(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
+            public string IssuerName { get => Get<string>("IssuerName"); set => this["IssuerName"] = value; }
+            public bool IsIssuerNameNull() => IsNull("IssuerName");
+            public string RRSPNumber { get => Get<string>("RRSPNumber"); set => this["RRSPNumber"] = value; }
+            public bool IsRRSPNumberNull() => IsNull("RRSPNumber");
+            public string ContractNumber { get => Get<string>("ContractNumber"); set => this["ContractNumber"] = value; }
+            public bool IsContractNumberNull() => IsNull("ContractNumber");
+            public string IsSpouse { get => Get<string>("IsSpouse"); set => this["IsSpouse"] = value; }
+            public bool IsIsSpouseNull() => IsNull("IsSpouse");
+            public double PriorYear { get => Get<double>("PriorYear"); set => this["PriorYear"] = value; }
+            public double CurrentYear { get => Get<double>("CurrentYear"); set => this["CurrentYear"] = value; }
         }
 
         public class JC : RRSPRow
         {
             internal JC(DataRowBuilder rb) : base(rb) { }
-            public int ASD { get => Get<int>("ASD"); set => this["ASD"] = value; }
+            public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
             public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
-            public string DE { get => Get<string>("DE"); set => this["DE"] = value; }
-            public string DG { get => Get<string>("DG"); set => this["DG"] = value; }
-            public string DF { get => Get<string>("DF"); set => this["DF"] = value; }
-            public string DH { get => Get<string>("DH"); set => this["DH"] = value; }
-            public double DL { get => Get<double>("DL"); set => this["DL"] = value; }
-            public double DC { get => Get<double>("DC"); set => this["DC"] = value; }
+            public string DE { get => Get<string>("IssuerName"); set => this["IssuerName"] = value; }
+            public string DG { get => Get<string>("RRSPNumber"); set => this["RRSPNumber"] = value; }
+            public string DF { get => Get<string>("ContractNumber"); set => this["ContractNumber"] = value; }
+            public string DH { get => Get<string>("IsSpouse"); set => this["IsSpouse"] = value; }
+            public double DL { get => Get<double>("PriorYear"); set => this["PriorYear"] = value; }
+            public double DC { get => Get<double>("CurrentYear"); set => this["CurrentYear"] = value; }
         }
         public class RC210Row : TddRow
         {
             protected RC210Row(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
+            public double Line10 { get => Get<double>("Line10"); set => this["Line10"] = value; }
+            public string Desc { get => Get<string>("Desc"); set => this["Desc"] = value; }
+            public bool IsDescNull() => IsNull("Desc");
         }
 
         public class UC : RC210Row
         {
             internal UC(DataRowBuilder rb) : base(rb) { }
-            public int ASD { get => Get<int>("ASD"); set => this["ASD"] = value; }
+            public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
             public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
-            public double DM { get => Get<double>("DM"); set => this["DM"] = value; }
+            public double DM { get => Get<double>("Line10"); set => this["Line10"] = value; }
         }
         public class RC62Row : TddRow
         {
             protected RC62Row(DataRowBuilder rb) : base(rb) { }
+            public int HasData { get => Get<int>("HasData"); set => this["HasData"] = value; }
+            public bool IsHasDataNull() => IsNull("HasData");
+            public string Desc { get => Get<string>("Desc"); set => this["Desc"] = value; }
+            public bool IsDescNull() => IsNull("Desc");
         }
 
         public class RC : RC62Row
         {
             internal RC(DataRowBuilder rb) : base(rb) { }
-            public int ASD { get => Get<int>("ASD"); set => this["ASD"] = value; }
+            public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
             public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
             public double DM { get => Get<double>("DM"); set => this["DM"] = value; }
             public double DO { get => Get<double>("DO"); set => this["DO"] = value; }
