@@ -817,6 +817,14 @@ namespace ZenleRex.TDD.Schema
             public double DN { get => Get<double>("DN"); set => this["DN"] = value; }
             public double DW { get => Get<double>("DW"); set => this["DW"] = value; }
             public string DL { get => Get<string>("DL"); set => this["DL"] = value; }
+            // Names SlipDataLoader (006_A/src/A/AppLoader.cs) reads this row by.
+            public string K => Get<string>("Desc");
+            public bool E() => IsNull("Desc");
+            public double M => Get<double>("DM");
+            public double O => Get<double>("DO");
+            public double W => Get<double>("DW");
+            public double N => Get<double>("DN");
+            public double Q => Get<double>("DQ");
         }
         public class RentAssistRow : TddRow
         {
@@ -864,6 +872,9 @@ namespace ZenleRex.TDD.Schema
             public string DH { get => Get<string>("IsSpouse"); set => this["IsSpouse"] = value; }
             public double DL { get => Get<double>("PriorYear"); set => this["PriorYear"] = value; }
             public double DC { get => Get<double>("CurrentYear"); set => this["CurrentYear"] = value; }
+            // Names SlipDataLoader (006_A/src/A/AppLoader.cs) reads this row by.
+            public double W => Get<double>("CurrentYear");
+            public double L => Get<double>("PriorYear");
         }
         public class RC210Row : TddRow
         {
@@ -881,6 +892,8 @@ namespace ZenleRex.TDD.Schema
             public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
             public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
             public double DM { get => Get<double>("Line10"); set => this["Line10"] = value; }
+            // Names SlipDataLoader (006_A/src/A/AppLoader.cs) reads this row by.
+            public double M => Get<double>("Line10");
         }
         public class RC62Row : TddRow
         {
