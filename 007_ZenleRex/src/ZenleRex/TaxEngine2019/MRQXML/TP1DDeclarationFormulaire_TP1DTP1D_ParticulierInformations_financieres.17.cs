@@ -2,12 +2,7 @@ namespace ZenleRex.TaxEngine2019.MRQXML
 {
     using System.Xml.Serialization;
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.revenuquebec.ca/T3", AnonymousType=true)]
-    public class TP1DDeclarationFormulaire_TP1DTP1D_ParticulierInformations_financieres {
+    public partial class TP1DDeclarationFormulaire_TP1DTP1D_ParticulierInformations_financieres {
         
         private string y6C2AField;
         
