@@ -49,7 +49,12 @@ namespace ZenleRex.TaxEngine2019.CRAXML {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0")]
     public partial class AutoFillDataType {
-
+        private string autoFillReturnIndicatorField;
+        public string AutoFillReturnIndicator { get { return this.autoFillReturnIndicatorField; } set { this.autoFillReturnIndicatorField = value; } }
+        private bool autoFillRequestDateSpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool AutoFillRequestDateSpecified { get { return this.autoFillRequestDateSpecifiedField; } set { this.autoFillRequestDateSpecifiedField = value; } }
+        private string autoFillRequestDateField;
+        public string AutoFillRequestDate { get { return this.autoFillRequestDateField; } set { this.autoFillRequestDateField = value; } }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
@@ -233,7 +238,16 @@ namespace ZenleRex.TaxEngine2019.CRAXML {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/tp/2020/1-0-0")]
     public partial class IndividualBasicDataType {
-
+        private string taxpayerBirthDateField;
+        public string TaxpayerBirthDate { get { return this.taxpayerBirthDateField; } set { this.taxpayerBirthDateField = value; } }
+        private string taxpayerMaritalStatusCodeField;
+        public string TaxpayerMaritalStatusCode { get { return this.taxpayerMaritalStatusCodeField; } set { this.taxpayerMaritalStatusCodeField = value; } }
+        private string taxpayerSocialInsuranceNumberField;
+        public string TaxpayerSocialInsuranceNumber { get { return this.taxpayerSocialInsuranceNumberField; } set { this.taxpayerSocialInsuranceNumberField = value; } }
+        private decimal selfEmployedSpouseDeadlineIndicatorField;
+        public decimal SelfEmployedSpouseDeadlineIndicator { get { return this.selfEmployedSpouseDeadlineIndicatorField; } set { this.selfEmployedSpouseDeadlineIndicatorField = value; } }
+        private string taxYearField;
+        public string TaxYear { get { return this.taxYearField; } set { this.taxYearField = value; } }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
@@ -256,7 +270,7 @@ namespace ZenleRex.TaxEngine2019.CRAXML {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/ccms/1-1-0")]
+    [System.Xml.Serialization.XmlTypeAttribute(IncludeInSchema=false, Namespace="http://www.cra-arc.gc.ca/xmlns/sfd/2020/1-0-0")]
     public enum ItemChoiceType {
         FarmingActivityData,
         FishingActivityData,
@@ -265,7 +279,10 @@ namespace ZenleRex.TaxEngine2019.CRAXML {
         EmploymentExpenseData,
         MealLodgingExpenseData,
         ProfessionalActivityData,
+        AgriStabilityAgriInvestProgramFarmingData,
         DesignationPropertyPrincipalResidenceData,
+        AgriStabilityAgriInvestProgramHarmonizedData,
+        DesignationPropertyPrincipalResidenceDeceasedData,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
@@ -367,6 +384,7 @@ namespace ZenleRex.TaxEngine2019.CRAXML {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0")]
+    [System.Xml.Serialization.XmlRootAttribute("T1Return", Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0", IsNullable=false)]
     public partial class T1ReturnType {
         private string softwareIDField;
         public string SoftwareID { get { return this.softwareIDField; } set { this.softwareIDField = value; } }

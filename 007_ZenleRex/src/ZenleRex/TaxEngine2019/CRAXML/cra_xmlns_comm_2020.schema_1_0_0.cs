@@ -7,7 +7,7 @@ namespace ZenleRex.TaxEngine2019.CRAXML {
     [System.Xml.Serialization.XmlRootAttribute("ReturnLine", Namespace="http://www.cra-arc.gc.ca/xmlns/comm/2020/1-0-0", IsNullable=false)]
     public partial class GenericReturnLineType {
         private string fieldCodeField;
-        private decimal fieldValueField;
+        private string fieldValueField;
         [System.Xml.Serialization.XmlElementAttribute(DataType="token")]
         public string FieldCode {
             get {
@@ -17,7 +17,7 @@ namespace ZenleRex.TaxEngine2019.CRAXML {
                 this.fieldCodeField = value;
             }
         }
-        public decimal FieldValue {
+        public string FieldValue {
             get {
                 return this.fieldValueField;
             }

@@ -50,6 +50,36 @@ namespace ZenleRex.TaxEngine2019.MRQXML {
         [System.Xml.Serialization.XmlElementAttribute("TP1D_Entrepreneurs_EauxUsées_Formulaire_2", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_2[] TP1D_Entrepreneurs_EauxUsées_Formulaire_2 { get { return this.tP1D_Entrepreneurs_EauxUsées_Formulaire_2Field; } set { this.tP1D_Entrepreneurs_EauxUsées_Formulaire_2Field = value; } }
         private TP1DDeclarationFormulaire_TP1DTP1D_Commercants_EauxUsées_Formulaire_2[] tP1D_Commercants_EauxUsées_Formulaire_2Field;
         [System.Xml.Serialization.XmlElementAttribute("TP1D_Commercants_EauxUsées_Formulaire_2", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP1D_Commercants_EauxUsées_Formulaire_2[] TP1D_Commercants_EauxUsées_Formulaire_2 { get { return this.tP1D_Commercants_EauxUsées_Formulaire_2Field; } set { this.tP1D_Commercants_EauxUsées_Formulaire_2Field = value; } }
+        private TP1DDeclarationFormulaire_TP1DTP1D_Particulier tP1D_ParticulierField;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP1D_Particulier TP1D_Particulier { get { return this.tP1D_ParticulierField; } set { this.tP1D_ParticulierField = value; } }
+        private TP1DDeclarationFormulaire_TP1DTP1D_Frais_scolarite_transferes[] tP1D_Frais_scolarite_transferesField;
+        [System.Xml.Serialization.XmlElementAttribute("TP1D_Frais_scolarite_transferes", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP1D_Frais_scolarite_transferes[] TP1D_Frais_scolarite_transferes { get { return this.tP1D_Frais_scolarite_transferesField; } set { this.tP1D_Frais_scolarite_transferesField = value; } }
+        private TP1DDeclarationFormulaire_TP1DTP1D_Transfert_enfant_majeur_post[] tP1D_Transfert_enfant_majeur_postField;
+        [System.Xml.Serialization.XmlElementAttribute("TP1D_Transfert_enfant_majeur_post", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP1D_Transfert_enfant_majeur_post[] TP1D_Transfert_enfant_majeur_post { get { return this.tP1D_Transfert_enfant_majeur_postField; } set { this.tP1D_Transfert_enfant_majeur_postField = value; } }
+        private TP1DDeclarationFormulaire_TP1DTP1D_Frais_scolarite_examen tP1D_Frais_scolarite_examenField;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP1D_Frais_scolarite_examen TP1D_Frais_scolarite_examen { get { return this.tP1D_Frais_scolarite_examenField; } set { this.tP1D_Frais_scolarite_examenField = value; } }
+        private TP1DDeclarationFormulaire_TP1DTP1D_Conjoint tP1D_ConjointField;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP1D_Conjoint TP1D_Conjoint { get { return this.tP1D_ConjointField; } set { this.tP1D_ConjointField = value; } }
+        private TP1DDeclarationFormulaire_TP1DTP1D_Enfant_designe tP1D_Enfant_designeField;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP1D_Enfant_designe TP1D_Enfant_designe { get { return this.tP1D_Enfant_designeField; } set { this.tP1D_Enfant_designeField = value; } }
+        private TP1DDeclarationFormulaire_TP1DTP1D_Enfant_admissible[] tP1D_Enfant_admissibleField;
+        [System.Xml.Serialization.XmlElementAttribute("TP1D_Enfant_admissible", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP1D_Enfant_admissible[] TP1D_Enfant_admissible { get { return this.tP1D_Enfant_admissibleField; } set { this.tP1D_Enfant_admissibleField = value; } }
+        private TP1DDeclarationFormulaire_TP1DTP1D_Enfant_frais_garde[] tP1D_Enfant_frais_gardeField;
+        [System.Xml.Serialization.XmlElementAttribute("TP1D_Enfant_frais_garde", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP1D_Enfant_frais_garde[] TP1D_Enfant_frais_garde { get { return this.tP1D_Enfant_frais_gardeField; } set { this.tP1D_Enfant_frais_gardeField = value; } }
+        private TP1DDeclarationFormulaire_TP1DTP1D_Enfant_mineur[] tP1D_Enfant_mineurField;
+        [System.Xml.Serialization.XmlElementAttribute("TP1D_Enfant_mineur", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP1D_Enfant_mineur[] TP1D_Enfant_mineur { get { return this.tP1D_Enfant_mineurField; } set { this.tP1D_Enfant_mineurField = value; } }
+        private TP1DDeclarationFormulaire_TP1DTP1D_Autres_personnes_charge[] tP1D_Autres_personnes_chargeField;
+        [System.Xml.Serialization.XmlElementAttribute("TP1D_Autres_personnes_charge", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP1D_Autres_personnes_charge[] TP1D_Autres_personnes_charge { get { return this.tP1D_Autres_personnes_chargeField; } set { this.tP1D_Autres_personnes_chargeField = value; } }
+        private TP1DDeclarationFormulaire_TP1DTP1D_Enfant_majeur[] tP1D_Enfant_majeurField;
+        [System.Xml.Serialization.XmlElementAttribute("TP1D_Enfant_majeur", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP1D_Enfant_majeur[] TP1D_Enfant_majeur { get { return this.tP1D_Enfant_majeurField; } set { this.tP1D_Enfant_majeurField = value; } }
+        private TP1DDeclarationFormulaire_TP1DTP1D_Aidant_naturel[] tP1D_Aidant_naturelField;
+        [System.Xml.Serialization.XmlElementAttribute("TP1D_Aidant_naturel", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP1D_Aidant_naturel[] TP1D_Aidant_naturel { get { return this.tP1D_Aidant_naturelField; } set { this.tP1D_Aidant_naturelField = value; } }
+        private TP1DDeclarationFormulaire_TP1DTP1D_Aidant_naturel_non_heberge[] tP1D_Aidant_naturel_non_hebergeField;
+        [System.Xml.Serialization.XmlElementAttribute("TP1D_Aidant_naturel_non_heberge", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP1D_Aidant_naturel_non_heberge[] TP1D_Aidant_naturel_non_heberge { get { return this.tP1D_Aidant_naturel_non_hebergeField; } set { this.tP1D_Aidant_naturel_non_hebergeField = value; } }
+        private TP1DDeclarationFormulaire_TP1DTP1D_Personne_incapacite_significative[] tP1D_Personne_incapacite_significativeField;
+        [System.Xml.Serialization.XmlElementAttribute("TP1D_Personne_incapacite_significative", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP1D_Personne_incapacite_significative[] TP1D_Personne_incapacite_significative { get { return this.tP1D_Personne_incapacite_significativeField; } set { this.tP1D_Personne_incapacite_significativeField = value; } }
+        private TP1DDeclarationFormulaire_TP1DTP1D_ExConjoint[] tP1D_ExConjointField;
+        [System.Xml.Serialization.XmlElementAttribute("TP1D_ExConjoint", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP1D_ExConjoint[] TP1D_ExConjoint { get { return this.tP1D_ExConjointField; } set { this.tP1D_ExConjointField = value; } }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
@@ -156,8 +186,80 @@ namespace ZenleRex.TaxEngine2019.MRQXML {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string H14 { get { return this.h14Field; } set { this.h14Field = value; } }
         private string h18Field;
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string H18 { get { return this.h18Field; } set { this.h18Field = value; } }
-        private string proche_hebergeField;
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string Proche_heberge { get { return this.proche_hebergeField; } set { this.proche_hebergeField = value; } }
+        private TP1DDeclarationFormulaire_TP1DTP1D_Aidant_naturelProche_heberge proche_hebergeField;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP1D_Aidant_naturelProche_heberge Proche_heberge { get { return this.proche_hebergeField; } set { this.proche_hebergeField = value; } }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.revenuquebec.ca/T3")]
+    public partial class TP1DDeclarationFormulaire_TP1DTP1D_Aidant_naturelProche_heberge {
+        private ushort h24Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public ushort H24 { get { return this.h24Field; } set { this.h24Field = value; } }
+        private bool h24SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool H24Specified { get { return this.h24SpecifiedField; } set { this.h24SpecifiedField = value; } }
+        private ushort h26Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public ushort H26 { get { return this.h26Field; } set { this.h26Field = value; } }
+        private bool h26SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool H26Specified { get { return this.h26SpecifiedField; } set { this.h26SpecifiedField = value; } }
+        private ushort h28Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public ushort H28 { get { return this.h28Field; } set { this.h28Field = value; } }
+        private bool h28SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool H28Specified { get { return this.h28SpecifiedField; } set { this.h28SpecifiedField = value; } }
+        private indicateur h341Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public indicateur H341 { get { return this.h341Field; } set { this.h341Field = value; } }
+        private bool h341SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool H341Specified { get { return this.h341SpecifiedField; } set { this.h341SpecifiedField = value; } }
+        private indicateur h361Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public indicateur H361 { get { return this.h361Field; } set { this.h361Field = value; } }
+        private bool h361SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool H361Specified { get { return this.h361SpecifiedField; } set { this.h361SpecifiedField = value; } }
+        private indicateur h381Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public indicateur H381 { get { return this.h381Field; } set { this.h381Field = value; } }
+        private bool h381SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool H381Specified { get { return this.h381SpecifiedField; } set { this.h381SpecifiedField = value; } }
+        private indicateur h40Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public indicateur H40 { get { return this.h40Field; } set { this.h40Field = value; } }
+        private bool h40SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool H40Specified { get { return this.h40SpecifiedField; } set { this.h40SpecifiedField = value; } }
+        private string h42Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string H42 { get { return this.h42Field; } set { this.h42Field = value; } }
+        private bool h42SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool H42Specified { get { return this.h42SpecifiedField; } set { this.h42SpecifiedField = value; } }
+        private string h44Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string H44 { get { return this.h44Field; } set { this.h44Field = value; } }
+        private bool h44SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool H44Specified { get { return this.h44SpecifiedField; } set { this.h44SpecifiedField = value; } }
+        private string h46Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string H46 { get { return this.h46Field; } set { this.h46Field = value; } }
+        private bool h46SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool H46Specified { get { return this.h46SpecifiedField; } set { this.h46SpecifiedField = value; } }
+        private string h47Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string H47 { get { return this.h47Field; } set { this.h47Field = value; } }
+        private bool h47SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool H47Specified { get { return this.h47SpecifiedField; } set { this.h47SpecifiedField = value; } }
+        private string h48Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string H48 { get { return this.h48Field; } set { this.h48Field = value; } }
+        private bool h48SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool H48Specified { get { return this.h48SpecifiedField; } set { this.h48SpecifiedField = value; } }
+        private string h49Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string H49 { get { return this.h49Field; } set { this.h49Field = value; } }
+        private bool h49SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool H49Specified { get { return this.h49SpecifiedField; } set { this.h49SpecifiedField = value; } }
+        private string h50Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string H50 { get { return this.h50Field; } set { this.h50Field = value; } }
+        private bool h50SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool H50Specified { get { return this.h50SpecifiedField; } set { this.h50SpecifiedField = value; } }
+        private string h51Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string H51 { get { return this.h51Field; } set { this.h51Field = value; } }
+        private bool h51SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool H51Specified { get { return this.h51SpecifiedField; } set { this.h51SpecifiedField = value; } }
+        private string h52Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string H52 { get { return this.h52Field; } set { this.h52Field = value; } }
+        private bool h52SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool H52Specified { get { return this.h52SpecifiedField; } set { this.h52SpecifiedField = value; } }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
@@ -468,7 +570,22 @@ namespace ZenleRex.TaxEngine2019.MRQXML {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.revenuquebec.ca/T3")]
     public partial class TP1DDeclarationFormulaire_TP1DTP1D_Conjoint {
-
+        private string tP31Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP31 { get { return this.tP31Field; } set { this.tP31Field = value; } }
+        private string tP32Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP32 { get { return this.tP32Field; } set { this.tP32Field = value; } }
+        private string tP36Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP36 { get { return this.tP36Field; } set { this.tP36Field = value; } }
+        private string tP37Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP37 { get { return this.tP37Field; } set { this.tP37Field = value; } }
+        private string tP41Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP41 { get { return this.tP41Field; } set { this.tP41Field = value; } }
+        private indicateur tP50Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public indicateur TP50 { get { return this.tP50Field; } set { this.tP50Field = value; } }
+        private bool tP50SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool TP50Specified { get { return this.tP50SpecifiedField; } set { this.tP50SpecifiedField = value; } }
+        private string tP52Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP52 { get { return this.tP52Field; } set { this.tP52Field = value; } }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
@@ -547,7 +664,12 @@ namespace ZenleRex.TaxEngine2019.MRQXML {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.revenuquebec.ca/T3")]
     public partial class TP1DDeclarationFormulaire_TP1DTP1D_Enfant_designe {
-
+        private string p50Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string P50 { get { return this.p50Field; } set { this.p50Field = value; } }
+        private string p501Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string P501 { get { return this.p501Field; } set { this.p501Field = value; } }
+        private string p51Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string P51 { get { return this.p51Field; } set { this.p51Field = value; } }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
@@ -600,18 +722,30 @@ namespace ZenleRex.TaxEngine2019.MRQXML {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string A05 { get { return this.a05Field; } set { this.a05Field = value; } }
         private string a06Field;
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string A06 { get { return this.a06Field; } set { this.a06Field = value; } }
+        private string a10Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string A10 { get { return this.a10Field; } set { this.a10Field = value; } }
         private bool a10SpecifiedField;
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public bool A10Specified { get { return this.a10SpecifiedField; } set { this.a10SpecifiedField = value; } }
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool A10Specified { get { return this.a10SpecifiedField; } set { this.a10SpecifiedField = value; } }
+        private string a12Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string A12 { get { return this.a12Field; } set { this.a12Field = value; } }
         private bool a12SpecifiedField;
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public bool A12Specified { get { return this.a12SpecifiedField; } set { this.a12SpecifiedField = value; } }
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool A12Specified { get { return this.a12SpecifiedField; } set { this.a12SpecifiedField = value; } }
+        private string a14Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string A14 { get { return this.a14Field; } set { this.a14Field = value; } }
         private bool a14SpecifiedField;
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public bool A14Specified { get { return this.a14SpecifiedField; } set { this.a14SpecifiedField = value; } }
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool A14Specified { get { return this.a14SpecifiedField; } set { this.a14SpecifiedField = value; } }
+        private string a16Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string A16 { get { return this.a16Field; } set { this.a16Field = value; } }
         private bool a16SpecifiedField;
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public bool A16Specified { get { return this.a16SpecifiedField; } set { this.a16SpecifiedField = value; } }
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool A16Specified { get { return this.a16SpecifiedField; } set { this.a16SpecifiedField = value; } }
+        private string a18Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string A18 { get { return this.a18Field; } set { this.a18Field = value; } }
         private bool a18SpecifiedField;
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public bool A18Specified { get { return this.a18SpecifiedField; } set { this.a18SpecifiedField = value; } }
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool A18Specified { get { return this.a18SpecifiedField; } set { this.a18SpecifiedField = value; } }
+        private string a21Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string A21 { get { return this.a21Field; } set { this.a21Field = value; } }
         private bool a21SpecifiedField;
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public bool A21Specified { get { return this.a21SpecifiedField; } set { this.a21SpecifiedField = value; } }
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool A21Specified { get { return this.a21SpecifiedField; } set { this.a21SpecifiedField = value; } }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
@@ -784,7 +918,12 @@ namespace ZenleRex.TaxEngine2019.MRQXML {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.revenuquebec.ca/T3")]
     public partial class TP1DDeclarationFormulaire_TP1DTP1D_Frais_scolarite_examen {
-
+        private string t681Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string T681 { get { return this.t681Field; } set { this.t681Field = value; } }
+        private string t682Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string T682 { get { return this.t682Field; } set { this.t682Field = value; } }
+        private string t684Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string T684 { get { return this.t684Field; } set { this.t684Field = value; } }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
@@ -811,7 +950,66 @@ namespace ZenleRex.TaxEngine2019.MRQXML {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.revenuquebec.ca/T3")]
     public partial class TP1DDeclarationFormulaire_TP1DTP1D_Particulier {
-
+        private string tP552Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP552 { get { return this.tP552Field; } set { this.tP552Field = value; } }
+        private indicateur tP550Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public indicateur TP550 { get { return this.tP550Field; } set { this.tP550Field = value; } }
+        private bool tP550SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool TP550Specified { get { return this.tP550SpecifiedField; } set { this.tP550SpecifiedField = value; } }
+        private indicateur tP551Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public indicateur TP551 { get { return this.tP551Field; } set { this.tP551Field = value; } }
+        private bool tP551SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool TP551Specified { get { return this.tP551SpecifiedField; } set { this.tP551SpecifiedField = value; } }
+        private string tP1Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP1 { get { return this.tP1Field; } set { this.tP1Field = value; } }
+        private string tP2Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP2 { get { return this.tP2Field; } set { this.tP2Field = value; } }
+        private indicateur tP3Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public indicateur TP3 { get { return this.tP3Field; } set { this.tP3Field = value; } }
+        private bool tP3SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool TP3Specified { get { return this.tP3SpecifiedField; } set { this.tP3SpecifiedField = value; } }
+        private string tP5Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP5 { get { return this.tP5Field; } set { this.tP5Field = value; } }
+        private string tP10Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP10 { get { return this.tP10Field; } set { this.tP10Field = value; } }
+        private string tP4Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP4 { get { return this.tP4Field; } set { this.tP4Field = value; } }
+        private string tP6Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP6 { get { return this.tP6Field; } set { this.tP6Field = value; } }
+        private string tP701Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP701 { get { return this.tP701Field; } set { this.tP701Field = value; } }
+        private string tP702Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP702 { get { return this.tP702Field; } set { this.tP702Field = value; } }
+        private string tP703Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP703 { get { return this.tP703Field; } set { this.tP703Field = value; } }
+        private string tP801Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP801 { get { return this.tP801Field; } set { this.tP801Field = value; } }
+        private codeProvince tP802Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public codeProvince TP802 { get { return this.tP802Field; } set { this.tP802Field = value; } }
+        private string tP9Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP9 { get { return this.tP9Field; } set { this.tP9Field = value; } }
+        private string tP11Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP11 { get { return this.tP11Field; } set { this.tP11Field = value; } }
+        private string tP12Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP12 { get { return this.tP12Field; } set { this.tP12Field = value; } }
+        private string tP13Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP13 { get { return this.tP13Field; } set { this.tP13Field = value; } }
+        private string tP498Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP498 { get { return this.tP498Field; } set { this.tP498Field = value; } }
+        private string tP20Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP20 { get { return this.tP20Field; } set { this.tP20Field = value; } }
+        private string tP499Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP499 { get { return this.tP499Field; } set { this.tP499Field = value; } }
+        private uint tP4992Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public uint TP4992 { get { return this.tP4992Field; } set { this.tP4992Field = value; } }
+        private bool tP4992SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool TP4992Specified { get { return this.tP4992SpecifiedField; } set { this.tP4992SpecifiedField = value; } }
+        private TP1DDeclarationFormulaire_TP1DTP1D_ParticulierInformations_financieres informations_financieresField;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP1D_ParticulierInformations_financieres Informations_financieres { get { return this.informations_financieresField; } set { this.informations_financieresField = value; } }
+        private string tP1801Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP1801 { get { return this.tP1801Field; } set { this.tP1801Field = value; } }
+        private string tP1802Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string TP1802 { get { return this.tP1802Field; } set { this.tP1802Field = value; } }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
@@ -886,30 +1084,42 @@ namespace ZenleRex.TaxEngine2019.MRQXML {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public ushort Z34 { get { return this.z34Field; } set { this.z34Field = value; } }
         private bool z34SpecifiedField;
         [System.Xml.Serialization.XmlIgnoreAttribute()] public bool Z34Specified { get { return this.z34SpecifiedField; } set { this.z34SpecifiedField = value; } }
-        private bool z36SpecifiedField;
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public bool Z36Specified { get { return this.z36SpecifiedField; } set { this.z36SpecifiedField = value; } }
-        private bool z38SpecifiedField;
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public bool Z38Specified { get { return this.z38SpecifiedField; } set { this.z38SpecifiedField = value; } }
         private string z40Field;
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string Z40 { get { return this.z40Field; } set { this.z40Field = value; } }
         private string z50Field;
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string Z50 { get { return this.z50Field; } set { this.z50Field = value; } }
-        private bool z51SpecifiedField;
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public bool Z51Specified { get { return this.z51SpecifiedField; } set { this.z51SpecifiedField = value; } }
         private string z55Field;
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string Z55 { get { return this.z55Field; } set { this.z55Field = value; } }
-        private bool z56SpecifiedField;
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public bool Z56Specified { get { return this.z56SpecifiedField; } set { this.z56SpecifiedField = value; } }
         private string z60Field;
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string Z60 { get { return this.z60Field; } set { this.z60Field = value; } }
-        private bool z61SpecifiedField;
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public bool Z61Specified { get { return this.z61SpecifiedField; } set { this.z61SpecifiedField = value; } }
         private string z65Field;
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string Z65 { get { return this.z65Field; } set { this.z65Field = value; } }
-        private bool z66SpecifiedField;
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public bool Z66Specified { get { return this.z66SpecifiedField; } set { this.z66SpecifiedField = value; } }
         private TP1DDeclarationFormulaire_TP1DTP_128Informations_financieres informations_financieresField;
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP_128Informations_financieres Informations_financieres { get { return this.informations_financieresField; } set { this.informations_financieresField = value; } }
+        private string z36Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string Z36 { get { return this.z36Field; } set { this.z36Field = value; } }
+        private bool z36SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool Z36Specified { get { return this.z36SpecifiedField; } set { this.z36SpecifiedField = value; } }
+        private string z38Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string Z38 { get { return this.z38Field; } set { this.z38Field = value; } }
+        private bool z38SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool Z38Specified { get { return this.z38SpecifiedField; } set { this.z38SpecifiedField = value; } }
+        private string z51Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string Z51 { get { return this.z51Field; } set { this.z51Field = value; } }
+        private bool z51SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool Z51Specified { get { return this.z51SpecifiedField; } set { this.z51SpecifiedField = value; } }
+        private string z56Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string Z56 { get { return this.z56Field; } set { this.z56Field = value; } }
+        private bool z56SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool Z56Specified { get { return this.z56SpecifiedField; } set { this.z56SpecifiedField = value; } }
+        private string z61Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string Z61 { get { return this.z61Field; } set { this.z61Field = value; } }
+        private bool z61SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool Z61Specified { get { return this.z61SpecifiedField; } set { this.z61SpecifiedField = value; } }
+        private string z66Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string Z66 { get { return this.z66Field; } set { this.z66Field = value; } }
+        private bool z66SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool Z66Specified { get { return this.z66SpecifiedField; } set { this.z66SpecifiedField = value; } }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
@@ -981,8 +1191,6 @@ namespace ZenleRex.TaxEngine2019.MRQXML {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public indicateur U32 { get { return this.u32Field; } set { this.u32Field = value; } }
         private uint u34Field;
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public uint U34 { get { return this.u34Field; } set { this.u34Field = value; } }
-        private bool u38SpecifiedField;
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public bool U38Specified { get { return this.u38SpecifiedField; } set { this.u38SpecifiedField = value; } }
         private string u40Field;
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string U40 { get { return this.u40Field; } set { this.u40Field = value; } }
         private string u41Field;
@@ -991,32 +1199,52 @@ namespace ZenleRex.TaxEngine2019.MRQXML {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string U42 { get { return this.u42Field; } set { this.u42Field = value; } }
         private string u46AField;
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string U46A { get { return this.u46AField; } set { this.u46AField = value; } }
-        private bool u470SpecifiedField;
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public bool U470Specified { get { return this.u470SpecifiedField; } set { this.u470SpecifiedField = value; } }
-        private bool u471SpecifiedField;
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public bool U471Specified { get { return this.u471SpecifiedField; } set { this.u471SpecifiedField = value; } }
         private string u46BField;
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string U46B { get { return this.u46BField; } set { this.u46BField = value; } }
-        private bool u472SpecifiedField;
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public bool U472Specified { get { return this.u472SpecifiedField; } set { this.u472SpecifiedField = value; } }
-        private bool u473SpecifiedField;
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public bool U473Specified { get { return this.u473SpecifiedField; } set { this.u473SpecifiedField = value; } }
         private string u46CField;
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string U46C { get { return this.u46CField; } set { this.u46CField = value; } }
-        private bool u474SpecifiedField;
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public bool U474Specified { get { return this.u474SpecifiedField; } set { this.u474SpecifiedField = value; } }
-        private bool u475SpecifiedField;
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public bool U475Specified { get { return this.u475SpecifiedField; } set { this.u475SpecifiedField = value; } }
         private string u46DField;
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string U46D { get { return this.u46DField; } set { this.u46DField = value; } }
-        private bool u476SpecifiedField;
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public bool U476Specified { get { return this.u476SpecifiedField; } set { this.u476SpecifiedField = value; } }
-        private bool u477SpecifiedField;
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public bool U477Specified { get { return this.u477SpecifiedField; } set { this.u477SpecifiedField = value; } }
         private string u50Field;
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string U50 { get { return this.u50Field; } set { this.u50Field = value; } }
         private TP1DDeclarationFormulaire_TP1DTP_80Informations_financieres informations_financieresField;
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP_80Informations_financieres Informations_financieres { get { return this.informations_financieresField; } set { this.informations_financieresField = value; } }
+        private string u38Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string U38 { get { return this.u38Field; } set { this.u38Field = value; } }
+        private bool u38SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool U38Specified { get { return this.u38SpecifiedField; } set { this.u38SpecifiedField = value; } }
+        private string u470Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string U470 { get { return this.u470Field; } set { this.u470Field = value; } }
+        private bool u470SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool U470Specified { get { return this.u470SpecifiedField; } set { this.u470SpecifiedField = value; } }
+        private string u471Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string U471 { get { return this.u471Field; } set { this.u471Field = value; } }
+        private bool u471SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool U471Specified { get { return this.u471SpecifiedField; } set { this.u471SpecifiedField = value; } }
+        private string u472Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string U472 { get { return this.u472Field; } set { this.u472Field = value; } }
+        private bool u472SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool U472Specified { get { return this.u472SpecifiedField; } set { this.u472SpecifiedField = value; } }
+        private string u473Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string U473 { get { return this.u473Field; } set { this.u473Field = value; } }
+        private bool u473SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool U473Specified { get { return this.u473SpecifiedField; } set { this.u473SpecifiedField = value; } }
+        private string u474Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string U474 { get { return this.u474Field; } set { this.u474Field = value; } }
+        private bool u474SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool U474Specified { get { return this.u474SpecifiedField; } set { this.u474SpecifiedField = value; } }
+        private string u475Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string U475 { get { return this.u475Field; } set { this.u475Field = value; } }
+        private bool u475SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool U475Specified { get { return this.u475SpecifiedField; } set { this.u475SpecifiedField = value; } }
+        private string u476Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string U476 { get { return this.u476Field; } set { this.u476Field = value; } }
+        private bool u476SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool U476Specified { get { return this.u476SpecifiedField; } set { this.u476SpecifiedField = value; } }
+        private string u477Field;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string U477 { get { return this.u477Field; } set { this.u477Field = value; } }
+        private bool u477SpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool U477Specified { get { return this.u477SpecifiedField; } set { this.u477SpecifiedField = value; } }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
@@ -1034,7 +1262,24 @@ namespace ZenleRex.TaxEngine2019.MRQXML {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.revenuquebec.ca/T3")]
     public partial class TP1DDeclarationInfoDeclaration {
-
+        private TP1DDeclarationInfoDeclarationNoControleDecl noControleDeclField;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationInfoDeclarationNoControleDecl NoControleDecl { get { return this.noControleDeclField; } set { this.noControleDeclField = value; } }
+        private string noSerieLogclField;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string NoSerieLogcl { get { return this.noSerieLogclField; } set { this.noSerieLogclField = value; } }
+        private indicateur indAmendField;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public indicateur IndAmend { get { return this.indAmendField; } set { this.indAmendField = value; } }
+        private bool indAmendSpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool IndAmendSpecified { get { return this.indAmendSpecifiedField; } set { this.indAmendSpecifiedField = value; } }
+        private string descAmendField;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string DescAmend { get { return this.descAmendField; } set { this.descAmendField = value; } }
+        private string idPartenaireField;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string IdPartenaire { get { return this.idPartenaireField; } set { this.idPartenaireField = value; } }
+        private string idProduitField;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string IdProduit { get { return this.idProduitField; } set { this.idProduitField = value; } }
+        private string codeCertificationField;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string CodeCertification { get { return this.codeCertificationField; } set { this.codeCertificationField = value; } }
+        private string noVersionLogclField;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string NoVersionLogcl { get { return this.noVersionLogclField; } set { this.noVersionLogclField = value; } }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
@@ -1043,7 +1288,8 @@ namespace ZenleRex.TaxEngine2019.MRQXML {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.revenuquebec.ca/T3")]
     public partial class TP1DDeclarationInfoDeclarationNoControleDecl {
-
+        private string noPrepField;
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public string NoPrep { get { return this.noPrepField; } set { this.noPrepField = value; } }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
