@@ -1,3 +1,5 @@
+// xsd-style types and members the first commit lacks, in the style of the files beside them: the ones this
+// folder's classes and the engine's XML producers use, with the types those callers set and read.
 namespace ZenleRex.TaxEngine2019.CRAXML {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
@@ -240,8 +242,8 @@ namespace ZenleRex.TaxEngine2019.CRAXML {
     public partial class IndividualBasicDataType {
         private string taxpayerBirthDateField;
         public string TaxpayerBirthDate { get { return this.taxpayerBirthDateField; } set { this.taxpayerBirthDateField = value; } }
-        private string taxpayerMaritalStatusCodeField;
-        public string TaxpayerMaritalStatusCode { get { return this.taxpayerMaritalStatusCodeField; } set { this.taxpayerMaritalStatusCodeField = value; } }
+        private TaxpayerMaritalStatusCode taxpayerMaritalStatusCodeField;
+        public TaxpayerMaritalStatusCode TaxpayerMaritalStatusCode { get { return this.taxpayerMaritalStatusCodeField; } set { this.taxpayerMaritalStatusCodeField = value; } }
         private string taxpayerSocialInsuranceNumberField;
         public string TaxpayerSocialInsuranceNumber { get { return this.taxpayerSocialInsuranceNumberField; } set { this.taxpayerSocialInsuranceNumberField = value; } }
         private decimal selfEmployedSpouseDeadlineIndicatorField;
@@ -471,6 +473,18 @@ namespace ZenleRex.TaxEngine2019.CRAXML {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0")]
     public partial class TaxpayerIdentificationType {
 
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/ccms/1-1-0")]
+    public enum TaxpayerMaritalStatusCode {
+        [System.Xml.Serialization.XmlEnumAttribute("1")] Item1,
+        [System.Xml.Serialization.XmlEnumAttribute("2")] Item2,
+        [System.Xml.Serialization.XmlEnumAttribute("3")] Item3,
+        [System.Xml.Serialization.XmlEnumAttribute("4")] Item4,
+        [System.Xml.Serialization.XmlEnumAttribute("5")] Item5,
+        [System.Xml.Serialization.XmlEnumAttribute("6")] Item6,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]

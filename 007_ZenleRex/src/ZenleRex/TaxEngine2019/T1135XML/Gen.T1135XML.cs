@@ -1,3 +1,5 @@
+// xsd-style types and members the first commit lacks, in the style of the files beside them: the ones this
+// folder's classes and the engine's XML producers use, with the types those callers set and read.
 namespace ZenleRex.TaxEngine2019.T1135XML {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
