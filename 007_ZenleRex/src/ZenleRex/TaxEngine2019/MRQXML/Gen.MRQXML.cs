@@ -905,13 +905,8 @@ namespace ZenleRex.TaxEngine2019.MRQXML {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.revenuquebec.ca/T3")]
-    public partial class TP1DDeclarationFormulaire_TP1DTP1D_Form {
-        private TP1DDeclarationFormulaire_TP1DTP1D_Coproprietaires_EauxUsées_Formulaire_2[] tP1D_Coproprietaires_EauxUsées_Formulaire_2Field;
-        [System.Xml.Serialization.XmlElementAttribute("TP1D_Coproprietaires_EauxUsées_Formulaire_2", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP1D_Coproprietaires_EauxUsées_Formulaire_2[] TP1D_Coproprietaires_EauxUsées_Formulaire_2 { get { return this.tP1D_Coproprietaires_EauxUsées_Formulaire_2Field; } set { this.tP1D_Coproprietaires_EauxUsées_Formulaire_2Field = value; } }
-        private TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_2[] tP1D_Entrepreneurs_EauxUsées_Formulaire_2Field;
-        [System.Xml.Serialization.XmlElementAttribute("TP1D_Entrepreneurs_EauxUsées_Formulaire_2", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_2[] TP1D_Entrepreneurs_EauxUsées_Formulaire_2 { get { return this.tP1D_Entrepreneurs_EauxUsées_Formulaire_2Field; } set { this.tP1D_Entrepreneurs_EauxUsées_Formulaire_2Field = value; } }
-        private TP1DDeclarationFormulaire_TP1DTP1D_Commercants_EauxUsées_Formulaire_2[] tP1D_Commercants_EauxUsées_Formulaire_2Field;
-        [System.Xml.Serialization.XmlElementAttribute("TP1D_Commercants_EauxUsées_Formulaire_2", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] public TP1DDeclarationFormulaire_TP1DTP1D_Commercants_EauxUsées_Formulaire_2[] TP1D_Commercants_EauxUsées_Formulaire_2 { get { return this.tP1D_Commercants_EauxUsées_Formulaire_2Field; } set { this.tP1D_Commercants_EauxUsées_Formulaire_2Field = value; } }
+    public partial class TP1DDeclarationFormulaire_TP1DTP1D_Form : TP1DDeclarationFormulaire_TP1D {
+
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
