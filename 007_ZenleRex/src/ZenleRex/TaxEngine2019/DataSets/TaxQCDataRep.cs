@@ -1718,9 +1718,9 @@ namespace ZenleRex.TaxEngine2019
 			public double RF { get => Get<double>(); set => Set(value); }
 			public double IA { get => Get<double>(); set => Set(value); }
 			public double QA { get => Get<double>(); set => Set(value); }
-			public double K { get => Get<double>(); set => Set(value); }
+			public string K { get => Get<string>(); set => Set(value); }
 			public double TA { get => Get<double>(); set => Set(value); }
-			public double Q { get => Get<double>(); set => Set(value); }
+			public string Q { get => Get<string>(); set => Set(value); }
 			public string XA { get => Get<string>(); set => Set(value); }
 			public double UY { get => Get<double>(); set => Set(value); }
 			public double XY { get => Get<double>(); set => Set(value); }
