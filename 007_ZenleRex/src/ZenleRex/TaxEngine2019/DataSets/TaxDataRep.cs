@@ -6,7 +6,16 @@ namespace ZenleRex.TaxEngine2019
 {
 	public class TaxDataRep : TypedDataSet
 	{
-		protected override string SingleRowTables => "BusLoss CPT20 EfileInfo FS10 FS12 FS13 FS5 FS6 FS8 FS8Q FedRetStatus GST370 HST370_12 HST370_13 HST370_14 MB428A MB479A MBDep MBT1241 MBT1256 MBT1256_1 MBT1256_2 NETFILE NST1285 NST224 NST225 ON428A ONTR OnBen OnSup P428 P428WS P479 PS11 PS12 PS14 PS2 PWS RC267 RC268 RC269 RC359 RC381 RC383 RC71 RC72 RL1 RRSPLimit SK479A SequenceNumb Summery T1032 T1135 T1163P1 T1163P2 T1163P3 T1170 T1172 T1206 T1212 T1223 T1237 T183 T1A T1ADJ T1Line13010 T2017 T2038 T2091 T2209 T2222 T2222Att T5004 T657P1 T657P2 T657P2_1 T657P3 T691 T90 T929 T936 UserCapitalGain UserFedWorkSheet UserFederalTax UserIncome UserInfo UserNetFederalTax UserNetIncome UserSchedule11 UserSchedule2 UserSchedule3 UserSchedule4 UserSchedule7 UserSchedule9 UserT1Line104 UserT1Line130 UserT2204 UserT778 UserTaxResult UserTaxableIncome YTS14";
+		protected override string SingleRowTables =>
+			"BusLoss CPT20 EfileInfo FS10 FS12 FS13 FS5 FS6 FS8 FS8Q FedRetStatus GST370 HST370_12 HST370_13 " +
+			"HST370_14 MB428A MB479A MBDep MBT1241 MBT1256 MBT1256_1 MBT1256_2 NETFILE NST1285 NST224 NST225 " +
+			"ON428A ONTR OnBen OnSup P428 P428WS P479 PS11 PS12 PS14 PS2 PWS RC267 RC268 RC269 RC359 RC381 RC383 " +
+			"RC71 RC72 RL1 RRSPLimit SK479A SequenceNumb Summery T1032 T1135 T1163P1 T1163P2 T1163P3 T1170 T1172 " +
+			"T1206 T1212 T1223 T1237 T183 T1A T1ADJ T1Line13010 T2017 T2038 T2091 T2209 T2222 T2222Att T5004 " +
+			"T657P1 T657P2 T657P2_1 T657P3 T691 T90 T929 T936 UserCapitalGain UserFedWorkSheet UserFederalTax " +
+			"UserIncome UserInfo UserNetFederalTax UserNetIncome UserSchedule11 UserSchedule2 UserSchedule3 " +
+			"UserSchedule4 UserSchedule7 UserSchedule9 UserT1Line104 UserT1Line130 UserT2204 UserT778 " +
+			"UserTaxResult UserTaxableIncome YTS14";
 		public AlimonyDataTable Alimony => Table<AlimonyDataTable>();
 		public BusLossDataTable BusLoss => Table<BusLossDataTable>();
 		public CPT20DataTable CPT20 => Table<CPT20DataTable>();
@@ -139,6 +148,7 @@ namespace ZenleRex.TaxEngine2019
 		public T936DataTable T936 => Table<T936DataTable>();
 		public TL2DataTable TL2 => Table<TL2DataTable>();
 		public TL2_1DataTable TL2_1 => Table<TL2_1DataTable>();
+		public TP1000DataTable TP1000 => Table<TP1000DataTable>();
 		public UserCapitalGainDataTable UserCapitalGain => Table<UserCapitalGainDataTable>();
 		public UserFedWorkSheetDataTable UserFedWorkSheet => Table<UserFedWorkSheetDataTable>();
 		public UserFederalTaxDataTable UserFederalTax => Table<UserFederalTaxDataTable>();
@@ -173,16 +183,84 @@ namespace ZenleRex.TaxEngine2019
 		public class AlimonyDataTable : TypedTable<TypedRow> { }
 		public class BusLossDataTable : TypedTable<JEV> { }
 		public class CPT20DataTable : TypedTable<TEV> { }
-		public class DependExpDataTable : TypedTable<IDV> { public DataColumn boardColumn => Col<int>(); public DataColumn dobColumn => Col<string>(); public DataColumn expColumn => Col<double>(); public DataColumn exp_fedColumn => Col<double>(); public DataColumn exp_qcColumn => Col<double>(); public DataColumn fnameColumn => Col<string>(); public DataColumn lnameColumn => Col<string>(); public DataColumn provColumn => Col<string>(); }
-		public class DependantDataTable : TypedTable<OEV> { public DataColumn AdpColumn => Col<double>(); public DataColumn Adp_pColumn => Col<double>(); public DataColumn ArtColumn => Col<double>(); public DataColumn CaregiverClmColumn => Col<string>(); public DataColumn DependClmColumn => Col<string>(); public DataColumn FWS_2Column => Col<double>(); public DataColumn FWS_2OverColumn => Col<string>(); public DataColumn FWS_4Column => Col<double>(); public DataColumn FWS_4OverColumn => Col<string>(); public DataColumn FWS_6Column => Col<double>(); public DataColumn FitnColumn => Col<double>(); public DataColumn IncNilColumn => Col<string>(); public DataColumn InfirmClmColumn => Col<string>(); public DataColumn L6836Column => Col<double>(); public DataColumn MedClmColumn => Col<string>(); public DataColumn PWS_2Column => Col<double>(); public DataColumn PWS_2OverColumn => Col<string>(); public DataColumn PWS_4Column => Col<double>(); public DataColumn PWS_4OverColumn => Col<string>(); public DataColumn PWS_6Column => Col<double>(); public DataColumn QC275Column => Col<double>(); public DataColumn TuiTrClColumn => Col<string>(); public DataColumn TuiTrColumn => Col<double>(); public DataColumn TuiTr_p2Column => Col<double>(); public DataColumn TuiTr_pClColumn => Col<string>(); public DataColumn TuiTr_pColumn => Col<double>(); public DataColumn addrColumn => Col<string>(); public DataColumn childColumn => Col<string>(); public DataColumn claimColumn => Col<string>(); public DataColumn dobColumn => Col<string>(); public DataColumn fnameColumn => Col<string>(); public DataColumn incColumn => Col<double>(); public DataColumn infdescColumn => Col<string>(); public DataColumn infirmColumn => Col<string>(); public DataColumn lnameColumn => Col<string>(); public DataColumn medAColumn => Col<double>(); public DataColumn medAovColumn => Col<string>(); public DataColumn medColumn => Col<double>(); public DataColumn medMColumn => Col<double>(); public DataColumn medOColumn => Col<double>(); public DataColumn medPColumn => Col<double>(); public DataColumn medVColumn => Col<double>(); public DataColumn relatColumn => Col<string>(); public DataColumn sin_dColumn => Col<string>(); public DataColumn withTPColumn => Col<string>(); }
-		public class EfileInfoDataTable : TypedTable<ZWS> { }
+		public class DependExpDataTable : TypedTable<IDV>
+		{
+			public DataColumn boardColumn => Col<int>();
+			public DataColumn dobColumn => Col<string>();
+			public DataColumn expColumn => Col<double>();
+			public DataColumn exp_fedColumn => Col<double>();
+			public DataColumn exp_qcColumn => Col<double>();
+			public DataColumn fnameColumn => Col<string>();
+			public DataColumn lnameColumn => Col<string>();
+			public DataColumn provColumn => Col<string>();
+		}
+		public class DependantDataTable : TypedTable<OEV>
+		{
+			public DataColumn AdpColumn => Col<double>();
+			public DataColumn Adp_pColumn => Col<double>();
+			public DataColumn ArtColumn => Col<double>();
+			public DataColumn CaregiverClmColumn => Col<string>();
+			public DataColumn DependClmColumn => Col<string>();
+			public DataColumn FWS_2Column => Col<double>();
+			public DataColumn FWS_2OverColumn => Col<string>();
+			public DataColumn FWS_4Column => Col<double>();
+			public DataColumn FWS_4OverColumn => Col<string>();
+			public DataColumn FWS_6Column => Col<double>();
+			public DataColumn FitnColumn => Col<double>();
+			public DataColumn IncNilColumn => Col<string>();
+			public DataColumn InfirmClmColumn => Col<string>();
+			public DataColumn L6836Column => Col<double>();
+			public DataColumn MedClmColumn => Col<string>();
+			public DataColumn PWS_2Column => Col<double>();
+			public DataColumn PWS_2OverColumn => Col<string>();
+			public DataColumn PWS_4Column => Col<double>();
+			public DataColumn PWS_4OverColumn => Col<string>();
+			public DataColumn PWS_6Column => Col<double>();
+			public DataColumn QC275Column => Col<double>();
+			public DataColumn TuiTrClColumn => Col<string>();
+			public DataColumn TuiTrColumn => Col<double>();
+			public DataColumn TuiTr_p2Column => Col<double>();
+			public DataColumn TuiTr_pClColumn => Col<string>();
+			public DataColumn TuiTr_pColumn => Col<double>();
+			public DataColumn addrColumn => Col<string>();
+			public DataColumn childColumn => Col<string>();
+			public DataColumn claimColumn => Col<string>();
+			public DataColumn dobColumn => Col<string>();
+			public DataColumn fnameColumn => Col<string>();
+			public DataColumn incColumn => Col<double>();
+			public DataColumn infdescColumn => Col<string>();
+			public DataColumn infirmColumn => Col<string>();
+			public DataColumn lnameColumn => Col<string>();
+			public DataColumn medAColumn => Col<double>();
+			public DataColumn medAovColumn => Col<string>();
+			public DataColumn medColumn => Col<double>();
+			public DataColumn medMColumn => Col<double>();
+			public DataColumn medOColumn => Col<double>();
+			public DataColumn medPColumn => Col<double>();
+			public DataColumn medVColumn => Col<double>();
+			public DataColumn relatColumn => Col<string>();
+			public DataColumn sin_dColumn => Col<string>();
+			public DataColumn withTPColumn => Col<string>();
+		}
+		public class EfileInfoDataTable : TypedTable<ZWS>
+		{
+			public DataColumn EfileNumberColumn => Col<string>();
+			public DataColumn EfileNumberQCColumn => Col<string>();
+			public DataColumn OrgNameColumn => Col<string>();
+			public DataColumn ProfAddr1Column => Col<string>();
+			public DataColumn ProfAddr2Column => Col<string>();
+			public DataColumn ProfAddr3Column => Col<string>();
+			public DataColumn ProfPh1Column => Col<string>();
+			public DataColumn ProfPh2Column => Col<string>();
+			public DataColumn ProfPh3Column => Col<string>();
+		}
 		public class FCCA1972DataTable : TypedTable<CDV> { }
 		public class FS10DataTable : TypedTable<PDV> { }
 		public class FS12DataTable : TypedTable<KDV> { }
 		public class FS12AttDataTable : TypedTable<SDV> { }
 		public class FS13DataTable : TypedTable<QDV> { }
-		public class FS5DataTable : TypedTable<BDV> { }
-		public class FS5ListDataTable : TypedTable<UDV> { }
+		public class FS5DataTable : TypedTable<BDV> { public DataColumn L305FNColumn => Col<string>(); public DataColumn L305LNColumn => Col<string>(); }
+		public class FS5ListDataTable : TypedTable<UDV> { public DataColumn L307FNColumn => Col<string>(); public DataColumn L307LNColumn => Col<string>(); }
 		public class FS6DataTable : TypedTable<XDV> { }
 		public class FS8DataTable : TypedTable<RDV> { }
 		public class FS8QDataTable : TypedTable<ZDV> { }
@@ -244,7 +322,29 @@ namespace ZenleRex.TaxEngine2019
 		public class SK479ADataTable : TypedTable<KTV> { }
 		public class SequenceNumbDataTable : TypedTable<PTV> { }
 		public class SummeryDataTable : TypedTable<STV> { }
-		public class T1013DataTable : TypedTable<TypedRow> { }
+		public class T1013DataTable : TypedTable<TypedRow>
+		{
+			public DataColumn P2BNColumn => Col<string>();
+			public DataColumn P2BNnameColumn => Col<string>();
+			public DataColumn P2FnameColumn => Col<string>();
+			public DataColumn P2GRnameColumn => Col<string>();
+			public DataColumn P2GrColumn => Col<string>();
+			public DataColumn P2LnameColumn => Col<string>();
+			public DataColumn P2RepColumn => Col<string>();
+			public DataColumn P2levelColumn => Col<string>();
+			public DataColumn P4dateColumn => Col<string>();
+			public DataColumn P5AColumn => Col<string>();
+			public DataColumn P5BColumn => Col<string>();
+			public DataColumn P5BNColumn => Col<string>();
+			public DataColumn P5BnameColumn => Col<string>();
+			public DataColumn P5FnameColumn => Col<string>();
+			public DataColumn P5GnameColumn => Col<string>();
+			public DataColumn P5GrColumn => Col<string>();
+			public DataColumn P5LnameColumn => Col<string>();
+			public DataColumn P5RepColumn => Col<string>();
+			public DataColumn P6ChkColumn => Col<string>();
+			public DataColumn P6NameColumn => Col<string>();
+		}
 		public class T1032DataTable : TypedTable<UTV> { public DataColumn LSpColumn => Col<string>(); public DataColumn LSplitColumn => Col<string>(); }
 		public class T1135DataTable : TypedTable<XTV> { }
 		public class T1135_AT1DataTable : TypedTable<RTV> { }
@@ -264,7 +364,12 @@ namespace ZenleRex.TaxEngine2019
 		public class T1223DataTable : TypedTable<VHV> { }
 		public class T1229DataTable : TypedTable<TypedRow> { }
 		public class T1237DataTable : TypedTable<PHV> { }
-		public class T183DataTable : TypedTable<KHV> { }
+		public class T183DataTable : TypedTable<KHV>
+		{
+			public DataColumn NOA1Column => Col<string>();
+			public DataColumn NOA3Column => Col<string>();
+			public DataColumn NOA4Column => Col<string>();
+		}
 		public class T1ADataTable : TypedTable<SHV> { }
 		public class T1ADJDataTable : TypedTable<QHV> { }
 		public class T1ADJ_CDataTable : TypedTable<BHV> { }
@@ -284,7 +389,13 @@ namespace ZenleRex.TaxEngine2019
 		public class T2222DataTable : TypedTable<AOV> { }
 		public class T2222AttDataTable : TypedTable<VOV> { }
 		public class T4DataTable : TypedTable<WOV> { public DataColumn Line66Column => Col<double>(); public DataColumn Line67Column => Col<double>(); }
-		public class T4ARCADataTable : TypedTable<LOV> { public DataColumn Line14Column => Col<double>(); public DataColumn Line16Column => Col<double>(); public DataColumn Line18Column => Col<double>(); public DataColumn Line20Column => Col<double>(); }
+		public class T4ARCADataTable : TypedTable<LOV>
+		{
+			public DataColumn Line14Column => Col<double>();
+			public DataColumn Line16Column => Col<double>();
+			public DataColumn Line18Column => Col<double>();
+			public DataColumn Line20Column => Col<double>();
+		}
 		public class T5DataTable : TypedTable<POV> { }
 		public class T5004DataTable : TypedTable<KOV> { }
 		public class T5008DataTable : TypedTable<SOV> { }
@@ -302,11 +413,19 @@ namespace ZenleRex.TaxEngine2019
 		public class T936DataTable : TypedTable<TOV> { }
 		public class TL2DataTable : TypedTable<HOV> { }
 		public class TL2_1DataTable : TypedTable<OOV> { }
+		public class TP1000DataTable : TypedTable<PZS> { public DataColumn FileTmColumn => Col<string>(); }
 		public class UserCapitalGainDataTable : TypedTable<YIW> { }
 		public class UserFedWorkSheetDataTable : TypedTable<AIW> { }
 		public class UserFederalTaxDataTable : TypedTable<CIW> { }
 		public class UserIncomeDataTable : TypedTable<VIW> { }
-		public class UserInfoDataTable : TypedTable<WIW> { public DataColumn SpouceNetIncomeColumn => Col<double>(); public DataColumn SpouceRDSPIColumn => Col<double>(); public DataColumn SpouceRDSPRColumn => Col<double>(); public DataColumn SpouceUCCBColumn => Col<double>(); public DataColumn SpouceUCCRColumn => Col<double>(); }
+		public class UserInfoDataTable : TypedTable<WIW>
+		{
+			public DataColumn SpouceNetIncomeColumn => Col<double>();
+			public DataColumn SpouceRDSPIColumn => Col<double>();
+			public DataColumn SpouceRDSPRColumn => Col<double>();
+			public DataColumn SpouceUCCBColumn => Col<double>();
+			public DataColumn SpouceUCCRColumn => Col<double>();
+		}
 		public class UserNetFederalTaxDataTable : TypedTable<LIW> { }
 		public class UserNetIncomeDataTable : TypedTable<PIW> { }
 		public class UserSchedule11DataTable : TypedTable<QIW> { }
@@ -315,22 +434,68 @@ namespace ZenleRex.TaxEngine2019
 		public class UserSchedule4DataTable : TypedTable<XIW> { }
 		public class UserSchedule7DataTable : TypedTable<RIW> { }
 		public class UserSchedule9DataTable : TypedTable<ZIW> { }
-		public class UserT1Line104DataTable : TypedTable<GIW> { public DataColumn GrantExpColumn => Col<double>(); public DataColumn Line02Column => Col<double>(); public DataColumn WLPPExpColumn => Col<double>(); }
+		public class UserT1Line104DataTable : TypedTable<GIW>
+		{
+			public DataColumn GrantExpColumn => Col<double>();
+			public DataColumn Line02Column => Col<double>();
+			public DataColumn WLPPExpColumn => Col<double>();
+		}
 		public class UserT1Line115DataTable : TypedTable<TypedRow> { public DataColumn Line01Column => Col<double>(); }
-		public class UserT1Line130DataTable : TypedTable<DIW> { public DataColumn L6810Column => Col<double>(); public DataColumn L6811Column => Col<double>(); public DataColumn Line03Column => Col<double>(); }
+		public class UserT1Line130DataTable : TypedTable<DIW>
+		{
+			public DataColumn L6810Column => Col<double>();
+			public DataColumn L6811Column => Col<double>();
+			public DataColumn Line03Column => Col<double>();
+		}
 		public class UserT2204DataTable : TypedTable<JIW> { }
-		public class UserT3DataTable : TypedTable<MIW> { public DataColumn Line22Column => Col<double>(); public DataColumn Line26Column => Col<double>(); public DataColumn Line31Column => Col<double>(); }
-		public class UserT4ADataTable : TypedTable<TIW> { public DataColumn Line104Column => Col<double>(); public DataColumn Line105Column => Col<double>(); public DataColumn Line106Column => Col<double>(); public DataColumn Line107Column => Col<double>(); public DataColumn Line109Column => Col<double>(); public DataColumn Line117Column => Col<double>(); public DataColumn Line123Column => Col<double>(); public DataColumn Line125Column => Col<double>(); public DataColumn Line129Column => Col<double>(); public DataColumn Line130Column => Col<double>(); public DataColumn Line133Column => Col<double>(); public DataColumn Line134Column => Col<double>(); public DataColumn Line150Column => Col<double>(); public DataColumn Line154Column => Col<double>(); public DataColumn Line16Column => Col<double>(); public DataColumn Line18Column => Col<double>(); public DataColumn Line24Column => Col<double>(); public DataColumn Line26Column => Col<double>(); public DataColumn Line27Column => Col<double>(); public DataColumn Line28Column => Col<double>(); public DataColumn Line30Column => Col<double>(); public DataColumn Line40Column => Col<double>(); public DataColumn Line42Column => Col<double>(); }
+		public class UserT3DataTable : TypedTable<MIW>
+		{
+			public DataColumn Line22Column => Col<double>();
+			public DataColumn Line26Column => Col<double>();
+			public DataColumn Line31Column => Col<double>();
+		}
+		public class UserT4ADataTable : TypedTable<TIW>
+		{
+			public DataColumn Line104Column => Col<double>();
+			public DataColumn Line105Column => Col<double>();
+			public DataColumn Line106Column => Col<double>();
+			public DataColumn Line107Column => Col<double>();
+			public DataColumn Line109Column => Col<double>();
+			public DataColumn Line117Column => Col<double>();
+			public DataColumn Line123Column => Col<double>();
+			public DataColumn Line125Column => Col<double>();
+			public DataColumn Line129Column => Col<double>();
+			public DataColumn Line130Column => Col<double>();
+			public DataColumn Line133Column => Col<double>();
+			public DataColumn Line134Column => Col<double>();
+			public DataColumn Line150Column => Col<double>();
+			public DataColumn Line154Column => Col<double>();
+			public DataColumn Line16Column => Col<double>();
+			public DataColumn Line18Column => Col<double>();
+			public DataColumn Line24Column => Col<double>();
+			public DataColumn Line26Column => Col<double>();
+			public DataColumn Line27Column => Col<double>();
+			public DataColumn Line28Column => Col<double>();
+			public DataColumn Line30Column => Col<double>();
+			public DataColumn Line40Column => Col<double>();
+			public DataColumn Line42Column => Col<double>();
+		}
 		public class UserT4AOASDataTable : TypedTable<TypedRow> { }
 		public class UserT4APDataTable : TypedTable<TypedRow> { }
 		public class UserT4EDataTable : TypedTable<TypedRow> { }
 		public class UserT4PSDataTable : TypedTable<TypedRow> { }
-		public class UserT4RIFDataTable : TypedTable<FYW> { public DataColumn Line16Column => Col<double>(); public DataColumn Line18Column => Col<double>(); public DataColumn Line20Column => Col<double>(); public DataColumn Line22Column => Col<double>(); }
+		public class UserT4RIFDataTable : TypedTable<FYW>
+		{
+			public DataColumn Line16Column => Col<double>();
+			public DataColumn Line18Column => Col<double>();
+			public DataColumn Line20Column => Col<double>();
+			public DataColumn Line22Column => Col<double>();
+		}
 		public class UserT4RSPDataTable : TypedTable<AYW> { }
 		public class UserT5006DataTable : TypedTable<TypedRow> { }
 		public class UserT5007DataTable : TypedTable<TypedRow> { }
 		public class UserT778DataTable : TypedTable<LYW> { }
-		public class UserTaxResultDataTable : TypedTable<KYW> { }
+		public class UserTaxResultDataTable : TypedTable<KYW> { public DataColumn Line484Column => Col<double>(); public DataColumn Line485Column => Col<double>(); }
 		public class UserTaxableIncomeDataTable : TypedTable<PYW> { }
 		public class YTS14DataTable : TypedTable<QYW> { }
 		public class AHV : TypedRow
@@ -2957,6 +3122,11 @@ namespace ZenleRex.TaxEngine2019
 			public double D { get => Get<double>(); set => Set(value); }
 			public double IY { get => Get<double>(); set => Set(value); }
 			public bool FC() => IsNull("Q");
+		}
+		public class PZS : TypedRow
+		{
+			internal PZS(DataRowBuilder b) : base(b) { }
+			public string V { get => Get<string>(); set => Set(value); }
 		}
 		public class QDV : TypedRow
 		{
