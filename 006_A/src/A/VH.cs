@@ -1,0 +1,124 @@
+using System;
+using System.Windows.Forms;
+
+namespace A
+{
+	/// <summary>
+	/// Impairment details of a dependant (CH): the amounts of the record TA; an amount the user changes
+	/// is marked as set (K for A, W for Q, R for O and U). QI is the record.
+	/// </summary>
+	public class VH : System.Windows.Forms.Form
+	{
+		private System.ComponentModel.IContainer components = null;
+		private ZenleRex.OkCancel okCancel;
+		private System.Windows.Forms.TextBox a;
+		private System.Windows.Forms.TextBox q;
+		private System.Windows.Forms.TextBox o;
+		private System.Windows.Forms.TextBox u;
+		private VIR B;
+		private TA D;
+
+		public VH(VIR S, TA U)
+		{
+			InitializeComponent();
+			this.B = S;
+			this.D = U;
+			this.a.Text = string.Format(OZ.R(6199), U.A);
+			this.q.Text = string.Format(OZ.R(6199), U.Q);
+			this.o.Text = string.Format(OZ.R(6199), U.O);
+			this.u.Text = string.Format(OZ.R(6199), U.U);
+		}
+
+		public TA QI
+		{
+			get { return this.D; }
+		}
+
+		private void OnOk(object sender, EventArgs e)
+		{
+			double value = this.a.Text.Length == 0 ? 0 : QW.O(this.a.Text);
+			if (value != this.D.A) { this.D.A = value; this.D.K = true; }
+			value = this.q.Text.Length == 0 ? 0 : QW.O(this.q.Text);
+			if (value != this.D.Q) { this.D.Q = value; this.D.W = true; }
+			double o = this.o.Text.Length == 0 ? 0 : QW.O(this.o.Text), u = this.u.Text.Length == 0 ? 0 : QW.O(this.u.Text);
+			if (o != this.D.O || u != this.D.U) { this.D.O = o; this.D.U = u; this.D.R = true; }
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+				components.Dispose();
+			base.Dispose(disposing);
+		}
+
+		#region Windows Form Designer generated code
+		private void InitializeComponent()
+		{
+			this.okCancel = new ZenleRex.OkCancel();
+			this.a = new System.Windows.Forms.TextBox();
+			this.q = new System.Windows.Forms.TextBox();
+			this.o = new System.Windows.Forms.TextBox();
+			this.u = new System.Windows.Forms.TextBox();
+			this.SuspendLayout();
+			// 
+			// okCancel
+			// 
+			this.okCancel.BackColor = System.Drawing.Color.DeepSkyBlue;
+			this.okCancel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.okCancel.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.okCancel.Location = new System.Drawing.Point(0, 124);
+			this.okCancel.Name = "okCancel";
+			this.okCancel.Size = new System.Drawing.Size(300, 46);
+			this.okCancel.TabIndex = 0;
+			this.okCancel.OK_Click += new System.EventHandler(this.OnOk);
+			// 
+			// a
+			// 
+			this.a.Location = new System.Drawing.Point(12, 12);
+			this.a.Name = "a";
+			this.a.Size = new System.Drawing.Size(120, 20);
+			this.a.TabIndex = 1;
+			// 
+			// q
+			// 
+			this.q.Location = new System.Drawing.Point(12, 40);
+			this.q.Name = "q";
+			this.q.Size = new System.Drawing.Size(120, 20);
+			this.q.TabIndex = 2;
+			// 
+			// o
+			// 
+			this.o.Location = new System.Drawing.Point(12, 68);
+			this.o.Name = "o";
+			this.o.Size = new System.Drawing.Size(120, 20);
+			this.o.TabIndex = 3;
+			// 
+			// u
+			// 
+			this.u.Location = new System.Drawing.Point(12, 96);
+			this.u.Name = "u";
+			this.u.Size = new System.Drawing.Size(120, 20);
+			this.u.TabIndex = 4;
+			// 
+			// VH
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(300, 170);
+			this.Controls.Add(this.u);
+			this.Controls.Add(this.o);
+			this.Controls.Add(this.q);
+			this.Controls.Add(this.a);
+			this.Controls.Add(this.okCancel);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "VH";
+			this.ShowInTaskbar = false;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
+		#endregion
+	}
+}
