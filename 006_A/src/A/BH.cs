@@ -24,11 +24,11 @@ namespace A
 		{
 			InitializeComponent();
 			this.B = S;
-			this.attendant.Text = string.Format(OZ.R(6199), U);
+			this.attendant.Text = QW.T(U);
 			this.claimed.Checked = R;
-			this.earnings.Text = string.Format(OZ.R(6199), A);
-			this.expenses.Text = string.Format(OZ.R(6199), T);
-			this.otherCosts.Text = string.Format(OZ.R(6199), M);
+			this.earnings.Text = QW.T(A);
+			this.expenses.Text = QW.T(T);
+			this.otherCosts.Text = QW.T(M);
 		}
 
 		public double WI { get { return this.attendant.Text.Length == 0 ? 0 : QW.O(this.attendant.Text); } }

@@ -23,10 +23,10 @@ namespace A
 			InitializeComponent();
 			this.B = S;
 			this.D = U;
-			this.a.Text = string.Format(OZ.R(6199), U.A);
-			this.q.Text = string.Format(OZ.R(6199), U.Q);
-			this.o.Text = string.Format(OZ.R(6199), U.O);
-			this.u.Text = string.Format(OZ.R(6199), U.U);
+			this.a.Text = QW.T(U.A);
+			this.q.Text = QW.T(U.Q);
+			this.o.Text = QW.T(U.O);
+			this.u.Text = QW.T(U.U);
 		}
 
 		public TA QI

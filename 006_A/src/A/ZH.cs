@@ -23,7 +23,7 @@ namespace A
 		{
 			InitializeComponent();
 			this.description.Text = K;
-			this.amount.Text = string.Format(OZ.R(6199), U);
+			this.amount.Text = QW.T(U);
 			this.count.Text = Convert.ToString(T);
 		}
 
