@@ -1,0 +1,44 @@
+using System;
+using System.Windows.Forms;
+
+namespace A
+{
+	/// <summary>
+	/// Page of the profile wizard (SG) on the return EY; HU writes its entries back when the page is left.
+	/// </summary>
+	public class QG : System.Windows.Forms.UserControl
+	{
+		private System.ComponentModel.IContainer components = null;
+		private VIR B;
+
+		public QG(VIR S)
+		{
+			InitializeComponent();
+			this.B = S;
+		}
+
+		public void HU()
+		{
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+				components.Dispose();
+			base.Dispose(disposing);
+		}
+
+		#region Component Designer generated code
+		private void InitializeComponent()
+		{
+			this.SuspendLayout();
+			// 
+			// QG
+			// 
+			this.Name = "QG";
+			this.Size = new System.Drawing.Size(400, 300);
+			this.ResumeLayout(false);
+		}
+		#endregion
+	}
+}
