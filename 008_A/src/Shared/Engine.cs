@@ -15,6 +15,13 @@ public enum VFR {
 public class JIR {
    /// <summary>The program's language.</summary>
    public static VFR O;
+
+   /// <summary>A command from a form (a button's), with the item that sent it.</summary>
+   public static event Action<object, string> D;
+
+   internal static void Send( object item, string command ) {
+      D?.Invoke( item, command );
+   }
 }
 
 public class XAU {
@@ -45,6 +52,12 @@ public class VIR {
    public virtual object MK( string table, string column ) {
       DataTable t = Table( table, column );
       return t == null || t.Rows.Count == 0 ? DBNull.Value : t.Rows[ 0 ][ column ];
+   }
+
+   /// <summary>The text at table, column in the given row; empty when the return has none.</summary>
+   public virtual string JK( string table, string column, int row ) {
+      DataTable t = Table( table, column );
+      return t == null || row < 0 || row >= t.Rows.Count ? "" : Convert.ToString( t.Rows[ row ][ column ] );
    }
 
    /// <summary>Stores value at table, column, adding the table's first row when it has none.</summary>

@@ -29,8 +29,8 @@ public struct ITJ {
 /// <summary>Kind of field, for its colour and tooltip; a T field answers a double-click (LM).</summary>
 public enum BGJ { K, T, R }
 
-/// <summary>Type of a form item; U is an amount.</summary>
-public enum PGJ { U }
+/// <summary>Type of a form item: U an amount, T a text, B a button, I a picture.</summary>
+public enum PGJ { U, T, B, I }
 
 public abstract class AGJ {
    /// <summary>Set while the print dialog prints the generated forms: amounts then use the output language's decimal mark.</summary>
