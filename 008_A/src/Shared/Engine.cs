@@ -54,8 +54,8 @@ public class VIR {
       return t == null || t.Rows.Count == 0 ? DBNull.Value : t.Rows[ 0 ][ column ];
    }
 
-   /// <summary>The text at table, column in the given row; empty when the return has none.</summary>
-   public virtual string JK( string table, string column, int row ) {
+   /// <summary>The text at table, column in the given row (the first by default); empty when the return has none.</summary>
+   public virtual string JK( string table, string column, int row = 0 ) {
       DataTable t = Table( table, column );
       return t == null || row < 0 || row >= t.Rows.Count ? "" : Convert.ToString( t.Rows[ row ][ column ] );
    }

@@ -26,9 +26,10 @@ public class VHJ : List<AGJ> {
    }
 
    /// <summary>Reads a page file: one item a line, tab-separated:
-   /// kind, x, y, width, height, language (A all, E, F), table, column, text[, command]. Kinds: T text, P paragraph,
+   /// kind, x, y, width, height, language (A all, E, F), table, column, text[, command or font size]. Kinds: T text, P paragraph,
    /// N social insurance number, A amount, B button (text is the caption), I image (text names an MHJ image),
    /// M data matrix symbol (text is its JGJ.VK slot, from 1); a leading * keeps the item to the filing copy.
+   /// Texts take a font size in points after the text, with b for bold ("12b").
    /// A line "landscape" turns the page; empty lines and lines starting with # are skipped.</summary>
    public static VHJ Load( string path ) {
       VHJ page = new VHJ();
@@ -49,6 +50,11 @@ public class VHJ : List<AGJ> {
          item.C = new FTJ( Num( f[ 1 ] ), Num( f[ 2 ] ) );
          item.Q = new Size( ( int ) Num( f[ 3 ] ), ( int ) Num( f[ 4 ] ) );
          item.ZN = f[ 5 ] == "E" ? VFR.English : f[ 5 ] == "F" ? VFR.French : VFR.All;
+         GHJ text = item as GHJ;
+         if ( text != null && f.Length > 9 ) {
+            text.B = f[ 9 ].EndsWith( "b" );
+            text.S = Num( f[ 9 ].TrimEnd( 'b' ) );
+         }
          if ( item is EGJ ) {
             ( ( EGJ ) item ).XT = f[ 6 ];
             ( ( EGJ ) item ).VT = f[ 7 ];
