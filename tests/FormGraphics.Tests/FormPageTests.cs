@@ -68,6 +68,30 @@ namespace FormGraphics.Tests
 		}
 
 		[Fact]
+		public void DataMatrixSymbolOfItsSlotIsDrawnOnThePdfPage()
+		{
+			var page = new NGJ(Return(), -1, 595, 770, 0f, PageFile("M\t100\t100\t200\t200\tA\t\t\t2"), true);
+			Bitmap blank = JGJ.VK[1];
+			JGJ.VK[1] = new Bitmap(20, 20);
+			try
+			{
+				var document = new PdfSharp.Pdf.PdfDocument();
+				using (var graphics = PdfSharp.Drawing.XGraphics.FromPdfPage(document.AddPage()))
+				{
+					page.IS();
+					page.FS(graphics, 0, 10);
+				}
+				var file = new MemoryStream();
+				document.Save(file);
+				Assert.Contains("/Width 20/Height 20", System.Text.Encoding.ASCII.GetString(file.ToArray()));
+			}
+			finally
+			{
+				JGJ.VK[1] = blank;
+			}
+		}
+
+		[Fact]
 		public void FilingCopyItemsArePrintedOnlyForTheFilingCopy()
 		{
 			string file = PageFile("*T\t100\t100\t200\t40\tA\t\t\tWWWWWW\t20b");

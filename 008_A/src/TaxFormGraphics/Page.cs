@@ -95,7 +95,7 @@ public class NGJ : UserControl {
    private readonly bool print;
 
    /// <summary>R: the return; U: the copy (row) of a repeated form the page shows, or -1 for the rows the items name;
-   /// width and height: the page size; top: added to every item's y; print: fields take the print layout.</summary>
+   /// width and height: the page size; top: added to every item's y; print: fields take the print layout, else they take input.</summary>
    public NGJ( VIR R, int U, int width, int height, float top, string file, bool print ) : this( R, U, width, height, top, VHJ.Load( file ), print ) {
    }
 
@@ -109,7 +109,7 @@ public class NGJ : UserControl {
       E = page ?? new VHJ();
       Size = new Size( width, height );
       BackColor = Color.White;
-      DoubleBuffered = true;
+      DoubleBuffered = ResizeRedraw = true;
    }
 
    /// <summary>The page's items.</summary>
@@ -129,6 +129,7 @@ public class NGJ : UserControl {
             THJ field = ( THJ ) item;
             field.SW = data;
             field.KU = print;
+            field.IW = !print;
             field.Place( field.C );
          }
          else if ( item is GHJ ) {
