@@ -5,15 +5,15 @@ using System.Windows.Forms;
 
 // The program's own controls: the gradient button (AHJ), the captioned gradient panel (WGJ) and the date dialog (ZHJ).
 
-/// <summary>A button drawn as a rounded box (corner radius HS) filled with RS, shaded from KS at the top to CS
-/// (over the upper half, or all of it when LS is Flat), edged with AS, or ZS under the mouse; YS fills it while
-/// pressed; VS is the text colour (ForeColor when empty); GS the tooltip; TS ends text that does not fit with an
-/// ellipsis; ZI draws the box only under the mouse (a toolbar button).</summary>
+/// <summary>A button drawn as a rounded box (corner radius HS) filled with RS, shaded from CS at the top (over the
+/// upper half, or all of it when LS is Flat), edged with AS, or ZS under the mouse; YS fills it while pressed.
+/// The text is VS when set, else KS unless transparent, else ForeColor. GS is the tooltip; TS ends text that does
+/// not fit with an ellipsis; ZI draws the box only under the mouse (a toolbar button).</summary>
 public class AHJ : Button {
    public enum UHJ { Default, Flat }
 
    private static readonly ToolTip tips = new ToolTip();
-   private Color rs = SystemColors.Control, ks = Color.FromArgb( 128, Color.White ), cs = Color.Transparent, @as = SystemColors.ControlDark,
+   private Color rs = SystemColors.Control, ks = Color.Transparent, cs = Color.FromArgb( 128, Color.White ), @as = SystemColors.ControlDark,
       zs = SystemColors.Highlight, vs = Color.Empty, ys = Color.Empty;
    private int hs = 3;
    private bool ts, zi, over, down;
@@ -115,7 +115,7 @@ public class AHJ : Button {
                g.FillPath( brush, path );
             }
             Rectangle shade = ls == UHJ.Flat ? b : new Rectangle( b.X, b.Y, b.Width, b.Height / 2 + 1 );
-            using ( LinearGradientBrush brush = new LinearGradientBrush( shade, ks, cs, LinearGradientMode.Vertical ) ) {
+            using ( LinearGradientBrush brush = new LinearGradientBrush( shade, cs, Color.FromArgb( 0, cs ), LinearGradientMode.Vertical ) ) {
                g.SetClip( path );
                g.FillRectangle( brush, shade );
                g.ResetClip();
@@ -137,7 +137,7 @@ public class AHJ : Button {
             format.Trimming = StringTrimming.EllipsisCharacter;
             format.FormatFlags = StringFormatFlags.NoWrap;
          }
-         using ( SolidBrush brush = new SolidBrush( !Enabled ? SystemColors.GrayText : vs.IsEmpty ? ForeColor : vs ) ) {
+         using ( SolidBrush brush = new SolidBrush( !Enabled ? SystemColors.GrayText : !vs.IsEmpty ? vs : ks.A != 0 ? ks : ForeColor ) ) {
             g.DrawString( Text, Font, brush, inner, format );
          }
       }
