@@ -1,6 +1,3 @@
-using AppKit;
-using Foundation;
-using CoreGraphics;
 
 namespace ZenleRex.Graphics
 {

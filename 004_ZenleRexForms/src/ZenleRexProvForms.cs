@@ -118,7 +118,7 @@ namespace ZenleRex.Forms
 				if (isCondensed)
 				{
 					// On the condensed layout, the page label at that point changes from 4 to 3.
-					pt.SubstLabel(new CoreGraphics.CGPoint(1190,47), "4", "3");
+					pt.SubstLabel(new STPoint(1190,47), "4", "3");
 				}
 			}
 		}

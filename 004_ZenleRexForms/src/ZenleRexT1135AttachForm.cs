@@ -1,7 +1,6 @@
 using ZenleRex.Graphics;
 using GraphicsInterface.Engine;
 using GraphicsInterface.Controls;
-using TaxFormMacGraphics.Engine;
 
 namespace ZenleRex.Forms
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Specialized;
-using AppKit;
 using ZenleRex.TaxEngine;
 using ZenleRex.Forms;
 using System.IO;
