@@ -82,6 +82,22 @@ namespace ZenleRex.Graphics
 		}
 	}
 
+	/// <summary>
+	/// A value picked from a list rather than typed (FunctionName: BNT:PROV province, BNT:YN yes/no,
+	/// BNT:NM country, BNT:NAICS industry code); Title shows the value picked.
+	/// </summary>
+	public class TaxFormButton : TaxFormField
+	{
+		public string FunctionName;
+		public string Title = "";
+
+		public TaxFormButton(float x, float y, string table, string column, int row, string type, string functionName)
+			: base(x, y, table, column, row, type)
+		{
+			FunctionName = functionName;
+		}
+	}
+
 	/// <summary>The items of one page, in drawing order.</summary>
 	public class TaxComponentWinCollection : CollectionBase
 	{

@@ -68,19 +68,29 @@ namespace ZenleRex.Forms
 		{
 			StartBlock(name, label);
 			foreach (TslipInfo info in boxes)
-				AddLine(info.box + " " + (IsFrench ? info.desc_fr : info.desc_en), info.tabName, info.colName, info.type, info.rowId);
+				AddLine(BoxText(info), info.tabName, info.colName, info.type, info.rowId);
 		}
 
-		/// <summary>The page of one slip on screen, every box with its value.</summary>
+		/// <summary>
+		/// The page of one slip on screen, every box with its value; a box whose value comes from a
+		/// list (province, yes/no, country, industry code) gets a button that opens the list.
+		/// </summary>
 		public void AddTslipInfoForDisplay(string name, string shortName, string label, TslipInfoCollection boxes)
 		{
 			page = null;
-			AddTslipInfo(name, shortName, label, boxes);
+			StartBlock(name, label);
+			foreach (TslipInfo info in boxes)
+			{
+				string function = info.type == "PV" ? "BNT:PROV" : info.type == "b" ? "BNT:YN" : info.type == "NM" ? "BNT:NM" : info.type == "IC" ? "BNT:NAICS" : null;
+				page.Add(new TaxFormLabel(Left, y, BoxText(info)));
+				NextLine(function == null ? new TaxFormField(ValueX, y, info.tabName, info.colName, info.rowId, info.type)
+					: new TaxFormButton(ValueX, y, info.tabName, info.colName, info.rowId, info.type, function));
+			}
 		}
 
-		private static bool IsFrench
+		private static string BoxText(TslipInfo info)
 		{
-			get { return TaxApplication.taxFormLanguage == TaxFormLanguage.French; }
+			return info.box + " " + (TaxApplication.taxFormLanguage == TaxFormLanguage.French ? info.desc_fr : info.desc_en);
 		}
 
 		private void StartBlock(string header, string title)
