@@ -25,33 +25,6 @@ namespace A
 		/// <summary>After the prepare-together answer (WM): the spouse page D is skipped when both returns are prepared.</summary>
 		private void OV() => D.Tag = WM.Checked ? global::A.OZ.R(26272) : global::A.OZ.R(6189);
 
-		/// <summary>Stacks the controls in host: labels, boxes and groups start a row, entry fields follow on it.</summary>
-		private static void Put(Control host, params Control[] cs)
-		{
-			int w = (host is WizardPage ? 600 : host.Width) - 8, x = 8, y = host is GroupBox ? 20 : 8, h = 0;
-			foreach (Control c in cs)
-			{
-				bool field = c is TextBoxBase || c is ComboBox || c is DateTimePicker || c is ButtonBase && !(c is CheckBox || c is RadioButton);
-				if (c is Label || c is CheckBox || c is RadioButton)
-				{
-					c.MaximumSize = new Size(w - 16, 0);
-					c.AutoSize = true;
-				}
-				if (!field || x + c.Width > w)
-				{
-					x = 8;
-					y += h;
-					h = 0;
-				}
-				c.Location = new Point(x, y);
-				x += c.Width + 6;
-				h = Math.Max(h, c.Height + 4);
-				host.Controls.Add(c);
-			}
-			if (!(host is WizardPage))
-				host.Height = y + h + 8;
-		}
-
 		private void UC()
 		{
 			SuspendLayout();
@@ -138,6 +111,8 @@ namespace A
 			AQ = new LinkLabel(); JL = new LinkLabel(); IX = new LinkLabel(); QX = new LinkLabel();
 			OL = new AHJ();
 			MX = new WebBrowser();
+			foreach (Control c in new Control[] { B, C, V, Z, OJ, D, UH, TH, P, AU, KU, WK, JK, BK, WA, QT, RW, FM, TX, DM, GS })
+				c.Width = 600;
 			foreach (Control c in new Control[] { UI, HI, GI, TS, TU, LU, KR, XA, GK, XK, PK, JJ, HJ, NJ, RH, MH, HG, KT, MT, WT, IM, RM, JM, QM, YM, BM, HO, GO, HQ, WQ, CQ, AW, MW, PW, ML, YL, EL, KX, NX, KJ, XG, MX })
 				c.Width = 584;
 			foreach (TextBox t in new[] { CI, VI, ZI, PJ, BJ, DJ, PU, EU, IR, DU, FR, BU })
@@ -166,62 +141,62 @@ namespace A
 			YG.Controls.Add(WG);
 			CG.Controls.Add(VG);
 			XG.TabPages.AddRange(new[] { YG, CG });
-			Put(PW, EW, FL, SL, IL, UL, RL, KL, JL);
-			Put(UI, KI, RI, JI, AI);
-			Put(HI, QI, CI, VI, ZI);
-			Put(GI, MJ, MI, TI, TJ, OI, NI);
-			Put(XA, YA, CA, VA);
-			Put(TS, OS, MS, WS, QS, XS, LS, YS, CS, VS, ZS, BS, PS);
-			Put(KR, JR, HN, HR, GN, GR, AK, MR, ZU, OR, PU, EU, NR, IR, DU, UR, QR, FR, BU, AR, WR, TN, QN, MN, WN, XR, GM, YR, DT, ET, CR, VR);
-			Put(TU, MU, OU, WU);
-			Put(LU, XU, YU);
-			Put(YL, VL, ZL, DL);
-			Put(EL, FX, IX, SX);
-			Put(QM, WM, LM, XM);
-			Put(YM, CM, VM, ZM);
-			Put(NJ, FH, EJ, IH, SH, PJ, BJ, DJ, YJ, CJ, VJ, XJ, ZJ, WJ, QJ);
-			Put(GO, TO, OO, MO, NO, QO);
-			Put(RH, AH, KH, JH, HH, GH);
-			Put(MH, OH, NH, QH, WH, XH, YH);
-			Put(XK, YK, CK, VK, ZK, DK);
-			Put(GK, MK, TK, QK, NK);
-			Put(PK, EK, FJ);
-			Put(HG, RG, AG, KG, JG);
-			Put(BM, PM, EM, FO, IO, SO, UO);
-			Put(WT, VT, XT, ZT, LT);
-			Put(HQ, GQ, TQ, NQ, MQ, QQ, OQ);
-			Put(WQ, LQ, XQ);
-			Put(CQ, VQ, ZQ, DQ, SW, BQ, EQ, FW, UW, IW);
-			Put(AW, JW, KW, GW, TW, HW);
-			Put(MW, OW, NW, QW, WW, LW, XW);
-			Put(IM, SM, UM);
-			Put(RM, AM, YQ);
-			Put(JM, DN, HM, ZN, TL);
-			Put(ML, XL, WL, QL, OL);
-			Put(KX, JX, HX, GX);
-			Put(NX, QX);
-			Put(KT, HT, JT, TT, GT);
-			Put(B, PW);
-			Put(C, II, E, FI, UI, HI, GI, BA, EA, FK, KM, PA, DA, IK, UK, WI);
-			Put(V, TS, KR, EN, PN, FQ, SQ, IQ, UQ, RQ, AQ, RK, BW, DW, CN);
-			Put(Z, GU, TU, LU, CU, VU, YL, BL, PL, UX, EL, RX);
-			Put(OJ, QM, YM, NJ, GO, JO, KO, AO, SU, UU, VN, OX, IU, ES, FU, RU);
-			Put(D, HO);
-			Put(UH, RH);
-			Put(TH, MH);
-			Put(P, VH, ZH, BH, DH, PH);
-			Put(AU, x);
-			Put(KU, RO);
-			Put(WK, XK, KJ);
-			Put(JK, GK);
-			Put(BK, PK, HG, IJ, SJ, UJ, RJ, AJ, JJ, HJ, GJ);
-			Put(WA, XA, ZA);
-			Put(QT, WT, HQ, WQ, CQ, YW, CW, VW, ZW);
-			Put(RW, AW, MW, AX);
-			Put(FM, IM, RM, JM, ML, TM, OM, NM);
-			Put(TX, KX, NX, MX);
-			Put(DM, BM, XG, NG, MG, QG, OG);
-			Put(GS, KT, MT);
+			DesignerRows.Put(PW, EW, FL, SL, IL, UL, RL, KL, JL);
+			DesignerRows.Put(UI, KI, RI, JI, AI);
+			DesignerRows.Put(HI, QI, CI, VI, ZI);
+			DesignerRows.Put(GI, MJ, MI, TI, TJ, OI, NI);
+			DesignerRows.Put(XA, YA, CA, VA);
+			DesignerRows.Put(TS, OS, MS, WS, QS, XS, LS, YS, CS, VS, ZS, BS, PS);
+			DesignerRows.Put(KR, JR, HN, HR, GN, GR, AK, MR, ZU, OR, PU, EU, NR, IR, DU, UR, QR, FR, BU, AR, WR, TN, QN, MN, WN, XR, GM, YR, DT, ET, CR, VR);
+			DesignerRows.Put(TU, MU, OU, WU);
+			DesignerRows.Put(LU, XU, YU);
+			DesignerRows.Put(YL, VL, ZL, DL);
+			DesignerRows.Put(EL, FX, IX, SX);
+			DesignerRows.Put(QM, WM, LM, XM);
+			DesignerRows.Put(YM, CM, VM, ZM);
+			DesignerRows.Put(NJ, FH, EJ, IH, SH, PJ, BJ, DJ, YJ, CJ, VJ, XJ, ZJ, WJ, QJ);
+			DesignerRows.Put(GO, TO, OO, MO, NO, QO);
+			DesignerRows.Put(RH, AH, KH, JH, HH, GH);
+			DesignerRows.Put(MH, OH, NH, QH, WH, XH, YH);
+			DesignerRows.Put(XK, YK, CK, VK, ZK, DK);
+			DesignerRows.Put(GK, MK, TK, QK, NK);
+			DesignerRows.Put(PK, EK, FJ);
+			DesignerRows.Put(HG, RG, AG, KG, JG);
+			DesignerRows.Put(BM, PM, EM, FO, IO, SO, UO);
+			DesignerRows.Put(WT, VT, XT, ZT, LT);
+			DesignerRows.Put(HQ, GQ, TQ, NQ, MQ, QQ, OQ);
+			DesignerRows.Put(WQ, LQ, XQ);
+			DesignerRows.Put(CQ, VQ, ZQ, DQ, SW, BQ, EQ, FW, UW, IW);
+			DesignerRows.Put(AW, JW, KW, GW, TW, HW);
+			DesignerRows.Put(MW, OW, NW, QW, WW, LW, XW);
+			DesignerRows.Put(IM, SM, UM);
+			DesignerRows.Put(RM, AM, YQ);
+			DesignerRows.Put(JM, DN, HM, ZN, TL);
+			DesignerRows.Put(ML, XL, WL, QL, OL);
+			DesignerRows.Put(KX, JX, HX, GX);
+			DesignerRows.Put(NX, QX);
+			DesignerRows.Put(KT, HT, JT, TT, GT);
+			DesignerRows.Put(B, PW);
+			DesignerRows.Put(C, II, E, FI, UI, HI, GI, BA, EA, FK, KM, PA, DA, IK, UK, WI);
+			DesignerRows.Put(V, TS, KR, EN, PN, FQ, SQ, IQ, UQ, RQ, AQ, RK, BW, DW, CN);
+			DesignerRows.Put(Z, GU, TU, LU, CU, VU, YL, BL, PL, UX, EL, RX);
+			DesignerRows.Put(OJ, QM, YM, NJ, GO, JO, KO, AO, SU, UU, VN, OX, IU, ES, FU, RU);
+			DesignerRows.Put(D, HO);
+			DesignerRows.Put(UH, RH);
+			DesignerRows.Put(TH, MH);
+			DesignerRows.Put(P, VH, ZH, BH, DH, PH);
+			DesignerRows.Put(AU, x);
+			DesignerRows.Put(KU, RO);
+			DesignerRows.Put(WK, XK, KJ);
+			DesignerRows.Put(JK, GK);
+			DesignerRows.Put(BK, PK, HG, IJ, SJ, UJ, RJ, AJ, JJ, HJ, GJ);
+			DesignerRows.Put(WA, XA, ZA);
+			DesignerRows.Put(QT, WT, HQ, WQ, CQ, YW, CW, VW, ZW);
+			DesignerRows.Put(RW, AW, MW, AX);
+			DesignerRows.Put(FM, IM, RM, JM, ML, TM, OM, NM);
+			DesignerRows.Put(TX, KX, NX, MX);
+			DesignerRows.Put(DM, BM, XG, NG, MG, QG, OG);
+			DesignerRows.Put(GS, KT, MT);
 			Control[] fill = { KK, HK, AA, WX, KA, YI, GG, TG, DG, EG, BG, FT, PG, IT, ST, RT, KQ, JQ, WO, PO, XO, EO, YO, FN, CO, IN, VO, UN, ZO, RN, DO, AN, BO, KN, XN, YN, HL, GL,
 				ZR, JA, DR, HA, BR, GA, ER, TA, FA, OA, IA, NA, RA, QA };
 			for (int i = 0; i < fill.Length; i += 2)
@@ -229,12 +204,11 @@ namespace A
 				fill[i + 1].Dock = DockStyle.Fill;
 				fill[i].Controls.Add(fill[i + 1]);
 			}
-			foreach (WizardPage p in new[] { B, C, V, Z, OJ, D, UH, TH, P, AU, KU, JU, HU, WK, JK, BK, WA, KK, ZR, DR, BR, ER, FA, IA, RA, AA, KA, GG, DG, BG, PG, ST, KQ, QT,
-				RW, WO, XO, YO, CO, VO, ZO, DO, BO, XN, v, w, y, FM, TX, DM, HL, GS })
-			{
+			WizardPage[] pages = { B, C, V, Z, OJ, D, UH, TH, P, AU, KU, JU, HU, WK, JK, BK, WA, KK, ZR, DR, BR, ER, FA, IA, RA, AA, KA, GG, DG, BG, PG, ST, KQ, QT,
+				RW, WO, XO, YO, CO, VO, ZO, DO, BO, XN, v, w, y, FM, TX, DM, HL, GS };
+			foreach (WizardPage p in pages)
 				p.AutoScroll = true;
-				L.WizardPages.Add(p);
-			}
+			L.WizardPages.AddRange(pages);
 			foreach (var (p, enter, leave) in new (Control, EventHandler, EventHandler)[] { (B, ZD, null), (C, EC, null), (V, RV, SV), (OJ, DB, IP), (UH, AP, KP),
 				(TH, UP, RP), (P, JB, HB), (KU, UB, RB), (JU, LZ, XZ), (HU, YZ, CZ), (WK, OB, WB), (JK, IB, SB), (BK, VZ, DZ), (QT, VP, DP), (RW, XFI, YFI),
 				(v, MP, null), (w, OP, null), (y, NP, QP), (FM, SE, RE), (TX, GII, TII), (HL, BFI, PFI), (ZR, FZ, null), (DR, KZ, null), (BR, JZ, null),
