@@ -3,6 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using Crownwood.Magic.Controls;
@@ -12,7 +13,7 @@ namespace A
 	public partial class XT
 	{
 		/// <summary>The electronic return being sent: the file named in XR (the transmit handler checks that it exists).</summary>
-		private string QN => File.ReadAllText(XR.Text);
+		private string QN => Encoding.Default.GetString(File.ReadAllBytes(XR.Text));
 
 		/// <summary>Read by the hosting dialog after it closes.</summary>
 		public bool LM => RI;
@@ -26,34 +27,58 @@ namespace A
 
 		private static string VN(string html, string findWhat, string replacement) => ReplaceOrAppend(html, findWhat, replacement);
 
-		/// <summary>On entering the send page: the request can go out only once the electronic file exists.</summary>
-		private void UN() => YA.Enabled = File.Exists(XR.Text);
-
-		/// <summary>Writes the electronic return of the current return to the file named in BS; false when it can't.</summary>
-		private bool EM()
+		/// <summary>
+		/// On entering the send page: stores the filing choices and writes the electronic return to the file named in BS,
+		/// as the multi-return page (ZenleRex.UI.Controls.TaxNetFileForm.SaveDecision) does; on failure the stop page YS
+		/// takes the place of EI.
+		/// </summary>
+		private void UN()
 		{
+			VIR tax = JIR.QS;
+			JIR.EI = 0;
+			tax.GA(OZ.R(40729), OZ.R(229790), PH.Checked ? OZ.R(10859) : OZ.R(10866));
+			tax.GA(OZ.R(5909), OZ.R(38777), AH.Checked ? 1 : 0);
+			tax.GA(OZ.R(5909), OZ.R(38788), !AH.Checked && RH.Checked ? 1 : 0);
+			tax.GA(OZ.R(5909), OZ.R(38799), !AH.Checked ? 0 : UH.Checked ? 1 : SH.Checked ? 2 : 3);
 			try
 			{
-				GX.RS(NR, JIR.QS.DI);
-				File.WriteAllText(BS.Text, GX.DI);
-				XR.Text = BS.Text;
-				return true;
+				if (!S && N)
+				{
+					using (XmlTextWriter xtw = new XmlTextWriter(BS.Text, Encoding.UTF8) { Formatting = Formatting.Indented, Indentation = 0 })
+						U.YP(this, false, W).Save(xtw);
+				}
+				else if (!S)
+					File.WriteAllText(BS.Text, W ? U.NE(this) : U.ME(this), Encoding.GetEncoding(QZ.U));
+				tax.BR = true;
+				U.UE();
+				R = false;
+				tax.BR = false;
+				NM.VS.L++;
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
-				return false;
+				tax.BR = false;
+				MessageBox.Show(this, XAU.N(WAU.SaveFailed, ex.Message), OZ.R(23977), MessageBoxButtons.OK, MessageBoxIcon.Error);
+				KM(EI);
+				JM(YS);
 			}
 		}
 
-		/// <summary>Last page (or the stop page YS): only Back and Finish stay.</summary>
-		private void OM()
-		{
-			CI.ShowNextButton = CI.ShowCancelButton = WizardControl.Status.No;
-			CI.ShowBackButton = WizardControl.Status.Yes;
-		}
+		/// <summary>Before the registration page opens: whether the electronic file it uploads is there.</summary>
+		private bool EM() => File.Exists(BS.Text);
 
-		/// <summary>The file screen MU changed: Next follows the same rule as at the start.</summary>
-		private void MO(object sender, EventArgs e) => CI.EnableNextButton = N ? FW : WizardControl.Status.Yes;
+		/// <summary>Last page (or the stop page YS): no Cancel, Next or Back.</summary>
+		private void OM() => CI.ShowCancelButton = CI.ShowNextButton = CI.ShowBackButton = WizardControl.Status.No;
+
+		/// <summary>A return picked in the file screen MU joins the returns to send (once), shown in JU.</summary>
+		private void MO(WFR item)
+		{
+			if (O.Exists(o => o.N == item.N))
+				return;
+			O.Add(item);
+			JU.Rows.Add(item.S, item.U, item.N);
+			PK.Text = Convert.ToString(O.Count);
+		}
 
 		private void CW()
 		{
@@ -123,7 +148,6 @@ namespace A
 			JU.Columns.AddRange(HU, GU, CJ, VJ, ZJ, DJ, BJ, PJ);
 			CU.Columns.AddRange(FR, IR, UR, AR, KR, JR, HR, GR, MR);
 			HH.Columns.AddRange(GH, TH, MH, OH, CH, VH, ZH, DH);
-			NR.WorkerReportsProgress = true;
 			NH.Visible = false;
 			DesignerRows.Put(UJ, KJ, JJ);
 			DesignerRows.Put(KS, GS, HS, MS, TS, OS);
