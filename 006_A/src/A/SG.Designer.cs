@@ -158,7 +158,7 @@ namespace A
 			DesignerRows.Put(GO, TO, OO, MO, NO, QO);
 			DesignerRows.Put(RH, AH, KH, JH, HH, GH);
 			DesignerRows.Put(MH, OH, NH, QH, WH, XH, YH);
-			DesignerRows.Put(XK, YK, CK, VK, ZK, DK);
+			DesignerRows.Put(XK, YK, CK, VK, DK);
 			DesignerRows.Put(GK, MK, TK, QK, NK);
 			DesignerRows.Put(PK, EK, FJ);
 			DesignerRows.Put(HG, RG, AG, KG, JG);
@@ -180,7 +180,7 @@ namespace A
 			DesignerRows.Put(C, II, E, FI, UI, HI, GI, BA, EA, FK, KM, PA, DA, IK, UK, WI);
 			DesignerRows.Put(V, TS, KR, EN, PN, FQ, SQ, IQ, UQ, RQ, AQ, RK, BW, DW, CN);
 			DesignerRows.Put(Z, GU, TU, LU, CU, VU, YL, BL, PL, UX, EL, RX);
-			DesignerRows.Put(OJ, QM, YM, NJ, GO, JO, KO, AO, SU, UU, VN, OX, IU, ES, FU, RU);
+			DesignerRows.Put(OJ, QM, YM, NJ, GO, JO, KO, AO, SU, ZK, UU, VN, OX, IU, ES, FU, RU);
 			DesignerRows.Put(D, HO);
 			DesignerRows.Put(UH, RH);
 			DesignerRows.Put(TH, MH);
@@ -210,8 +210,8 @@ namespace A
 				p.AutoScroll = true;
 			L.WizardPages.AddRange(pages);
 			foreach (var (p, enter, leave) in new (Control, EventHandler, EventHandler)[] { (B, ZD, null), (C, EC, null), (V, RV, SV), (OJ, DB, IP), (UH, AP, KP),
-				(TH, UP, RP), (P, JB, HB), (KU, UB, RB), (JU, LZ, XZ), (HU, YZ, CZ), (WK, OB, WB), (JK, IB, SB), (BK, VZ, DZ), (QT, VP, DP), (RW, XFI, YFI),
-				(v, MP, null), (w, OP, null), (y, NP, QP), (FM, SE, RE), (TX, GII, TII), (HL, BFI, PFI), (ZR, FZ, null), (DR, KZ, null), (BR, JZ, null),
+				(P, JB, HB), (KU, UB, RB), (JU, LZ, XZ), (HU, YZ, CZ), (WK, OB, WB), (JK, IB, SB), (BK, VZ, DZ), (QT, VP, DP), (RW, XFI, YFI),
+				(v, MP, null), (w, OP, null), (y, NP, QP), (FM, SE, RE), (TX, GII, TII), (GS, UP, RP), (HL, BFI, PFI), (ZR, FZ, null), (DR, KZ, null), (BR, JZ, null),
 				(ER, HZ, null), (FA, TZ, null), (IA, MZ, null), (RA, OZ, null), (AA, GZ, null), (KA, QZ, null), (KK, NZ, null), (GG, WZ, null), (DG, IZ, null),
 				(BG, SZ, null), (PG, UZ, null), (ST, AZ, null), (KQ, RZ, null), (WO, ME, null), (XO, NE, null), (YO, WE, null), (CO, XE, null), (VO, YE, null),
 				(ZO, CE, null), (DO, VE, null), (BO, ZE, null), (XN, QE, null) })
