@@ -115,7 +115,7 @@ namespace ZenleRex.UI.Controls
             Load += TaxForm_Load;
             Enter += OnFocus;
             Leave += OnDeactivatePage;
-            VI.Enter += OnLoad_SelectPage;
+            Load += OnLoad_SelectPage;
             ZI.Enter += LoadResults;
             XS.Enter += LoadAccepted;
             DI.Enter += LoadRejected;
