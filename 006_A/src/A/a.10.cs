@@ -1,0 +1,36 @@
+using System;
+using System.Reflection;
+
+namespace A
+{
+	/// <summary>
+	/// The short names the other parts of the main window call. The toolbar, the form list and the form views are
+	/// built by the readable methods of a.4.cs under these names: SG rebuilds the toolbar after VS is cleared (basic
+	/// buttons while no return is open), OG/MG close and open the form views around a return switch (HN), GG/TG fill
+	/// the form list (UQ), RG sets the activation button's image. QH opens files through CreateProvincialForms.
+	/// </summary>
+	public partial class a
+	{
+		private void SG(bool S) => CreateToolbarButtons(S);
+
+		private void OG() => CloseReturnViews();
+
+		private void MG() => OpenReturnViews();
+
+		private void GG() => BuildFormList();
+
+		private void TG() => BuildAlternateFormList();
+
+		private void RG(AHJ S, Assembly U) => SetStorageButtonImage(S, U);
+
+		internal WZ CreateProvincialForms(bool S, int U, bool R) => FT(S, U, R);
+
+		/// <summary>Tools N and O, one label: the past years' returns (UM), in its two views.</summary>
+		private void KG(object S, EventArgs U) { using (PastYearTaxDataForm form = new PastYearTaxDataForm(true)) form.ShowDialog(this); }
+
+		private void HG(object S, EventArgs U) { using (PastYearTaxDataForm form = new PastYearTaxDataForm(false)) form.ShowDialog(this); }
+
+		/// <summary>Help item E, shown with the online service button HI: the same service.</summary>
+		private void AG(object S, EventArgs U) => OnOnlineServiceMenuClick(S, U);
+	}
+}
