@@ -224,6 +224,8 @@ namespace A
 						}
 						return false;
 					}
+					// The returns hold the store and open it again when they read or write.
+					store.KI();
 				}
 				catch (Exception loadError)
 				{

@@ -25,10 +25,13 @@ namespace A
 
 		internal WZ CreateProvincialForms(bool S, int U, bool R) => FT(S, U, R);
 
-		/// <summary>Tools N and O, one label: the past years' returns (UM), in its two views.</summary>
-		private void KG(object S, EventArgs U) { using (PastYearTaxDataForm form = new PastYearTaxDataForm(true)) form.ShowDialog(this); }
+		/// <summary>
+		/// Tools N, listed in the store modes only: the store's returns (PM) in WebDatedTaxHistoryForm. Tools O: the
+		/// returns of past years (UM) in PastYearTaxDataForm.
+		/// </summary>
+		private void KG(object S, EventArgs U) { using (WebDatedTaxHistoryForm form = new WebDatedTaxHistoryForm()) form.ShowDialog(this); }
 
-		private void HG(object S, EventArgs U) { using (PastYearTaxDataForm form = new PastYearTaxDataForm(false)) form.ShowDialog(this); }
+		private void HG(object S, EventArgs U) { using (PastYearTaxDataForm form = new PastYearTaxDataForm()) form.ShowDialog(this); }
 
 		/// <summary>Help item E, shown with the online service button HI: the same service.</summary>
 		private void AG(object S, EventArgs U) => OnOnlineServiceMenuClick(S, U);
