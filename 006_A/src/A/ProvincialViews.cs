@@ -1,0 +1,113 @@
+namespace A
+{
+	// The 13 provincial form-set views that a.VG builds by return type (the OZ.R key of the type is named on each).
+	// Their catalogues are not in this program: each offers no form of its own yet and prints with the federal main form
+	// (XI.XA). The Mac form sets of 004 (ZenleRex*Forms : ZenleRexProvForms) carry the same rules under clear names.
+	/// <summary>Return type OZ.R(68434).</summary>
+	public class NI : XI
+	{
+		public NI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		{
+		}
+	}
+
+	/// <summary>Return type OZ.R(68449).</summary>
+	public class FI : XI
+	{
+		public FI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		{
+		}
+	}
+
+	/// <summary>Return type OZ.R(68464).</summary>
+	public class II : XI
+	{
+		public II(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		{
+		}
+	}
+
+	/// <summary>Return type OZ.R(68538).</summary>
+	public class GI : XI
+	{
+		public GI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		{
+		}
+	}
+
+	/// <summary>Return type OZ.R(68636).</summary>
+	public class QI : XI
+	{
+		public QI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		{
+		}
+	}
+
+	/// <summary>Return type OZ.R(68720).</summary>
+	public class TI : XI
+	{
+		public TI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		{
+		}
+	}
+
+	/// <summary>Return type OZ.R(68774).</summary>
+	public class HI : XI
+	{
+		public HI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		{
+		}
+	}
+
+	/// <summary>Return type OZ.R(68836).</summary>
+	public class CI : XI
+	{
+		/// <summary>How many of this set's entries JcRepository scans.</summary>
+		public static int WU;
+
+		public CI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		{
+			WU = TA.Length;
+		}
+	}
+
+	/// <summary>Return type OZ.R(68849).</summary>
+	public class JI : XI
+	{
+		public JI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		{
+		}
+	}
+
+	/// <summary>Return type OZ.R(68866).</summary>
+	public class VI : XI
+	{
+		public VI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		{
+		}
+	}
+
+	/// <summary>Return type OZ.R(68891).</summary>
+	public class OI : XI
+	{
+		public OI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		{
+		}
+	}
+
+	/// <summary>Return type OZ.R(68985).</summary>
+	public class ZI : XI
+	{
+		public ZI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		{
+		}
+	}
+
+	/// <summary>Return type OZ.R(68996).</summary>
+	public class MI : XI
+	{
+		public MI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		{
+		}
+	}
+}
