@@ -130,7 +130,6 @@ namespace A
 			}
 			Open(e);
 			VN(S);
-			IS?.Invoke(this, S);
 		}
 
 		protected void Open(E e)
@@ -145,7 +144,11 @@ namespace A
 				pages[i].Top = i * H;
 				pages[i].IS();
 			}
-			KS.AddRef(KS.Add(e.C, pages));
+			EI page = KS.Add(e.C, pages);
+			page.Key = e.C;
+			KS.AddRef(page);
+			// The form whose tab the user enters becomes current.
+			((Control)page.GUI).Enter += (S, U) => IS?.Invoke(this, e.C);
 			e.NI = true;
 		}
 

@@ -38,13 +38,17 @@ namespace A
 			get { return Cat.TA.FO; }
 		}
 
-		/// <summary>Commits the value being typed in a form field: the focus leaves the field's editor.</summary>
+		/// <summary>Commits the value being typed in a form field: the focus leaves the field's editor, whose Leave stores it.</summary>
 		public static void NK()
 		{
-			Form f = Form.ActiveForm;
-			if (f != null && f.ActiveControl != null)
+			Control c = Form.ActiveForm;
+			while (c is ContainerControl && ((ContainerControl)c).ActiveControl != null)
 			{
-				f.ActiveControl = null;
+				c = ((ContainerControl)c).ActiveControl;
+			}
+			if (c is TextBoxBase)
+			{
+				Form.ActiveForm.SelectNextControl(c, true, true, true, true);
 			}
 		}
 
