@@ -117,14 +117,14 @@ namespace A
 		public E FJ(string S)
 		{
 			E e = Entry(S);
-			return e != null && e.NI ? e : null;
+			return e != null && KS.GetPageByKey(S) != null ? e : null;
 		}
 
 		/// <summary>Opens a tab for the named form, one page per template, unless it is open or not in the set.</summary>
 		public void PK(string S)
 		{
 			E e = Entry(S);
-			if (e == null || e.NI)
+			if (e == null || KS.GetPageByKey(S) != null)
 			{
 				return;
 			}
@@ -173,16 +173,14 @@ namespace A
 			{
 				return false;
 			}
-			if (!e.NI)
+			EI page = KS.GetPageByKey(S);
+			if (page == null)
 			{
 				PK(S);
 				U = true;
+				page = KS.GetPageByKey(S);
 			}
-			EI page = KS.GetPageByKey(S);
-			if (page != null)
-			{
-				((Crownwood.Magic.Controls.TabPage)page.GUI).Selected = true;
-			}
+			((Crownwood.Magic.Controls.TabPage)page.GUI).Selected = true;
 			IS?.Invoke(this, S);
 			return true;
 		}
@@ -192,7 +190,7 @@ namespace A
 		{
 			foreach (E e in N)
 			{
-				EI page = e != null && e.NI ? KS.GetPageByKey(e.C) : null;
+				EI page = e == null ? null : KS.GetPageByKey(e.C);
 				if (page != null)
 				{
 					((Control)page.GUI).Invalidate(true);
@@ -205,9 +203,8 @@ namespace A
 		{
 			foreach (E e in N)
 			{
-				if (e != null && e.NI)
+				if (e != null && KS.RemovePageByKey(e.C))
 				{
-					KS.RemovePageByKey(e.C);
 					e.NI = false;
 				}
 			}
@@ -236,7 +233,8 @@ namespace A
 
 	/// <summary>
 	/// A form of a set: name C, template pages FI (paths under the forms folder), order OI, the copy row it shows,
-	/// titles; B: the user may remove it; NI: its tab is open; Z: an add or remove picked in the form list.
+	/// titles; B: the user may remove it; NI: the form is in the return (its tab is open; the form lists set it to the state
+	/// wanted); Z: an add or remove picked in the form list.
 	/// WI is the form's number and QI its description, from the title in the program's language ("number: description").
 	/// </summary>
 	public class E

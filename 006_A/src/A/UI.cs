@@ -151,7 +151,7 @@ namespace A
 			for (int i = 0; i < D.M; i++)
 			{
 				E e = Entry(D.N(i).Name);
-				if (e != null && !e.NI)
+				if (e != null && KS.GetPageByKey(e.C) == null)
 				{
 					Open(e);
 				}
