@@ -1,9 +1,10 @@
 namespace A
 {
-	// The 13 provincial form-set views that a.VG builds by return type (the OZ.R key of the type is named on each).
+	// The 13 provincial form-set views that a.VG builds by return type (named on each, with the engine a.FT builds for it).
 	// Their catalogues are not in this program: each offers no form of its own yet and prints with the federal main form
 	// (XI.XA). The Mac form sets of 004 (ZenleRex*Forms : ZenleRexProvForms) carry the same rules under clear names.
-	/// <summary>Return type OZ.R(68434).</summary>
+
+	/// <summary>Return type OZ.R(68434), engine KKU.</summary>
 	public class NI : XI
 	{
 		public NI(VIR S, FS T, int R, int U) : base(S, T, R, U)
@@ -11,7 +12,7 @@ namespace A
 		}
 	}
 
-	/// <summary>Return type OZ.R(68449).</summary>
+	/// <summary>Return type OZ.R(68449), engine PAU.</summary>
 	public class FI : XI
 	{
 		public FI(VIR S, FS T, int R, int U) : base(S, T, R, U)
@@ -19,7 +20,7 @@ namespace A
 		}
 	}
 
-	/// <summary>Return type OZ.R(68464).</summary>
+	/// <summary>Return type OZ.R(68464), engine EAU.</summary>
 	public class II : XI
 	{
 		public II(VIR S, FS T, int R, int U) : base(S, T, R, U)
@@ -27,7 +28,7 @@ namespace A
 		}
 	}
 
-	/// <summary>Return type OZ.R(68538).</summary>
+	/// <summary>Return type OZ.R(68538), engine SKU.</summary>
 	public class GI : XI
 	{
 		public GI(VIR S, FS T, int R, int U) : base(S, T, R, U)
@@ -35,7 +36,7 @@ namespace A
 		}
 	}
 
-	/// <summary>Return type OZ.R(68636).</summary>
+	/// <summary>Return type OZ.R(68636), engine JKU.</summary>
 	public class QI : XI
 	{
 		public QI(VIR S, FS T, int R, int U) : base(S, T, R, U)
@@ -43,7 +44,7 @@ namespace A
 		}
 	}
 
-	/// <summary>Return type OZ.R(68720).</summary>
+	/// <summary>Return type OZ.R(68720), engine UKU.</summary>
 	public class TI : XI
 	{
 		public TI(VIR S, FS T, int R, int U) : base(S, T, R, U)
@@ -51,7 +52,7 @@ namespace A
 		}
 	}
 
-	/// <summary>Return type OZ.R(68774).</summary>
+	/// <summary>Return type OZ.R(68774), engine IKU.</summary>
 	public class HI : XI
 	{
 		public HI(VIR S, FS T, int R, int U) : base(S, T, R, U)
@@ -59,7 +60,7 @@ namespace A
 		}
 	}
 
-	/// <summary>Return type OZ.R(68836).</summary>
+	/// <summary>Return type OZ.R(68836), engine LZ.</summary>
 	public class CI : XI
 	{
 		/// <summary>How many of this set's entries JcRepository scans.</summary>
@@ -71,7 +72,7 @@ namespace A
 		}
 	}
 
-	/// <summary>Return type OZ.R(68849).</summary>
+	/// <summary>Return type OZ.R(68849), engine FKU.</summary>
 	public class JI : XI
 	{
 		public JI(VIR S, FS T, int R, int U) : base(S, T, R, U)
@@ -79,7 +80,7 @@ namespace A
 		}
 	}
 
-	/// <summary>Return type OZ.R(68866).</summary>
+	/// <summary>Return type OZ.R(68866), engine JFR.</summary>
 	public class VI : XI
 	{
 		public VI(VIR S, FS T, int R, int U) : base(S, T, R, U)
@@ -87,7 +88,7 @@ namespace A
 		}
 	}
 
-	/// <summary>Return type OZ.R(68891).</summary>
+	/// <summary>Return type OZ.R(68891), engine AKU.</summary>
 	public class OI : XI
 	{
 		public OI(VIR S, FS T, int R, int U) : base(S, T, R, U)
@@ -95,7 +96,7 @@ namespace A
 		}
 	}
 
-	/// <summary>Return type OZ.R(68985).</summary>
+	/// <summary>Return type OZ.R(68985), engine HFR.</summary>
 	public class ZI : XI
 	{
 		public ZI(VIR S, FS T, int R, int U) : base(S, T, R, U)
@@ -103,7 +104,7 @@ namespace A
 		}
 	}
 
-	/// <summary>Return type OZ.R(68996).</summary>
+	/// <summary>Return type OZ.R(68996), engine RKU.</summary>
 	public class MI : XI
 	{
 		public MI(VIR S, FS T, int R, int U) : base(S, T, R, U)
