@@ -23,7 +23,7 @@ namespace A
 		public UI(VIR S, FS U, int R, int W) : base(S, U, R, W)
 		{
 			Q = Returns.GetValue(S, r => new Cat.QWL(r.OR));
-			Q.TL = S.HU;
+			Q.TL = S.HU ?? "";
 			Cat.NWL.ZJ = Q;
 			Cat.NWL.P = JIR.O == VFR.French ? Cat.QKL.French : Cat.QKL.English;
 			// The catalogue is cached for one jurisdiction: this return's is read afresh.
