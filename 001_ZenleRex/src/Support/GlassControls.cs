@@ -90,4 +90,9 @@ namespace ZenleRex
 			TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
 		}
 	}
+
+	/// <summary>Button of the custom control library; its callers (SessionAlreadyComplete) use only Button's own members.</summary>
+	public class AppButton : Button
+	{
+	}
 }

@@ -1,5 +1,3 @@
-using SFE;
-using SIS;
 using STM;
 using System;
 using System.Drawing;
