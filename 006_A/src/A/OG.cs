@@ -585,8 +585,8 @@ namespace A
 					pdfGraphics.TranslateTransform(-85d, 650d);
 				}
 				pdfGraphics.RotateTransform(-50d);
-				XFont font = new XFont(OZ.R(8946), 35d, XFontStyle.Bold, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
-				XSolidBrush brush = new XSolidBrush((XColor)Color.LightGray);
+				XFont font = new XFont(OZ.R(8946), 35d, XFontStyleEx.Bold, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
+				XSolidBrush brush = new XSolidBrush(XColor.FromArgb(Color.LightGray.ToArgb()));
 				if (JIR.O == VFR.English)
 				{
 					if (mode == OZ.R(12912))
@@ -601,7 +601,7 @@ namespace A
 					}
 					else if (mode == OZ.R(12978))
 					{
-						font = new XFont(OZ.R(8946), 30d, XFontStyle.Bold, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
+						font = new XFont(OZ.R(8946), 30d, XFontStyleEx.Bold, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
 						position = new PointF(0f, 60f);
 						pdfGraphics.DrawString(OZ.R(13087), font, brush, position);
 						position = new PointF(0f, 110f);
@@ -622,7 +622,7 @@ namespace A
 					}
 					else if (mode == OZ.R(12978))
 					{
-						font = new XFont(OZ.R(8946), 30d, XFontStyle.Bold, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
+						font = new XFont(OZ.R(8946), 30d, XFontStyleEx.Bold, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
 						position = new PointF(60f, 90f);
 						pdfGraphics.DrawString(OZ.R(13305), font, brush, position);
 						position = new PointF(60f, 140f);
@@ -2345,17 +2345,17 @@ namespace A
 
 		private void DrawText(QQ target, string text, float size, PointF position, bool bold)
 		{
-			XSolidBrush brush = new XSolidBrush((XColor)Color.Black);
+			XSolidBrush brush = new XSolidBrush(XColor.FromArgb(Color.Black.ToArgb()));
 			string family = OZ.R(8946);
 			double fontSize = size;
-			XFontStyle style;
+			XFontStyleEx style;
 			if (!bold)
 			{
-				style = XFontStyle.Regular;
+				style = XFontStyleEx.Regular;
 			}
 			else
 			{
-				style = XFontStyle.Bold;
+				style = XFontStyleEx.Bold;
 			}
 			XFont font = new XFont(family, fontSize, style, new XPdfFontOptions(PdfFontEncoding.WinAnsi));
 			target.U.DrawString(text, font, brush, position);

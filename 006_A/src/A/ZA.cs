@@ -4,7 +4,7 @@ namespace A
 	using System.Collections.Generic;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using System.Data.SQLite;
+	using Mono.Data.Sqlite;
 	using ZenleRex.TaxEngine;
 	using ZenleRex.TaxEngine2019;
 
@@ -160,7 +160,7 @@ namespace A
                   }
               }
 			  ///Catch Exception
-			  catch(System.Data.SQLite.SQLiteException)
+			  catch(Mono.Data.Sqlite.SqliteException)
 			  {
 				  // Nulling the connection makes SearchText skip the description lookup. Any nodes
 				  // already added stay in the tree.

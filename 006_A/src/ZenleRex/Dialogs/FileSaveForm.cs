@@ -228,7 +228,7 @@ namespace ZenleRex.Dialogs
             System.Drawing.Font myFont = new System.Drawing.Font(fontFamily, fontsize, (bold) ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular,
                 System.Drawing.GraphicsUnit.Point, ((byte)(204)));
 
-            graphics.DrawString(text, myFont, myBrush, p1);
+            graphics.DrawString(text, myFont, myBrush, new PdfSharp.Drawing.XPoint(p1.X, p1.Y));
 
             return;
 
@@ -246,14 +246,14 @@ namespace ZenleRex.Dialogs
         private static void DrawString(PdfSharp.Drawing.XGraphics graphics, string text, float fontsize, PointF p1, bool bold)
         {
 
-            PdfSharp.Drawing.XBrush myBrush = new PdfSharp.Drawing.XSolidBrush(System.Drawing.Color.Black);
+            PdfSharp.Drawing.XBrush myBrush = new PdfSharp.Drawing.XSolidBrush(PdfSharp.Drawing.XColor.FromArgb(System.Drawing.Color.Black.ToArgb()));
 
             string fontFamily = StringTable.Get(8946);
 
-            PdfSharp.Drawing.XFont myFont = new PdfSharp.Drawing.XFont(fontFamily, fontsize, (bold) ? PdfSharp.Drawing.XFontStyle.Bold : PdfSharp.Drawing.XFontStyle.Regular,
+            PdfSharp.Drawing.XFont myFont = new PdfSharp.Drawing.XFont(fontFamily, fontsize, (bold) ? PdfSharp.Drawing.XFontStyleEx.Bold : PdfSharp.Drawing.XFontStyleEx.Regular,
                     new PdfSharp.Drawing.XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.WinAnsi));
 
-            graphics.DrawString(text, myFont, myBrush, p1);
+            graphics.DrawString(text, myFont, myBrush, new PdfSharp.Drawing.XPoint(p1.X, p1.Y));
 
 
         }//end of DrawString
