@@ -1,0 +1,42 @@
+// The J copy's message enum SKW is MSGID under its other name (every SKW name is a MSGID name).
+global using SKW = ZenleRex.TaxEngine2019.MSGID;
+// The clear code's form language is the J copy's XFL.
+global using TaxFormLanguage = A.XFL;
+global using FORMLANG = A.XFL;
+using System.Collections;
+using ZenleRex.TaxEngine2019;
+
+namespace ZenleRex.TaxEngine2019
+{
+	public partial class TaxEngineNLS
+	{
+		private static ArrayList messages = new ArrayList();
+
+		/// <summary>One catalogue entry: an id with its English and French text and help links.</summary>
+		public class MessageCatalogDef
+		{
+			public MSGID id;
+			public string message_en, message_fr, helpLink_en = "", helpLink_fr = "";
+
+			public MessageCatalogDef(MSGID id, string en, string fr) { this.id = id; message_en = en; message_fr = fr; }
+
+			public MessageCatalogDef(MSGID id, string en, string fr, string link_en, string link_fr) : this(id, en, fr)
+			{
+				helpLink_en = link_en;
+				helpLink_fr = link_fr;
+			}
+		}
+	}
+}
+
+namespace A
+{
+	/// <summary>The J copy's message texts: S/Q/B/U are TaxEngineNLS.ErrorMessage with 0 to 3 arguments.</summary>
+	public static class BKW
+	{
+		public static string S(SKW C) { return TaxEngineNLS.ErrorMessage(C); }
+		public static string Q(SKW C, string A) { return TaxEngineNLS.ErrorMessage1(C, A); }
+		public static string B(SKW C, string A, string V) { return TaxEngineNLS.ErrorMessage2(C, A, V); }
+		public static string U(SKW C, string A, string V, string W) { return TaxEngineNLS.ErrorMessage3(C, A, V, W); }
+	}
+}
