@@ -1,4 +1,5 @@
 using System;
+using ZenleRex.TaxEngine2019;
 
 namespace A
 {

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Specialized;
 using System.Data;
-using ZenleRex.Common;
-using ZenleRex.TaxDataRep;
 using ZenleRex.TaxEngine2019;
-using ZenleRex.TaxEngine2019.TaxDataRep;
-using ZenleRex.LicenseSecurity;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 
 namespace A
 {

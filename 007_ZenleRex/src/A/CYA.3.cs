@@ -1,4 +1,4 @@
-using ZenleRex.TaxEngine2019.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 using System;
 using System.Collections;
 using System.Data;

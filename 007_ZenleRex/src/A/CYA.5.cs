@@ -1,5 +1,5 @@
 using System.Collections.Specialized;
-using ZenleRex.TaxEngine2019.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 using System;
 using System.Data;
 namespace A

@@ -1,9 +1,8 @@
-using ZenleRex.TaxEngine2019.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 using A;
 using System;
 using System.Data;
 using System.Runtime.CompilerServices;
-using JSYH;
 
 namespace A
 {

@@ -1,7 +1,6 @@
 namespace A
 {
     using System;
-    using LIBORP;
 
 
     public abstract partial class CYA : UFL

@@ -6,7 +6,7 @@ using System . Xml ;
 using System . Text ;
 using System . IO ;
 using System . Collections . Generic ;
-using ZenleRex . TaxEngine2019 . TaxDataRep ;
+using static ZenleRex . TaxEngine2019 . TaxDataRep ;
 public class DAL
 {
 public static byte C = 1 ;

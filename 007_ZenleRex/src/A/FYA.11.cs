@@ -2,9 +2,8 @@ using System;
 using System.Linq;
 using System.Data;
 using ZenleRex.TaxEngine2019;
-using ZenleRex.TaxEngine2019.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 using ZenleRex.TaxEngine2019.MRQXML;
-using ZenleRex.TaxEngine2019.Util;
 using System.Xml;
 
 

@@ -2,8 +2,8 @@ using System;
 using System.Data;
 using System.Xml;
 using ZenleRex.TaxEngine2019;
-using ZenleRex.TaxEngine2019.TaxDataRep;
-using ZenleRex.TaxEngine2019.TaxQCDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxQCDataRep;
 
 namespace A
 {

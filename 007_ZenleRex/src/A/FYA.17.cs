@@ -1,8 +1,8 @@
 using System;
 using System.Data;
 using System.Management;
-using ZenleRex.TaxEngine2019.TaxDataRep;
-using ZenleRex.TaxEngine2019.TaxQCDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxQCDataRep;
 
 namespace A
 {

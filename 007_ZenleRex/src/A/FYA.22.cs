@@ -1,4 +1,3 @@
-using SeriousBit.Licensing;
 using ZenleRex;
 using ZenleRex.TaxEngine2019;
 using System;

@@ -22,19 +22,19 @@ namespace A
 				int num2 = this.WAY();
 				if (this.UEY)
 				{
-					if (num > 65 && num2 > 65 && jRW.Q > A.FYA.DX && (this.HK.NV() || !this.OVY(this.HK.V)))
+					if (num > 65 && num2 > 65 && jRW.Q > global::A.FYA.DX && (this.HK.NV() || !this.OVY(this.HK.V)))
 					{
 						qK = 28;
 					}
 					else
 					{
-						if (num > 65 && jRW.Q > A.FYA.JX && num2 > 60 && num2 < 65)
+						if (num > 65 && jRW.Q > global::A.FYA.JX && num2 > 60 && num2 < 65)
 						{
 							qK = 29;
 						}
 						else
 						{
-							if (num > 65 && jRW.Q > A.FYA.MX && num2 < 60)
+							if (num > 65 && jRW.Q > global::A.FYA.MX && num2 < 60)
 							{
 								qK = 31;
 							}
@@ -42,7 +42,7 @@ namespace A
 					}
 					// Runs after the age tests, so when the two incomes sum to at most HX, 34
 					// replaces any 28, 29 or 31 chosen above.
-					if (this.RK.KV + this.RK.AY <= A.FYA.HX)
+					if (this.RK.KV + this.RK.AY <= global::A.FYA.HX)
 					{
 						qK = 34;
 					}
@@ -57,13 +57,13 @@ namespace A
 					}
 					else
 					{
-						if (num > 65 && jRW.Q > A.FYA.EX)
+						if (num > 65 && jRW.Q > global::A.FYA.EX)
 						{
 							qK = 27;
 						}
 						else
 						{
-							if (this.RK.KV <= A.FYA.TX)
+							if (this.RK.KV <= global::A.FYA.TX)
 							{
 								qK = 32;
 							}
@@ -74,11 +74,11 @@ namespace A
 			this.RK.QK = qK;
 			if (this.UEY)
 			{
-				this.HK.K = A.FYA.OX;
+				this.HK.K = global::A.FYA.OX;
 			}
 			else
 			{
-				this.HK.K = A.FYA.IR;
+				this.HK.K = global::A.FYA.IR;
 			}
 			// EMY is read once here; the property walks every dependant row on each access.
 			int eMY = this.EMY;
@@ -87,13 +87,13 @@ namespace A
 			{
 				if (eMY == 1)
 				{
-					this.HK.S = A.FYA.YR;
+					this.HK.S = global::A.FYA.YR;
 				}
 				else
 				{
 					if (eMY > 1)
 					{
-						this.HK.S = A.FYA.CR;
+						this.HK.S = global::A.FYA.CR;
 					}
 				}
 			}
@@ -101,13 +101,13 @@ namespace A
 			{
 				if (eMY == 1)
 				{
-					this.HK.Q = A.FYA.FR;
+					this.HK.Q = global::A.FYA.FR;
 				}
 				else
 				{
 					if (eMY > 1)
 					{
-						this.HK.Q = A.FYA.AR;
+						this.HK.Q = global::A.FYA.AR;
 					}
 				}
 			}
@@ -278,10 +278,10 @@ namespace A
 					this.HK.MC = 0;
 				}
 			}
-			this.HK.JF = A.FYA.VR;
-			this.HK.PA = A.FYA.WR;
-			this.HK.HF = A.FYA.XR;
-			this.HK.BA = A.FYA.ZR;
+			this.HK.JF = global::A.FYA.VR;
+			this.HK.PA = global::A.FYA.WR;
+			this.HK.HF = global::A.FYA.XR;
+			this.HK.BA = global::A.FYA.ZR;
 			this.HK.UF = 0.0;
 			this.HK.YA = 0.0;
 			// JMY clears every bracket line first, so the branch not taken below leaves zeros
@@ -289,24 +289,24 @@ namespace A
 			this.JMY();
 			// At or below HR the lower rate applies with UF or YA as the reduction; above it the
 			// higher rate applies with JF or PA and a fixed add-on.
-			if (this.HK.R <= A.FYA.HR)
+			if (this.HK.R <= global::A.FYA.HR)
 			{
 				if (!this.UEY)
 				{
 					this.HK.BF = this.HK.R;
 					this.HK.XF = this.ZVY(this.HK.BF, this.HK.UF);
-					this.HK.RF = this.NVY(this.HK.XF, A.FYA.KR);
+					this.HK.RF = this.NVY(this.HK.XF, global::A.FYA.KR);
 					// The + 0.0 keeps this line shaped like the upper-bracket formula, where XR or
 					// ZR is added at this point.
 					this.HK.GF = this.HK.RF + 0.0;
 					// All four branches cap the result at OR before copying it into RA.
-					if (this.HK.GF > A.FYA.OR)
+					if (this.HK.GF > global::A.FYA.OR)
 					{
-						this.HK.GF = A.FYA.OR;
+						this.HK.GF = global::A.FYA.OR;
 					}
 					this.HK.RA = this.HK.GF;
 					this.HK.OC = this.HK.UF;
-					this.HK.FF = A.FYA.KR * 100.0;
+					this.HK.FF = global::A.FYA.KR * 100.0;
 					this.HK.PF = 0.0;
 					this.HK.TC = this.HK.BF;
 					this.HK.YF = this.HK.XF;
@@ -319,11 +319,11 @@ namespace A
 				{
 					this.HK.IA = this.HK.R;
 					this.HK.CA = this.ZVY(this.HK.IA, this.HK.YA);
-					this.HK.FA = this.NVY(this.HK.CA, A.FYA.BR);
+					this.HK.FA = this.NVY(this.HK.CA, global::A.FYA.BR);
 					this.HK.VA = this.HK.FA + 0.0;
-					if (this.HK.VA > A.FYA.OR)
+					if (this.HK.VA > global::A.FYA.OR)
 					{
-						this.HK.VA = A.FYA.OR;
+						this.HK.VA = global::A.FYA.OR;
 					}
 					this.HK.RA = this.HK.VA;
 					this.HK.FF = 0.0;
@@ -334,7 +334,7 @@ namespace A
 					this.HK.VF = (this.HK.SF = 0.0);
 					this.HK.TC = (this.HK.YF = 0.0);
 					this.HK.IF = this.HK.YA;
-					this.HK.AF = A.FYA.BR * 100.0;
+					this.HK.AF = global::A.FYA.BR * 100.0;
 					this.HK.KF = 0.0;
 				}
 			}
@@ -344,16 +344,16 @@ namespace A
 				{
 					this.HK.DF = this.HK.R;
 					this.HK.MF = this.ZVY(this.HK.DF, this.HK.JF);
-					this.HK.TF = this.NVY(this.HK.MF, A.FYA.QR);
-					this.HK.PF = A.FYA.XR;
+					this.HK.TF = this.NVY(this.HK.MF, global::A.FYA.QR);
+					this.HK.PF = global::A.FYA.XR;
 					this.HK.OF = this.HK.TF + this.HK.PF;
-					if (this.HK.OF > A.FYA.OR)
+					if (this.HK.OF > global::A.FYA.OR)
 					{
-						this.HK.OF = A.FYA.OR;
+						this.HK.OF = global::A.FYA.OR;
 					}
 					this.HK.RA = this.HK.OF;
 					this.HK.OC = this.HK.JF;
-					this.HK.FF = A.FYA.QR * 100.0;
+					this.HK.FF = global::A.FYA.QR * 100.0;
 					this.HK.TC = this.HK.DF;
 					this.HK.YF = this.HK.MF;
 					this.HK.VF = this.HK.TF;
@@ -365,11 +365,11 @@ namespace A
 				{
 					this.HK.WA = this.HK.R;
 					this.HK.KA = this.ZVY(this.HK.WA, this.HK.PA);
-					this.HK.QA = this.NVY(this.HK.KA, A.FYA.UR);
-					this.HK.XA = this.HK.QA + A.FYA.ZR;
-					if (this.HK.XA > A.FYA.OR)
+					this.HK.QA = this.NVY(this.HK.KA, global::A.FYA.UR);
+					this.HK.XA = this.HK.QA + global::A.FYA.ZR;
+					if (this.HK.XA > global::A.FYA.OR)
 					{
-						this.HK.XA = A.FYA.OR;
+						this.HK.XA = global::A.FYA.OR;
 					}
 					this.HK.RA = this.HK.XA;
 					this.HK.FF = 0.0;
@@ -380,8 +380,8 @@ namespace A
 					this.HK.VF = (this.HK.SF = 0.0);
 					this.HK.TC = (this.HK.YF = 0.0);
 					this.HK.IF = this.HK.PA;
-					this.HK.AF = A.FYA.UR * 100.0;
-					this.HK.KF = A.FYA.ZR;
+					this.HK.AF = global::A.FYA.UR * 100.0;
+					this.HK.KF = global::A.FYA.ZR;
 				}
 			}
 			// The reduction by months counted is done only when no exception code remains.
@@ -391,9 +391,9 @@ namespace A
 				// the other 9/12.
 				this.HK.ZA = this.NVY(this.HK.RA, (double)this.HK.NY / 12.0);
 				this.HK.NA = this.ZVY(this.HK.RA, this.HK.ZA);
-				this.HK.GA = (this.RAY(this.HK.RA) ? A.FYA.NR : 0.0);
-				this.HK.TA = this.NVY((double)this.HK.RY, A.FYA.GR);
-				this.HK.HA = this.NVY((double)this.HK.ZY, A.FYA.ER);
+				this.HK.GA = (this.RAY(this.HK.RA) ? global::A.FYA.NR : 0.0);
+				this.HK.TA = this.NVY((double)this.HK.RY, global::A.FYA.GR);
+				this.HK.HA = this.NVY((double)this.HK.ZY, global::A.FYA.ER);
 				this.HK.JA = this.HK.TA + this.HK.HA;
 				// OA is the per-month amounts (RY at GR, ZY at ER) taken off GA, and IV keeps the
 				// smaller of NA and OA.
@@ -408,7 +408,7 @@ namespace A
 				}
 				// VV is set only in this branch; when QK is not 0 it keeps whatever value it
 				// already holds and is still used at 387.
-				this.HK.VV = A.FYA.DR;
+				this.HK.VV = global::A.FYA.DR;
 			}
 			if (flag)
 			{
@@ -416,8 +416,8 @@ namespace A
 				// Same proration as above but with MC; with MC = 6, FV is half of CV.
 				this.HK.FV = this.NVY(this.HK.CV, (double)this.HK.MC / 12.0);
 				this.HK.AV = this.ZVY(this.HK.CV, this.HK.FV);
-				this.HK.SV = this.NVY((double)this.HK.DC, A.FYA.JR);
-				this.HK.QV = this.NVY((double)this.HK.JC, A.FYA.MR);
+				this.HK.SV = this.NVY((double)this.HK.DC, global::A.FYA.JR);
+				this.HK.QV = this.NVY((double)this.HK.JC, global::A.FYA.MR);
 				this.HK.KV = this.HK.SV + this.HK.QV;
 				this.HK.BV = this.ZVY(this.HK.VV, this.HK.KV);
 				if (this.HK.AV < this.HK.BV)
@@ -800,7 +800,7 @@ namespace A
 			xZW.S = this.RK.JC;
 			xZW.Q = this.RK.PF;
 			xZW.U = this.SVY(JVL.V(22653), JVL.V(24526));
-			xZW.R = this.BAY(this.BK.TP_D154, JVL.V(4230)) * A.FYA.YZ;
+			xZW.R = this.BAY(this.BK.TP_D154, JVL.V(4230)) * global::A.FYA.YZ;
 			xZW.Z = this.SVY(JVL.V(22646), JVL.V(25013));
 			bool flag = !this.OVY(xZW, JVL.V(20533));
 			if (flag)
@@ -922,7 +922,7 @@ namespace A
 			this.IS.Z = this.RK.KV;
 			this.IS.N = this.RK.AY;
 			this.IS.E = this.IS.Z + this.IS.N;
-			this.IS.D = A.FYA.CZ;
+			this.IS.D = global::A.FYA.CZ;
 			this.IS.M = this.ZVY(this.IS.E, this.IS.D);
 			bool flag = this.YL.Equals(JVL.V(29142));
 			if (flag)
@@ -955,10 +955,10 @@ namespace A
 				}
 			}
 			// T is capped at FZ before the credit is computed from it.
-			bool flag4 = this.HAY(this.IS.T, A.FYA.FZ);
+			bool flag4 = this.HAY(this.IS.T, global::A.FYA.FZ);
 			if (flag4)
 			{
-				this.IS.T = A.FYA.FZ;
+				this.IS.T = global::A.FYA.FZ;
 			}
 			// The credit is computed only when both L and S hold text; otherwise O, IY and YY are
 			// zeroed.
@@ -966,8 +966,8 @@ namespace A
 			bool flag6 = flag5;
 			if (flag6)
 			{
-				this.IS.O = this.NVY(this.IS.T, A.FYA.AZ);
-				this.IS.IY = this.NVY(this.IS.M, A.FYA.VZ);
+				this.IS.O = this.NVY(this.IS.T, global::A.FYA.AZ);
+				this.IS.IY = this.NVY(this.IS.M, global::A.FYA.VZ);
 				this.IS.YY = this.ZVY(this.IS.O, this.IS.IY);
 			}
 			else

@@ -1,6 +1,5 @@
 using System;
 using ZenleRex;
-using SeriousBit.Licensing;
 using System.Xml.Serialization;
 using ZenleRex.TaxEngine2019;
 

@@ -483,7 +483,7 @@ namespace A
                 // use same algorithm
                 int monthsSpan_Int, endDay_Int, startMonth_Int = 0;
                 int startDate4_Int = 0;
-                // A start date outside the tax year is moved to XAL.NY in that year. Months from
+                // A start date outside the tax year is moved to XAL.ruleUp in that year. Months from
                 // the prior year are counted into startDate4_Int, and anything earlier counts as a
                 // full 12.
                 if (!startDate.Substring(0, 4).Equals(XAL.V))
@@ -497,7 +497,7 @@ namespace A
                         startDate4_Int = 12 - Convert.ToInt32(startDate.Substring(4, 2)) + 1;
                     }
 
-                    startDate = XAL.V + XAL.NY;
+                    startDate = XAL.V + XAL.ruleUp;
                 }
 
                 // An end date in the following year is set to XAL.ruleDown in the tax year, and

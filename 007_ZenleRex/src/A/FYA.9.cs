@@ -4,7 +4,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using ZenleRex.TaxEngine2019;
 using ZenleRex.TaxEngine2019.MRQXML;
-using ZenleRex.TaxEngine2019.TaxQCDataRep;
+using static ZenleRex.TaxEngine2019.TaxQCDataRep;
 namespace A
 {
     public partial class FYA : WFL

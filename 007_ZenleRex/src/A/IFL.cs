@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Xml;
 using System.Xml.Serialization;
 using ZenleRex.TaxEngine2019;
+using MRQXML = ZenleRex.TaxEngine2019.MRQXML;
 
 namespace A
 {

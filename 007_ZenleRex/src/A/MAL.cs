@@ -5,7 +5,7 @@ using System . Data ;
 using System . Collections ;
 using System . Text ;
 using System . Xml ;
-using ZenleRex . TaxEngine2019 . TaxDataRep ;
+using static ZenleRex . TaxEngine2019 . TaxDataRep ;
 using System . IO ;
 using System . Collections . Generic;
 public class MAL : YYA

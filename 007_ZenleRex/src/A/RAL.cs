@@ -2,7 +2,7 @@ namespace A
 {
 	using System;
 	using System.Data;
-	using ZenleRex.TaxEngine2019.TaxDataRep;
+	using static ZenleRex.TaxEngine2019.TaxDataRep;
 	public class RAL : YYA
 	{
 		public RAL(XAL C) : base(C)

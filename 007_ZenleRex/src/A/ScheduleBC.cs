@@ -3,8 +3,7 @@ using System.Data;
 using System.Xml.Xsl;
 using ZenleRex;
 using ZenleRex.TaxEngine2019;
-using ZenleRex.TaxEngine2019.TaxDataRep;
-using SeriousBit.Licensing;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 using System.Xml.Schema;
 
 

@@ -3,7 +3,7 @@ using System.Collections.Specialized;
 using System.Data;
 using System.IO;
 using ZenleRex.TaxEngine2019.CRAXML;
-using ZenleRex.TaxEngine2019.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 
 namespace A
 {

@@ -1,8 +1,7 @@
 using System;
 using System.Data;
 using System.Collections.Specialized;
-using ZenleRex.TaxEngine2019.TaxDataRep;
-using ZenleRex.TaxEngine2019.Localization;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 using Microsoft.Win32;
 
 namespace A

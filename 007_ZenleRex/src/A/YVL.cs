@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Collections.Specialized;
 using ZenleRex.TaxEngine2019.CRAXML;
-using ZenleRex.TaxEngine2019.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;

@@ -1,6 +1,6 @@
 using ZenleRex.TaxEngine2019.CRAXML;
 using ZenleRex.TaxEngine2019.MRQXML;
-using ZenleRex.TaxEngine2019.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 using System;
 using System.Data;
 using System.IO;

@@ -1,7 +1,8 @@
 using System;
 using System.Text;
 using ZenleRex.TaxEngine2019;
-using ZenleRex.TaxEngine2019.TaxDataRep;
+using T1135XML = ZenleRex.TaxEngine2019.T1135XML;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 
 namespace A
 {

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
 using ZenleRex.TaxEngine2019.T1135XML;
-using ZenleRex.TaxEngine2019.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 namespace A
 {
 	public abstract partial class YYA : NFL

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Specialized;
 using System;
 using A;
-using ZenleRex.TaxEngine2019.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 namespace A
 {
 	public abstract partial class YYA : NFL

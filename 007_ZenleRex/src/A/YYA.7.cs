@@ -1,5 +1,4 @@
-using ZenleRex.TaxEngine2019.TaxDataRep;
-using ZenleRex.TaxEngine2019.Support;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 using System.Collections;
 using System.Data;
 using System.Resources;

@@ -1,5 +1,5 @@
 using System;
-using ZenleRex.TaxEngine2019.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 using System.Collections;
 using System.Data;
 using System.IO;
@@ -13,7 +13,6 @@ namespace A
 {
     public abstract partial class YYA : NFL
     {
-        public abstract string MT();
 
         /// <summary>
         /// Handles the validation error.

@@ -2,7 +2,7 @@ namespace A {
   using System;
   using System.Data;
   using ZenleRex.TaxEngine2019;
-  using ZenleRex.TaxEngine2019.TaxDataRep;
+  using static ZenleRex.TaxEngine2019.TaxDataRep;
 
   public abstract partial class YYA : NFL {
     protected XAL Z;

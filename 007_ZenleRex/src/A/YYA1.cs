@@ -4,7 +4,7 @@ namespace A {
     using System.Data;
     using ZenleRex;
     using ZenleRex.TaxEngine2019;
-    using ZenleRex.TaxEngine2019.TaxDataRep;
+    using static ZenleRex.TaxEngine2019.TaxDataRep;
     
     public abstract partial class YYA : NFL {
         

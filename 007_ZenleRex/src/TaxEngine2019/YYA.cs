@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Specialized;
 
-namespace TaxEngine2019
+namespace A
 {
 	public abstract partial class YYA : NFL
 	{

@@ -2,10 +2,10 @@ using System;
 using System.Collections.Specialized;
 using System.Xml.Serialization;
 using ZenleRex.TaxEngine2019.CRAXML;
-using ZenleRex.TaxEngine2019.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 using System.Data;
 
-namespace ZenleRex.TaxEngine2019
+namespace A
 {
     /// <summary>
     /// Abstract engine for partnership slip rows: checks each row, sorts it into an activity type,

@@ -1,8 +1,8 @@
-namespace ZenleRex.TaxEngine2019
+namespace A
 {
     using System;
     using System.Collections.Specialized;
-    using ZenleRex.TaxEngine2019.TaxDataRep;
+    using static ZenleRex.TaxEngine2019.TaxDataRep;
 
     public abstract class WFL : CYA
     {
