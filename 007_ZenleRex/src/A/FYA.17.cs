@@ -23,7 +23,7 @@ namespace A
 
             // Computed from BP, which is reassigned near the end of this method, so this value
             // depends on BP as left by any earlier pass.
-            this.RK.NW = this.EVY(this.BP, this.SKY);  
+            this.RK.NW = this.EVY(FYA.BP, this.SKY);  
             this.REY();
 
             if (this.XK)
@@ -85,10 +85,10 @@ namespace A
 
             // The limit is the EVY result on the base amount and IK, never more than PP. If the
             // FS10 amount is zero, the T4 total is used as the base.
-            double limitAmount = this.EVY(baseAmount, this.IK);
-            if (limitAmount > this.PP)
+            double limitAmount = this.EVY(baseAmount, FYA.IK);
+            if (limitAmount > FYA.PP)
             {
-                limitAmount = this.PP;
+                limitAmount = FYA.PP;
             }
 
             // TK is set only when HAY holds for QY against the limit; otherwise it is forced to
@@ -412,11 +412,11 @@ namespace A
             }
             else if (!this.OVY((DataRow)this.RK, JVL.V(25319)))
             {
-                this.RK.MW = this.EVY(this.YK, this.SKY);
+                this.RK.MW = this.EVY(FYA.YK, this.SKY);
             }
-            else if (this.RK.MW > this.YK)
+            else if (this.RK.MW > FYA.YK)
             {
-                this.RK.MW = this.EVY(this.YK, this.SKY);
+                this.RK.MW = this.EVY(FYA.YK, this.SKY);
             }
 
             this.NDY();
@@ -429,9 +429,9 @@ namespace A
             this.RK.WL = this.EVY(this.RK.VL, 0.2);
             this.CZY();
             // PL is capped at CK before it is routed to one of the two net-file fields.
-            if (this.RK.PL > this.CK)
+            if (this.RK.PL > FYA.CK)
             {
-                this.RK.PL = this.CK;
+                this.RK.PL = FYA.CK;
             }
 
             this.RK.KL = "";
@@ -464,7 +464,7 @@ namespace A
             this.GDY();
             // Reuses the cent-rounded totals from above, now weighted by HP and OP, and rounds the
             // result again.
-            this.RK.PP = Math.Round(firstRounded, 2, MidpointRounding.AwayFromZero) * this.HP + Math.Round(secondRounded, 2, MidpointRounding.AwayFromZero) * this.OP;
+            this.RK.PP = Math.Round(firstRounded, 2, MidpointRounding.AwayFromZero) * FYA.HP + Math.Round(secondRounded, 2, MidpointRounding.AwayFromZero) * FYA.OP;
             this.RK.PP = Math.Round(this.RK.PP, 2, MidpointRounding.AwayFromZero);
             this.RK.KP = this.SVY((DataTable)this.BK.RL26, JVL.V(14687)) + this.SVY((DataTable)this.BK.RL26, JVL.V(15888));
             this.BDY();
@@ -487,7 +487,7 @@ namespace A
             // EP takes QK only when EYY is false, NP is non-empty and the flag is unset; otherwise
             // it is zero.
             if (!this.RK.EYY() && this.RK.NP.Length != 0 && !this.OVY((DataRow)this.RK, JVL.V(25332))) {
-                this.RK.EP = this.QK;
+                this.RK.EP = FYA.QK;
             }
             else
             {
@@ -681,7 +681,7 @@ namespace A
                     this.NK.KY = limit;
                 }
 
-                this.NK.SY = this.NVY(this.NK.KY, this.DP);
+                this.NK.SY = this.NVY(this.NK.KY, FYA.DP);
                 this.NK.QY = this.RK.UY;
                 if (this.NK.QY > this.CYA.SF)
                 {
@@ -690,7 +690,7 @@ namespace A
 
                 this.NK.BY = fs8qRow.Q;
                 this.NK.UY = this.ZVY(this.NK.QY, this.NK.BY);
-                this.NK.XY = this.NVY(this.NK.UY, this.JP);
+                this.NK.XY = this.NVY(this.NK.UY, FYA.JP);
                 this.NK.RY = this.NK.SY;
                 // RY is the smaller of the two NVY results.
                 if (this.NK.RY > this.NK.XY)

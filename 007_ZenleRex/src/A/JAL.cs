@@ -5,7 +5,7 @@ using System . Text ;
 using System . Xml ;
 public class JAL : System . Xml . XmlTextWriter
 {
-public JAL ( System . IO . MemoryStream C , System . Text . Encoding A ) : base ( C , A )
+public JAL ( System . IO . Stream C , System . Text . Encoding A ) : base ( C , A )
 {
 }
 /// <summary>

@@ -1182,7 +1182,7 @@ namespace A
             if (this.QH.Equals(JVL.V(692)))
             {
 
-                if (this.W)
+                if (YYA.W)
                 {
                     if (this.RAY(this.YY.KC))
                     {
