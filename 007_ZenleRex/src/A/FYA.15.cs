@@ -305,7 +305,7 @@ namespace A {
 
 		private String ZEY {
 			get {
-				return this.YAL.RY;
+				return YAL.RY;
 			}
 		}
 
@@ -359,7 +359,7 @@ namespace A {
 			
 			this.RK.W = this.ZEY;
 			this.RK.V = JVL.V(24604);
-			switch(this.YAL.XY) {
+			switch(YAL.XY) {
 				case FAL.C:
 					( BK.MR69.Rows[0] as TaxQCDataRep.UXW).V = JVL.V(24623);
 					this.RK.V = JVL.V(24668);

@@ -674,7 +674,7 @@ namespace A
             {
                 ZDV fs8qRow = this.Z.PA.FS8Q.Rows[N] as ZDV;
                 this.NK.KY = this.RK.BY;
-                double limit = this.CYA.JF + this.CYA.ZF;
+                double limit = CYA.JF + CYA.ZF;
                 // The KY amount is capped at the sum of JF and ZF, and the QY amount at SF.
                 if (this.NK.KY > limit)
                 {
@@ -683,9 +683,9 @@ namespace A
 
                 this.NK.SY = this.NVY(this.NK.KY, FYA.DP);
                 this.NK.QY = this.RK.UY;
-                if (this.NK.QY > this.CYA.SF)
+                if (this.NK.QY > CYA.SF)
                 {
-                    this.NK.QY = this.CYA.SF;
+                    this.NK.QY = CYA.SF;
                 }
 
                 this.NK.BY = fs8qRow.Q;

@@ -570,14 +570,14 @@ namespace A
 							int a = Convert.ToInt32(oEV.L.Substring(0, 4));
 							// With XAL.A the reference year, those 18 or under count when OC holds
 							// or B is empty; older ones count only when ZF fails and T passes RAY.
-							bool flag2 = this.XAL.A - a <= 18 && (oEV.OC() || oEV.B.Length == 0);
+							bool flag2 = XAL.A - a <= 18 && (oEV.OC() || oEV.B.Length == 0);
 							if (flag2)
 							{
 								num++;
 							}
 							else
 							{
-								bool flag3 = this.XAL.A - a > 18 && !oEV.ZF() && this.RAY(oEV.T);
+								bool flag3 = XAL.A - a > 18 && !oEV.ZF() && this.RAY(oEV.T);
 								if (flag3)
 								{
 									num++;
@@ -593,7 +593,7 @@ namespace A
 		private void DMY(StringCollection C)
 		{
 			// flag picks one of two message variants for every message this method adds.
-			bool flag = this.YAL.K == XFL.C;
+			bool flag = YAL.K == XFL.C;
 			bool flag2 = flag;
 			string text;
 			if (flag2)

@@ -73,13 +73,13 @@ namespace A
 				}
 				// The street number format is checked only once the field is non-empty, so a blank
 				// number gives the missing-field message and not this one.
-				if (!tP1029_Enregistrement_PropPrincipale_RuineOuJumelee.KC() && tP1029_Enregistrement_PropPrincipale_RuineOuJumelee.P.Length != 0 && !this.QEY(tP1029_Enregistrement_PropPrincipale_RuineOuJumelee.P))
+				if (!tP1029_Enregistrement_PropPrincipale_RuineOuJumelee.KC() && tP1029_Enregistrement_PropPrincipale_RuineOuJumelee.P.Length != 0 && !FYA.QEY(tP1029_Enregistrement_PropPrincipale_RuineOuJumelee.P))
 				{
 					messages.Add(BKW.B(SKW.InvalidStreetNumb, JVL.V(19971), JVL.V(357)));
 				}
 				// The postal code content is checked only at length 6; any other length was
 				// already reported by the address check above.
-				if (!tP1029_Enregistrement_PropPrincipale_RuineOuJumelee.EC() && tP1029_Enregistrement_PropPrincipale_RuineOuJumelee.B.Length == 6 && !this.SEY(tP1029_Enregistrement_PropPrincipale_RuineOuJumelee.B))
+				if (!tP1029_Enregistrement_PropPrincipale_RuineOuJumelee.EC() && tP1029_Enregistrement_PropPrincipale_RuineOuJumelee.B.Length == 6 && !FYA.SEY(tP1029_Enregistrement_PropPrincipale_RuineOuJumelee.B))
 				{
 					messages.Add(BKW.Q(SKW.SFDInvalidPostalCode, JVL.V(19971)));
 				}
@@ -329,11 +329,11 @@ namespace A
 				{
 					messages.Add(string.Format(fieldFormat, JVL.V(492), JVL.V(17726)));
 				}
-				if (!tP1029_Enregistrement_PropPrincipale_RT.EC() && tP1029_Enregistrement_PropPrincipale_RT.B.Length == 6 && !this.SEY(tP1029_Enregistrement_PropPrincipale_RT.B))
+				if (!tP1029_Enregistrement_PropPrincipale_RT.EC() && tP1029_Enregistrement_PropPrincipale_RT.B.Length == 6 && !FYA.SEY(tP1029_Enregistrement_PropPrincipale_RT.B))
 				{
 					messages.Add(BKW.Q(SKW.SFDInvalidPostalCode, JVL.V(20015)));
 				}
-				if (!tP1029_Enregistrement_PropPrincipale_RT.KC() && tP1029_Enregistrement_PropPrincipale_RT.P.Length != 0 && !this.QEY(tP1029_Enregistrement_PropPrincipale_RT.P))
+				if (!tP1029_Enregistrement_PropPrincipale_RT.KC() && tP1029_Enregistrement_PropPrincipale_RT.P.Length != 0 && !FYA.QEY(tP1029_Enregistrement_PropPrincipale_RT.P))
 				{
 					messages.Add(BKW.B(SKW.InvalidStreetNumb, JVL.V(20015), JVL.V(357)));
 				}

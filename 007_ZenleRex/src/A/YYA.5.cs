@@ -49,7 +49,7 @@ namespace A
 
             // The T183 row is indexed by N, so the T183 table must hold a row at that index or the
             // cast or indexer throws.
-            if (!this.YAL.BY && !C)
+            if (!YAL.BY && !C)
             {
                 KHV t183 = (KHV)this.Z.PA.T183.Rows[this.N];
                 // LY() appears to mean the column is null. Both null and empty raise the same NOA
@@ -212,7 +212,7 @@ namespace A
             // The postal code must be exactly 6 characters and pass CVY. Only when it does is it
             // matched against the province through FVY, so a code in bad form never also raises
             // the province message.
-            if (string.IsNullOrEmpty(this.IY.YY) || this.IY.YY.Length != 6 || !this.CVY(this.IY.YY)) stringCollection.Add(BKW.S(SKW.ADDRESS_CP_ERROR));
+            if (string.IsNullOrEmpty(this.IY.YY) || this.IY.YY.Length != 6 || !YYA.CVY(this.IY.YY)) stringCollection.Add(BKW.S(SKW.ADDRESS_CP_ERROR));
             else if (!this.FVY(this.IY.IY, this.IY.YY)) stringCollection.Add(BKW.S(SKW.InvalidPCForProv));
 
 
@@ -403,7 +403,7 @@ namespace A
             string label = JVL.V(3578);
             // The label text depends on YAL.K and is passed into the foreign income messages
             // below.
-            if (this.YAL.K == XFL.A)
+            if (YAL.K == XFL.A)
                 label = JVL.V(3603);
             // Each pair matches a foreign tax amount to its income amount. Tax with no income is
             // one message, and the reverse check below is the other message.
@@ -453,7 +453,7 @@ namespace A
             // The label is reassigned for the second group of foreign income and is reused only by
             // the checks that follow.
             label = JVL.V(3787);
-            if (this.YAL.K == XFL.A)
+            if (YAL.K == XFL.A)
                 label = JVL.V(3804);
             if ((this.RAY(t2209.FF) && this.NAY(t2209.CF))||
                 (this.RAY(t2209.VF) && this.NAY(t2209.AF))||
@@ -471,7 +471,7 @@ namespace A
 
             if (countries.Length > 0) stringCollection.Add(BKW.B(SKW.ForeignTslipTaxNoCountry2, label, countries));
 
-            if (this.YAL.UY != 0)
+            if (YAL.UY != 0)
             {
                 // When YAL.UY is zero, every check in this block is skipped.
                 bool discountClaimed = this.RAY(this.BAY(JVL.V(469), JVL.V(478)));
@@ -489,7 +489,7 @@ namespace A
                 {
                     // The discount number must have exactly 8 characters. A null P counts as
                     // missing.
-                    if (this.YAL.P == null || this.YAL.P.N.Length != 8)
+                    if (YAL.P == null || YAL.P.N.Length != 8)
                         stringCollection.Add(BKW.S(SKW.DiscountNumbEmpty));
 
                     // The signing date is held as three parts of lengths 4, 2 and 2. A part of any
@@ -539,7 +539,7 @@ namespace A
 
             // The birth year must not be later than the tax year XAL.A, and the age from VAY()
             // must not exceed 120.
-            if (Convert.ToInt32(this.IY.VY.Substring(0, 4)) > this.XAL.A ||
+            if (Convert.ToInt32(this.IY.VY.Substring(0, 4)) > XAL.A ||
                 this.VAY() > 120)
                 stringCollection.Add(BKW.S(SKW.AGE_ERROR));
 
@@ -574,8 +574,8 @@ namespace A
                 RDV fs8 = (RDV)this.Z.PA.FS8.Rows[this.N];
                 // Both years default to the tax year. A date that does not parse sets 0, which
                 // fails the range tests below.
-                int electionYear = this.XAL.A;
-                int revocationYear = this.XAL.A;
+                int electionYear = XAL.A;
+                int revocationYear = XAL.A;
                 if (!fs8.PV() && fs8.YY.Length == 8)
                 {
                     if (!int.TryParse(fs8.YY.Substring(0, 4), out electionYear))
@@ -592,15 +592,15 @@ namespace A
                     }
                 }
 
-                bool electedThisYear = !fs8.PV() && fs8.YY.Length == 8 && fs8.YY.Substring(0, 4).Equals(this.XAL.V);
-                bool revokedThisYear = !fs8.SV() && fs8.CY.Length == 8 && fs8.CY.Substring(0, 4).Equals(this.XAL.V);
+                bool electedThisYear = !fs8.PV() && fs8.YY.Length == 8 && fs8.YY.Substring(0, 4).Equals(XAL.V);
+                bool revokedThisYear = !fs8.SV() && fs8.CY.Length == 8 && fs8.CY.Substring(0, 4).Equals(XAL.V);
                 // An earlier election counts only from 2012. An earlier revocation counts only
                 // from 2013. Each test is strictly before the tax year.
-                bool electedBefore = !fs8.PV() && fs8.YY.Length == 8 && (electionYear >= 2012 && electionYear < this.XAL.A);
+                bool electedBefore = !fs8.PV() && fs8.YY.Length == 8 && (electionYear >= 2012 && electionYear < XAL.A);
                 bool revokedBefore;
                 if (!fs8.SV() && fs8.CY.Length == 8)
                 {
-                    revokedBefore = (revocationYear >= 2013 && revocationYear < this.XAL.A);
+                    revokedBefore = (revocationYear >= 2013 && revocationYear < XAL.A);
                 }
                 else
                 {
@@ -642,7 +642,7 @@ namespace A
 
                     // A revocation date is valid only in the current tax year. Any other year is
                     // reported.
-                    if (!fs8.SV() && fs8.CY.Length == 8 && !fs8.CY.Substring(0, 4).Equals(this.XAL.V)) stringCollection.Add(BKW.S(SKW.CPT30InvalidRevocation));
+                    if (!fs8.SV() && fs8.CY.Length == 8 && !fs8.CY.Substring(0, 4).Equals(XAL.V)) stringCollection.Add(BKW.S(SKW.CPT30InvalidRevocation));
 
 
                     if (this.OVY(JVL.V(4091), JVL.V(4130)) || electedBefore)

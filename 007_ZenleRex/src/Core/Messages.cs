@@ -34,6 +34,9 @@ namespace A
 	/// <summary>The J copy's message texts: S/Q/B/U are TaxEngineNLS.ErrorMessage with 0 to 3 arguments.</summary>
 	public static class BKW
 	{
+		/// <summary>True when the form language is French (messages that carry their own alternative text).</summary>
+		public static bool W { get { return TaxEngineNLS.IsFrensh; } }
+
 		public static string S(SKW C) { return TaxEngineNLS.ErrorMessage(C); }
 		public static string Q(SKW C, string A) { return TaxEngineNLS.ErrorMessage1(C, A); }
 		public static string B(SKW C, string A, string V) { return TaxEngineNLS.ErrorMessage2(C, A, V); }

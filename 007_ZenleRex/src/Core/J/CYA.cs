@@ -1,8 +1,70 @@
+using System;
+using System.Collections.Specialized;
+
 namespace A
 {
-	/// <summary>The federal calculator's members that the provinces supply (their rates and steps).</summary>
+	/// <summary>The federal calculator's constructor, state and 2019 amounts, and the members the provinces supply
+	/// (their rates and steps). The amounts were told apart by their uses, with the values of the copy-K calculator
+	/// and of the clear TaxProcessor for the same lines.</summary>
 	public abstract partial class CYA
 	{
+		// Schedule 8, CPP/QPP: maximum pensionable earnings and basic exemption; base and first additional
+		// contribution rates and maximums; the base share of a contribution; self-employed rates; QPP.
+		public static double SF = 57400, IA = 3500, BF = 0.0495, XF = 2668.05, RF = 0.0015, ZF = 80.85, UF = 0.970588;
+		public static double HF = 0.102, OF = 0.111, GF = 0.972973, DF = 0.054, JF = 2910.6, QF = 53900;
+		/// <summary>Contributions to pensionable earnings: CPP (MF), QPP (TF).</summary>
+		public static double MF = (SF - IA) / (XF + ZF), TF = QF / (JF + ZF);
+		// EI and Schedule 13: maximum insurable earnings, minimum, premium rate and maximum premium (Quebec VA, WA).
+		public static double YA = 53100, PA = 2000, CA = 2000, FA = 0.0162, AA = 860.22, VA = 0.0125, WA = 663.75, WF = 860.22;
+		// Schedule 1: basic personal amount, family caregiver amount per child, Canada employment amount, pension
+		// amount, medical expense threshold cap, tuition transfer limit, OAS recovery threshold.
+		public static double HC = 12069, AF = 2230, VF = 1222, FF = 2000, YF = 2352, KF = 5000, KA = 77580;
+		// Disability amount, supplement, the two together, the supplement's care threshold; age amount threshold;
+		// refundable medical expense supplement: its maximum and the earnings it needs.
+		public static double BA = 8416, XA = 4909, OA = 13325, IF = 2875, PF = 37790, AV = 1248, VV = 3645;
+		// Schedule 5: eligible dependant amount, caregiver amount (18 and over) and its income threshold.
+		public static double RA = 12069, NA = 12069, CF = 7140, DA = 7140, EA = 23906, GA = 23906, ZA = 7159, OC = 12069;
+		protected double QV = 12069;
+		public static double IV = 7140, YV = 2230, CV = 23906;
+		// Dividend tax credit rates: eligible (WV) and other (PV) dividends.
+		public static double WV = 0.150198, PV = 0.090301;
+		/// <summary>Kinds of income a slip amount is sorted into.</summary>
+		protected const uint ZW = 1, NW = 2, GW = 4;
+		/// <summary>Light mode: forms are not refreshed (EC); tables whose fields may not go negative (MW).</summary>
+		public static bool EC;
+		protected static string[] MW = new string[0];
+
+		/// <summary>The change being worked: IL table, YL column, FL row; VL a bulk update, its deferred tables WL.</summary>
+		protected string IL = "", YL = "", IW = "", YW = "", CW = "";
+		protected int FL = -1;
+		protected bool VL, SV, EW, FW, HV, HW, OW, UW, BW, RW, AW, PW, XW, JW, QW, NV, BV = true;
+		protected StringCollection WL = new StringCollection(), TW;
+		protected double SW, VW, WW, LW, KW, OV;
+		protected bool UV, RV;
+		protected int XV;
+		/// <summary>The spouse's return, while linked.</summary>
+		protected XAL ZV;
+		private EventHandler<XAL.VAL> EV;
+		private YAL.IAL GV;
+		private XAL.QAL DV;
+		private XAL.LAL TV;
+
+		/// <summary>The calculator of return C for person A; it follows the return's changes until OPY.</summary>
+		protected CYA(XAL C, int A) : base(C)
+		{
+			N = A;
+			ZV = C.YF;
+			EV = IXY;
+			GV = QXY;
+			DV = BXY;
+			TV = (sender, begin) => { if (begin) LXY(sender); else PXY(sender); };
+			C.E += EV;
+			YAL.AY += GV;
+			C.T += DV;
+			C.CY += TV;
+			SV = true;
+		}
+
 		protected abstract double YIY { get; }
 		protected abstract double WIY { get; }
 		protected abstract double VIY { get; }
@@ -20,6 +82,10 @@ namespace A
 		public abstract void PO(bool C);
 		public abstract void WO();
 		protected abstract void TO(int C);
+
+		/// <summary>Forms filled once the balance is known, after the federal ones (RC71 is filled next, TUY); the
+		/// federal calculator has none of its own.</summary>
+		protected virtual void YPY() { }
 
 		/// <summary>Marginal rate (%) of the federal tax on taxable income C; the provinces add theirs.</summary>
 		protected virtual double YO(double C)

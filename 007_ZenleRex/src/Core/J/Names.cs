@@ -1,6 +1,7 @@
 // The J copy's names for the return file and the user record (clear names DbDriverInterface, UserId).
 global using BFL = ZenleRex.TaxEngine2019.DbDriverInterface;
 global using KFL = ZenleRex.TaxEngine2019.UserId;
+global using ApplicationStorage = ZenleRex.TaxEngine.ApplicationStorage;
 
 namespace ZenleRex.TaxEngine2019
 {

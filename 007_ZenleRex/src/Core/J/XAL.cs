@@ -53,7 +53,7 @@ namespace A
 		private int bulk;
 		private System.Collections.Generic.Dictionary<string, YYA> processors = new System.Collections.Generic.Dictionary<string, YYA>();
 
-		/// <summary>C true: the empty placeholder of the registry (id -1); false: a new return, one row in each table.</summary>
+		/// <summary>C true: the empty placeholder of the registry (id -1); false: a new return (its one-record tables get their row).</summary>
 		public XAL(bool C)
 		{
 			PA = new TaxDataRep();
@@ -63,8 +63,7 @@ namespace A
 				return;
 			}
 			GY = YAL.GY;
-			foreach (DataTable table in PA.Tables)
-				if (table.Rows.Count == 0) table.Rows.Add(table.NewRow());
+			PA.InitRows();
 			DY = new SQLiteDbDriver(":memory:", "");
 			Watch();
 		}
@@ -81,8 +80,7 @@ namespace A
 			{
 				PA.EnforceConstraints = false;
 				C.Fill(PA);
-				foreach (DataTable table in PA.Tables)
-					if (table.Rows.Count == 0) table.Rows.Add(table.NewRow());
+				PA.InitRows();
 				PA.AcceptChanges();
 			}
 			finally
