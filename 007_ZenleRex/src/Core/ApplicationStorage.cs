@@ -57,6 +57,34 @@ namespace ZenleRex.TaxEngine
 		public static string ReadReg(string name) { return T("Registry", name); }
 		public static void WriteReg(string name, string value) { O("Registry", name, value); }
 
+		/// <summary>A stored part of the licence key seed ("" when none).</summary>
+		public static string E(string name) { return T(name) ?? ""; }
+
+		/// <summary>The block list of licence keys last downloaded.</summary>
+		public static string BlackList
+		{
+			get { return T("BlackList") ?? ""; }
+			set { O("BlackList", value); }
+		}
+
+		/// <summary>Trial saves made so far (BI) and storing that count (SS).</summary>
+		public static int BI()
+		{
+			int n;
+			return int.TryParse(T("SaveCount"), out n) ? n : 0;
+		}
+
+		public static void SS(int C) { O("SaveCount", C.ToString()); }
+
+		/// <summary>Counts one more trial save into folder C and gives the folder's count so far.</summary>
+		public static int IS(string C)
+		{
+			int n;
+			int.TryParse(T("SaveCount", C), out n);
+			O("SaveCount", C, (++n).ToString());
+			return n;
+		}
+
 		/// <summary>True while the program runs in trial mode (no activation checked in this run).</summary>
 		public static bool UI() { return !activated; }
 
