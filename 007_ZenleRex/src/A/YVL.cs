@@ -3563,7 +3563,7 @@ namespace A
         /// <summary>
         /// This is the number of CCA rows (1-based) that MT walks.
         /// </summary>
-        private static int ccaRowCount = 10;
+        protected static int ccaRowCount = 10;
 
         /// <summary>
         /// These are the first slot index of each group. Each group has 6 slots, and UCC relies on
@@ -3581,7 +3581,7 @@ namespace A
         private CDV fishingCreditRow;
         private string formTitle;
 
-        private static double[] ccaClasses;
+        protected static double[] ccaClasses;
         private string[,] lineMap;
 
         private static string[,] businessLineMap;
