@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using A;
+using SeriousBit.Licensing;
 
 namespace ZenleRex.TaxEngine
 {
@@ -83,6 +84,18 @@ namespace ZenleRex.TaxEngine
 			int.TryParse(T("SaveCount", C), out n);
 			O("SaveCount", C, (++n).ToString());
 			return n;
+		}
+
+		/// <summary>
+		/// Checks the activation: the stored activation key must be a valid serial of C made for this computer, and
+		/// the licence key must not be on the block list. The result holds for UI() until the next check.
+		/// </summary>
+		public static bool KI(SerialsManager C, bool quiet)
+		{
+			string act = ReadReg(ActKey), lic = ReadReg(LicKey);
+			activated = !string.IsNullOrEmpty(act) && C.IsValid(act) && C.GetInfo(act) == GetComputerID()
+				&& !(!string.IsNullOrEmpty(lic) && BlackList.Contains(lic));
+			return activated;
 		}
 
 		/// <summary>True while the program runs in trial mode (no activation checked in this run).</summary>
