@@ -4,8 +4,8 @@ using System.Collections.Specialized;
 namespace A
 {
 	/// <summary>The federal calculator's constructor, state and 2019 amounts, and the members the provinces supply
-	/// (their rates and steps). The amounts were told apart by their uses, with the values of the copy-K calculator
-	/// and of the clear TaxProcessor for the same lines.</summary>
+	/// (their rates and steps). Each amount is the one the copy-K calculator (HXM) has on the same line of the same
+	/// rule; the clear TaxProcessor names them.</summary>
 	public abstract partial class CYA
 	{
 		// Schedule 8, CPP/QPP: maximum pensionable earnings and basic exemption; base and first additional
@@ -14,18 +14,21 @@ namespace A
 		public static double HF = 0.102, OF = 0.111, GF = 0.972973, DF = 0.054, JF = 2910.6, QF = 53900;
 		/// <summary>Contributions to pensionable earnings: CPP (MF), QPP (TF).</summary>
 		public static double MF = (SF - IA) / (XF + ZF), TF = QF / (JF + ZF);
-		// EI and Schedule 13: maximum insurable earnings, minimum, premium rate and maximum premium (Quebec VA, WA).
-		public static double YA = 53100, PA = 2000, CA = 2000, FA = 0.0162, AA = 860.22, VA = 0.0125, WA = 663.75, WF = 860.22;
-		// Schedule 1: basic personal amount, family caregiver amount per child, Canada employment amount, pension
-		// amount, medical expense threshold cap, tuition transfer limit, OAS recovery threshold.
-		public static double HC = 12069, AF = 2230, VF = 1222, FF = 2000, YF = 2352, KF = 5000, KA = 77580;
-		// Disability amount, supplement, the two together, the supplement's care threshold; age amount threshold;
-		// refundable medical expense supplement: its maximum and the earnings it needs.
-		public static double BA = 8416, XA = 4909, OA = 13325, IF = 2875, PF = 37790, AV = 1248, VV = 3645;
-		// Schedule 5: eligible dependant amount, caregiver amount (18 and over) and its income threshold.
-		public static double RA = 12069, NA = 12069, CF = 7140, DA = 7140, EA = 23906, GA = 23906, ZA = 7159, OC = 12069;
-		protected double QV = 12069;
-		public static double IV = 7140, YV = 2230, CV = 23906;
+		// EI (Schedule 13): maximum insurable earnings, premium rate and maximum premium (Quebec VA, WA), the
+		// minimum earnings (CA); PPIP (Schedule 10): maximum insurable earnings (PA) and maximum premium (WF).
+		public static double YA = 53100, CA = 2000, FA = 0.0162, AA = 860.22, VA = 0.0125, WA = 663.75, PA = 76500, WF = 402.39;
+		// Schedule 1: basic personal amount, family caregiver amount per child, Canada employment amount, home
+		// buyers' amount, pension amount limit, medical expense threshold cap, tuition transfer limit.
+		public static double HC = 12069, AF = 2230, FF = 1222, VF = 5000, IF = 2000, YF = 2352, KF = 5000;
+		// Age amount and its income threshold; disability supplement cap for a person under 18; refundable medical
+		// expense supplement (maximum, earnings it needs); the income test of social benefit repayment (KA, PF).
+		public static double BA = 7494, XA = 37790, OA = 13325, AV = 1248, VV = 3645, KA = 75910, PF = 66375;
+		// Schedule 5 and the caregiver amounts: eligible dependant base (GA), income thresholds (RA, EA, ZA), caps
+		// (DA, NA), caregiver amount for a dependant under 18 (CF), spouse amount (OC); disability amount transferred
+		// from a dependant: base, supplement, care threshold (IV, YV, CV).
+		public static double GA = 12069, RA = 23906, EA = 23906, ZA = 7159, DA = 7140, NA = 7140, CF = 2230, OC = 12069;
+		public static double IV = 8416, YV = 4909, CV = 2875;
+		protected double QV;
 		// Dividend tax credit rates: eligible (WV) and other (PV) dividends.
 		public static double WV = 0.150198, PV = 0.090301;
 		/// <summary>Kinds of income a slip amount is sorted into.</summary>
