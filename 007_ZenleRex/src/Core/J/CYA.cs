@@ -40,7 +40,7 @@ namespace A
 		/// <summary>The change being worked: IL table, YL column, FL row; VL a bulk update, its deferred tables WL.</summary>
 		protected string IL = "", YL = "", IW = "", YW = "", CW = "";
 		protected int FL = -1;
-		protected bool VL, SV, EW, FW, HV, HW, OW, UW, BW, RW, AW, PW, XW, JW, QW, NV, BV = true;
+		protected bool VL, SV, EW, FW, HV, HW, OW, UW, BW, RW, AW, PW, XW, JW, QW, NV, BV;
 		protected StringCollection WL = new StringCollection(), TW;
 		protected double SW, VW, WW, LW, KW, OV;
 		protected bool UV, RV;
@@ -52,20 +52,36 @@ namespace A
 		private XAL.QAL DV;
 		private XAL.LAL TV;
 
-		/// <summary>The calculator of return C for person A; it follows the return's changes until OPY.</summary>
+		/// <summary>The calculator of return C for person A; it follows the return's changes until OPY. As the copy-K
+		/// calculator does: notification off while it is set up, PPIP only for a Quebec return (BV), the tax year
+		/// (QV), and the three settings of table 1632.</summary>
 		protected CYA(XAL C, int A) : base(C)
 		{
-			N = A;
-			ZV = C.YF;
-			EV = IXY;
-			GV = QXY;
-			DV = BXY;
-			TV = (sender, begin) => { if (begin) LXY(sender); else PXY(sender); };
-			C.E += EV;
-			YAL.AY += GV;
-			C.T += DV;
-			C.CY += TV;
-			SV = true;
+			bool da = C.DA;
+			C.DA = true;
+			try
+			{
+				N = A;
+				ZV = C.YF;
+				EV = IXY;
+				GV = QXY;
+				DV = BXY;
+				TV = (sender, begin) => { if (begin) LXY(sender); else PXY(sender); };
+				C.E += EV;
+				YAL.AY += GV;
+				C.T += DV;
+				C.CY += TV;
+				SV = true;
+				BV = QH.Equals(JVL.V(1256));
+				QV = XAL.A;
+				C.AV(JVL.V(1632), JVL.V(16599), (object)JVL.V(513));
+				C.AV(JVL.V(1632), JVL.V(16612), (object)(XAL.V + JVL.V(14417)));
+				C.AV(JVL.V(1632), JVL.V(16621), (object)(XAL.V + JVL.V(16626)));
+			}
+			finally
+			{
+				C.DA = da;
+			}
 		}
 
 		protected abstract double YIY { get; }
