@@ -1,4 +1,4 @@
-using System;using System.Collections;using System.Data;using ZenleRex.TaxEngine2019;using ZenleRex.TaxEngine2019.TaxDataRep;  namespace A{public abstract partial class HXM:YZH{
+using System;using System.Collections;using System.Data;using ZenleRex.TaxEngine2019;using static ZenleRex.TaxEngine2019.TaxDataRep;  namespace A{public abstract partial class HXM:YZH{
 /// <summary>
 /// The two RRSP item totals count only when MMX() is at most 71, or OMX() is at most 71 with VOX
 /// set, or IMX(row.C) holds; otherwise both are zeroed.

@@ -3,7 +3,7 @@ namespace A
     using System;
     using System.Collections.Specialized;
     using System.Data;
-    using ZenleRex.TaxEngine2019.TaxDataRep;
+    using static ZenleRex.TaxEngine2019.TaxDataRep;
 
     public abstract partial class BXM : CZH
     {

@@ -2,10 +2,7 @@ using System;
 using System.Text;
 using ZenleRex.TaxEngine2019;
 using ZenleRex.TaxEngine2019.T1135XML;
-using ZenleRex.TaxEngine2019.UI;
-using ZenleRex.TaxEngine2019.TaxDataRep;
-using ZenleRex.TaxEngine2019.UI.Forms;
-using U.W.H.A;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 
 namespace A
 {

@@ -1,7 +1,7 @@
 namespace A
 {
     using ZenleRex.TaxEngine2019.T1135XML;
-    using ZenleRex.TaxEngine2019.TaxDataRep;
+    using static ZenleRex.TaxEngine2019.TaxDataRep;
     using System;
     using System.Data;
     using System.IO;

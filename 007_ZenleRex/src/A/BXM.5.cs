@@ -1,4 +1,3 @@
-using OOO;
 using System;
 using System.Collections.Specialized;
 using System.Data;
@@ -6,7 +5,6 @@ using System.Management;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using ZenleRex.TaxEngine2019;
-using NativeDatabase;
 
 namespace A
 {

@@ -2,9 +2,8 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Text;
-using SeriousBit.Licensing;
 using ZenleRex.TaxEngine2019.CRAXML;
-using ZenleRex.TaxEngine2019.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 
 namespace A
 {

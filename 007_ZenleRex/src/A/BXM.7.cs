@@ -8,7 +8,7 @@ namespace A
     using System.Xml;
     using System.Xml.Schema;
     using ZenleRex.TaxEngine2019.CRAXML;
-    using ZenleRex.TaxEngine2019.TaxDataRep;
+    using static ZenleRex.TaxEngine2019.TaxDataRep;
 
     public abstract partial class BXM : CZH
     {

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Xml;
 using ZenleRex.TaxEngine2019;
-using ZenleRex.TaxEngine2019.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 
 namespace A
 {
@@ -801,11 +801,6 @@ namespace A
 		{
 			// Subclasses must override this; the base always throws.
 			throw new Exception(KBH.Z(7492));
-		}
-
-		public abstract string KE
-		{
-			get;
 		}
 	}
 }

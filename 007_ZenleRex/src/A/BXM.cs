@@ -2,9 +2,7 @@ using System;
 using System.Collections.Specialized;
 using System.Data;
 using ZenleRex.TaxEngine2019.CRAXML;
-using ZenleRex.TaxEngine2019.ReportsRep;
-using ZenleRex.TaxEngine2019.TaxDataRep;
-using ZenleRex.TaxEngine2019.VarRepository;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 
 namespace A
 {

@@ -1,4 +1,3 @@
-using SeriousBit.Licensing;
 
 namespace A
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using System.Data;
-using ZenleRex.TaxEngine2019.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 
 namespace A
 {

@@ -1,6 +1,6 @@
 namespace A
 {
-	using ZenleRex.TaxEngine2019.TaxDataRep;
+	using static ZenleRex.TaxEngine2019.TaxDataRep;
 	using System.Data;
 	using System;
 	

@@ -1,7 +1,7 @@
 namespace A
 {
 using System;
-using ZenleRex.TaxEngine2019.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 using System.Collections;
 using System.Data;
 using System.Linq;

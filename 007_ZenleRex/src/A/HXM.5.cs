@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Collections.Specialized;
-using ZenleRex.TaxEngine2019.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 
 namespace A {
 public abstract partial class HXM : YZH {

@@ -1,9 +1,6 @@
 using System;
 using System.Data;
-using ZenleRex.TaxCore;
-using ZenleRex.TaxCore.Concrete;
-using ZenleRex.TaxCore.Harmony;
-using ZenleRex.TaxEngine2019.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 
 namespace A
 {

@@ -16,7 +16,6 @@ using System.Data.SqlTypes;
 using ZenleRex;
 using ZenleRex.TaxEngine2019;
 
-using SeriousBit.Licensing;
 
 namespace A
 {

@@ -1,17 +1,11 @@
 namespace A {
 	using System; using System.IO; using System.Collections.Generic; using System.Collections;   using System.Globalization;
-	using C;
-	using B;
 	using System.Data;
 	using ZenleRex.TaxEngine2019;
-	using SeriousBit.Licensing;
 	using System.Management;
 	using static ZenleRex.TaxEngine2019.TaxDataRep;
 	using static ZenleRex.TaxEngine2019.TaxQCDataRep;
-	using VIQCDataRepTableAdapters = C.TQQ;
-	using TaxEngine2019.Office;
 	using System.Security.Cryptography;
-	using NativeDatabase;
 
 	public partial class UXM : FZH {
 

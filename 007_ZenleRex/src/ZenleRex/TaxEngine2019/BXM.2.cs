@@ -2,9 +2,11 @@ using System;
 using System.Text;
 using System.Collections.Specialized;
 using System.Data;
-using ZenleRex.TaxEngine2019.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 
-namespace ZenleRex.TaxEngine2019
+using ZenleRex.TaxEngine2019;
+
+namespace A
 {
     public abstract partial class BXM : CZH
     {

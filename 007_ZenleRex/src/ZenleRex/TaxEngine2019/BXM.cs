@@ -1,7 +1,9 @@
 using System;
 using System.Data;
 
-namespace ZenleRex.TaxEngine2019
+using ZenleRex.TaxEngine2019;
+
+namespace A
 {
     public abstract partial class BXM : CZH
     {

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using System.Collections.Specialized;
 using System.Globalization;
 
-using NativeDatabase;
 
 using ZenleRex.TaxEngine2019.MRQXML;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
-using ZenleRex.TaxEngine2019.Property;
 using System.Xml.Serialization;
 
 namespace ZenleRex.TaxEngine2019

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using ZenleRex.msde;
 using System.Data;
 using ZenleRex.TaxEngine2019;
 using ZenleRex.TaxEngine2019.MRQXML;

@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using System.Collections.Specialized;
 using System.Data.Common;
-using ZenleRex.TaxEngineDatabase2017;
 using System.Xml.Serialization;
-using NativeDatabase;
 
 namespace ZenleRex.TaxEngine2019
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Data;
 using ZenleRex;
-using ZenleRex.Data;
-using ZenleRex.Data.TaxCalc;
-using ZenleRex.General;
 
 namespace ZenleRex.TaxEngine2019
 {

@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Data;
 using System.Collections;
-using Zalbelor.TaxEngine2019.Res;
 
 namespace ZenleRex.TaxEngine2019
 {

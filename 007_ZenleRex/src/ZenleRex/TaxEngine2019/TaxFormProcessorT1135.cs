@@ -1,15 +1,12 @@
 using System;
 using System.Text;
-using TaxFileHandlerV1;
 using System.Data;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using T1135XML = ZenleRex.TaxEngine2019.T1135XML;
-using NativeDatabase;
-using TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 
-using ZenleRex.TaxEngine2019.TaxFormSectionProcessor;
 using ZenleRex.TaxEngine2019.T1135XML;
 
 namespace ZenleRex.TaxEngine2019

@@ -1,5 +1,4 @@
 using System;
-using NativeDatabase;
 using System.Collections.Specialized;
 
 namespace ZenleRex.TaxEngine2019

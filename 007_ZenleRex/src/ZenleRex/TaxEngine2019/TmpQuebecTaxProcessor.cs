@@ -1,5 +1,3 @@
-using ZenleRex.RQLTools;
-using ZenleRex.RQL.TaxRules;
 
 namespace ZenleRex.TaxEngine2019
 {
