@@ -39,8 +39,8 @@ namespace A
 		public XAL YF;
 		/// <summary>GY id (-1 for the empty placeholder), EY slot in the registry.</summary>
 		public int GY, EY = -1;
-		/// <summary>WA loading; DA notification off (the calculators' own writes); HA notification of direct row
-		/// writes on even while DA is set.</summary>
+		/// <summary>WA loading; DA notification off (the calculators' own writes); HA the in-memory store told of
+		/// direct row writes (EnableInMemDbNotification; every table is written whole on save, so it asks nothing more).</summary>
 		public bool WA, DA, HA;
 		/// <summary>DC bankrupt (JC the date), NC deceased, GC the year of death or the year before.</summary>
 		public bool DC, NC, GC;
@@ -100,7 +100,7 @@ namespace A
 
 		private void Changed(object sender, DataColumnChangeEventArgs e)
 		{
-			if (WA || (DA && !HA) || E == null) return;
+			if (WA || DA || E == null) return;
 			E(this, new VAL(e.Column.Table.TableName, e.Column.ColumnName, e.Row.Table.Rows.IndexOf(e.Row)));
 		}
 
