@@ -293,10 +293,12 @@ namespace A
 			return null;
 		}
 
-		/// <summary>Registers the Quebec data of return A.</summary>
+		/// <summary>Registers the Quebec data of return A, read from the return's file when it has them.</summary>
 		public void KC(DataSet C, int A, bool V)
 		{
-			if (A == GY) VC = C;
+			if (A != GY) return;
+			VC = C;
+			if (DY != null) DY.Fill(C);
 		}
 
 		public void NW(KKW C, SKW A) { YAL.VC(BKW.S(A), C); }
