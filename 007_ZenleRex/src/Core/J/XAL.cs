@@ -293,12 +293,15 @@ namespace A
 			return null;
 		}
 
-		/// <summary>Registers the Quebec data of return A, read from the return's file when it has them.</summary>
+		/// <summary>Registers the Quebec data of return A, read from the return's file when it has them; its one-record
+		/// tables get their row.</summary>
 		public void KC(DataSet C, int A, bool V)
 		{
 			if (A != GY) return;
 			VC = C;
 			if (DY != null) DY.Fill(C);
+			TypedDataSet typed = C as TypedDataSet;
+			if (typed != null) typed.InitRows();
 		}
 
 		public void NW(KKW C, SKW A) { YAL.VC(BKW.S(A), C); }
