@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Collections.Specialized;
 using ZenleRex.TaxEngine2019.CRAXML;
-using ZenleRex.TaxEngine2019.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
@@ -3563,7 +3563,7 @@ namespace A
         /// <summary>
         /// This is the number of CCA rows (1-based) that MT walks.
         /// </summary>
-        private static int ccaRowCount = 10;
+        protected static int ccaRowCount = 10;
 
         /// <summary>
         /// These are the first slot index of each group. Each group has 6 slots, and UCC relies on
@@ -3581,7 +3581,7 @@ namespace A
         private CDV fishingCreditRow;
         private string formTitle;
 
-        private static double[] ccaClasses;
+        protected static double[] ccaClasses;
         private string[,] lineMap;
 
         private static string[,] businessLineMap;
