@@ -1,3 +1,5 @@
+// xsd-style types and members the first commit lacks, in the style of the files beside them: the ones this
+// folder's classes and the engine's XML producers use, with the types those callers set and read.
 namespace ZenleRex.TaxEngine2019.CRAXML {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
@@ -49,7 +51,12 @@ namespace ZenleRex.TaxEngine2019.CRAXML {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0")]
     public partial class AutoFillDataType {
-
+        private string autoFillReturnIndicatorField;
+        public string AutoFillReturnIndicator { get { return this.autoFillReturnIndicatorField; } set { this.autoFillReturnIndicatorField = value; } }
+        private bool autoFillRequestDateSpecifiedField;
+        [System.Xml.Serialization.XmlIgnoreAttribute()] public bool AutoFillRequestDateSpecified { get { return this.autoFillRequestDateSpecifiedField; } set { this.autoFillRequestDateSpecifiedField = value; } }
+        private string autoFillRequestDateField;
+        public string AutoFillRequestDate { get { return this.autoFillRequestDateField; } set { this.autoFillRequestDateField = value; } }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
@@ -76,15 +83,6 @@ namespace ZenleRex.TaxEngine2019.CRAXML {
     public enum CanadianCitizenshipIndicator {
         [System.Xml.Serialization.XmlEnumAttribute("1")] Item1,
         [System.Xml.Serialization.XmlEnumAttribute("2")] Item2,
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0")]
-    public partial class CanadianHeldForeignPropertyType {
-
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
@@ -177,63 +175,18 @@ namespace ZenleRex.TaxEngine2019.CRAXML {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0")]
-    public partial class ForeignFundsType {
-
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0")]
-    public partial class ForeignIncomeVerificationStatementType {
-
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0")]
-    public partial class ForeignPropertyCostCategoryOneType {
-
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0")]
-    public partial class ForeignPropertyDetailedDataType {
-
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0")]
-    public partial class ForeignPropertyIdentificationType {
-
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0")]
-    public partial class ForeignRealPropertyType {
-
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/tp/2020/1-0-0")]
     public partial class IndividualBasicDataType {
-
+        private string taxpayerBirthDateField;
+        public string TaxpayerBirthDate { get { return this.taxpayerBirthDateField; } set { this.taxpayerBirthDateField = value; } }
+        private TaxpayerMaritalStatusCode taxpayerMaritalStatusCodeField;
+        public TaxpayerMaritalStatusCode TaxpayerMaritalStatusCode { get { return this.taxpayerMaritalStatusCodeField; } set { this.taxpayerMaritalStatusCodeField = value; } }
+        private string taxpayerSocialInsuranceNumberField;
+        public string TaxpayerSocialInsuranceNumber { get { return this.taxpayerSocialInsuranceNumberField; } set { this.taxpayerSocialInsuranceNumberField = value; } }
+        private decimal selfEmployedSpouseDeadlineIndicatorField;
+        public decimal SelfEmployedSpouseDeadlineIndicator { get { return this.selfEmployedSpouseDeadlineIndicatorField; } set { this.selfEmployedSpouseDeadlineIndicatorField = value; } }
+        private string taxYearField;
+        public string TaxYear { get { return this.taxYearField; } set { this.taxYearField = value; } }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
@@ -247,16 +200,7 @@ namespace ZenleRex.TaxEngine2019.CRAXML {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
     [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0")]
-    public partial class IndividualTaxpayerType {
-
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/ccms/1-1-0")]
+    [System.Xml.Serialization.XmlTypeAttribute(IncludeInSchema=false, Namespace="http://www.cra-arc.gc.ca/xmlns/sfd/2020/1-0-0")]
     public enum ItemChoiceType {
         FarmingActivityData,
         FishingActivityData,
@@ -265,7 +209,10 @@ namespace ZenleRex.TaxEngine2019.CRAXML {
         EmploymentExpenseData,
         MealLodgingExpenseData,
         ProfessionalActivityData,
+        AgriStabilityAgriInvestProgramFarmingData,
         DesignationPropertyPrincipalResidenceData,
+        AgriStabilityAgriInvestProgramHarmonizedData,
+        DesignationPropertyPrincipalResidenceDeceasedData,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
@@ -286,56 +233,10 @@ namespace ZenleRex.TaxEngine2019.CRAXML {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0")]
-    public partial class NameDescription {
-        private string valueField;
-        [System.Xml.Serialization.XmlTextAttribute()] public string Value { get { return this.valueField; } set { this.valueField = value; } }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/sdt/2-2-0")]
     public partial class NameType {
         private string valueField;
         [System.Xml.Serialization.XmlTextAttribute()] public string Value { get { return this.valueField; } set { this.valueField = value; } }
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0")]
-    public partial class NonResidentCorporationShareType {
-
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0")]
-    public partial class NonResidentIndebtednessType {
-
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0")]
-    public partial class NonResidentTrustInterestType {
-
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0")]
-    public partial class OtherForeignPropertyType {
-
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
@@ -367,6 +268,7 @@ namespace ZenleRex.TaxEngine2019.CRAXML {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0")]
+    [System.Xml.Serialization.XmlRootAttribute("T1Return", Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0", IsNullable=false)]
     public partial class T1ReturnType {
         private string softwareIDField;
         public string SoftwareID { get { return this.softwareIDField; } set { this.softwareIDField = value; } }
@@ -416,24 +318,6 @@ namespace ZenleRex.TaxEngine2019.CRAXML {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0")]
-    public partial class TaxationYearDataType {
-
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0")]
-    public partial class TaxpayerAddressType {
-
-    }
-
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/tp/2020/1-0-0")]
     public partial class TaxpayerDataType {
         private IndividualBasicDataType taxpayerBasicDataField;
@@ -448,11 +332,14 @@ namespace ZenleRex.TaxEngine2019.CRAXML {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
     [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/t1/2020/1-0-0")]
-    public partial class TaxpayerIdentificationType {
-
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.cra-arc.gc.ca/xmlns/ccms/1-1-0")]
+    public enum TaxpayerMaritalStatusCode {
+        [System.Xml.Serialization.XmlEnumAttribute("1")] Item1,
+        [System.Xml.Serialization.XmlEnumAttribute("2")] Item2,
+        [System.Xml.Serialization.XmlEnumAttribute("3")] Item3,
+        [System.Xml.Serialization.XmlEnumAttribute("4")] Item4,
+        [System.Xml.Serialization.XmlEnumAttribute("5")] Item5,
+        [System.Xml.Serialization.XmlEnumAttribute("6")] Item6,
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.17929")]
