@@ -174,9 +174,9 @@ namespace A
             {
                 pay.GY = pay.V;
                 pay.JY = pay.GY - pay.DY;
-                pay.MY = NVY(pay.JY, 0.168);
-                pay.HY = pay.MY + pay.TY;
-                pay.CV = pay.HY;
+                pay.OV = NVY(pay.JY, 0.168);
+                pay.WV = pay.OV + pay.TY;
+                pay.CV = pay.WV;
             }
             pay.KC = NVY(BasicPersonalAmount, sky);
             pay.SC = VY.B;
