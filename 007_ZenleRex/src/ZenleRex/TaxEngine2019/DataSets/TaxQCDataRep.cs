@@ -6,7 +6,12 @@ namespace ZenleRex.TaxEngine2019
 {
 	public class TaxQCDataRep : TypedDataSet
 	{
-		protected override string SingleRowTables => "LE35 LM53 LM_3_M MR69 QCIS QC_NETFILE TP1029_8_66_2 TP1029_9 TP1029_BF TP1029_SA TP1029_TM TP128T TP232_1 TP350_1 TP726_7 TP752_0_0_6 TP752_HA TP75_2 TP772 TP776_1_ND TP776_42 TP78 TP78_4 TP965_32 TP965_55 TP_1_R_2 TP_274 TP_A TP_B TP_C TP_D TP_D148 TP_D154 TP_D207 TP_D246 TP_D250 TP_D276 TP_D289 TP_D297 TP_D462 TP_E TP_F TP_G TP_GR TP_H TP_J TP_K TP_L TP_M TP_N TP_O TP_P TP_P1 TP_Q TP_R TP_S TP_SD TP_T TP_V VD358";
+		protected override string SingleRowTables =>
+			"LE35 LM53 LM_3_M MR69 QCIS QC_NETFILE TP1029_8_66_2 TP1029_9 TP1029_BF TP1029_SA TP1029_TM TP128T " +
+			"TP232_1 TP350_1 TP726_7 TP752_0_0_6 TP752_HA TP75_2 TP772 TP776_1_ND TP776_42 TP78 TP78_4 TP965_32 " +
+			"TP965_55 TP_1_R_2 TP_274 TP_A TP_B TP_C TP_D TP_D148 TP_D154 TP_D207 TP_D246 TP_D250 TP_D276 TP_D289 " +
+			"TP_D297 TP_D462 TP_E TP_F TP_G TP_GR TP_H TP_J TP_K TP_L TP_M TP_N TP_O TP_P TP_P1 TP_Q TP_R TP_S " +
+			"TP_SD TP_T TP_V VD358";
 		public KEY128DataTable KEY128 => Table<KEY128DataTable>();
 		public KEY80DataTable KEY80 => Table<KEY80DataTable>();
 		public LE35DataTable LE35 => Table<LE35DataTable>();
@@ -1718,9 +1723,9 @@ namespace ZenleRex.TaxEngine2019
 			public double RF { get => Get<double>(); set => Set(value); }
 			public double IA { get => Get<double>(); set => Set(value); }
 			public double QA { get => Get<double>(); set => Set(value); }
-			public double K { get => Get<double>(); set => Set(value); }
+			public string K { get => Get<string>(); set => Set(value); }
 			public double TA { get => Get<double>(); set => Set(value); }
-			public double Q { get => Get<double>(); set => Set(value); }
+			public string Q { get => Get<string>(); set => Set(value); }
 			public string XA { get => Get<string>(); set => Set(value); }
 			public double UY { get => Get<double>(); set => Set(value); }
 			public double XY { get => Get<double>(); set => Set(value); }
