@@ -43,7 +43,7 @@ namespace A
 
         public override void KO()
         {
-            LY.HV = LY.HW = LY.VL = 0;
+            LY.HW = LY.VL = 0;
             LY.YF = LY.JC = LY.MC = LY.TC = "";
             SO = 0;
             NMV row = Z.PA.PS2.Rows[N] as NMV;

@@ -40,7 +40,6 @@ namespace A
 
         public override void KO()
         {
-            LY.HV = 0;
             LY.YF = LY.JC = LY.MC = LY.TC = "";
             SO = 0;
             NMV row = Z.PA.PS2.Rows[N] as NMV;
