@@ -73,15 +73,15 @@ namespace Provinces.Tests
         [Fact]
         public void NewBrunswickTaxesInTheSecondBracket()
         {
-            // 4123 + (50000 - 42592) x 14.82% - 10264 x 9.68%; 678 - 3% x 32370 leaves no reduction
+            // 4123 + (50000 - 42592) x 14.82% - 10264 x 9.68%; 665 - 3% x 32250 leaves no reduction
             Assert.Equal(4227.31, Calculate(400791, typeof(MKW)).OW, 2);
         }
 
         [Fact]
         public void NewBrunswickLowIncomeReductionIsCutByThreePercentAboveItsThreshold()
         {
-            // 20000 x 9.68% - 993.56, less the reduction 678 - 3% x (20000 - 17630)
-            Assert.Equal(335.54, Calculate(400791, typeof(MKW), 20000).OW, 2);
+            // 20000 x 9.68% - 993.56, less the reduction 665 - 3% x (20000 - 17750)
+            Assert.Equal(344.94, Calculate(400791, typeof(MKW), 20000).OW, 2);
         }
 
         [Fact]

@@ -5,7 +5,7 @@ namespace A
     /// <summary>
     /// New Brunswick tax and credits (NB428) for 2019: five brackets from 9.68% to 20.3%, the
     /// non-refundable credits at 9.68%, and the low-income tax reduction, phased out at 3% of
-    /// adjusted family income above 17630. The unused part of the spouse's reduction comes in on
+    /// adjusted family income above 17750. The unused part of the spouse's reduction comes in on
     /// HV, as on the Prince Edward Island form.
     /// </summary>
     public class MKW : WFL
@@ -14,7 +14,7 @@ namespace A
         private static double SpouseAmountBase = 9588;
         private static double SpouseAmountMax = 8716;
         private static double MedicalThresholdMax = 2323;
-        private static double ReductionThreshold = 17630;
+        private static double ReductionThreshold = 17750;
 
         public MKW(XAL C, int A) : base(C, A)
         {
@@ -303,14 +303,14 @@ namespace A
                 pay.HV = 0;
             }
             pay.IW = ZVY(pay.JW, pay.HV);
-            // Low-income tax reduction: 678 for oneself and 678 for a spouse or an eligible
-            // dependant, less 3% of adjusted family income above 17630. Of a linked couple only
+            // Low-income tax reduction: 665 for oneself and 665 for a spouse or an eligible
+            // dependant, less 3% of adjusted family income above 17750. Of a linked couple only
             // the spouse who ticks the claim (391256) takes it and the other gets what is left
             // (YL); whoever used the spouse's unused part, the deceased and the bankrupt get none.
             bool none = Z.NC || Z.DC || RAY(pay.HV) || Z.OC && !OVY(pay, JVL.V(391256));
-            pay.FW = none ? 0 : 678;
-            pay.VW = !none && DVY ? 678 : 0;
-            pay.LW = !none && NAY(pay.VW) && RAY(pay.GC) ? 678 : 0;
+            pay.FW = none ? 0 : 665;
+            pay.VW = !none && DVY ? 665 : 0;
+            pay.LW = !none && NAY(pay.VW) && RAY(pay.GC) ? 665 : 0;
             pay.SW = pay.FW + pay.VW + pay.LW;
             pay.QW = E.FC + (DVY ? D.EY : 0);
             pay.UW = ReductionThreshold;

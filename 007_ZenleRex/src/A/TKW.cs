@@ -304,18 +304,18 @@ namespace A
                 pay.HV = 0;
             }
             pay.IW = ZVY(pay.TW, pay.HV);
-            // Low-income tax reduction: 838 for oneself and 467 for a spouse or an eligible
-            // dependant, less 16% of family net income above 20053 (33909 with a spouse or an
+            // Low-income tax reduction: 848 for oneself and 474 for a spouse or an eligible
+            // dependant, less 16% of family net income above 20355 (34421 with a spouse or an
             // eligible dependant). Of a linked couple only the spouse who ticks the claim (391256)
             // takes it and the other gets what is left (YL); whoever used the spouse's unused
             // part, the deceased and the bankrupt get none.
             bool none = Z.NC || Z.DC || RAY(pay.HV) || Z.OC && !OVY(pay, JVL.V(391256));
-            pay.FW = none ? 0 : 838;
-            pay.VW = !none && DVY ? 467 : 0;
-            pay.LW = !none && NAY(pay.VW) && RAY(pay.GC) ? 467 : 0;
+            pay.FW = none ? 0 : 848;
+            pay.VW = !none && DVY ? 474 : 0;
+            pay.LW = !none && NAY(pay.VW) && RAY(pay.GC) ? 474 : 0;
             pay.SW = pay.FW + pay.VW + pay.LW;
             pay.QW = E.FC + (DVY ? D.EY : 0);
-            pay.UW = DVY || RAY(pay.GC) ? 33909 : 20053;
+            pay.UW = DVY || RAY(pay.GC) ? 34421 : 20355;
             pay.XW = ZVY(pay.QW, pay.UW);
             pay.RW = NVY(pay.XW, 0.16);
             pay.NW = ZVY(pay.SW, pay.RW);
