@@ -39,8 +39,8 @@ namespace A
 		public XAL YF;
 		/// <summary>GY id (-1 for the empty placeholder), EY slot in the registry.</summary>
 		public int GY, EY = -1;
-		/// <summary>WA loading; DA notification off (the calculators' own writes); HA notification of direct row
-		/// writes on even while DA is set.</summary>
+		/// <summary>WA loading; DA notification off (the calculators' own writes); HA the in-memory store told of
+		/// direct row writes (EnableInMemDbNotification; every table is written whole on save, so it asks nothing more).</summary>
 		public bool WA, DA, HA;
 		/// <summary>DC bankrupt (JC the date), NC deceased, GC the year of death or the year before.</summary>
 		public bool DC, NC, GC;
@@ -100,7 +100,7 @@ namespace A
 
 		private void Changed(object sender, DataColumnChangeEventArgs e)
 		{
-			if (WA || (DA && !HA) || E == null) return;
+			if (WA || DA || E == null) return;
 			E(this, new VAL(e.Column.Table.TableName, e.Column.ColumnName, e.Row.Table.Rows.IndexOf(e.Row)));
 		}
 
@@ -293,10 +293,15 @@ namespace A
 			return null;
 		}
 
-		/// <summary>Registers the Quebec data of return A.</summary>
+		/// <summary>Registers the Quebec data of return A, read from the return's file when it has them; its one-record
+		/// tables get their row.</summary>
 		public void KC(DataSet C, int A, bool V)
 		{
-			if (A == GY) VC = C;
+			if (A != GY) return;
+			VC = C;
+			if (DY != null) DY.Fill(C);
+			TypedDataSet typed = C as TypedDataSet;
+			if (typed != null) typed.InitRows();
 		}
 
 		public void NW(KKW C, SKW A) { YAL.VC(BKW.S(A), C); }
