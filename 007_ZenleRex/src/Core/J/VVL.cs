@@ -3,7 +3,7 @@ namespace A
 	/// <summary>Base of the rental statements (T776; Quebec TP-128 is GMW): WT slots per return; each statement
 	/// passes a running amount through FFC (the base leaves it as it is), and takes amounts through SCY, which
 	/// a statement applies its ownership share to.</summary>
-	public abstract class VVL : YVL
+	public abstract partial class VVL : YVL
 	{
 		public const int WT = 6;
 
