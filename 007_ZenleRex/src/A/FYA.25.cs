@@ -3,22 +3,15 @@ using System.Collections.Specialized;
 using System.Data;
 using System.Globalization;
 using ZenleRex.TaxEngine2019;
-using ZenleRex.TaxEngine2019.MRQXML;
 
 namespace A
 {
 	// The TP-1029.RV and TP-1029.AE pieces (clear twins: QuebecTaxProcessor.2.cs ProcessTP1029_RV, RequireTP1029_RV,
-	// FixLine30And40, FormIsFilled, ErrorT1029_AE, GenTP1029_AEXML2). Lines that no calculator of this copy names
+	// FixLine30And40, ErrorT1029_AE; FormIsFilled is BRY). Lines that no calculator of this copy names
 	// (the RV computation lines, the AE address lines, the RV1 print halves) are read and written by their form
 	// line names, as the clear code has them.
 	public partial class FYA : WFL
 	{
-		/// <summary>A TP-1029.AE form is filled when one of its three kinds of work (YY, CY, IY) is ticked.</summary>
-		private bool BRY(TaxQCDataRep.CNW C)
-		{
-			return C != null && (!C.OV() && OVY(C.YY) || !C.YW() && OVY(C.CY) || !C.TV() && OVY(C.IY));
-		}
-
 		/// <summary>TP-1029.RV form C (0: V 0, 1: V 10) is needed when its line 116 credit is not zero; its
 		/// contractor and merchant names are then split into their two print lines.</summary>
 		public bool XRY(int C)
@@ -172,82 +165,6 @@ namespace A
 				if (outside)
 					C.Add(french ? "TP-1029.AE(" + sheet + "): La date à la ligne 34 doit être postérieure au 2017-04-01 et avant 2022-03-31" : "TP-1029.AE-V(" + sheet + "): The date on line 34 must be after 2017-04-01 and before 2022-03-31");
 			}
-		}
-
-		/// <summary>Fills the co-owner, contractor and merchant sections of the second TP-1029.AE (SRY does the first):
-		/// the declaration with V 10 and the TP1029_AE1 rows with V 10 and over.</summary>
-		private void QRY(TP1DDeclarationFormulaire_TP1D form)
-		{
-			TaxQCDataRep.CNW declaration = null;
-			foreach (TaxQCDataRep.CNW dataRow in BK.TP1029_AE.Rows)
-				if (dataRow.V == 10) declaration = dataRow;
-			if (declaration == null) return;
-			var coOwners = new System.Collections.Generic.List<TP1DDeclarationFormulaire_TP1DTP1D_Coproprietaires_EauxUsées_Formulaire_2>();
-			if (!declaration.WV() && declaration.R.Length > 0 && !declaration.KV() && declaration.Z.Length > 0)
-				coOwners.Add(QRY(declaration.R, declaration.Z, !declaration.QV() ? declaration.N : 0.0));
-			if (!declaration.UV() && declaration.E.Length > 0 && !declaration.RV() && declaration.D.Length > 0)
-				coOwners.Add(QRY(declaration.E, declaration.D, !declaration.NV() ? declaration.M : 0.0));
-			foreach (TaxQCDataRep.FNW dataRow in BK.TP1029_AE1.Rows)
-				if (dataRow.V >= 10 && !dataRow.DY() && !dataRow.MY() && dataRow.W.Trim().Length != 0 && dataRow.L.Trim().Length != 0)
-					coOwners.Add(QRY(dataRow.W, dataRow.L, !dataRow.HY() ? dataRow.P : 0.0));
-			if (coOwners.Count != 0)
-				form.TP1D_Coproprietaires_EauxUsées_Formulaire_2 = coOwners.ToArray();
-			var contractors = new System.Collections.Generic.List<TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_2>();
-			var merchants = new System.Collections.Generic.List<TP1DDeclarationFormulaire_TP1DTP1D_Commercants_EauxUsées_Formulaire_2>();
-			foreach (TaxQCDataRep.FNW dataRow in BK.TP1029_AE1.Rows)
-			{
-				if (dataRow.V < 10) continue;
-				if (dataRow.D > 0.0)
-				{
-					var contractor = new TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_2();
-					contractor.AE361 = string.Format(JVL.V(3209), dataRow.D);
-					contractor.AE361Specified = true;
-					if (dataRow.E > 0.0)
-					{
-						contractor.AE351 = string.Format(JVL.V(3209), dataRow.E);
-						contractor.AE351Specified = true;
-					}
-					if (!dataRow.YC() && dataRow.K.Length > 2) contractor.AE301 = dataRow.K;
-					if (!dataRow.SC() && dataRow.B.Length == 10)
-					{
-						contractor.AE311 = dataRow.B;
-						contractor.AE311Specified = true;
-					}
-					if (!dataRow.XC() && dataRow.U.Length == 10 && !dataRow.ZC() && dataRow.R.Length == 4)
-						contractor.AE321 = dataRow.U + JVL.V(16826) + dataRow.R;
-					if (!dataRow.GC() && dataRow.Z.Length > 5) contractor.AE331 = dataRow.Z;
-					if (!dataRow.DC() && dataRow.N.Length == 8) contractor.AE341 = ZLY(dataRow.N);
-					contractors.Add(contractor);
-				}
-				if (dataRow.KY > 0.0)
-				{
-					var merchant = new TP1DDeclarationFormulaire_TP1DTP1D_Commercants_EauxUsées_Formulaire_2();
-					merchant.AE441 = string.Format(JVL.V(3209), dataRow.KY);
-					merchant.AE441Specified = true;
-					if (dataRow.PY > 0.0)
-					{
-						merchant.AE431 = string.Format(JVL.V(3209), dataRow.PY);
-						merchant.AE431Specified = true;
-					}
-					if (!dataRow.UF() && dataRow.FY.Length > 2) merchant.AE411 = dataRow.FY;
-					if (!dataRow.JF() && dataRow.WY.Length == 10 && !dataRow.TF() && dataRow.LY.Length == 4)
-						merchant.AE421 = dataRow.WY + JVL.V(16826) + dataRow.LY;
-					merchants.Add(merchant);
-				}
-			}
-			if (contractors.Count > 0) form.TP1D_Entrepreneurs_EauxUsées_Formulaire_2 = contractors.ToArray();
-			if (merchants.Count > 0) form.TP1D_Commercants_EauxUsées_Formulaire_2 = merchants.ToArray();
-		}
-
-		/// <summary>A co-owner of the second TP-1029.AE; the number is sent only with exactly 9 digits.</summary>
-		private TP1DDeclarationFormulaire_TP1DTP1D_Coproprietaires_EauxUsées_Formulaire_2 QRY(string C, string A, double V)
-		{
-			var coOwner = new TP1DDeclarationFormulaire_TP1DTP1D_Coproprietaires_EauxUsées_Formulaire_2();
-			coOwner.AE221 = JWY(C);
-			coOwner.AE231 = JWY(A);
-			string number = Convert.ToString(V);
-			if (V > 0 && number.Length == 9) coOwner.AE241 = number;
-			return coOwner;
 		}
 	}
 }
