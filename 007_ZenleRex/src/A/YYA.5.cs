@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
-using ZenleRex.TaxEngine2019.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 
 namespace A
 {
@@ -1182,7 +1182,7 @@ namespace A
             if (this.QH.Equals(JVL.V(692)))
             {
 
-                if (this.W)
+                if (YYA.W)
                 {
                     if (this.RAY(this.YY.KC))
                     {
