@@ -1,0 +1,53 @@
+using System.Collections.Specialized;
+using System.Data;
+using System.Xml;
+
+namespace A
+{
+	/// <summary>
+	/// The program's (006) name for the netfile/efile side of a return's calculator (clear NetfileEfileHandlerInterface,
+	/// what VIR.EI gives): forwards to YYA. Base of QZ and WZ, which the engine's root NFL derives from.
+	/// </summary>
+	public abstract class BFR
+	{
+		private YYA Y => (YYA)this;
+
+		/// <summary>Checks before filing (isQuebec: the provincial part goes to Revenu Québec).</summary>
+		public StringCollection TP(bool C) => Y.ZT(C);
+		/// <summary>The Revenu Québec return as XML (for the 2-D barcode when C; A: provincial part only).</summary>
+		public XmlDocument YP(ZAL C, bool A, bool V) => Y.TT(C, A, V);
+		/// <summary>A filing message kept in the return's filing history (SaveFilingMessage), and a snapshot (SaveSnapShot).</summary>
+		public void XE(string C, string A) => Y.JH(C, A);
+		public void ZE(string C, string A) => Y.OH(C, A);
+	}
+
+	/// <summary>006's name for the form calculator YYA (clear TaxFormProcessor): its version, build date and province.</summary>
+	public abstract class QZ : BFR
+	{
+		public static string GKI => YYA.JFY;
+		public static string M => YYA.K;
+		/// <summary>The encoding of the filing files.</summary>
+		public static string U => YYA.A;
+		public static DataTable FGI(string C) => YYA.BWY(C);
+		public string AE => ((YYA)this).QH;
+	}
+
+	/// <summary>
+	/// 006's name for a return's federal calculator CYA, which the 13 jurisdiction calculators derive from (006's
+	/// readable twin ProvincialForms). LMI, QMI and WMI are the program's own save state of the return's form set.
+	/// </summary>
+	public abstract class WZ : QZ
+	{
+		public bool LMI, QMI;
+		public int WMI = -1;
+		/// <summary>Test build (CRA testing), and light mode (forms are not refreshed) while filing files are built.</summary>
+		public static bool KMI { get => YYA.BFY; set => YYA.BFY = value; }
+		public static bool JJ { get => CYA.EC; set => CYA.EC = value; }
+		/// <summary>The age amount's income threshold.</summary>
+		public static double CS => CYA.PF;
+		/// <summary>Moves slip amounts to the province's rows (AXY).</summary>
+		public static void PLI(VIR C, string A) => CYA.AXY((XAL)C, A);
+		/// <summary>Detaches the calculator from its return (it no longer follows its changes).</summary>
+		public void NMI() => ((CYA)this).OPY();
+	}
+}
