@@ -12,8 +12,19 @@ namespace A
 	{
 		private YYA Y => (YYA)this;
 
-		/// <summary>Checks before filing (isQuebec: the provincial part goes to Revenu Québec).</summary>
+		/// <summary>The netfile-only lines are worked out before a filing file or check (ProcessNetfileOnlyLines) and
+		/// put back after it (PostProcessNetfile), as YYA.TT does around its XML.</summary>
+		public void VP() => Y.HT();
+		public void UE() => Y.KH();
+		/// <summary>Checks before filing (isQuebec: the provincial part goes to Revenu Québec); the final review's
+		/// messages; blocking problems; eligible for NETFILE.</summary>
 		public StringCollection TP(bool C) => Y.ZT(C);
+		public StringCollection LP() => Y.JT();
+		public StringCollection FE(bool C, bool A) => Y.VH(C, A);
+		public bool WP() => Y.ZCY();
+		/// <summary>The form groups with amounts (for the EFILE return) and the additional forms.</summary>
+		public System.Collections.ArrayList NP() => Y.GT();
+		public StringCollection SE => Y.PH;
 		/// <summary>The Revenu Québec return as XML (for the 2-D barcode when C; A: provincial part only).</summary>
 		public XmlDocument YP(ZAL C, bool A, bool V) => Y.TT(C, A, V);
 		/// <summary>A filing message kept in the return's filing history (SaveFilingMessage), and a snapshot (SaveSnapShot).</summary>
