@@ -54,8 +54,12 @@ namespace A
 		/// <summary>Test build (CRA testing), and light mode (forms are not refreshed) while filing files are built.</summary>
 		public static bool KMI { get => YYA.BFY; set => YYA.BFY = value; }
 		public static bool JJ { get => CYA.EC; set => CYA.EC = value; }
-		/// <summary>The age amount's income threshold.</summary>
-		public static double CS => CYA.PF;
+		/// <summary>The age amount's income threshold, the income where the age amount is all gone, and the age amount
+		/// (the cap of its reduction, for one or both of a couple: TH.cs:77-102).</summary>
+		public static double CS => CYA.XA;
+		public static double VS => CYA.XA + CYA.BA / 0.15;
+		public static double BS => CYA.BA;
+		public static double ZS => CYA.BA;
 		/// <summary>Moves slip amounts to the province's rows (AXY).</summary>
 		public static void PLI(VIR C, string A) => CYA.AXY((XAL)C, A);
 		/// <summary>Detaches the calculator from its return (it no longer follows its changes).</summary>
