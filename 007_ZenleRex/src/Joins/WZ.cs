@@ -41,6 +41,11 @@ namespace A
 		public static string U => YYA.A;
 		public static DataTable FGI(string C) => YYA.BWY(C);
 		public string AE => ((YYA)this).QH;
+		/// <summary>The printed return's 2-D barcode: how many copy records (1 or 2), each record (C: the first), the
+		/// identity record.</summary>
+		public int XUI => ((YYA)this).NCY;
+		public string ZUI(bool C) => ((YYA)this).JCY(C);
+		public string DUI() => ((YYA)this).MCY();
 	}
 
 	/// <summary>
@@ -64,5 +69,7 @@ namespace A
 		public static void PLI(VIR C, string A) => CYA.AXY((XAL)C, A);
 		/// <summary>Detaches the calculator from its return (it no longer follows its changes).</summary>
 		public void NMI() => ((CYA)this).OPY();
+		/// <summary>Calculates the return (the step YAL.IF ends with); a.FT builds for the current return.</summary>
+		public void AFI() => ((CYA)this).QXY(YAL.RC);
 	}
 }
