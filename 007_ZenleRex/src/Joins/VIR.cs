@@ -36,10 +36,12 @@ public abstract class VIR
 	public object MK(string C, string A, int V) => X.YW(C, A, V) ?? DBNull.Value;
 	public object MK(int C, string A, string V) => YAL.JC(C).YW(A, V) ?? DBNull.Value;
 	public string JK(string C, string A) => X.OV(C, A);
+	public string JK(DataTable C, DataColumn A) => X.OV(C, A.ColumnName);
 	public string JK(DataTable C, DataColumn A, int V) => X.OV(C, A.ColumnName, V);
 	public string HK(DataTable C, DataColumn A, int V) => X.OV(C, A.ColumnName, V);
 	public double UK(string C, string A) => X.JV(C, A);
 	public double UK(string C, string A, int V) => X.JV(C, A, V);
+	public double UK(DataTable C, DataColumn A) => X.JV(C, A.ColumnName);
 	public double GK(DataTable C, DataColumn A, int V) => X.JV(C, A.ColumnName, V);
 	public double ZK(string C, string A) => X.KW(C, A);
 	public int IK(string C, string A) => X.TC(C, A);
@@ -51,6 +53,7 @@ public abstract class VIR
 	public bool FU(string C, string A) => X.HC(C, A);
 	public void GA(string C, string A, object V) => X.AV(C, A, V);
 	public void GA(string C, string A, int V, object W) => X.AV(C, A, V, W);
+	public void GA(DataTable C, DataColumn A, object V) => X.AV(C, A.ColumnName, V);
 	public void GA(int C, string A, string V, object W) => YAL.JC(C).AV(A, V, W);
 	public void GA(int C, string A, string V, int W, object R) => YAL.JC(C).AV(A, V, W, R);
 	public void TA(DataTable C, DataColumn A, int V, object W) => X.AV(C, A.ColumnName, V, W);
