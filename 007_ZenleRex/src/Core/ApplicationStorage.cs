@@ -115,10 +115,10 @@ namespace ZenleRex.TaxEngine
 			set { O("NetFileSaveDir", value); }
 		}
 
-		public static XFL Language
+		public static VFR Language
 		{
-			get { return T("Language") == "FR" ? XFL.A : XFL.C; }
-			set { O("Language", value == XFL.A ? "FR" : "EN"); }
+			get { return T("Language") == "FR" ? VFR.French : VFR.English; }
+			set { O("Language", value == VFR.French ? "FR" : "EN"); }
 		}
 
 		/// <summary>A stable id of this computer: a hash of the machine and user names, kept once made.</summary>

@@ -3,7 +3,7 @@ using System;
 namespace A
 {
 	/// <summary>Base of every form calculator (YYA): the engine component a return's forms are worked by.</summary>
-	public abstract class NFL
+	public abstract class NFL : WZ
 	{
 	}
 

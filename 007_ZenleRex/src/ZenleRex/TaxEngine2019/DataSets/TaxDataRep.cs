@@ -1632,6 +1632,7 @@ namespace ZenleRex.TaxEngine2019
 		public class HHV : TypedRow
 		{
 			internal HHV(DataRowBuilder b) : base(b) { }
+			public double EC { get => Get<double>(); set => Set(value); }
 			public double DC { get => Get<double>(); set => Set(value); }
 			public double UY { get => Get<double>(); set => Set(value); }
 			public double EY { get => Get<double>(); set => Set(value); }
@@ -2503,7 +2504,7 @@ namespace ZenleRex.TaxEngine2019
 		{
 			internal NDV(DataRowBuilder b) : base(b) { }
 			public string V { get => Get<string>(); set => Set(value); }
-			public double W { get => Get<double>(); set => Set(value); }
+			public string W { get => Get<string>(); set => Set(value); }
 			public double K { get => Get<double>(); set => Set(value); }
 			public double CV { get => Get<double>(); set => Set(value); }
 			public double S { get => Get<double>(); set => Set(value); }
@@ -4826,7 +4827,7 @@ namespace ZenleRex.TaxEngine2019
 		public class YTV : TypedRow
 		{
 			internal YTV(DataRowBuilder b) : base(b) { }
-			public double W { get => Get<double>(); set => Set(value); }
+			public string W { get => Get<string>(); set => Set(value); }
 			public string P { get => Get<string>(); set => Set(value); }
 			public string K { get => Get<string>(); set => Set(value); }
 			public string E { get => Get<string>(); set => Set(value); }

@@ -226,7 +226,7 @@ namespace ZenleRex.TaxEngine2019
 			public double XC { get => Get<double>(); set => Set(value); }
 			public string L { get => Get<string>(); set => Set(value); }
 			public double A { get => Get<double>(); set => Set(value); }
-			public double D { get => Get<double>(); set => Set(value); }
+			public string D { get => Get<string>(); set => Set(value); }
 			public string M { get => Get<string>(); set => Set(value); }
 			public string T { get => Get<string>(); set => Set(value); }
 			public string O { get => Get<string>(); set => Set(value); }
