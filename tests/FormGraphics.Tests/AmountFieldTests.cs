@@ -13,10 +13,11 @@ namespace FormGraphics.Tests
 	{
 		static HGJ Field(double value)
 		{
-			var data = new DataSet();
+			var engine = new A.XAL(false);
+			DataSet data = engine.PA;
 			data.Tables.Add("T1").Columns.Add("L150", typeof(double));
 			data.Tables["T1"].Rows.Add(value);
-			var field = new HGJ { XT = "T1", VT = "L150", SW = new VIR(data), Q = new Size(100, 14) };
+			var field = new HGJ { XT = "T1", VT = "L150", SW = engine, Q = new Size(100, 14) };
 			field.Place(new FTJ(60, 80));
 			return field;
 		}

@@ -10,13 +10,14 @@ namespace FormGraphics.Tests
 	{
 		static VIR Return()
 		{
-			var data = new DataSet();
+			var engine = new A.XAL(false);
+			DataSet data = engine.PA;
 			data.Tables.Add("Slip").Columns.Add("Payer", typeof(string));
 			data.Tables["Slip"].Rows.Add("first");
 			data.Tables["Slip"].Rows.Add("WWWWWWWW");
 			data.Tables.Add("T1").Columns.Add("L150", typeof(double));
 			data.Tables["T1"].Rows.Add(1234.5);
-			return new VIR(data);
+			return engine;
 		}
 
 		static string PageFile(params string[] lines)

@@ -36,6 +36,7 @@ public abstract class VIR
 	public object MK(string C, string A, int V) => X.YW(C, A, V) ?? DBNull.Value;
 	public object MK(int C, string A, string V) => YAL.JC(C).YW(A, V) ?? DBNull.Value;
 	public string JK(string C, string A) => X.OV(C, A);
+	public string JK(string C, string A, int V) => X.OV(C, A, V);
 	public string JK(DataTable C, DataColumn A) => X.OV(C, A.ColumnName);
 	public string JK(DataTable C, DataColumn A, int V) => X.OV(C, A.ColumnName, V);
 	public string HK(DataTable C, DataColumn A, int V) => X.OV(C, A.ColumnName, V);

@@ -145,7 +145,7 @@ public class XHJ : EGJ {
       get {
          if ( button == null ) {
             button = new Button { Text = N, FlatStyle = FlatStyle.Flat };
-            button.Click += ( s, e ) => JIR.Send( this, R );
+            button.Click += ( s, e ) => A.YAL.FC( this, R );
          }
          return button;
       }
