@@ -5,7 +5,7 @@ using A;
 /// The program's (006, 008) name for the registry of open returns, YAL (Mac TaxApplication, 006's readable twin
 /// ReturnManager): one-line forwards. A registry slot (index) and a return id (XAL.GY) are told apart as YAL does.
 /// </summary>
-public static class JIR
+public static partial class JIR
 {
 	public delegate void PFL(object sender, string message, QAU kind);
 

@@ -16,7 +16,7 @@ namespace A
 /// TaxReturn): every member is a one-line forward to XAL, YAL or the return's calculator, except the few that only the
 /// program keeps (S, C, WK, OU).
 /// </summary>
-public abstract class VIR
+public abstract partial class VIR
 {
 	private XAL X => (XAL)this;
 

@@ -8,7 +8,7 @@ namespace A
 	/// The program's (006) name for the netfile/efile side of a return's calculator (clear NetfileEfileHandlerInterface,
 	/// what VIR.EI gives): forwards to YYA. Base of QZ and WZ, which the engine's root NFL derives from.
 	/// </summary>
-	public abstract class BFR
+	public abstract partial class BFR
 	{
 		private YYA Y => (YYA)this;
 
@@ -33,7 +33,7 @@ namespace A
 	}
 
 	/// <summary>006's name for the form calculator YYA (clear TaxFormProcessor): its version, build date and province.</summary>
-	public abstract class QZ : BFR
+	public abstract partial class QZ : BFR
 	{
 		public static string GKI => YYA.JFY;
 		public static string M => YYA.K;
@@ -52,7 +52,7 @@ namespace A
 	/// 006's name for a return's federal calculator CYA, which the 13 jurisdiction calculators derive from (006's
 	/// readable twin ProvincialForms). LMI, QMI and WMI are the program's own save state of the return's form set.
 	/// </summary>
-	public abstract class WZ : QZ
+	public abstract partial class WZ : QZ
 	{
 		public bool LMI, QMI;
 		public int WMI = -1;
