@@ -30,7 +30,7 @@ namespace ZenleRex
         };
 
         private static SeriousBit.Licensing.SerialsManager SERIALS_MANAGER = null;
-        private static string SERVICE_FUNCTIONS_URL = @"http://service.example/service/service.aspx?fnc=forstudiot1";
+        private static string SERVICE_FUNCTIONS_URL => ZenleRex.Properties.Settings.Default.LicenceService;
 
         private static String ProductType
         {
