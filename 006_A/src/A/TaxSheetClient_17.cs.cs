@@ -690,7 +690,7 @@ namespace A
                 this.CI.ShowNextButton = WizardControl.Status.No;
                 this.CI.ShowBackButton = WizardControl.Status.No;
 
-                string serviceUrl = OZ.R(356240);
+                string serviceUrl = ZenleRex.Properties.Settings.Default.ZenleRex_WCFH_ServicesPrep_ServicesPrep;
                 ZenleRex.WCFH_ServicesPrep.ServicesPrep service = new ZenleRex.WCFH_ServicesPrep.ServicesPrep();
                 service.Q = serviceUrl;
                 service.RequestEncoding = Encoding.UTF8;
