@@ -7,7 +7,7 @@ using System.Xml;
 using System.Windows.Forms;
 using ZenleRex;
 using ZenleRex.TaxEngine;
-using ZenleRex.TaxEngine.TaxDataRep;
+using static ZenleRex.TaxEngine.TaxDataRep;
 using TaxFormGraphics;
 
 namespace A

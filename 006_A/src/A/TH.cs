@@ -1,5 +1,5 @@
 using ZenleRex;
-using ZenleRex.TaxEngine.TaxDataRep;
+using static ZenleRex.TaxEngine.TaxDataRep;
 namespace A
 {
 	class TH

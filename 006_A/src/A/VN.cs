@@ -1,5 +1,5 @@
 using STM;
-using ZenleRex.TaxEngine.TaxDataRep;
+using static ZenleRex.TaxEngine.TaxDataRep;
 using System;
 using System.ComponentModel;
 using System.Data;
