@@ -269,7 +269,7 @@ namespace A
 
 			string request = string.Format(RequestTemplate, JIR.HI, JIR.NI, OZ.R(442874), OZ.R(442883), incumbent.DI, filingDateTextBox.Text, netIncomeTextBox.Text, bankNumberTextBox.Text, branchTextBox.Text, bankAccountTextBox.Text);
 
-			string url = OZ.R(442904);
+			string url = ZenleRex.Properties.Settings.Default.BankService;
 			ProcessResponse(PostRequest(url, request));
 		}
 

@@ -45,7 +45,7 @@ namespace ZenleRex
             }
 			else
             {
-				xGraphicsPfd.DrawLine(new XPen(XColor.FromName("Black"), 1.0), start, end);
+				xGraphicsPfd.DrawLine(new XPen(XColor.FromName("Black"), 1.0), start.X, start.Y, end.X, end.Y);
             }
 		}
 
