@@ -7,10 +7,11 @@ using ZenleRex.TaxEngine;
 
 namespace Filing.Tests
 {
-	public class ActivationTests : IClassFixture<Services>
+	public class ActivationTests
 	{
-		public ActivationTests(Services services) { }
-
+		/// <summary>Activation by licence key and by activation key, through the program's dialog: both are refused (the
+		/// request's signing keys are placeholders, the activation key is no valid serial), the dialog stays open with the
+		/// reason, and the program stays in trial.</summary>
 		[Fact]
 		public void AnActivationIsRefusedAndTheProgramStaysInTrial()
 		{
@@ -22,7 +23,8 @@ namespace Filing.Tests
 				foreach (var button in new[] { "m_activate", "m_apply" })
 				{
 					T<TextBox>(dialog, "m_status").Text = "";
-					typeof(SoftwareActivation).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(dialog, new object[] { T<Button>(dialog, button), EventArgs.Empty });
+					typeof(SoftwareActivation).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(EventArgs) }, null)
+						.Invoke(dialog, new object[] { T<Button>(dialog, button), EventArgs.Empty });
 					Assert.NotEqual("", T<TextBox>(dialog, "m_status").Text);
 					Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
 				}
