@@ -6,9 +6,18 @@ namespace A
 	/// <summary>
 	/// Amount text in the program's number format (set at start in a.IO): T shows an amount as "{0:n}" does,
 	/// O reads it back, K filters keys typed into an amount box, M drops the blanks from an amount text.
+	/// An instance (a.VI) holds N, the menu images (indices 0-12; the images are blank placeholders).
 	/// </summary>
 	public class QW
 	{
+		public readonly System.Windows.Forms.ImageList N = new System.Windows.Forms.ImageList();
+
+		public QW()
+		{
+			for (int i = 0; i < 13; i++)
+				N.Images.Add(new System.Drawing.Bitmap(16, 16));
+		}
+
 		public static string T(double amount) => amount.ToString("N", CultureInfo.CurrentCulture);
 
 		/// <summary>Reads an amount, with or without group separators and currency sign; text that is no number reads as 0.</summary>
