@@ -250,7 +250,7 @@ namespace A
 
 		void UH(Object sender, EventArgs e)
 		{
-			int selection = JIR.QS.C;
+			var selection = JIR.QS.C;
 		}
 
 		/// <summary>

@@ -152,7 +152,7 @@ namespace A
 			// Turns VS and KH back on. Passing true also clears MI, so the title loses its MI part
 			// until HN sets it again.
 			VS.Enabled = true;
-			KH(value: true);
+			KH(bEnable: true);
 			if (S)
 			{
 				MI = null;
