@@ -38,6 +38,9 @@ namespace A
 			return format.NegativeSign.IndexOf(key) >= 0 && text.IndexOf(format.NegativeSign, System.StringComparison.Ordinal) < 0;
 		}
 
+		/// <summary>Gives a dialog's button the program's pointer: the hand over a clickable button.</summary>
+		public static void A(System.Windows.Forms.Control C) => C.Cursor = System.Windows.Forms.Cursors.Hand;
+
 		public static string M(string text) => string.Concat(text.Where(c => !char.IsWhiteSpace(c)));
 	}
 }
