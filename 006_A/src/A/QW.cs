@@ -6,9 +6,18 @@ namespace A
 	/// <summary>
 	/// Amount text in the program's number format (set at start in a.IO): T shows an amount as "{0:n}" does,
 	/// O reads it back, K filters keys typed into an amount box, M drops the blanks from an amount text.
+	/// An instance (a.VI) holds N, the menu images (indices 0-12; the images are blank placeholders).
 	/// </summary>
 	public class QW
 	{
+		public readonly System.Windows.Forms.ImageList N = new System.Windows.Forms.ImageList();
+
+		public QW()
+		{
+			for (int i = 0; i < 13; i++)
+				N.Images.Add(new System.Drawing.Bitmap(16, 16));
+		}
+
 		public static string T(double amount) => amount.ToString("N", CultureInfo.CurrentCulture);
 
 		/// <summary>Reads an amount, with or without group separators and currency sign; text that is no number reads as 0.</summary>
@@ -28,6 +37,9 @@ namespace A
 				return text.IndexOf(format.NumberDecimalSeparator, System.StringComparison.Ordinal) < 0;
 			return format.NegativeSign.IndexOf(key) >= 0 && text.IndexOf(format.NegativeSign, System.StringComparison.Ordinal) < 0;
 		}
+
+		/// <summary>Gives a dialog's button the program's pointer: the hand over a clickable button.</summary>
+		public static void A(System.Windows.Forms.Control C) => C.Cursor = System.Windows.Forms.Cursors.Hand;
 
 		public static string M(string text) => string.Concat(text.Where(c => !char.IsWhiteSpace(c)));
 	}
