@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using static ZenleRex.TDD.Schema.TDDDataRep;
 using System.Xml;
-using ZenleRex.TaxEngine.TaxDataRep;
+using static ZenleRex.TaxEngine.TaxDataRep;
 
 namespace A
 {

@@ -5,7 +5,7 @@ using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using ZenleRex;
 using ZenleRex.TaxEngine;
-using ZenleRex.TaxEngine.TaxQCDataRep;
+using static ZenleRex.TaxEngine2019.TaxQCDataRep;
 using System;
 using System.Collections.Specialized;
 using System.ComponentModel;
