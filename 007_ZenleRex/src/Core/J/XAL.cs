@@ -290,6 +290,7 @@ namespace A
 			if (C == JVL.V(146)) return JY is FYA ? new IFL(this, A) : new YVL(this, A);
 			if (C == JVL.V(23627)) return new GMW(this, A);
 			if (C == JVL.V(1423)) return new MAL(this);
+			if (C == JVL.V(4894)) return new AVL(this);
 			return null;
 		}
 
