@@ -1,0 +1,103 @@
+using ZenleRex.TaxEngine2019;
+using ZenleRex.TaxEngine;
+using A;
+
+namespace A
+{
+	// The Mac program's names for members of the form calculator YYA (its TaxFormProcessor), the federal calculator
+	// CYA (TaxProcessor) and the Quebec calculator FYA (QuebecTaxProcessor): one-line forwards.
+	public abstract partial class YYA
+	{
+		/// <summary>Set by the Mac program at start (MainWindow.AwakeFromNib).</summary>
+		public static bool IsMAC;
+		/// <summary>The form has data (it is printed, and its selected financial data records are filed): IH.</summary>
+		public bool ShouldPrint => IH;
+		public bool HasSFDRecords => IH;
+
+		/// <summary>The provincial NETFILE lines by table and field (columns Table, Field, Col, Type) that the condensed
+		/// print lists. The mapping resource is not in the given code, so the table has no lines.</summary>
+		public System.Data.DataTable GetProvNetFileTable()
+		{
+			System.Data.DataTable table = new System.Data.DataTable("ProvNetFile");
+			foreach (string column in new[] { "Table", "Field", "Col", "Type" }) table.Columns.Add(column);
+			return table;
+		}
+	}
+
+	public abstract partial class CYA
+	{
+		/// <summary>Schedule 8 is replaced by RC381 (the filer is exempt: the worksheets are cleared, BQY).</summary>
+		public bool IsUsingRC381 => KQY;
+	}
+
+	public partial class FYA
+	{
+		// Which Revenu Québec schedules and forms the return needs (the TP-1D filing includes the same ones, DNY).
+		public bool RequireSA => PJY;
+		public bool RequireSB => SJY;
+		public bool RequireSC => XJY;
+		public bool RequireSE => NJY;
+		public bool RequireSD => OZY;
+		public bool RequireSF => TJY;
+		public bool RequireSG => MGY;
+		public bool RequireSH => CMY;
+		public bool RequireSK => RMY;
+		public bool RequireSL => MMY;
+		public bool RequireSM => OMY;
+		public bool RequireSN => YTY;
+		public bool RequireSO => FTY;
+		public bool RequireSJ => KMY;
+		public bool RequireTPZ1029MD5(int C) => SMY(C);
+		public bool RequireSP => PTY;
+		public bool RequireSQ => BTY;
+		public bool RequireSR => XTY;
+		public bool RequireSS => NTY;
+		public bool RequireST => DTY;
+		public bool RequireLM53 => TMY;
+		public bool RequireSV => YZY;
+		public bool RequireTP232_1 => AZY;
+		public bool RequireTP59(int C) => BNY(C);
+		public bool RequireTP75_2 => BZY;
+		public bool RequireTP752_HA => NXY;
+		public bool RequireTP776_1_ND => MRY;
+		public bool RequireTP78 => RZY;
+		public bool RequireTP274 => DXY;
+		public bool RequireTP78_4 => SZY;
+		public bool RequireTP1029_9(int C) => HRY(C);
+		public bool RequireTP1029_RV(int C) => XRY(C);
+		public bool RequireTP1029_AE(int C) => WRY(C);
+		public bool RequireTP1029_BF => HXY;
+		public bool RequireTP776_42 => PZY;
+		public bool RequireVD358 => SNY;
+	}
+}
+
+namespace ZenleRex.TaxEngine
+{
+	/// <summary>The Quebec business statement calculator (TP-80, J's IFL) under the Mac program's name, with its statics.</summary>
+	public class TP80Processor : IFL
+	{
+		public TP80Processor(TaxEngineManager C, int A) : base((XAL)C, A) { }
+		public static bool HasTP1086_23_12(int C) => XOY(C);
+		public static bool HasTP1086_23_12A(int C) => ROY(C);
+		public static bool HasTP80_1(int C) => IIC(C);
+		public static void ClearKeyingSummaryData() => ZOY();
+		public void SetKeyingSummaryData(int C) => NOY(C);
+	}
+
+	/// <summary>The Quebec rental statement calculator (TP-128, J's GMW) under the Mac program's name, with its statics.</summary>
+	public class TP128Processor : GMW
+	{
+		public TP128Processor(TaxEngineManager C, int A) : base((XAL)C, A) { }
+		public static bool HasTP1086_23_12(int C) => XOY(C);
+		public static bool HasTP1086_23_12A(int C) => ROY(C);
+		public static void ClearKeyingSummaryData() => ZOY();
+		public void SetKeyingSummaryData(int C) => NOY(C);
+	}
+
+	/// <summary>The rental statements (T776; J's VVL): T776COUNT statements per return.</summary>
+	public static class TaxFormT776Processor
+	{
+		public const int T776COUNT = VVL.WT;
+	}
+}
