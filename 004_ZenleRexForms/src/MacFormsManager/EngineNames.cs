@@ -5,4 +5,3 @@ global using TaxFormProcessor = A.YYA;
 global using NetfileEfileHandlerInterface = A.YYA;
 global using TaxProcessor = A.CYA;
 global using UserId = ZenleRex.TaxEngine2019.UserId;
-global using DbDriverInterface = ZenleRex.TaxEngine2019.DbDriverInterface;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
 using A;
@@ -84,7 +85,8 @@ namespace ZenleRex.TaxEngine
 		public void UnlinkReturns() => X.UnlinkReturns();
 
 		// The return file: its driver, save, close.
-		public DbDriverInterface DBDriver => X.DY;
+		/// <summary>The return file, once the return is opened from or saved to one by the Mac program.</summary>
+		public DbDriverInterface DBDriver => X.DY as DbDriverInterface;
 		public void Save() => X.TF();
 		public void CloseDb() => X.DY?.Close();
 	}
@@ -114,12 +116,32 @@ namespace ZenleRex.TaxEngine
 		public static void VersionCheck(DbDriverInterface C, ProductVersionType A) => ZenleRex.TaxEngine2019.SchemaVersion.VersionCheck(C, (ZenleRex.TaxEngine2019.ProductVersionType)A);
 	}
 
-	/// <summary>The return file in SQLite (J's driver) with the Mac program's constructor without password and Open.</summary>
-	public class SQLiteDbDriver : ZenleRex.TaxEngine2019.SQLiteDbDriver
+	/// <summary>A return file (J's BFL) with the Mac program's names: its connection, open, its user records.</summary>
+	public interface DbDriverInterface : ZenleRex.TaxEngine2019.DbDriverInterface
+	{
+		IDbConnection Connection { get; }
+		void Open();
+		List<UserId> ListUsers(string C);
+	}
+
+	/// <summary>The return file in SQLite (J's driver) with the Mac program's names.</summary>
+	public class SQLiteDbDriver : ZenleRex.TaxEngine2019.SQLiteDbDriver, DbDriverInterface
 	{
 		public SQLiteDbDriver(string file) : base(file, "") { }
 		public SQLiteDbDriver(string file, string password) : base(file, password) { }
+		public IDbConnection Connection => Z;
 		public void Open() => D();
+
+		/// <summary>The filers whose returns the file holds (one a file: the UserInfo row), user name C unused.</summary>
+		public List<UserId> ListUsers(string C)
+		{
+			DataSet data = new DataSet();
+			data.Tables.Add(new ZenleRex.TaxEngine2019.TaxDataRep().UserInfo.Clone());
+			Fill(data);
+			List<UserId> users = new List<UserId>();
+			foreach (DataRow row in data.Tables[0].Rows) users.Add(new UserId("", "", Convert.ToInt32(row["A"]), "", this));
+			return users;
+		}
 	}
 
 	/// <summary>The registry of open returns (YAL) under the Mac program's name: one-line forwards.</summary>

@@ -13,6 +13,8 @@ namespace A
 		/// <summary>The form has data (it is printed, and its selected financial data records are filed): IH.</summary>
 		public bool ShouldPrint => IH;
 		public bool HasSFDRecords => IH;
+		/// <summary>Records a filing message (category C: T1 NETFILE, T1135) in the return's filing history.</summary>
+		public void SaveFilingMessage(string C, string A) => JH(C, A);
 
 		/// <summary>The provincial NETFILE lines by table and field (columns Table, Field, Col, Type) that the condensed
 		/// print lists. The mapping resource is not in the given code, so the table has no lines.</summary>
