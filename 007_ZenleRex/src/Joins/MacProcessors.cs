@@ -71,6 +71,27 @@ namespace A
 		public bool RequireTP1029_BF => HXY;
 		public bool RequireTP776_42 => PZY;
 		public bool RequireVD358 => SNY;
+		public bool RequireSF_A => TJY;
+		public bool RequiredLM => KEY;
+		public bool RequireTP1029_8_66_2 => FRY;
+		public bool RequireTP1029_AE1(int C) => LRY(C);
+		public bool RequireTP1029_TM => MXY;
+		public bool RequireTP348(int C) => WZY(C);
+		public bool RequireTP772 => NZY;
+		public bool RequireTP965_32 => EZY;
+		public bool RequireTP752_0_0_6 => TZY;
+		public bool RequireTP726_7 => ZNY;
+		/// <summary>TP-350.1 has amounts.</summary>
+		public bool RequireTP350_1 => Z.MV(BK.TP350_1) != 0.0;
+		// The engine's Quebec data (TaxQCDataRep) holds no table for these forms and attachments, so no return needs them.
+		public bool RequireSE_att => false;
+		public bool RequireSOAtt => false;
+		public bool RequireTP59S => false;
+		public bool RequireTP59S_Part3 => false;
+		public bool RequireTP752_PC => false;
+		public bool TP1029_AN_A => false;
+		/// <summary>Brings the return's values up to date before the filing's forms are chosen: the calculator's full pass.</summary>
+		public void ProcessForNetfile() => QXY(Z);
 	}
 }
 
