@@ -98,11 +98,11 @@ namespace ZenleRex
             {
                 if (IsForCRAEnabled)
                 {
-                    return "https://apps-ct.cra-arc.gc.ca/ebci/pfno/ws/services/FileReturnService";
+                    return ApplicationStorage.GetStringValue("NetfileTestServer");
                 }
                 else
                 {
-                    return "https://apps.cra-arc.gc.ca/ebci/pfno/ws/services/FileReturnService";
+                    return ApplicationStorage.GetStringValue("NetfileServer");
                 }
             }
         }
@@ -933,10 +933,10 @@ namespace ZenleRex
                 strToSend = strToSend.Replace("NAC_CHECK_TAG", "");
                 strToSend = string.Format(strToSend, sin, birthDate, "2020", pay, strT1135Content);
 
-                string serverURL = @"https://apps.cra-arc.gc.ca/ebci/efes/frrms/ws/services/FileFormService";
+                string serverURL = ApplicationStorage.GetStringValue("T1135Server");
                 if (IsForCRAEnabled)
                 {
-                    serverURL = @"https://apps-ct.cra-arc.gc.ca/ebci/efes/frrms/ws/services/FileFormService";
+                    serverURL = ApplicationStorage.GetStringValue("T1135TestServer");
                 }
 
                 return HandleReturnStream(SendSOAPContent(serverURL, strToSend), true);

@@ -15,6 +15,8 @@ namespace A
 		public bool HasSFDRecords => IH;
 		/// <summary>Records a filing message (category C: T1 NETFILE, T1135) in the return's filing history.</summary>
 		public void SaveFilingMessage(string C, string A) => JH(C, A);
+		/// <summary>Saves the filing's snapshot in the return's history: confirmation code C, date A (OH).</summary>
+		public void SaveSnapShot(string C, string A) => OH(C, A);
 
 		/// <summary>The provincial NETFILE lines by table and field (columns Table, Field, Col, Type) that the condensed
 		/// print lists. The mapping resource is not in the given code, so the table has no lines.</summary>
