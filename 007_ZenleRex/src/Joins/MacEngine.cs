@@ -40,6 +40,7 @@ namespace ZenleRex.TaxEngine
 		public void SetData(string C, string A, object V) => X.AV(C, A, V);
 		public void SetData(string C, string A, int V, object W) => X.AV(C, A, V, W);
 		public void SetData2(DataTable C, DataColumn A, int V, object W) => X.AV(C, A.ColumnName, V, W);
+		public void SetData(int C, string A, string V, object W) => YAL.MC(C)?.AV(A, V, W);
 		public double GetValue(DataTable C, DataColumn A, int V) => X.JV(C, A.ColumnName, V);
 		public string GetString(DataTable C, DataColumn A, int V) => X.OV(C, A.ColumnName, V);
 		public void SetData(DataTable C, DataColumn A, object V) => X.AV(C, A.ColumnName, V);
@@ -53,6 +54,7 @@ namespace ZenleRex.TaxEngine
 
 		// Recalculation of a table or the whole return; a bulk update; loading (no change events).
 		public void RefreshTable(string C) => X.YV(C);
+		public void RefreshTable(string C, string A) => X.YV(C);
 		public void RefreshReturn() => X.CV();
 		public void StartTransaction() => X.JA("");
 		public void CommitTransaction() => X.TA();
@@ -79,7 +81,8 @@ namespace ZenleRex.TaxEngine
 		public StringCollection GetProvForms() => provForms;
 
 		// The spouse's return: linked, its manager and id, link and unlink.
-		public bool IsLinkedReturns => X.OC;
+		public bool IsLinkedReturns { get => X.OC; set { if (!value) X.UnlinkReturns(); } }
+		public void LinkReturns(int C) => X.LinkReturns(TaxApplication.BySin(C));
 		public TaxEngineManager SpouseEngineMgr => X.YF;
 		public int SpouseReturnId => X.IF;
 		public void UnlinkReturns() => X.UnlinkReturns();
@@ -88,7 +91,34 @@ namespace ZenleRex.TaxEngine
 		/// <summary>The return file, once the return is opened from or saved to one by the Mac program.</summary>
 		public DbDriverInterface DBDriver => X.DY as DbDriverInterface;
 		public void Save() => X.TF();
+		public string Password { get => X.OU; set => X.OU = value; }
+		public string ProductType { get => X.DY.ProductType; set => X.DY.ProductType = value; }
+		/// <summary>Makes the return of filer C the current one; its id.</summary>
+		public int Activate(int C) => TaxApplication.Activate(C);
 		public void CloseDb() => X.DY?.Close();
+		/// <summary>Closes the return: its registry slot is freed and its file closed.</summary>
+		public void Close() { YAL.NC(X.GY); X.DY?.Close(); }
+		/// <summary>The provincial NETFILE lines the return prints (its calculator's GetProvNetFileTable).</summary>
+		public DataTable PrintMappingTable { get; set; }
+		/// <summary>The filer's name, as the return lists are labelled.</summary>
+		public string ReturnName => (X.OV("UserInfo", "FirstName") + " " + X.OV("UserInfo", "LastName")).Trim();
+
+		// The return's file in the recent-file list (YAL.KC: label, separator, path), first when saved or opened.
+		private string file;
+		public void AddFileToHistory(string C)
+		{
+			RemoveFileFromHistory();
+			file = C;
+			YAL.KC.Insert(0, ReturnName + JVL.V(400452) + C);
+			while (YAL.KC.Count > 4) YAL.KC.RemoveAt(4);
+			YAL.UC();
+		}
+		public void RemoveFileFromHistory()
+		{
+			for (int i = YAL.KC.Count - 1; file != null && i >= 0; i--)
+				if (YAL.KC[i].EndsWith(JVL.V(400452) + file)) YAL.KC.RemoveAt(i);
+			file = null;
+		}
 	}
 
 	/// <summary>Language of the forms (YAL.K, J's XFL: English C, French A) under the Mac program's spellings.</summary>
@@ -153,8 +183,26 @@ namespace ZenleRex.TaxEngine
 		public static bool IsProductVersionNetfile => YAL.BY;
 		public static ProductVersionType ProductVersion => YAL.BY ? ProductVersionType.Standard : ProductVersionType.PRODUCTVERSIONTYPE_PRO;
 		public static TaxEngineManager EngineForId(int C) => YAL.MC(C);
-		public static int Activate(int C) => YAL.TC(C);
 		public static void InitListOfdependants() => YAL.YF();
+		public static void InitListOfdependants(TaxEngineManager C) => YAL.YF((XAL)C);
+		/// <summary>Opens the return of user A from file C; its id.</summary>
+		public static int Load(DbDriverInterface C, UserId A) => YAL.JC(YAL.OC(C, A)).GY;
+
+		// The Mac program finds returns by their filer's SIN, the engine by id (XAL.GY).
+		internal static XAL BySin(int C)
+		{
+			for (int i = 0, found = 0; found < YAL.EC(); i++)
+			{
+				XAL x = YAL.JC(i);
+				if (x.GY == -1) continue;
+				if (x.SIN == C) return x;
+				found++;
+			}
+			return null;
+		}
+		public static TaxEngineManager Engine(int C) => BySin(C);
+		/// <summary>Makes the return of filer C the current one; its id (-1 when none is open).</summary>
+		public static int Activate(int C) { XAL x = BySin(C); return x == null || YAL.TC(x.GY) < 0 ? -1 : x.GY; }
 	}
 
 	// The Mac program's names for the 13 jurisdiction calculators, those YAL.IF builds for the same provinces.

@@ -10,6 +10,9 @@ namespace A
 	{
 		/// <summary>Set by the Mac program at start (MainWindow.AwakeFromNib).</summary>
 		public static bool IsMAC;
+		public static string CurrentVersion => JFY;
+		/// <summary>The filer is married or common-law (DVY).</summary>
+		public bool IsMaried => DVY;
 		/// <summary>The form has data (it is printed, and its selected financial data records are filed): IH.</summary>
 		public bool ShouldPrint => IH;
 		public bool HasSFDRecords => IH;
