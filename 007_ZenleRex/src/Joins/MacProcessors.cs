@@ -35,6 +35,13 @@ namespace A
 	{
 		/// <summary>Schedule 8 is replaced by RC381 (the filer is exempt: the worksheets are cleared, BQY).</summary>
 		public bool IsUsingRC381 => KQY;
+		// The return manager's calls after it builds a return's calculator, as the program's a.FT and new-return steps
+		// make them (WZ.AFI, IFI, FFI, LMI): the full pass, the credits claimed with the spouse's return, the provincial
+		// credits of a single filer, and the return not yet saved.
+		public void ClearInputFields() => QXY(YAL.RC);
+		public void ClaimCredits(bool C) => AO(C);
+		public void ClaimProvincialCredits(bool C) => PO(C);
+		public bool NewReturn { get => LMI; set => LMI = value; }
 	}
 
 	public partial class FYA
