@@ -59,6 +59,7 @@ namespace ZenleRex.TaxEngine
 		public void StartTransaction() => X.JA("");
 		public void CommitTransaction() => X.TA();
 		public bool Loading { get => X.WA; set => X.WA = value; }
+		public bool DisableNotification { get => X.DA; set => X.DA = value; }
 
 		// The return: province symbol, deceased, its calculators, the tables left out of the filing, the form being edited.
 		public string ProvSymbol => X.WF;

@@ -20,6 +20,13 @@ namespace A
 		public void SaveFilingMessage(string C, string A) => JH(C, A);
 		/// <summary>Saves the filing's snapshot in the return's history: confirmation code C, date A (OH).</summary>
 		public void SaveSnapShot(string C, string A) => OH(C, A);
+		// The filing (NetfileEfileHandlerInterface): netfile-only lines worked out and put back around the XML, the
+		// NETFILE XML, and the filing's tabs and values.
+		public void ProcessNetfileOnlyLines() => HT();
+		public void PostProcessNetfile() => KH();
+		public string GenNetFile(ZAL C) => NH(C);
+		public ZenleRex.TaxEngine2019.TaxDataRep.FilingsTabDataTable FilingsTab => EH;
+		public ZenleRex.TaxEngine2019.TaxDataRep.FilingsValuesDataTable FilingsValues => DH;
 
 		/// <summary>The provincial NETFILE lines by table and field (columns Table, Field, Col, Type) that the condensed
 		/// print lists. The mapping resource is not in the given code, so the table has no lines.</summary>
