@@ -48,8 +48,9 @@ namespace ZenleRex.TaxEngine
 		public int RowCount(string C) => X.WV(C);
 		public int RowCount(DataTable C) => C == null ? 0 : C.Rows.Count;
 		public DataTable FindTable(string C) => X.BA(C);
-		public int GetSeq(DataTable C, int A) => X.CW(C, A);
-		public int GetSeq(string C, int A) => X.CW(X.BA(C), A);
+		/// <summary>The sequence of row A: its key (XAL.CW), or the row's index in a table without a key column.</summary>
+		public int GetSeq(DataTable C, int A) => X.CW(C, A) < 0 && C != null && A >= 0 && A < C.Rows.Count ? A : X.CW(C, A);
+		public int GetSeq(string C, int A) => GetSeq(X.BA(C), A);
 		public ZenleRex.TaxEngine2019.TaxDataRep DataCache => X.PA;
 
 		// Recalculation of a table or the whole return; a bulk update; loading (no change events).
