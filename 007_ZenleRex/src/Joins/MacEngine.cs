@@ -139,7 +139,9 @@ namespace ZenleRex.TaxEngine
 	public enum ProductVersionType
 	{
 		PRODUCTVERSIONTYPE_N = ZenleRex.TaxEngine2019.ProductVersionType.PTVersionZenleRex, Standard = PRODUCTVERSIONTYPE_N,
-		PRODUCTVERSIONTYPE_Enterprise = ZenleRex.TaxEngine2019.ProductVersionType.PTVersionZenleRexEnterprise, PRODUCTVERSIONTYPE_PRO
+		PRODUCTVERSIONTYPE_Enterprise = ZenleRex.TaxEngine2019.ProductVersionType.PTVersionZenleRexEnterprise,
+		/// <summary>An edition of its own (after the backup kind, 2).</summary>
+		PRODUCTVERSIONTYPE_PRO = 3
 	}
 
 	/// <summary>The return file's version check (SchemaVersion) for the Mac program's edition names.</summary>
@@ -164,7 +166,7 @@ namespace ZenleRex.TaxEngine
 		public IDbConnection Connection => Z;
 		public void Open() => D();
 
-		/// <summary>The filers whose returns the file holds (one a file: the UserInfo row), user name C unused.</summary>
+		/// <summary>The filers whose returns the file holds (one a file: the UserInfo row, SIN in its column A), user name C unused.</summary>
 		public List<UserId> ListUsers(string C)
 		{
 			DataSet data = new DataSet();
