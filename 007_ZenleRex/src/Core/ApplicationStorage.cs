@@ -10,7 +10,7 @@ namespace ZenleRex.TaxEngine
 	/// Settings kept between runs, shared by the engine and the front ends: one "name=value" file in the
 	/// user's application-data folder (section and name joined by '\'), read once and written on every change.
 	/// </summary>
-	public static class ApplicationStorage
+	public static partial class ApplicationStorage
 	{
 		public static string LicKey = "LicKey", ActKey = "ActKey";
 		public static bool ActivationDataUpdated, bStateStudio, IsForCRAEnabled;
