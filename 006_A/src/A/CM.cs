@@ -6,7 +6,7 @@ namespace A
 {
 	/// <summary>
 	/// The returns of an opened tax file (OpenTaxFileForm, XT): KI sets the file and lists its entries;
-	/// QI are the ticked entries, WI all of them; ticking raises U.
+	/// QI are the ticked entries, WI all of them; ticking an entry raises U with it; XI ticks the entry named N.
 	/// </summary>
 	public class CM : System.Windows.Forms.UserControl
 	{
@@ -18,17 +18,17 @@ namespace A
 			InitializeComponent();
 		}
 
-		public delegate void YM(object sender);
+		public delegate void YM(WFR item);
 		public event YM U;
 		private List<WFR> B = new List<WFR>();
 
-		public DR KI
+		public YFR KI
 		{
 			set
 			{
 				this.B.Clear();
 				this.list.Items.Clear();
-				foreach (WFR entry in value.QI)
+				foreach (WFR entry in value.RI(null))
 				{
 					this.B.Add(entry);
 					this.list.Items.Add(entry.firstName + " " + entry.lastName);
@@ -54,8 +54,15 @@ namespace A
 
 		private void OnItemCheck(object sender, ItemCheckEventArgs e)
 		{
-			if (this.U != null)
-				this.U(this);
+			if (this.U != null && e.NewValue == CheckState.Checked)
+				this.U(this.B[e.Index]);
+		}
+
+		public void XI(int N)
+		{
+			int index = this.B.FindIndex(entry => entry.N == N);
+			if (index >= 0)
+				this.list.SetItemChecked(index, true);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -9,7 +9,7 @@ namespace A
 	/// The service addresses (GI, Z entry points, C, V pages) are application settings read from the
 	/// program's .config file: no address is fixed in code.
 	/// </summary>
-	public sealed class NM : ApplicationSettingsBase
+	public sealed class NM : DW
 	{
 		public static readonly NM VS = (NM)Synchronized(new NM());
 
@@ -46,5 +46,11 @@ namespace A
 		[UserScopedSetting, DefaultSettingValue("")] public string VI { get => G(); set => this[nameof(VI)] = value; }
 		[UserScopedSetting, DefaultSettingValue("")] public string QI { get => G(); set => this[nameof(QI)] = value; }
 		[UserScopedSetting, DefaultSettingValue("")] public string CI { get => G(); set => this[nameof(CI)] = value; }
+	}
+
+	/// <summary>The e-file settings as TaxNetFileForm names them: L counts the e-files saved.</summary>
+	public abstract class DW : ApplicationSettingsBase
+	{
+		[UserScopedSetting, DefaultSettingValue("0")] public int L { get => (int)this[nameof(L)]; set => this[nameof(L)] = value; }
 	}
 }

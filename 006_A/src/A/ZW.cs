@@ -23,6 +23,8 @@ namespace A {
 		/// ArrayList also hooks OldRuleDocs. Any other type leaves the list empty, and each
 		/// ArrayList call adds the handler again.
 		/// </summary>
+		public void K(WFR rCh) { SetFile(rCh); }
+
 		public void SetFile(WFR rCh) {
 			m_fLocal = rCh;
 			if(m_fLocal.W is System.Collections.Specialized.StringCollection) {

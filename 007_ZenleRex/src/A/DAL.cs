@@ -7,7 +7,7 @@ using System . Text ;
 using System . IO ;
 using System . Collections . Generic ;
 using static ZenleRex . TaxEngine2019 . TaxDataRep ;
-public class DAL
+public class DAL : FSR
 {
 public static byte C = 1 ;
 public string A ;
