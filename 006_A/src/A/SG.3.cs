@@ -400,11 +400,11 @@ namespace A
             {
                 if (JIR.O == VFR.Standard)
                 {
-                    this.Text = $"{global::A.OZ.R(229339)}{RI.Text}{global::A.OZ.R(5954)}{AI.Text}";
+                    this.Text = $"{(global::A.OZ.R(229339))}{RI.Text}{(global::A.OZ.R(5954))}{AI.Text}";
                 }
                 else
                 {
-                    this.Text = $"{global::A.OZ.R(229402)}{RI.Text}{global::A.OZ.R(5954)}{AI.Text}";                   
+                    this.Text = $"{(global::A.OZ.R(229402))}{RI.Text}{(global::A.OZ.R(5954))}{AI.Text}";                   
                 }
             }
 

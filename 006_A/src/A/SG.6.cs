@@ -537,14 +537,14 @@ namespace A
             {
                 if (EY.FU(global::A.OZ.R(46331), global::A.OZ.R(72152)))
                 {
-                    YH.D();
+                    global::A.YH.D();
                     // Repeats YH.D with an error message until the OZ.R(55554) value is no longer
                     // near zero or the OZ.R(72167) text starts with OZ.R(6189). The loop has no
                     // other exit.
                     while (EE((EY.UK(global::A.OZ.R(5918), global::A.OZ.R(55554)))) && !EY.MK(global::A.OZ.R(5918), global::A.OZ.R(72167)).ToString().StartsWith(global::A.OZ.R(6189)))
                     {
                         MessageBox.Show(this, XAU.O(WAU.RJ_2022_FORMER_PRACTITIONER), global::A.OZ.R(23977), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        YH.D();
+                        global::A.YH.D();
                     }
                     if (EY.FU(global::A.OZ.R(46331), global::A.OZ.R(231332)))
                     {

@@ -14,15 +14,17 @@ namespace A {
 		public static string[,] MI;
 
 		private readonly VIR engine;
-		private readonly Crownwood.Magic.Controls.TabPage page;
+		private readonly System.Windows.Forms.Panel page;
 		private AJ shown;
 
-		public ZJ(VIR engine, Crownwood.Magic.Controls.TabPage page) {
+		public ZJ(VIR engine, System.Windows.Forms.Panel page) {
 			this.engine = engine;
 			this.page = page;
 		}
 
 		public bool Q { get; set; }
+		/// <summary>The title of the slip last asked for (the wizard keeps one ZJ per page, SG.EV).</summary>
+		public string T { get; private set; } = "";
 
 		public void L(bool show) { Show(show, SlipDefinitions.T4Def); }
 		public void C(bool show) { Show(show, SlipDefinitions.RC62Def); }
@@ -64,6 +66,7 @@ namespace A {
 
 		private void Show(bool show, string[,] definition) {
 			W();
+			T = definition[0, 1];
 			if (!show) {
 				return;
 			}

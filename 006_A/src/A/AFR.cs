@@ -1,0 +1,6 @@
+namespace A
+{
+	/// <summary>The Quebec calculator (the engine's FYA, as a.FT's LZ) that the profile wizard builds for a return: for the
+	/// return's own slot (VIR.BI), with its Quebec data made when the return has none yet.</summary>
+	public class AFR : FYA { public AFR(VIR C) : base((XAL)C, C.BI, true) { } }
+}

@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace A
+{
+	/// <summary>The profile wizard's page for return C in its province (SG.OP picks it by the province code).</summary>
+	public class ZQ : UserControl
+	{
+		public ZQ(VIR C) { Dock = DockStyle.Fill; }
+	}
+}
