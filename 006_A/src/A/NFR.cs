@@ -17,7 +17,7 @@ namespace A
 	/// </summary>
 	public class NFR : YFR
 	{
-		private static readonly FieldInfo[] Texts = Array.FindAll(typeof(WFR).GetFields(), f => f.FieldType == typeof(string) && f.Name != "K");
+		private static readonly FieldInfo[] Texts = Array.FindAll(typeof(WFR).GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly), f => f.FieldType == typeof(string) && f.Name != "K");
 		private readonly string path, hash;
 		private SqliteConnection connection;
 

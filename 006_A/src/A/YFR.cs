@@ -1,15 +1,57 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using ZenleRex.TaxEngine2019;
 
 namespace A
 {
 	/// <summary>
 	/// A store of returns (clear name IReturnStore): a return file (NFR) or the store of store mode (JL.CI). RI lists its
 	/// entries, D names it in the year lists; JIR.ES reads a return's data with Fill, VIR.VU/PU write it with Write.
+	/// As the engine's driver (BFL) it holds a return per entry: each return's DataSet is tied (Ids, kept across stores for
+	/// the session) to the entry it was read from or first written as, so a couple's two returns in one store keep two rows.
+	/// Fill reads the next entry not yet tied to a return.
 	/// </summary>
-	public abstract class YFR
+	public abstract class YFR : DbDriverInterface
 	{
 		public string D = "";
+		private static readonly ConditionalWeakTable<DataSet, WFR> Ids = new ConditionalWeakTable<DataSet, WFR>();
+		public int MajorVersion => SchemaVersion.MajorVersion;
+		public int MinorVersion => SchemaVersion.MinorVersion;
+		public string ProductType { get; set; }
+		// The store opens itself for each read and write.
+		IDbConnection DbDriverInterface.Z => null;
+		void DbDriverInterface.D() { }
+		void DbDriverInterface.Close() { }
+
+		public void Fill(DataSet data)
+		{
+			List<WFR> entries = RI(null);
+			WFR entry = entries.FirstOrDefault(e => !Tied(e.N)) ?? entries.FirstOrDefault();
+			if (entry == null) return;
+			Fill(entry, data);
+			Ids.Remove(data);
+			Ids.Add(data, entry);
+		}
+
+		/// <summary>Writes the return the table belongs to (whole, once: at its DataSet's first table) as its entry.</summary>
+		public void YY(DataTable table)
+		{
+			DataSet data = table.DataSet;
+			if (data == null || data.Tables[0] != table) return;
+			WFR entry;
+			if (!Ids.TryGetValue(data, out entry))
+			{
+				entry = new WFR { N = RI(null).Select(e => e.N).DefaultIfEmpty(0).Max() + 1 };
+				Ids.Add(data, entry);
+			}
+			entry.V = this;
+			Write(entry, data);
+		}
+
+		private readonly HashSet<int> tied = new HashSet<int>();
+		private bool Tied(int id) { return !tied.Add(id); }
 
 		/// <summary>The entries, all of them for a null or empty filter, else those whose name holds it.</summary>
 		public abstract List<WFR> RI(string filter);
@@ -29,8 +71,10 @@ namespace A
 	/// (S/U the first and last name, A the SIN, K the password hash, empty without one). C and W/L hold the result of the
 	/// filing check (TaxNetFileForm, ZW); dnm is the file it came from (SO).
 	/// </summary>
-	public class WFR
+	public class WFR : UserId
 	{
+		public WFR() : base("", "", 0, "", null) { }
+
 		public int N;
 		public YFR V;
 		public QFR C;
