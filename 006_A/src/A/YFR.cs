@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -43,7 +44,12 @@ namespace A
 			WFR entry;
 			if (!Ids.TryGetValue(data, out entry))
 			{
-				entry = new WFR { N = RI(null).Select(e => e.N).DefaultIfEmpty(0).Max() + 1 };
+				// The return's id (as the main window reads it, A.8.cs:426), else the next free one.
+				DataTable info = data.Tables[OZ.R(5918)];
+				int id;
+				if (info == null || info.Rows.Count == 0 || !info.Columns.Contains(OZ.R(27098)) || !int.TryParse(Convert.ToString(info.Rows[0][OZ.R(27098)]), out id))
+					id = RI(null).Select(e => e.N).DefaultIfEmpty(0).Max() + 1;
+				entry = new WFR { N = id };
 				Ids.Add(data, entry);
 			}
 			entry.V = this;
@@ -75,7 +81,8 @@ namespace A
 	{
 		public WFR() : base("", "", 0, "", null) { }
 
-		public int N;
+		/// <summary>The return's id, its SIN as the engine's user (the wizard sets a return's id to the SIN, SG.3.cs:560).</summary>
+		public int N { get { return SIN; } set { SIN = value; } }
 		public YFR V;
 		public QFR C;
 		public object W, L;
