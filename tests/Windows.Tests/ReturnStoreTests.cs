@@ -36,6 +36,9 @@ namespace Windows.Tests
 			Assert.Equal(2, ((NFR)reopened).RI(null).Count);
 			Assert.Equal("first again", a.Tables[0].Rows[0][0]);
 			Assert.Equal("second", b.Tables[0].Rows[0][0]);
+			DataSet c = Return("");
+			((NFR)reopened).RI(null)[1].DbDriver.Fill(c);
+			Assert.Equal("second", c.Tables[0].Rows[0][0]);
 			((NFR)reopened).KI();
 			File.Delete(path);
 		}

@@ -12,7 +12,8 @@ namespace A
 	/// entries, D names it in the year lists; JIR.ES reads a return's data with Fill, VIR.VU/PU write it with Write.
 	/// As the engine's driver (BFL) it holds a return per entry: each return's DataSet is tied (Ids, kept across stores for
 	/// the session) to the entry it was read from or first written as, so a couple's two returns in one store keep two rows.
-	/// Fill reads the next entry not yet tied to a return.
+	/// Fill reads the next entry not yet tied to a return; an entry, as its
+	/// own driver (WFR.DbDriver), reads and writes its own return.
 	/// </summary>
 	public abstract class YFR : DbDriverInterface
 	{
@@ -32,6 +33,11 @@ namespace A
 			WFR entry = entries.FirstOrDefault(e => !Tied(e.N)) ?? entries.FirstOrDefault();
 			if (entry == null) return;
 			Fill(entry, data);
+			Tie(data, entry);
+		}
+
+		internal void Tie(DataSet data, WFR entry)
+		{
 			Ids.Remove(data);
 			Ids.Add(data, entry);
 		}
@@ -77,9 +83,19 @@ namespace A
 	/// (S/U the first and last name, A the SIN, K the password hash, empty without one). C and W/L hold the result of the
 	/// filing check (TaxNetFileForm, ZW); dnm is the file it came from (SO).
 	/// </summary>
-	public class WFR : UserId
+	public class WFR : UserId, DbDriverInterface
 	{
-		public WFR() : base("", "", 0, "", null) { }
+		public WFR() : base("", "", 0, "", null) { DbDriver = this; }
+
+		// As the engine's user its driver (UserId.DbDriver) is itself: it reads and writes its own return in its store V.
+		int DbDriverInterface.MajorVersion => SchemaVersion.MajorVersion;
+		int DbDriverInterface.MinorVersion => SchemaVersion.MinorVersion;
+		string DbDriverInterface.ProductType { get { return V.ProductType; } set { V.ProductType = value; } }
+		IDbConnection DbDriverInterface.Z => null;
+		void DbDriverInterface.D() { }
+		void DbDriverInterface.Close() { }
+		void DbDriverInterface.YY(DataTable table) { if (table.DataSet != null) V.Tie(table.DataSet, this); V.YY(table); }
+		void DbDriverInterface.Fill(DataSet data) { V.Fill(this, data); V.Tie(data, this); }
 
 		/// <summary>The return's id, its SIN as the engine's user (the wizard sets a return's id to the SIN, SG.3.cs:560).</summary>
 		public int N { get { return SIN; } set { SIN = value; } }
