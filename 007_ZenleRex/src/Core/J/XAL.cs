@@ -72,14 +72,14 @@ namespace A
 		public XAL(BFL C, KFL A)
 		{
 			PA = new TaxDataRep();
-			GY = YAL.GY;
+			GY = A != null ? A.SIN : YAL.GY;
 			DY = C;
 			User = A;
 			WA = true;
 			try
 			{
 				PA.EnforceConstraints = false;
-				C.Fill(PA);
+				(A?.DbDriver ?? C).Fill(PA);
 				PA.InitRows();
 				PA.AcceptChanges();
 			}
