@@ -1792,7 +1792,7 @@ namespace A
             // For languages other than English, the texts, month names and relationship names are
             // replaced. Saved relationship text matches only the list of the language it was saved
             // in.
-            if (JIR.O != global::A.VFR.English)
+            if (JIR.O != global::VFR.English)
             {
                 this.ApplyTranslatedText();
                 this.birthMonthCombo.Items.Clear();

@@ -1945,7 +1945,7 @@ namespace ZenleRex.TaxEngine2019
 		{
 			internal HTV(DataRowBuilder b) : base(b) { }
 		}
-		public class IDV : TypedRow
+		public class IDV : A.CWS
 		{
 			internal IDV(DataRowBuilder b) : base(b) { }
 			public string W { get => Get<string>(); set => Set(value); }
@@ -1955,7 +1955,7 @@ namespace ZenleRex.TaxEngine2019
 			public double Q { get => Get<double>(); set => Set(value); }
 			public double K { get => Get<double>(); set => Set(value); }
 			public double R { get => Get<double>(); set => Set(value); }
-			public bool T() => IsNull("W");
+			public new bool T() => IsNull("W");
 			public bool CY() => IsNull("W");
 			public bool XY() => IsNull("R");
 		}
