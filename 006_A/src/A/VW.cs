@@ -90,6 +90,14 @@ namespace A {
 			get { return m_myControl.LM; }
 		}
 
+		// The names the main window (A.8.cs QO/YO) calls: N sets the flags, R checks the e-mail address, M the error
+		// list (XT.K), O the other messages (XT.T), Q the match flag.
+		public void N(bool bOnlineToggle, bool bLocalData, bool bOMRFlag) { SetOMRReg(bOnlineToggle, bLocalData, bOMRFlag); }
+		public bool R() { return CheckOmr(); }
+		public System.Collections.Specialized.StringCollection M => LocalDBRecords;
+		public System.Collections.Specialized.StringCollection O => OMRRecords;
+		public bool Q => IgnoreMatchID;
+
 		#region Clean up any resources being used.
 		protected override void Dispose( bool disposing ) {
 			if( disposing ) {
