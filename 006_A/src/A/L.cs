@@ -13,4 +13,38 @@ public class L
 	{
 		R = C;
 	}
+
+	/// <summary>Set by the print job: the slips summarised are Quebec's (RL) rather than the federal ones.</summary>
+	public bool Q;
+
+	public void SS(bool U)
+	{
+		Q = U;
+	}
+
+	/// <summary>
+	/// Adds a page for one slip item: the slip's root name (first item only) and its title, then one line a box
+	/// (box number, description, the return's value read from the box's table and column for the item).
+	/// </summary>
+	public void RS(string S, string U, string V, W C)
+	{
+		VHJ page = new VHJ();
+		page.Add(new GHJ { TG = S.Length == 0 ? U : S + " - " + U, S = 12F, B = true, C = new FTJ(50, 50), Q = new System.Drawing.Size(750, 20) });
+		page.Add(new GHJ { TG = V, S = 10F, C = new FTJ(50, 75), Q = new System.Drawing.Size(750, 16) });
+		float y = 110;
+		foreach (Q box in C)
+		{
+			page.Add(new GHJ { TG = box.B, C = new FTJ(50, y), Q = new System.Drawing.Size(60, 14) });
+			page.Add(new GHJ { TG = box.C, C = new FTJ(120, y), Q = new System.Drawing.Size(480, 14) });
+			page.Add(new GHJ { XT = box.D, VT = box.E, DQ = box.G, C = new FTJ(610, y), Q = new System.Drawing.Size(190, 14) });
+			y += 18;
+		}
+		JS.Add(page);
+	}
+
+	/// <summary>Adds the page of a slip item given by number, with all its boxes (KJ.AddPassedSlip).</summary>
+	public void AS(string S, string U, string V, W C)
+	{
+		RS(S, U, V, C);
+	}
 }

@@ -580,3 +580,19 @@ namespace ZenleRex
 		}
 	}
 }
+
+/// <summary>The slip definitions under the program's name; M and T add the slip summary pages of a return to the print job's list.</summary>
+public class KJ : ZenleRex.SlipDefinitions
+{
+	/// <summary>Quebec slips (RL), for the provincial return.</summary>
+	public static void M(L U, VIR R)
+	{
+		AddQuebecSlips(U, R);
+	}
+
+	/// <summary>Federal slips (T4, T5 ...).</summary>
+	public static void T(L U, VIR R)
+	{
+		AddSlips(U, R);
+	}
+}
