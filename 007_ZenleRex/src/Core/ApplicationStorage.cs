@@ -55,7 +55,7 @@ namespace ZenleRex.TaxEngine
 		public static void SetValue(string name, string value) { O(name, value); }
 		public static string GetStringValue(string name) { return T(name) ?? ""; }
 		public static void SaveStringValue(string name, string value) { O(name, value); }
-		public static string ReadReg(string name) { return T("Registry", name); }
+		public static string ReadReg(string name) { return T("Registry", name) ?? ""; }
 		public static void WriteReg(string name, string value) { O("Registry", name, value); }
 
 		/// <summary>A stored part of the licence key seed ("" when none).</summary>

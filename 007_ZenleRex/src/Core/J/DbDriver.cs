@@ -47,6 +47,7 @@ namespace ZenleRex.TaxEngine2019
 				SetInfo("MajorVersion", SchemaVersion.MajorVersion.ToString());
 				SetInfo("MinorVersion", SchemaVersion.MinorVersion.ToString());
 				SetInfo("Password", Hash(password));
+				SetInfo("ProductType", TaxFormProcessor.CurrentVersion + (int)ProductVersionType.PTVersionZenleRex);
 			}
 			else if (hash != Hash(password))
 			{
