@@ -11,6 +11,7 @@ using PdfSharp.Drawing;
 using System.IO;
 using ZenleRex.TaxEngine;
 using ZenleRex;
+using StringTable = ZenleRex.TaxEngine2019.StringTable;
 
 namespace ZenleRex.Dialogs
 {
