@@ -12,6 +12,7 @@ using System.IO;
 using ZenleRex.TaxEngine;
 using ZenleRex;
 using StringTable = ZenleRex.TaxEngine2019.StringTable;
+using MessageCode = ZenleRex.TaxEngine2019.MSGID;
 
 namespace ZenleRex.Dialogs
 {

@@ -1,0 +1,15 @@
+using A;
+using ZenleRex.TaxEngine2019;
+
+namespace ZenleRex
+{
+	/// <summary>Severity of a message the dialogs log to the return (the engine's KKW).</summary>
+	public enum MessageLevel { Error = KKW.V, Warning = KKW.C }
+
+	/// <summary>The dialogs' clear names for writing to the open return and logging to its message list.</summary>
+	public static class DataStoreMessages
+	{
+		public static void SetValue(this VIR R, string table, string column, object value) => R.SetData(table, column, value);
+		public static void LogMessage(this VIR R, MessageLevel level, MSGID code, string detail) => YAL.VC(BKW.Q(code, detail), (KKW)level);
+	}
+}
