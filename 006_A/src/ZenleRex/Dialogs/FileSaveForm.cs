@@ -230,7 +230,7 @@ namespace ZenleRex.Dialogs
             System.Drawing.Font myFont = new System.Drawing.Font(fontFamily, fontsize, (bold) ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular,
                 System.Drawing.GraphicsUnit.Point, ((byte)(204)));
 
-            graphics.DrawString(text, myFont, myBrush, new PdfSharp.Drawing.XPoint(p1.X, p1.Y));
+            graphics.DrawString(text, myFont, myBrush, p1);
 
             return;
 
