@@ -11,6 +11,8 @@ using PdfSharp.Drawing;
 using System.IO;
 using ZenleRex.TaxEngine;
 using ZenleRex;
+using StringTable = ZenleRex.TaxEngine2019.StringTable;
+using MessageCode = ZenleRex.TaxEngine2019.MSGID;
 
 namespace ZenleRex.Dialogs
 {
@@ -228,7 +230,7 @@ namespace ZenleRex.Dialogs
             System.Drawing.Font myFont = new System.Drawing.Font(fontFamily, fontsize, (bold) ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular,
                 System.Drawing.GraphicsUnit.Point, ((byte)(204)));
 
-            graphics.DrawString(text, myFont, myBrush, new PdfSharp.Drawing.XPoint(p1.X, p1.Y));
+            graphics.DrawString(text, myFont, myBrush, p1);
 
             return;
 
