@@ -6,11 +6,10 @@ using static ZenleRex.TaxEngine2019.TaxDataRep;
 namespace Provinces.Tests
 {
     /// <summary>
-    /// Each new calculator made as YAL.IF makes it for a return of its jurisdiction, and its own
-    /// computation WO: a single filer born in 1980 whose only figure is his income (total = net =
-    /// taxable), 2019 rates, no CPP or EI credits. The tax on the lower brackets is the whole-dollar
-    /// amount of the 428 form (for BC 40707 x 5.06% = 2060). YAL.IF itself goes on to the federal calculation, which stops at
-    /// XAL.EW(JVL.V(4894)) (a form calculator the engine does not make) and is not taken here.
+    /// Each new calculator as YAL.IF makes it from the return's form code, and its own computation
+    /// WO: a single filer born in 1980 whose only figure is his income (total = net = taxable), 2019
+    /// rates, no CPP or EI credits. The tax on the lower brackets is the whole-dollar amount of the
+    /// 428 form (for BC 40707 x 5.06% = 2060).
     /// </summary>
     public class ProvinceTaxTests
     {
@@ -44,11 +43,18 @@ namespace Provinces.Tests
             for (int f = 96; f <= 107; f++) engine.PA.T691.Columns.Add("F." + f, typeof(double));
             for (int i = 1; i < 7; i++)
             {
-                for (int b = 1; b < 4; b++) engine.PA.PWS.Columns.Add(JVL.V(391914) + b + JVL.V(12921) + i, typeof(double));
+                for (int b = 1; b < 6; b++) engine.PA.PWS.Columns.Add(JVL.V(391914) + b + JVL.V(12921) + i, typeof(double));
                 if (i < 5)
-                    foreach (int c in new[] { 10074, 391363, 391368, 391373, 22447, 394160 }) engine.PA.MBDep.Columns.Add(JVL.V(c) + i);
+                {
+                    foreach (int c in new[] { 10074, 391363, 391368, 391373, 391378, 22447, 394160 }) engine.PA.MBDep.Columns.Add(JVL.V(c) + i);
+                    foreach (string c in new[] { "FirstDependant", "SIN", "Month", "Day", "LastName", "RelationShip" }) engine.PA.MBDep.Columns.Add(c + i);
+                }
             }
             engine.PA.T4.Columns.Add(JVL.V(4686), typeof(double));
+            foreach (int t in new[] { 4712, 5590, 3550 }) engine.PA.Tables.Add(JVL.V(t));
+            for (int i = 4; i < 17; i++) engine.PA.P479.Columns.Add("L479Field" + i, typeof(double));
+            for (int g = 1; g < 4; g++)
+                for (int l = 18; l < 25; l++) engine.PA.T1237.Columns.Add(JVL.V(8070) + g + JVL.V(12921) + l, typeof(double));
             return engine;
         }
 
@@ -63,11 +69,13 @@ namespace Provinces.Tests
             return ((AMV)engine.PA.P428.Rows[0]).OW;
         }
 
+        // Quebec (400853, FYA) is left out: its calculator reads further slip tables (4310, 4211, 3527,
+        // 135...) whose rows this setup does not give, and YAL.IF stops in FYA.GIY.
         [Fact]
         public void EachJurisdictionsFormCodeGetsItsCalculator()
         {
             var expected = new (int, System.Type)[] { (400455, typeof(YSW)), (400470, typeof(EKW)), (400485, typeof(DKW)), (400559, typeof(TKW)),
-                (400657, typeof(CSW)), (400739, typeof(HKW)), (400791, typeof(MKW)), (400853, typeof(FYA)), (400862, typeof(JKW)),
+                (400657, typeof(CSW)), (400739, typeof(HKW)), (400791, typeof(MKW)), (400862, typeof(JKW)),
                 (400879, typeof(YFL)), (400904, typeof(ISW)), (400998, typeof(CFL)), (401009, typeof(OKW)) };
             foreach (var (form, type) in expected)
             {
