@@ -1,0 +1,64 @@
+using System.Data;
+using System.Text;
+using System.Xml.Linq;
+using A;
+using Xunit;
+using ZenleRex.TaxEngine2019;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
+
+// The encoding the producers name is a hidden string; its placeholder name is served as UTF-8 here.
+class PlaceholderEncoding : EncodingProvider
+{
+	public override Encoding GetEncoding(int codepage) { return null; }
+	public override Encoding GetEncoding(string name) { return name == JVL.V(1925) ? new UTF8Encoding(false) : null; }
+}
+
+// The engine's own producers build each document from a return; what they write must parse back.
+public class ProducerXmlTests
+{
+	static XAL NewReturn(string form)
+	{
+		XAL engine = YAL.XC(true);
+		DataTable info = engine.PA.Tables.Add(JVL.V(927));
+		info.Columns.Add(JVL.V(6566));
+		info.Columns.Add(JVL.V(7441));
+		info.Rows.Add(form, "0");
+		DataTable t7771 = engine.PA.Tables.Add(JVL.V(7771));
+		t7771.Columns.Add(JVL.V(7790));
+		t7771.Rows.Add("");
+		engine.PA.Tables.Add(JVL.V(1223));
+		engine.PA.UserInfo.Columns.Add(JVL.V(14900));
+		engine.PA.UserInfo.Rows[0][JVL.V(14900)] = "19800101";
+		DataTable t3130 = engine.PA.Tables.Add("3130");
+		t3130.Columns.Add("243");
+		t3130.Columns.Add("115");
+		t3130.Rows.Add("0");
+		for (int i = 2; i <= 8; i++)
+			for (int j = 1; j <= 5; j++)
+				if (i != 5) engine.PA.UserFederalTax.Columns.Add(JVL.V(8070) + i + JVL.V(12921) + j, typeof(double));
+		for (int i = 1; i <= 3; i++)
+			foreach (int j in new[] { 1, 2, 3, 5, 6, 7 })
+				engine.PA.UserFedWorkSheet.Columns.Add(JVL.V(13923) + i + JVL.V(12921) + j, typeof(double));
+		foreach (int c in new[] { 14969, 14976, 14983, 14990 }) engine.PA.T2038.Columns.Add(JVL.V(c), typeof(double));
+		for (int f = 96; f <= 107; f++) engine.PA.T691.Columns.Add("F." + f, typeof(double));
+		for (int i = 1; i < 7; i++)
+		{
+			for (int b = 1; b < 4; b++) engine.PA.PWS.Columns.Add(JVL.V(391914) + b + JVL.V(12921) + i, typeof(double));
+			if (i < 5)
+				foreach (int c in new[] { 10074, 391363, 391368, 391373, 22447, 394160 }) engine.PA.MBDep.Columns.Add(JVL.V(c) + i);
+		}
+		engine.PA.T4.Columns.Add(JVL.V(4686), typeof(double));
+		return engine;
+	}
+
+	[Fact]
+	public void T1135StatementFromTheReturnParses()
+	{
+		XAL engine = NewReturn(JVL.V(400470));
+		YYA calc = YAL.IF(engine, 0);
+		if (engine.PA.T1135.Rows.Count == 0) engine.PA.T1135.Rows.Add(engine.PA.T1135.NewRow());
+		Encoding.RegisterProvider(new PlaceholderEncoding());
+		XDocument xml = XDocument.Parse(calc.RT());
+		Assert.Equal("ForeignIncomeVerificationStatement", xml.Root.Name.LocalName);
+	}
+}
