@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using System.Text;
 using System.Xml.Linq;
 using A;
@@ -56,9 +57,14 @@ public class ProducerXmlTests
 	{
 		XAL engine = NewReturn(JVL.V(400470));
 		YYA calc = YAL.IF(engine, 0);
+		var filer = (WIW)engine.PA.UserInfo.Rows[0];
+		filer.A = 123456782;
+		filer.W = "Roy";
 		if (engine.PA.T1135.Rows.Count == 0) engine.PA.T1135.Rows.Add(engine.PA.T1135.NewRow());
 		Encoding.RegisterProvider(new PlaceholderEncoding());
 		XDocument xml = XDocument.Parse(calc.RT());
 		Assert.Equal("ForeignIncomeVerificationStatement", xml.Root.Name.LocalName);
+		Assert.Equal("123456782", xml.Descendants().Single(e => e.Name.LocalName == "SocialInsuranceNumber").Value);
+		Assert.Equal("Roy", xml.Descendants().First(e => e.Name.LocalName == "FamilyName").Value);
 	}
 }
