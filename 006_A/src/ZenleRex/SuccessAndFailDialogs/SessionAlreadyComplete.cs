@@ -1,3 +1,6 @@
+using ResourceStrings = ZenleRex.TaxEngine2019.StringTable;
+using AppSettings = ZenleRex.AppGlobals;
+using UiLanguage = ZenleRex.UILanguage;
 namespace ZenleRex.SuccessAndFailDialogs
 {
     public class SessionAlreadyComplete : System.Windows.Forms.Form
