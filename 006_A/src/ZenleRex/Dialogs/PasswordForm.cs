@@ -1,3 +1,4 @@
+using StringTable = ZenleRex.TaxEngine2019.StringTable;
 namespace ZenleRex.Dialogs
 {
     public class PasswordForm : System.Windows.Forms.Form
