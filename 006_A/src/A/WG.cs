@@ -2,19 +2,19 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using RayForm;
+//using RayForm;
 using ZenleRex;
 using TaxFormGraphics;
 using TaxEngine;
-using MenuFrame;
-using NewFilingChecklistNamespace;
-using ParkwayTax;
-using RenderingEngine;
-using Accounts;
-using Helper2;
-using ImageAndCode;
-using Lexx;
-using ZENLEREXRES;
+//using MenuFrame;
+//using NewFilingChecklistNamespace;
+//using ParkwayTax;
+//using RenderingEngine;
+//using Accounts;
+//using Helper2;
+//using ImageAndCode;
+//using Lexx;
+//using ZENLEREXRES;
 
 namespace A
 {
