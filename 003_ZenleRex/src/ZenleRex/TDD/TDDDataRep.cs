@@ -51,7 +51,7 @@ namespace ZenleRex.TDD.Schema
             CapitalGainLoss = Add("CapitalGainLoss", "T4Count:i HasData:i TaxYear:s InclusionRate:d TaxableCapitalGainAmount:d UnappliedNetLoss:d PriorYearNetLoss:d SubsequentYearNetLoss:d", b => new DY(b));
             NonCapitalLoss = Add("NonCapitalLoss", "T4Count:i HasData:i TaxYear:s CurrentYearNonCapitalLoss:d PriorYearNonCapitalLoss:d SubsequentYearNonCapitalLoss:d", b => new FC(b));
             TuitionEducationTextBook = Add("TuitionEducationTextBook", "T4Count:i TaxYear:s FedCarryForward:d ProvincialTuition:d", b => new UV(b));
-            T4 = Add("T4", "T4Count:i HasData:i TD:s DE:s EmpNm:s DK:s DH:d DJ:d DP:d DL:d DC:d DB:d DV:d DZ:d DIndicator:s DWIndicator:s DXIndicator:s DT:d DM:d D:d CI:d VI:d P:d E:d FI:d II:d UI:d RI:d AI:d KI:d JI:d HI:d GI:d ZI:d DI:d PI:d EI:d FS:d IS:d SS:d RS:d AS:d KS:d JS:d HS:d GS:d TS:d MS:d", b => new NC(b));
+            T4 = Add("T4", "T4Count:i HasData:i TD:s DE:s EmpNm:s DK:s DH:d DJ:d DP:d DL:d DC:d DB:d DV:d DZ:d DIndicator:s DWIndicator:s DXIndicator:s DT:d DM:d D:d CI:d VI:d P:d E:d FI:d II:d UI:d RI:d AI:d KI:d JI:d HI:d GI:d Line66:d Line67:d PI:d EI:d FS:d IS:d SS:d RS:d AS:d KS:d JS:d HS:d GS:d TS:d MS:d", b => new NC(b));
             T4A = Add("T4A", "T4Count:i HasData:i TD:s Desc:s DM:d DO:d DN:d DQ:d DW:d DR:d C:d Z:d B:d P:d E:d FI:d II:d UI:d GI:d VI:d ZI:d TI:d DI:d PI:d MI:d OI:d EI:d FS:d IS:d NI:d RS:d AS:d CI:d WI:d KI:d KS:d HI:d JS:d XI:d HS:d YI:d GS:d QI:d TS:d MS:d OS:d QS:d WS:d XS:d YS:d", b => new WC(b));
             T4AP = Add("T4AP", "T4Count:i HasData:i TD:s DE:s D211:d D214:d D212:d D213:d D27:d D14:d D216:d D212Count:i D22:d D211Count:i", b => new YC(b));
             T4AOAS = Add("T4AOAS", "T4Count:i HasData:i TD:s Desc:s D205:d D207:d D206:d D208:d D22:d D28:d", b => new XC(b));
@@ -241,6 +241,14 @@ namespace ZenleRex.TDD.Schema
             public string UnFiledReturn { get => Get<string>("UnfiledReturns"); set => this["UnfiledReturns"] = value; }
             public string ForeignPropDeclared { get => Get<string>("IsF266"); set => this["IsF266"] = value; }
             public string ReturnedMail { get => Get<string>("RetMailIndicator"); set => this["RetMailIndicator"] = value; }
+            // Names SlipDataLoader (006_A/src/A/AppLoader.cs) reads this row by.
+            public double L => Get<double>("Instalment");
+            public double A => Get<double>("RRSPLimit");
+            public double O => Get<double>("RRSPUnused");
+            public double V => Get<double>("HBP");
+            public bool AS() => IsNull("HBP");
+            public double C => Get<double>("LLP");
+            public bool SS() => IsNull("LLP");
         }
         public class LoadLogsRow : TddRow
         {
@@ -381,6 +389,12 @@ namespace ZenleRex.TDD.Schema
             public double DM { get => Get<double>("FedCarryForward"); set => this["FedCarryForward"] = value; }
             public double DO { get => Get<double>("ProvincialTuition"); set => this["ProvincialTuition"] = value; }
             public bool IsProvincialTuitionNull() => IsNull("ProvincialTuition");
+            // Names SlipDataLoader (006_A/src/A/AppLoader.cs) reads this row by.
+            public string K => Get<string>("TaxYear");
+            public double T => Get<double>("FedCarryForward");
+            public bool D() => IsNull("FedCarryForward");
+            public double M => Get<double>("ProvincialTuition");
+            public bool P() => IsNull("ProvincialTuition");
         }
         public class T4Row : TddRow
         {
@@ -426,8 +440,8 @@ namespace ZenleRex.TDD.Schema
             public double JI { get => Get<double>("JI"); set => this["JI"] = value; }
             public double HI { get => Get<double>("HI"); set => this["HI"] = value; }
             public double GI { get => Get<double>("GI"); set => this["GI"] = value; }
-            public double ZI { get => Get<double>("ZI"); set => this["ZI"] = value; }
-            public double DI { get => Get<double>("DI"); set => this["DI"] = value; }
+            public double ZI { get => Get<double>("Line66"); set => this["Line66"] = value; }
+            public double DI { get => Get<double>("Line67"); set => this["Line67"] = value; }
             public double PI { get => Get<double>("PI"); set => this["PI"] = value; }
             public double EI { get => Get<double>("EI"); set => this["EI"] = value; }
             public double FS { get => Get<double>("FS"); set => this["FS"] = value; }
@@ -875,6 +889,10 @@ namespace ZenleRex.TDD.Schema
             // Names SlipDataLoader (006_A/src/A/AppLoader.cs) reads this row by.
             public double W => Get<double>("CurrentYear");
             public double L => Get<double>("PriorYear");
+            public string M => Get<string>("IssuerName");
+            public bool RI() => IsNull("IssuerName");
+            public string N => Get<string>("ContractNumber");
+            public bool HI() => IsNull("ContractNumber");
         }
         public class RC210Row : TddRow
         {

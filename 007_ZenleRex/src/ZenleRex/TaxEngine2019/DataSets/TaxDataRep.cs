@@ -310,7 +310,7 @@ namespace ZenleRex.TaxEngine2019
 		public class RC269DataTable : TypedTable<JMV> { }
 		public class RC359DataTable : TypedTable<TMV> { }
 		public class RC381DataTable : TypedTable<HMV> { }
-		public class RC383DataTable : TypedTable<OMV> { }
+		public class RC383DataTable : TypedTable<OMV> { public DataColumn NColumn => Col<double>(); }
 		public class RC62DataTable : TypedTable<TypedRow> { }
 		public class RC71DataTable : TypedTable<YTV> { }
 		public class RC72DataTable : TypedTable<CTV> { }
@@ -427,12 +427,12 @@ namespace ZenleRex.TaxEngine2019
 			public DataColumn SpouceUCCRColumn => Col<double>();
 		}
 		public class UserNetFederalTaxDataTable : TypedTable<LIW> { }
-		public class UserNetIncomeDataTable : TypedTable<PIW> { }
+		public class UserNetIncomeDataTable : TypedTable<PIW> { public DataColumn KSColumn => Col<double>(); public DataColumn PIColumn => Col<double>(); public DataColumn RSColumn => Col<double>(); }
 		public class UserSchedule11DataTable : TypedTable<QIW> { }
 		public class UserSchedule2DataTable : TypedTable<BIW> { }
 		public class UserSchedule3DataTable : TypedTable<UIW> { }
 		public class UserSchedule4DataTable : TypedTable<XIW> { }
-		public class UserSchedule7DataTable : TypedTable<RIW> { }
+		public class UserSchedule7DataTable : TypedTable<RIW> { public DataColumn JIColumn => Col<double>(); public DataColumn NIColumn => Col<double>(); public DataColumn OIColumn => Col<double>(); }
 		public class UserSchedule9DataTable : TypedTable<ZIW> { }
 		public class UserT1Line104DataTable : TypedTable<GIW>
 		{
@@ -2843,7 +2843,7 @@ namespace ZenleRex.TaxEngine2019
 			public double EY { get => Get<double>(); set => Set(value); }
 			public bool UV() => IsNull("MY");
 		}
-		public class OMV : TypedRow
+		public class OMV : A.DYS
 		{
 			internal OMV(DataRowBuilder b) : base(b) { }
 			public double S { get => Get<double>(); set => Set(value); }
@@ -2999,7 +2999,7 @@ namespace ZenleRex.TaxEngine2019
 			public double HY { get => Get<double>(); set => Set(value); }
 			public double OY { get => Get<double>(); set => Set(value); }
 		}
-		public class PIW : TypedRow
+		public class PIW : A.JDS
 		{
 			internal PIW(DataRowBuilder b) : base(b) { }
 			public double YC { get => Get<double>(); set => Set(value); }
@@ -3362,7 +3362,7 @@ namespace ZenleRex.TaxEngine2019
 			public double NC { get => Get<double>(); set => Set(value); }
 			public double EC { get => Get<double>(); set => Set(value); }
 		}
-		public class RIW : TypedRow
+		public class RIW : A.QDS
 		{
 			internal RIW(DataRowBuilder b) : base(b) { }
 			public double D { get => Get<double>(); set => Set(value); }
