@@ -4,6 +4,7 @@ namespace ZenleRex
 	public static class AppGlobals
 	{
 		public static VIR DataStore => JIR.QS;
+		public static TaxDataStore TaxData => JIR.QS;
 		public static UILanguage Language => JIR.O == VFR.English ? UILanguage.English : UILanguage.French;
 	}
 }

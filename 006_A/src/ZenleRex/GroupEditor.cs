@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
+using LanguageType = ZenleRex.UILanguage;
 
 namespace ZenleRex
 {
