@@ -229,8 +229,8 @@ namespace A
             {
                 if (value is int || value is double)
                 {
-                    if (QW.O(value) != 0.0)
-						return String.Format(System.Globalization.CultureInfo.InvariantCulture, OZ.R(132877), (QW.O(value)));
+                    if (System.Convert.ToDouble(value) != 0.0)
+						return String.Format(System.Globalization.CultureInfo.InvariantCulture, OZ.R(132877), (System.Convert.ToDouble(value)));
                 }
             	return "";
             }
@@ -238,8 +238,8 @@ namespace A
             {
                 if (value is int || value is double)
                 {
-                    if (QW.O(value) != 0.0)
-						return String.Format(System.Globalization.CultureInfo.InvariantCulture, OZ.R(132904), (QW.O(value)));
+                    if (System.Convert.ToDouble(value) != 0.0)
+						return String.Format(System.Globalization.CultureInfo.InvariantCulture, OZ.R(132904), (System.Convert.ToDouble(value)));
                 }
                 return "";
             }
@@ -256,8 +256,8 @@ namespace A
             {
                 if (value is int || value is double)
                 {
-         			if (QW.O(value) != 0.0)
-		                return String.Format(OZ.R(132940), (QW.O(value))) + OZ.R(129133);
+         			if (System.Convert.ToDouble(value) != 0.0)
+		                return String.Format(OZ.R(132940), (System.Convert.ToDouble(value))) + OZ.R(129133);
                 }
             	return "";
             }

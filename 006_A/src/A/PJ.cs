@@ -8,5 +8,6 @@ namespace A
 	/// </summary>
 	public class PJ : DataGridViewTextBoxColumn
 	{
+		public PJ() { CellTemplate = new EJ(); }
 	}
 }

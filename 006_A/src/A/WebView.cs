@@ -481,8 +481,8 @@ namespace A
 		{
             this.webBrowser1 = new System.Windows.Forms.WebBrowser();
             this.printAllPagesCheckBox = new System.Windows.Forms.CheckBox();
-			this.printButton = new A.AHJ();
-			this.doneButton = new A.AHJ();
+			this.printButton = new AHJ();
+			this.doneButton = new AHJ();
             this.SuspendLayout();
             // webBrowser1
 			// 
