@@ -13,11 +13,11 @@ using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.Advanced;
 using ZenleRex.TaxEngine;
-using ZenleRex.TaxEngine.TaxDataRep;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 using PrintEngine;
-using ZenleRex.TaxFormGraphics;
-using ZenleRex.TaxFormGraphics.Fonts;
-using ZenleRex.TaxFormGraphics.Canvas;
+using TaxFormGraphics;
+using TaxFormGraphics.Fonts;
+using TaxFormGraphics.Canvas;
 
 using NativeDatabase;
 using DataMatrix;
@@ -32,7 +32,7 @@ namespace A
 		/// The numeric values are persisted: XI stores (int)mode as the type parameter of each
 		/// saved image row, so reordering or inserting members changes what existing rows mean.
 		/// </summary>
-		public enum FX { S = 0, U, R ,A}
+		public enum FX { S = 0, U, R ,A, Default = S, GN = U, FN = R, Selected = A }
 
 		IX.FX mode;
 

@@ -8,5 +8,19 @@ namespace A
 	{
 		public static event EventHandler D;
 		public static void P() => D?.Invoke(null, EventArgs.Empty);
+
+		/// <summary>Puts the number chosen for a form field (a dependant's number, HH) in the field's cell and tells the pickers.</summary>
+		public static void S(EGJ item, int number)
+		{
+			JIR.QS.GA(item.XT, item.VT, item.DQ, number);
+			P();
+		}
+
+		/// <summary>Empties the form field's cell and tells the pickers.</summary>
+		public static void B(EGJ item)
+		{
+			JIR.QS.GA(item.XT, item.VT, item.DQ, DBNull.Value);
+			P();
+		}
 	}
 }

@@ -416,8 +416,8 @@ namespace ZenleRex.TaxEngine2019
 		public class TP1000DataTable : TypedTable<PZS> { public DataColumn FileTmColumn => Col<string>(); }
 		public class UserCapitalGainDataTable : TypedTable<YIW> { }
 		public class UserFedWorkSheetDataTable : TypedTable<AIW> { }
-		public class UserFederalTaxDataTable : TypedTable<CIW> { }
-		public class UserIncomeDataTable : TypedTable<VIW> { }
+		public class UserFederalTaxDataTable : TypedTable<CIW> { public DataColumn Line350Column => Col<double>(); }
+		public class UserIncomeDataTable : TypedTable<VIW> { public DataColumn Line150Column => Col<double>(); }
 		public class UserInfoDataTable : TypedTable<WIW>
 		{
 			public DataColumn SpouceNetIncomeColumn => Col<double>();
@@ -496,7 +496,7 @@ namespace ZenleRex.TaxEngine2019
 		public class UserT5007DataTable : TypedTable<TypedRow> { }
 		public class UserT778DataTable : TypedTable<LYW> { }
 		public class UserTaxResultDataTable : TypedTable<KYW> { public DataColumn Line484Column => Col<double>(); public DataColumn Line485Column => Col<double>(); }
-		public class UserTaxableIncomeDataTable : TypedTable<PYW> { }
+		public class UserTaxableIncomeDataTable : TypedTable<PYW> { public DataColumn Line260Column => Col<double>(); }
 		public class YTS14DataTable : TypedTable<QYW> { }
 		public class AHV : TypedRow
 		{
