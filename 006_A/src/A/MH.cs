@@ -9,7 +9,7 @@ namespace A
 		public static event EventHandler D;
 		public static void P() => D?.Invoke(null, EventArgs.Empty);
 
-		/// <summary>Puts the number chosen for a form field (a dependant's number, HH) in the field's cell and tells the pickers.</summary>
+		/// <summary>Puts the number chosen in DH (a.YA, HH) in the cell of the form field the command came from, and tells the pickers.</summary>
 		public static void S(EGJ item, int number)
 		{
 			JIR.QS.GA(item.XT, item.VT, item.DQ, number);
