@@ -7,11 +7,11 @@ using Xunit;
 using ZenleRex.TaxEngine2019;
 using static ZenleRex.TaxEngine2019.TaxDataRep;
 
-// The encoding the producers name is a hidden string; its placeholder name is served as UTF-8 here.
+// The encodings the producers name are hidden strings; their placeholder names are served as UTF-8 here.
 class PlaceholderEncoding : EncodingProvider
 {
 	public override Encoding GetEncoding(int codepage) { return null; }
-	public override Encoding GetEncoding(string name) { return name == JVL.V(1925) ? new UTF8Encoding(false) : null; }
+	public override Encoding GetEncoding(string name) { return name == JVL.V(1925) || name == JVL.V(8449) ? new UTF8Encoding(false) : null; }
 }
 
 // The engine's own producers build each document from a return; what they write must parse back.
@@ -49,6 +49,10 @@ public class ProducerXmlTests
 				foreach (int c in new[] { 10074, 391363, 391368, 391373, 22447, 394160 }) engine.PA.MBDep.Columns.Add(JVL.V(c) + i);
 		}
 		engine.PA.T4.Columns.Add(JVL.V(4686), typeof(double));
+		// The T1 return reads the year-end province (6566) from the filer's row and one row in each part of
+		// the business statements.
+		engine.PA.UserInfo.Columns.Add(JVL.V(6566));
+		foreach (DataTable t in new DataTable[] { engine.PA.T2124P1, engine.PA.T2124P2, engine.PA.T2124P3, engine.PA.T2124P4 }) t.Rows.Add(t.NewRow());
 		return engine;
 	}
 
@@ -66,5 +70,22 @@ public class ProducerXmlTests
 		Assert.Equal("ForeignIncomeVerificationStatement", xml.Root.Name.LocalName);
 		Assert.Equal("123456782", xml.Descendants().Single(e => e.Name.LocalName == "SocialInsuranceNumber").Value);
 		Assert.Equal("Roy", xml.Descendants().First(e => e.Name.LocalName == "FamilyName").Value);
+	}
+
+	[Fact]
+	public void NetfileT1ReturnFromTheReturnParses()
+	{
+		XAL engine = NewReturn(JVL.V(400470));
+		YYA calc = YAL.IF(engine, 0);
+		engine.PA.Tables.Add(JVL.V(135)); // the T5013 slips the return counts
+		var filer = (WIW)engine.PA.UserInfo.Rows[0];
+		filer.A = 123456782;
+		filer.VY = "19800101";
+		filer.IY = JVL.V(7431);
+		filer[JVL.V(6566)] = JVL.V(7431);
+		Encoding.RegisterProvider(new PlaceholderEncoding());
+		XDocument xml = XDocument.Parse(calc.NH(null));
+		Assert.Equal("T1Return", xml.Root.Name.LocalName);
+		Assert.Equal("123456782", xml.Descendants().Single(e => e.Name.LocalName == "TaxpayerSocialInsuranceNumber").Value);
 	}
 }

@@ -73,6 +73,7 @@ namespace A
 				C.CY += TV;
 				SV = true;
 				BV = QH.Equals(JVL.V(1256));
+				HFY(); // the tag-to-group mapping that the NETFILE export clears (OFY) and marks (IAY)
 				QV = XAL.A;
 				C.AV(JVL.V(1632), JVL.V(16599), (object)JVL.V(513));
 				C.AV(JVL.V(1632), JVL.V(16612), (object)(XAL.V + JVL.V(14417)));
