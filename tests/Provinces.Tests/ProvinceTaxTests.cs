@@ -55,6 +55,11 @@ namespace Provinces.Tests
             for (int i = 4; i < 17; i++) engine.PA.P479.Columns.Add("L479Field" + i, typeof(double));
             for (int g = 1; g < 4; g++)
                 for (int l = 18; l < 25; l++) engine.PA.T1237.Columns.Add(JVL.V(8070) + g + JVL.V(12921) + l, typeof(double));
+            // Quebec's calculator copies the T3, T5007, T5008 and T5013 slips (4310, 4211, 3527, 135) into its
+            // releves; a refresh of the T5013 slips reads its first row and the cells the federal part sorts.
+            foreach (int t in new[] { 4310, 4211, 3527, 135 }) engine.PA.Tables.Add(JVL.V(t));
+            foreach (int c in new[] { 5579, 13654, 3739, 3752, 4182, 8132, 13343, 4275, 13330 }) engine.PA.T5013.Columns.Add(JVL.V(c));
+            engine.PA.T5013.Rows.Add(engine.PA.T5013.NewRow());
             return engine;
         }
 
@@ -69,13 +74,11 @@ namespace Provinces.Tests
             return ((AMV)engine.PA.P428.Rows[0]).OW;
         }
 
-        // Quebec (400853, FYA) is left out: its calculator reads further slip tables (4310, 4211, 3527,
-        // 135...) whose rows this setup does not give, and YAL.IF stops in FYA.GIY.
         [Fact]
         public void EachJurisdictionsFormCodeGetsItsCalculator()
         {
             var expected = new (int, System.Type)[] { (400455, typeof(YSW)), (400470, typeof(EKW)), (400485, typeof(DKW)), (400559, typeof(TKW)),
-                (400657, typeof(CSW)), (400739, typeof(HKW)), (400791, typeof(MKW)), (400862, typeof(JKW)),
+                (400657, typeof(CSW)), (400739, typeof(HKW)), (400791, typeof(MKW)), (400853, typeof(FYA)), (400862, typeof(JKW)),
                 (400879, typeof(YFL)), (400904, typeof(ISW)), (400998, typeof(CFL)), (401009, typeof(OKW)) };
             foreach (var (form, type) in expected)
             {
