@@ -50,9 +50,17 @@ public class ProducerXmlTests
 		}
 		engine.PA.T4.Columns.Add(JVL.V(4686), typeof(double));
 		// The T1 return reads the year-end province (6566) from the filer's row and one row in each part of
-		// the business statements.
+		// the business statements. Quebec's calculator copies the slip tables (4310 ... 135) into its releves;
+		// a refresh of the T5013 slips (135) reads their first row and the cells the federal part sorts. The
+		// Quebec declaration refreshes Schedule 3, which sums the capital gain columns 1 to 10.
 		engine.PA.UserInfo.Columns.Add(JVL.V(6566));
-		foreach (DataTable t in new DataTable[] { engine.PA.T2124P1, engine.PA.T2124P2, engine.PA.T2124P3, engine.PA.T2124P4 }) t.Rows.Add(t.NewRow());
+		foreach (int t in new[] { 4310, 4712, 5590, 3550, 4211, 3527, 135 }) engine.PA.Tables.Add(JVL.V(t));
+		foreach (int c in new[] { 5579, 13654, 3739, 3752, 4182, 8132, 13343, 4275, 13330 }) engine.PA.T5013.Columns.Add(JVL.V(c));
+		for (int i = 1; i <= 10; i++)
+			foreach (int c in new[] { 402980, 402997, 403014, 403021 })
+				engine.PA.UserCapitalGain.Columns.Add(new DataColumn(JVL.V(c) + i, typeof(double)) { DefaultValue = 0.0 });
+		foreach (int c in new[] { 5046, 1379 }) engine.PA.UserCapitalGain.Columns.Add(JVL.V(c), typeof(double));
+		foreach (DataTable t in new DataTable[] { engine.PA.T5013, engine.PA.T2124P1, engine.PA.T2124P2, engine.PA.T2124P3, engine.PA.T2124P4 }) t.Rows.Add(t.NewRow());
 		return engine;
 	}
 
@@ -77,7 +85,6 @@ public class ProducerXmlTests
 	{
 		XAL engine = NewReturn(JVL.V(400470));
 		YYA calc = YAL.IF(engine, 0);
-		engine.PA.Tables.Add(JVL.V(135)); // the T5013 slips the return counts
 		var filer = (WIW)engine.PA.UserInfo.Rows[0];
 		filer.A = 123456782;
 		filer.VY = "19800101";
@@ -87,5 +94,23 @@ public class ProducerXmlTests
 		XDocument xml = XDocument.Parse(calc.NH(null));
 		Assert.Equal("T1Return", xml.Root.Name.LocalName);
 		Assert.Equal("123456782", xml.Descendants().Single(e => e.Name.LocalName == "TaxpayerSocialInsuranceNumber").Value);
+	}
+
+	[Fact]
+	public void QuebecTP1DDeclarationFromTheReturnParses()
+	{
+		XAL engine = NewReturn(JVL.V(400853));
+		YYA calc = YAL.IF(engine, 0);
+		var filer = (WIW)engine.PA.UserInfo.Rows[0];
+		filer.A = 123456782;
+		filer.VY = "19800101";
+		// One row in each part of the Quebec business and rental statements; the releves' filter column.
+		var qc = (TaxQCDataRep)engine.VC;
+		foreach (DataTable t in new DataTable[] { qc.TP80P1, qc.TP80P2, qc.TP80P3, qc.TP80P4, qc.TP80_1, qc.TP128, qc.TP1086_23_12, qc.TP1086_23_12A })
+			t.Rows.Add(t.NewRow());
+		FYA.HGY.Releves.Columns.Add(JVL.V(22748), typeof(bool));
+		XDocument xml = XDocument.Parse(calc.TT(null, false, false).OuterXml);
+		Assert.Equal("TP-1D", xml.Root.Name.LocalName);
+		Assert.Equal("123456782", xml.Descendants("TP11").Single().Value);
 	}
 }
