@@ -31,6 +31,7 @@ namespace Crownwood.Magic.Controls
 		Status showBack, showNext, showFinish, showCancel, showHelp, enableBack, enableNext, enableFinish, enableCancel, enableHelp;
 		int selectedIndex = -1;
 		WizardPage entered;
+		bool selecting;
 
 		public WizardControl()
 		{
@@ -153,8 +154,9 @@ namespace Crownwood.Magic.Controls
 			if (count > 0)
 				selectedIndex = Math.Max(0, Math.Min(selectedIndex, count - 1));
 			WizardPage page = count > 0 ? WizardPages[selectedIndex] : null;
-			if (page != null && TabControl.SelectedTab != page)
-				TabControl.SelectedTab = page;
+			// A page's Leave/Enter handlers may change the buttons while the tab is being switched: no second switch then.
+			if (page != null && TabControl.SelectedTab != page && !selecting)
+				try { selecting = true; TabControl.SelectedTab = page; } finally { selecting = false; }
 			heading.Visible = page == null || !page.FullPage;
 			pageLabel.Text = page == null ? "" : page.CaptionTitle + Environment.NewLine + page.SubTitle;
 			BackButton.Visible = Is(showBack, true);
