@@ -1,4 +1,4 @@
-// The pension split rows TH reads and writes (tables OZ.R(137213) and OZ.R(45320)), under 006's names, on the engine's TypedRow:
+// The pension split row TH reads and writes (table OZ.R(137213)), under 006's names, on the engine's TypedRow:
 // each property reads and writes the column named like it (null reads as 0 or ""), QA() says whether CI is null.
 using System.Data;
 
@@ -11,11 +11,5 @@ namespace A
         public bool QA() => IsNull("CI");
         public double WI => Get<double>(); public double XI => Get<double>();
         public double YI { get => Get<double>(); set => Set(value); }
-    }
-
-    public class HBS : ZenleRex.TaxEngine2019.TypedRow
-    {
-        protected internal HBS(DataRowBuilder b) : base(b) { }
-        public double DI => Get<double>(); public double ZI => Get<double>();
     }
 }
