@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using A;
 using Xunit;
@@ -12,7 +13,22 @@ namespace Windows.Tests
 		{
 			VIR.A = OZ.R(81114);
 			XAU.R();
-			return new a(new string[0]);
+			var window = new a(new string[0]);
+			window.Disposed += (sender, e) => Detach(window);
+			return window;
+		}
+
+		// The window subscribes to static events (the program has one window for its whole run); a disposed test window
+		// leaves them, so the next test's messages don't reach it.
+		private static void Detach(a window)
+		{
+			var handlers = new (System.Type, string, string)[] { (typeof(JIR), "D", "VT"), (typeof(JIR), "P", "DK"), (typeof(JIR), "FI", "WN"),
+				(typeof(YH), "S", "VJ"), (typeof(YH), "U", "ZJ"), (typeof(JL), "RI", "DJ"), (typeof(PM), "S", "IH"), (typeof(PM), "R", "EJ"), (typeof(PM), "U", "PJ") };
+			foreach (var (type, name, method) in handlers)
+			{
+				var ev = type.GetEvent(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
+				ev.GetRemoveMethod(true).Invoke(null, new object[] { System.Delegate.CreateDelegate(ev.EventHandlerType, window, method) });
+			}
 		}
 
 		[Fact]
