@@ -45,6 +45,24 @@ namespace Windows.Tests
 			}
 		}
 
+		[Fact]
+		public void MainWindowClosesOnceTheExitQuestionIsAnswered()
+		{
+			using (a window = OpenMainWindow())
+			using (var answer = new Timer { Interval = 200 })
+			{
+				window.Show();
+				answer.Tick += (sender, e) =>
+				{
+					var question = Application.OpenForms.OfType<NG>().FirstOrDefault();
+					if (question != null) question.DialogResult = DialogResult.OK;
+				};
+				answer.Start();
+				window.Close();
+				Assert.False(window.Visible);
+			}
+		}
+
 		private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent) =>
 			parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
 	}
