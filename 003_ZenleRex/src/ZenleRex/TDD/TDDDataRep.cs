@@ -51,24 +51,24 @@ namespace ZenleRex.TDD.Schema
             CapitalGainLoss = Add("CapitalGainLoss", "T4Count:i HasData:i TaxYear:s InclusionRate:d TaxableCapitalGainAmount:d UnappliedNetLoss:d PriorYearNetLoss:d SubsequentYearNetLoss:d", b => new DY(b));
             NonCapitalLoss = Add("NonCapitalLoss", "T4Count:i HasData:i TaxYear:s CurrentYearNonCapitalLoss:d PriorYearNonCapitalLoss:d SubsequentYearNonCapitalLoss:d", b => new FC(b));
             TuitionEducationTextBook = Add("TuitionEducationTextBook", "T4Count:i TaxYear:s FedCarryForward:d ProvincialTuition:d", b => new UV(b));
-            T4 = Add("T4", "T4Count:i HasData:i TD:s DE:s EmpNm:s DK:s DH:d DJ:d DP:d DL:d DC:d DB:d DV:d DZ:d DIndicator:s DWIndicator:s DXIndicator:s DT:d DM:d D:d CI:d VI:d P:d E:d FI:d II:d UI:d RI:d AI:d KI:d JI:d HI:d GI:d Line66:d Line67:d PI:d EI:d FS:d IS:d SS:d RS:d AS:d KS:d JS:d HS:d GS:d TS:d MS:d", b => new NC(b));
-            T4A = Add("T4A", "T4Count:i HasData:i TD:s Desc:s DM:d DO:d DN:d DQ:d DW:d DR:d C:d Z:d B:d P:d E:d FI:d II:d UI:d GI:d VI:d ZI:d TI:d DI:d PI:d MI:d OI:d EI:d FS:d IS:d NI:d RS:d AS:d CI:d WI:d KI:d KS:d HI:d JS:d XI:d HS:d YI:d GS:d QI:d TS:d MS:d OS:d QS:d WS:d XS:d YS:d", b => new WC(b));
-            T4AP = Add("T4AP", "T4Count:i HasData:i TD:s DE:s D211:d D214:d D212:d D213:d D27:d D14:d D216:d D212Count:i D22:d D211Count:i", b => new YC(b));
-            T4AOAS = Add("T4AOAS", "T4Count:i HasData:i TD:s Desc:s D205:d D207:d D206:d D208:d D22:d D28:d", b => new XC(b));
-            T4E = Add("T4E", "T4Count:i HasData:i TD:s Desc:s D153:d D154:d D155:d D156:d D150:d D151:d D22:d D28:d D157:d D161:d D162:d D166:d D163:d D170:d D167:d D164:d", b => new VC(b));
-            T5 = Add("T5", "T4Count:i HasData:i TD:s Desc:s DN:d DQ:d DW:d DL:d FI:d KI:d AI:d JI:d HI:s Z:d B:d D:d P:d UI:d", b => new FV(b));
-            T4RSP = Add("T4RSP", "T4Count:i HasData:i TD:s Desc:s DM:d DN:d DQ:d DW:d DC:d DV:d DZ:d DD:d DB:d DP:d E:d DL:s FI:d", b => new EC(b));
-            T4RIF = Add("T4RIF", "T4Count:i HasData:i TD:s Desc:s DM:d DO:d DN:d DW:d DL:d DC:d DV:d", b => new DC(b));
-            T5007 = Add("T5007", "T4Count:i HasData:i TD:s Desc:s DM:d DO:d", b => new IV(b));
-            T2202 = Add("T2202", "T4Count:i HasData:i TD:s DE:s IssuerName:s Line11:i Line12:i Line13:s Line15:s LineB:i LineC:i LineA:d STSFrmPrd1:s STSToPrd1:s PTMthCnt1:i FTMthCnt1:i STElFeesAmt1:d STSFrmPrd2:s STSToPrd2:s PTMthCnt2:i FTMthCnt2:i STElFeesAmt2:d STSFrmPrd3:s STSToPrd3:s PTMthCnt3:i FTMthCnt3:i STElFeesAmt3:d STSFrmPrd4:s STSToPrd4:s PTMthCnt4:i FTMthCnt4:i STElFeesAmt4:d", b => new MC(b));
-            T3 = Add("T3", "T4Count:i HasData:i TD:s Desc:s GI:d HI:d TI:d O:d D:d Q:d P:d AI:d V:d N:d W:d L:d Z:d E:d FI:d II:d UI:d KI:d RI:d JI:d", b => new OC(b));
-            T5008 = Add("T5008", "T4Count:i HasData:i TD:s Desc:s DQ:s DD:d DV:d DZ:d DL:d DC:s", b => new SV(b));
-            T1204 = Add("T1204", "T4Count:i HasData:i TD:s DE:s DM:d DO:d DN:s", b => new GC(b));
-            PRPP = Add("PRPP", "T4Count:i HasData:i TD:s Desc:s DO:d DQ:d DM:d DN:d DW:d DL:s", b => new SC(b));
-            RentAssist = Add("RentAssist", "T4Count:i HasData:i TD:s Desc:s DG:d DN:s", b => new KC(b));
-            RRSP = Add("RRSP", "T4Count:i HasData:i TD:s IssuerName:s RRSPNumber:s ContractNumber:s IsSpouse:s PriorYear:d CurrentYear:d", b => new JC(b));
-            RC210 = Add("RC210", "T4Count:i HasData:i TD:s Line10:d Desc:s", b => new UC(b));
-            RC62 = Add("RC62", "T4Count:i HasData:i TD:s DM:d DO:d Desc:s", b => new RC(b));
+            T4 = Add("T4", "T4Count:i HasData:i TaxYear:s DE:s EmpNm:s DK:s DH:d DJ:d DP:d DL:d DC:d DB:d DV:d DZ:d DIndicator:s DWIndicator:s DXIndicator:s DT:d DM:d D:d CI:d VI:d P:d E:d FI:d II:d UI:d RI:d AI:d KI:d JI:d HI:d GI:d Line66:d Line67:d PI:d EI:d FS:d IS:d SS:d RS:d AS:d KS:d JS:d HS:d GS:d TS:d MS:d", b => new NC(b));
+            T4A = Add("T4A", "T4Count:i HasData:i TaxYear:s Desc:s DM:d DO:d DN:d DQ:d DW:d DR:d C:d Z:d B:d P:d E:d FI:d II:d UI:d GI:d VI:d ZI:d TI:d DI:d PI:d MI:d OI:d EI:d FS:d IS:d NI:d RS:d AS:d CI:d WI:d KI:d KS:d HI:d JS:d XI:d HS:d YI:d GS:d QI:d TS:d MS:d OS:d QS:d WS:d XS:d YS:d", b => new WC(b));
+            T4AP = Add("T4AP", "T4Count:i HasData:i TaxYear:s DE:s D211:d D214:d D212:d D213:d D27:d D14:d D216:d D212Count:i D22:d D211Count:i", b => new YC(b));
+            T4AOAS = Add("T4AOAS", "T4Count:i HasData:i TaxYear:s Desc:s D205:d D207:d D206:d D208:d D22:d D28:d", b => new XC(b));
+            T4E = Add("T4E", "T4Count:i HasData:i TaxYear:s Desc:s D153:d D154:d D155:d D156:d D150:d D151:d D22:d D28:d D157:d D161:d D162:d D166:d D163:d D170:d D167:d D164:d", b => new VC(b));
+            T5 = Add("T5", "T4Count:i HasData:i TaxYear:s Desc:s DN:d DQ:d DW:d DL:d FI:d KI:d AI:d JI:d HI:s Z:d B:d D:d P:d UI:d", b => new FV(b));
+            T4RSP = Add("T4RSP", "T4Count:i HasData:i TaxYear:s Desc:s DM:d DN:d DQ:d DW:d DC:d DV:d DZ:d DD:d DB:d DP:d E:d DL:s FI:d", b => new EC(b));
+            T4RIF = Add("T4RIF", "T4Count:i HasData:i TaxYear:s Desc:s DM:d DO:d DN:d DW:d DL:d DC:d DV:d", b => new DC(b));
+            T5007 = Add("T5007", "T4Count:i HasData:i TaxYear:s Desc:s DM:d DO:d", b => new IV(b));
+            T2202 = Add("T2202", "T4Count:i HasData:i TaxYear:s DE:s IssuerName:s Line11:i Line12:i Line13:s Line15:s LineB:i LineC:i LineA:d STSFrmPrd1:s STSToPrd1:s PTMthCnt1:i FTMthCnt1:i STElFeesAmt1:d STSFrmPrd2:s STSToPrd2:s PTMthCnt2:i FTMthCnt2:i STElFeesAmt2:d STSFrmPrd3:s STSToPrd3:s PTMthCnt3:i FTMthCnt3:i STElFeesAmt3:d STSFrmPrd4:s STSToPrd4:s PTMthCnt4:i FTMthCnt4:i STElFeesAmt4:d", b => new MC(b));
+            T3 = Add("T3", "T4Count:i HasData:i TaxYear:s Desc:s GI:d HI:d TI:d O:d D:d Q:d P:d AI:d V:d N:d W:d L:d Z:d E:d FI:d II:d UI:d KI:d RI:d JI:d", b => new OC(b));
+            T5008 = Add("T5008", "T4Count:i HasData:i TaxYear:s Desc:s DQ:s DD:d DV:d DZ:d DL:d DC:s", b => new SV(b));
+            T1204 = Add("T1204", "T4Count:i HasData:i TaxYear:s DE:s DM:d DO:d DN:s", b => new GC(b));
+            PRPP = Add("PRPP", "T4Count:i HasData:i TaxYear:s Desc:s DO:d DQ:d DM:d DN:d DW:d DL:s", b => new SC(b));
+            RentAssist = Add("RentAssist", "T4Count:i HasData:i TaxYear:s Desc:s DG:d DN:s", b => new KC(b));
+            RRSP = Add("RRSP", "T4Count:i HasData:i TaxYear:s IssuerName:s RRSPNumber:s ContractNumber:s IsSpouse:s PriorYear:d CurrentYear:d", b => new JC(b));
+            RC210 = Add("RC210", "T4Count:i HasData:i TaxYear:s Line10:d Desc:s", b => new UC(b));
+            RC62 = Add("RC62", "T4Count:i HasData:i TaxYear:s DM:d DO:d Desc:s", b => new RC(b));
         }
 
         private TddTable<R> Add<R>(string name, string columns, Func<DataRowBuilder, R> make) where R : DataRow
@@ -409,7 +409,7 @@ namespace ZenleRex.TDD.Schema
         {
             internal NC(DataRowBuilder rb) : base(rb) { }
             public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
             public string DE { get => Get<string>("DE"); set => this["DE"] = value; }
             public string DG { get => Get<string>("EmpNm"); set => this["EmpNm"] = value; }
             public string DK { get => Get<string>("DK"); set => this["DK"] = value; }
@@ -469,7 +469,7 @@ namespace ZenleRex.TDD.Schema
         {
             internal WC(DataRowBuilder rb) : base(rb) { }
             public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
             public string DE { get => Get<string>("Desc"); set => this["Desc"] = value; }
             public double DM { get => Get<double>("DM"); set => this["DM"] = value; }
             public double DO { get => Get<double>("DO"); set => this["DO"] = value; }
@@ -529,7 +529,7 @@ namespace ZenleRex.TDD.Schema
         {
             internal YC(DataRowBuilder rb) : base(rb) { }
             public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
             public string DE { get => Get<string>("DE"); set => this["DE"] = value; }
             public double D211 { get => Get<double>("D211"); set => this["D211"] = value; }
             public double D214 { get => Get<double>("D214"); set => this["D214"] = value; }
@@ -555,7 +555,7 @@ namespace ZenleRex.TDD.Schema
         {
             internal XC(DataRowBuilder rb) : base(rb) { }
             public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
             public string DE { get => Get<string>("Desc"); set => this["Desc"] = value; }
             public double D205 { get => Get<double>("D205"); set => this["D205"] = value; }
             public double D207 { get => Get<double>("D207"); set => this["D207"] = value; }
@@ -577,7 +577,7 @@ namespace ZenleRex.TDD.Schema
         {
             internal VC(DataRowBuilder rb) : base(rb) { }
             public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
             public string DE { get => Get<string>("Desc"); set => this["Desc"] = value; }
             public double D153 { get => Get<double>("D153"); set => this["D153"] = value; }
             public double D154 { get => Get<double>("D154"); set => this["D154"] = value; }
@@ -609,7 +609,7 @@ namespace ZenleRex.TDD.Schema
         {
             internal FV(DataRowBuilder rb) : base(rb) { }
             public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
             public string DE { get => Get<string>("Desc"); set => this["Desc"] = value; }
             public double DN { get => Get<double>("DN"); set => this["DN"] = value; }
             public double DQ { get => Get<double>("DQ"); set => this["DQ"] = value; }
@@ -639,7 +639,7 @@ namespace ZenleRex.TDD.Schema
         {
             internal EC(DataRowBuilder rb) : base(rb) { }
             public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
             public string DE { get => Get<string>("Desc"); set => this["Desc"] = value; }
             public double DM { get => Get<double>("DM"); set => this["DM"] = value; }
             public double DN { get => Get<double>("DN"); set => this["DN"] = value; }
@@ -670,7 +670,7 @@ namespace ZenleRex.TDD.Schema
         {
             internal DC(DataRowBuilder rb) : base(rb) { }
             public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
             public string DE { get => Get<string>("Desc"); set => this["Desc"] = value; }
             public double DM { get => Get<double>("DM"); set => this["DM"] = value; }
             public double DO { get => Get<double>("DO"); set => this["DO"] = value; }
@@ -692,7 +692,7 @@ namespace ZenleRex.TDD.Schema
         {
             internal IV(DataRowBuilder rb) : base(rb) { }
             public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
             public string DE { get => Get<string>("Desc"); set => this["Desc"] = value; }
             public double DM { get => Get<double>("DM"); set => this["DM"] = value; }
             public double DO { get => Get<double>("DO"); set => this["DO"] = value; }
@@ -724,7 +724,7 @@ namespace ZenleRex.TDD.Schema
         {
             internal MC(DataRowBuilder rb) : base(rb) { }
             public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
             public string DE { get => Get<string>("DE"); set => this["DE"] = value; }
             public string DM { get => Get<string>("IssuerName"); set => this["IssuerName"] = value; }
             public int STIndCount { get => Get<int>("Line11"); set => this["Line11"] = value; }
@@ -748,7 +748,7 @@ namespace ZenleRex.TDD.Schema
         {
             internal OC(DataRowBuilder rb) : base(rb) { }
             public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
             public string DE { get => Get<string>("Desc"); set => this["Desc"] = value; }
             public double GI { get => Get<double>("GI"); set => this["GI"] = value; }
             public double HI { get => Get<double>("HI"); set => this["HI"] = value; }
@@ -784,7 +784,7 @@ namespace ZenleRex.TDD.Schema
         {
             internal SV(DataRowBuilder rb) : base(rb) { }
             public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
             public string DE { get => Get<string>("Desc"); set => this["Desc"] = value; }
             public string DQ { get => Get<string>("DQ"); set => this["DQ"] = value; }
             public double DD { get => Get<double>("DD"); set => this["DD"] = value; }
@@ -804,7 +804,7 @@ namespace ZenleRex.TDD.Schema
         {
             internal GC(DataRowBuilder rb) : base(rb) { }
             public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
             public string DE { get => Get<string>("DE"); set => this["DE"] = value; }
             public double DM { get => Get<double>("DM"); set => this["DM"] = value; }
             public double DO { get => Get<double>("DO"); set => this["DO"] = value; }
@@ -823,7 +823,7 @@ namespace ZenleRex.TDD.Schema
         {
             internal SC(DataRowBuilder rb) : base(rb) { }
             public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
             public string DE { get => Get<string>("Desc"); set => this["Desc"] = value; }
             public double DO { get => Get<double>("DO"); set => this["DO"] = value; }
             public double DQ { get => Get<double>("DQ"); set => this["DQ"] = value; }
@@ -853,7 +853,7 @@ namespace ZenleRex.TDD.Schema
         {
             internal KC(DataRowBuilder rb) : base(rb) { }
             public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
             public string DE { get => Get<string>("Desc"); set => this["Desc"] = value; }
             public double DG { get => Get<double>("DG"); set => this["DG"] = value; }
             public string DN { get => Get<string>("DN"); set => this["DN"] = value; }
@@ -879,7 +879,7 @@ namespace ZenleRex.TDD.Schema
         {
             internal JC(DataRowBuilder rb) : base(rb) { }
             public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
             public string DE { get => Get<string>("IssuerName"); set => this["IssuerName"] = value; }
             public string DG { get => Get<string>("RRSPNumber"); set => this["RRSPNumber"] = value; }
             public string DF { get => Get<string>("ContractNumber"); set => this["ContractNumber"] = value; }
@@ -908,7 +908,7 @@ namespace ZenleRex.TDD.Schema
         {
             internal UC(DataRowBuilder rb) : base(rb) { }
             public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
             public double DM { get => Get<double>("Line10"); set => this["Line10"] = value; }
             // Names SlipDataLoader (006_A/src/A/AppLoader.cs) reads this row by.
             public double M => Get<double>("Line10");
@@ -926,7 +926,7 @@ namespace ZenleRex.TDD.Schema
         {
             internal RC(DataRowBuilder rb) : base(rb) { }
             public int ASD { get => Get<int>("HasData"); set => this["HasData"] = value; }
-            public string TD { get => Get<string>("TD"); set => this["TD"] = value; }
+            public string TD { get => Get<string>("TaxYear"); set => this["TaxYear"] = value; }
             public double DM { get => Get<double>("DM"); set => this["DM"] = value; }
             public double DO { get => Get<double>("DO"); set => this["DO"] = value; }
         }

@@ -6,7 +6,7 @@ using ZenleRex.TDD.Schema;
 
 using MacFormsManager;
 using TaxFormMacGraphics;
-using UtilityCtrl = ZenleRex.TDD.TddAmount;
+using UtilityCtrl = ZenleRex.TDD.PreviewAmount;
 
 
 

@@ -5,7 +5,7 @@ namespace ZenleRex.TDD
     /// current culture, e.g. 52000.5 gives "52000.50". No member of the built parts formats so (TaxEngineNLS.AmountToString
     /// gives "0" and cuts to at most two places).
     /// </summary>
-    public static class TddAmount
+    public static class PreviewAmount
     {
         public static string AmountToString(double amount)
         {
