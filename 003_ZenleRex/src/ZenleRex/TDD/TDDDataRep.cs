@@ -69,6 +69,16 @@ namespace ZenleRex.TDD.Schema
             RRSP = Add("RRSP", "T4Count:i HasData:i TaxYear:s IssuerName:s RRSPNumber:s ContractNumber:s IsSpouse:s PriorYear:d CurrentYear:d", b => new JC(b));
             RC210 = Add("RC210", "T4Count:i HasData:i TaxYear:s Line10:d Desc:s", b => new UC(b));
             RC62 = Add("RC62", "T4Count:i HasData:i TaxYear:s DM:d DO:d Desc:s", b => new RC(b));
+            // The Mac preview reads the T2202 sessions as boxes L19_n to L23_n: computed from the program's columns, read-only,
+            // and of no type the program zeroes (a fee that is not there reads 0).
+            for (int n = 1; n <= 4; n++)
+            {
+                T2202.Columns.Add("L19_" + n, typeof(string), "STSFrmPrd" + n);
+                T2202.Columns.Add("L20_" + n, typeof(string), "STSToPrd" + n);
+                T2202.Columns.Add("L21_" + n, typeof(string), "PTMthCnt" + n);
+                T2202.Columns.Add("L22_" + n, typeof(string), "FTMthCnt" + n);
+                T2202.Columns.Add("L23_" + n, typeof(double), "IsNull(STElFeesAmt" + n + ", 0)");
+            }
         }
 
         private TddTable<R> Add<R>(string name, string columns, Func<DataRowBuilder, R> make) where R : DataRow
