@@ -28,7 +28,7 @@ namespace ZenleRex.TDD
         }
 
         /// <summary>
-        /// "code - program - department" in the return's language, e.g. "12 - ... - ..."; the code alone when the table
+        /// "code - program - department" in the return's language (the ProNameEn/NameEn or ProNameFr/NameFr columns); the code alone when the table
         /// has no row for it (or the code is not a number).
         /// </summary>
         public static string GetRefundSetoffProgramCode(string code)
