@@ -118,7 +118,7 @@ namespace A
 		{
 			UI();
 			StringWriter xml = new StringWriter();
-			data.WriteXml(xml, XmlWriteMode.IgnoreSchema);
+			data.WriteXml(xml, XmlWriteMode.WriteSchema);
 			List<object> values = new List<object> { entry.N, xml.ToString() };
 			StringBuilder names = new StringBuilder("Id, Data"), marks = new StringBuilder("@p0, @p1");
 			foreach (FieldInfo field in Texts)
@@ -140,6 +140,12 @@ namespace A
 					throw new ArgumentException(path + " " + entry.N);
 				data.Clear();
 				data.ReadXml(new StringReader(xml), XmlReadMode.IgnoreSchema);
+				// Tables the data set lacks (the program's own, beside a return's typed tables) come back as they were saved.
+				DataSet saved = new DataSet();
+				saved.ReadXml(new StringReader(xml), XmlReadMode.ReadSchema);
+				foreach (DataTable table in saved.Tables)
+					if (!data.Tables.Contains(table.TableName))
+						data.Tables.Add(table.Copy());
 			}
 		}
 

@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using A;
+using Xunit;
+
+namespace Windows.Tests
+{
+	public class FileJobTests
+	{
+		/// <summary>A return file as saved through the engine: the return's identity table as the wizard fills it (the
+		/// names its hidden-string stand-in gives): first and last name, id, form set, couple flag and link.</summary>
+		private static string Saved(string first)
+		{
+			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+			XAL engine = YAL.XC(true);
+			var table = engine.PA.Tables.Add(OZ.R(5918));
+			foreach (int column in new[] { 5935, 5957, 27098, 68417, 57948, 57973 })
+				table.Columns.Add(OZ.R(column), typeof(string));
+			table.Rows.Add(first, "Roy", "4242", OZ.R(68434), "0", "0");
+			NFR file = new NFR(path);
+			file.XI();
+			engine.PU(file);
+			YAL.NC(engine.GY);
+			return path;
+		}
+
+		/// <summary>Opens the file as a recent-files item of the File menu does (PG, the item's Tag is the path).</summary>
+		private static void Recent(a window, string path) =>
+			typeof(a).GetMethod("PG", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { new ToolStripMenuItem { Tag = path }, EventArgs.Empty });
+
+		private static ToolStripMenuItem Item(a window, string text) => Items(window.MainMenuStrip.Items).First(i => i.Text == text);
+
+		private static IEnumerable<ToolStripMenuItem> Items(ToolStripItemCollection items) =>
+			items.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(Items(i.DropDownItems)));
+
+		private static IEnumerable<Control> All(Control parent) =>
+			parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+		private static string First => JIR.QS.JK(OZ.R(5918), OZ.R(5935));
+
+		/// <summary>Answers each window that opens over the main one: Answer may fill it and press a button (true),
+		/// else it gets OK. Seen names each window met.</summary>
+		private sealed class Dialogs : IDisposable
+		{
+			private readonly Timer timer = new Timer { Interval = 50 };
+			public readonly List<string> Seen = new List<string>();
+			public Func<Form, bool> Answer = f => false;
+
+			public Dialogs(Form main)
+			{
+				timer.Tick += (s, e) =>
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+						if (f != main && f.Visible && f.Modal)
+						{
+							Seen.Add(f.GetType().Name + " " + string.Join(" ", All(f).Select(c => c.Text)));
+							if (!Answer(f)) f.DialogResult = DialogResult.OK;
+						}
+				};
+				timer.Start();
+			}
+
+			public void Dispose() => timer.Dispose();
+		}
+
+		private static bool Press(Form f, string button, Action<Form> fill = null)
+		{
+			fill?.Invoke(f);
+			((Button)All(f).First(c => c.Name == button)).PerformClick();
+			return true;
+		}
+
+		[Fact]
+		public void ARecentFileOpensAsTheCurrentReturnAndCloseLetsItGo()
+		{
+			string path = Saved("Ann");
+			using (a window = MainWindowTests.OpenMainWindow())
+			using (var dialogs = new Dialogs(window))
+			{
+				window.Show();
+				Recent(window, path);
+				Assert.Empty(dialogs.Seen);
+				Assert.Equal("Ann", First);
+				Assert.EndsWith(path, window.Text);
+				Assert.Equal(1, JIR.QS.KR());
+				// Opening it again while it is open does nothing.
+				Recent(window, path);
+				Assert.Equal(1, JIR.QS.KR());
+				Item(window, OZ.R(58441)).PerformClick();
+				Assert.Equal(0, JIR.QS.KR());
+				Assert.DoesNotContain(path, window.Text);
+			}
+		}
+	}
+}
