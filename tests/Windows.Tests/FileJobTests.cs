@@ -40,6 +40,28 @@ namespace Windows.Tests
 		private static IEnumerable<Control> All(Control parent) =>
 			parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
+		/// <summary>The main window with a dialog answerer; on dispose the open returns are closed (File > Close).</summary>
+		private sealed class Window : IDisposable
+		{
+			public readonly a W = MainWindowTests.OpenMainWindow();
+			public readonly Dialogs Dialogs;
+
+			public Window()
+			{
+				Dialogs = new Dialogs(W);
+				W.Show();
+			}
+
+			public void Dispose()
+			{
+				Dialogs.Answer = f => false;
+				for (int i = 0; i < 3 && JIR.QS.KR() > 0; i++)
+					Item(W, OZ.R(58441)).PerformClick();
+				Dialogs.Dispose();
+				W.Dispose();
+			}
+		}
+
 		private static string First => JIR.QS.JK(OZ.R(5918), OZ.R(5935));
 
 		/// <summary>Answers each window that opens over the main one: Answer may fill it and press a button (true),
@@ -58,7 +80,8 @@ namespace Windows.Tests
 						if (f != main && f.Visible && f.Modal)
 						{
 							Seen.Add(f.GetType().Name + " " + string.Join(" ", All(f).Select(c => c.Text)));
-							if (!Answer(f)) f.DialogResult = DialogResult.OK;
+							try { if (!Answer(f)) f.DialogResult = DialogResult.OK; }
+							catch (Exception) { f.DialogResult = DialogResult.Cancel; }
 						}
 				};
 				timer.Start();
@@ -78,12 +101,11 @@ namespace Windows.Tests
 		public void ARecentFileOpensAsTheCurrentReturnAndCloseLetsItGo()
 		{
 			string path = Saved("Ann");
-			using (a window = MainWindowTests.OpenMainWindow())
-			using (var dialogs = new Dialogs(window))
+			using (var w = new Window())
 			{
-				window.Show();
+				a window = w.W;
 				Recent(window, path);
-				Assert.Empty(dialogs.Seen);
+				Assert.True(w.Dialogs.Seen.Count == 0, string.Join("\n", w.Dialogs.Seen));
 				Assert.Equal("Ann", First);
 				Assert.EndsWith(path, window.Text);
 				Assert.Equal(1, JIR.QS.KR());
@@ -93,6 +115,48 @@ namespace Windows.Tests
 				Item(window, OZ.R(58441)).PerformClick();
 				Assert.Equal(0, JIR.QS.KR());
 				Assert.DoesNotContain(path, window.Text);
+			}
+		}
+	
+		[Fact]
+		public void SaveWritesTheChangedReturnToItsFileAndItReopensWithIt()
+		{
+			string path = Saved("Ann");
+			using (var w = new Window())
+			{
+				a window = w.W;
+				Recent(window, path);
+				JIR.QS.GA(OZ.R(5918), OZ.R(5935), "Anne");
+				Item(window, OZ.R(58454)).PerformClick();
+				Item(window, OZ.R(58441)).PerformClick();
+				Assert.Equal(0, JIR.QS.KR());
+				Recent(window, path);
+				// An edit is not a new return: it is saved without counting against the trial's saves, and without a word.
+				Assert.Empty(w.Dialogs.Seen);
+				Assert.Equal("Anne", First);
+			}
+		}
+
+		[Fact]
+		public void InTrialModeASaveThatCountsAgainstTheLimitWritesNothing()
+		{
+			string path = Saved("Ann");
+			using (var w = new Window())
+			{
+				a window = w.W;
+				Recent(window, path);
+				JIR.QS.GA(OZ.R(5918), OZ.R(5935), "Anne");
+				// The return's id changed (as the client profile does, A.8.cs:353): saving it counts as a new return.
+				((WZ)typeof(a).GetField("B", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window)).QMI = true;
+				Item(window, OZ.R(58454)).PerformClick();
+				// Refused with the save's error message (SM): the limit is read from a hidden string (a.6.cs:328).
+				Assert.Contains(OZ.R(73059), Assert.Single(w.Dialogs.Seen));
+				Assert.Equal(0, ZenleRex.TaxEngine.ApplicationStorage.BI());
+				// Closing asks whether to save the edit: No.
+				w.Dialogs.Answer = f => (f.DialogResult = DialogResult.No) == DialogResult.No;
+				Item(window, OZ.R(58441)).PerformClick();
+				Recent(window, path);
+				Assert.Equal("Ann", First);
 			}
 		}
 	}
