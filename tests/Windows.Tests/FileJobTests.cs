@@ -79,7 +79,9 @@ namespace Windows.Tests
 					foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
 						if (f != main && f.Visible && f.Modal)
 						{
-							Seen.Add(f.GetType().Name + " " + string.Join(" ", All(f).Select(c => c.Text)));
+							// A message box (Mono's MessageBoxForm) draws its text itself.
+							object text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f);
+							Seen.Add(f.GetType().Name + " " + text + " " + string.Join(" ", All(f).Select(c => c.Text)));
 							try { if (!Answer(f)) f.DialogResult = DialogResult.OK; }
 							catch (Exception) { f.DialogResult = DialogResult.Cancel; }
 						}
