@@ -161,5 +161,31 @@ namespace Windows.Tests
 				Assert.Equal("Ann", First);
 			}
 		}
+	
+		[Fact]
+		public void AFileGivenAPasswordOpensOnlyWithIt()
+		{
+			string path = Saved("Ann");
+			using (var w = new Window())
+			{
+				a window = w.W;
+				Recent(window, path);
+				// Tools > return file password: the file is written again under it.
+				w.Dialogs.Answer = f => f is GN && Press(f, "okButton", g => All(g).First(c => c.Name == "password").Text = "s3cret");
+				Item(window, OZ.R(59581)).PerformClick();
+				Item(window, OZ.R(58441)).PerformClick();
+				Assert.Equal(0, JIR.QS.KR());
+				// A wrong password is asked again; Cancel then gives up.
+				int asked = 0;
+				w.Dialogs.Answer = f => f is TN && (++asked == 1 ? Press(f, "okButton", t => All(t).First(c => c.Name == "answer").Text = "wrong") : Press(f, "cancelButton"));
+				Recent(window, path);
+				Assert.Equal(2, asked);
+				Assert.Equal(0, JIR.QS.KR());
+				w.Dialogs.Answer = f => f is TN && Press(f, "okButton", t => All(t).First(c => c.Name == "answer").Text = "s3cret");
+				Recent(window, path);
+				Assert.Equal("Ann", First);
+				Assert.Equal("s3cret", JIR.QS.OU);
+			}
+		}
 	}
 }
