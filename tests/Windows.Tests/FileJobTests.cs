@@ -187,5 +187,21 @@ namespace Windows.Tests
 				Assert.Equal("s3cret", JIR.QS.OU);
 			}
 		}
+	
+		[Fact]
+		public void ExitInTrialModeAsksFirstAndCancelKeepsTheReturnOpen()
+		{
+			string path = Saved("Ann");
+			using (var w = new Window())
+			{
+				a window = w.W;
+				Recent(window, path);
+				w.Dialogs.Answer = f => f is NG && Press(f, "cancelButton");
+				Item(window, OZ.R(58915)).PerformClick();
+				Assert.Single(w.Dialogs.Seen, s => s.StartsWith("NG"));
+				Assert.Equal(1, JIR.QS.KR());
+				Assert.Equal("Ann", First);
+			}
+		}
 	}
 }
