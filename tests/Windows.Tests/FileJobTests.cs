@@ -194,6 +194,14 @@ namespace Windows.Tests
 				Recent(window, path);
 				Assert.Equal("Ann", First);
 				Assert.Equal("s3cret", JIR.QS.OU);
+				// Removing it: the file opens again without asking.
+				w.Dialogs.Answer = f => f is GN && Press(f, "okButton", g => ((CheckBox)All(g).First(c => c.Name == "remove")).Checked = true);
+				Item(window, OZ.R(59581)).PerformClick();
+				Item(window, OZ.R(58441)).PerformClick();
+				w.Dialogs.Seen.Clear();
+				Recent(window, path);
+				Assert.Empty(w.Dialogs.Seen);
+				Assert.Equal("Ann", First);
 			}
 		}
 	
