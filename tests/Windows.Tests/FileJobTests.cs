@@ -128,7 +128,7 @@ namespace Windows.Tests
 				Assert.DoesNotContain(path, window.Text);
 			}
 		}
-	
+
 		[Fact]
 		public void SaveWritesTheChangedReturnToItsFileAndItReopensWithIt()
 		{
@@ -170,7 +170,7 @@ namespace Windows.Tests
 				Assert.Equal("Ann", First);
 			}
 		}
-	
+
 		[Fact]
 		public void AFileGivenAPasswordOpensOnlyWithIt()
 		{
@@ -204,7 +204,7 @@ namespace Windows.Tests
 				Assert.Equal("Ann", First);
 			}
 		}
-	
+
 		[Fact]
 		public void ExitInTrialModeAsksFirstAndCancelKeepsTheReturnOpen()
 		{
