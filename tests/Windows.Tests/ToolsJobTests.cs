@@ -49,7 +49,7 @@ namespace Windows.Tests
 		}
 
 		/// <summary>Job 18: Developer, activation (a.LM) opens the activation dialog with the program's serials manager; a
-		/// licence key and an invoice request are refused (the requests cannot be signed: the signing keys are placeholders),
+		/// licence key, an invoice request and an e-transfer are refused (the requests cannot be signed: the signing keys are placeholders),
 		/// and the program stays in trial.</summary>
 		[Fact]
 		public void ActivationIsRefusedAndTheTrialStays()
@@ -74,6 +74,15 @@ namespace Windows.Tests
 						F<Button>(F<OkCancel>(invoice, "m_Footer"), "okButton").PerformClick();
 					}));
 					Assert.NotEqual("", status.Text);
+					status.Text = "";
+					F<TextBox>(dialog, "m_ref").Text = "ET-20201";
+					Assert.Equal(typeof(EtransferInfo), Open(F<Button>(dialog, "m_etransfer").PerformClick, transfer =>
+					{
+						F<TextBox>(transfer, "EmailTB").Text = "client@example.org";
+						F<Button>(F<OkCancel>(transfer, "OkCancel1"), "okButton").PerformClick();
+					}));
+					Assert.NotEqual("", status.Text);
+					Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
 				});
 				Assert.Equal(typeof(SoftwareActivation), shown);
 				Assert.True(ApplicationStorage.UI());
@@ -83,7 +92,7 @@ namespace Windows.Tests
 		}
 
 		/// <summary>Job 19: View, French relabels the menus with their French texts and stores the language; the toolbar's
-		/// language button switches back. View, zoom 150 % stores the zoom.</summary>
+		/// language button switches back. View, zoom 150 % scales the forms and is stored for the next start.</summary>
 		[Fact]
 		public void FrenchRelabelsTheMenusAndZoomIsStored()
 		{
@@ -107,8 +116,13 @@ namespace Windows.Tests
 				f150.PerformClick();
 				Assert.True(f150.Checked);
 				Assert.Equal("150", ApplicationStorage.FI(OZ.R(80190)));
-				ApplicationStorage.II(OZ.R(80190), zoom);
+				Assert.Equal(150, AGJ.WK);
 			}
+			// The next start reads the stored zoom and checks its item.
+			using (a window = MainWindowTests.OpenMainWindow())
+				Assert.True(((ToolStripMenuItem)((ToolStripMenuItem)((ToolStripMenuItem)window.MainMenuStrip.Items[4]).DropDownItems[0]).DropDownItems[3]).Checked);
+			ApplicationStorage.II(OZ.R(80190), zoom);
+			AGJ.WK = 100;
 		}
 
 		/// <summary>Job 20: Developer, help (a.WM) hands the help file to the help viewer (Mono runs MONO_HELP_VIEWER; here
