@@ -12,28 +12,53 @@ namespace Windows.Tests
 {
 	/// <summary>Jobs 18-21 from the main window: licence activation, language and zoom, help/news/updater, the Tools and Help
 	/// dialogs. Menus: 0 File, 1 Tools, 2 Help, 3 (hidden), 4 View, 5 Developer.</summary>
-	public class ToolsJobTests
+	public class ToolsJobTests : IDisposable
 	{
+		readonly System.Collections.Generic.List<a> windows = new System.Collections.Generic.List<a>();
+
+		a Window()
+		{
+			a window = MainWindowTests.OpenMainWindow();
+			windows.Add(window);
+			window.Show();
+			return window;
+		}
+
+		/// <summary>The windows made here leave the static events they joined (JIR, JL, YH, PM), so that later tests'
+		/// messages do not reach a disposed window.</summary>
+		public void Dispose()
+		{
+			foreach (Type t in new[] { typeof(JIR), typeof(JL), typeof(YH), typeof(PM) })
+				foreach (EventInfo e in t.GetEvents(BindingFlags.Static | BindingFlags.Public))
+				{
+					FieldInfo field = t.GetField(e.Name, BindingFlags.Static | BindingFlags.NonPublic);
+					if (field?.GetValue(null) is Delegate d)
+						field.SetValue(null, d.GetInvocationList().Where(h => !windows.Contains(h.Target as a)).Aggregate((Delegate)null, Delegate.Combine));
+				}
+		}
+
 		static ToolStripMenuItem Item(a window, int menu, int text) =>
 			((ToolStripMenuItem)window.MainMenuStrip.Items[menu]).DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == OZ.R(text));
 
 		static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
-		/// <summary>Runs click (an item's PerformClick) while a timer finds the first window it opens (any form but the main
-		/// window and those already open), runs check on it and closes it; windows still open after 5 s are closed. Gives the type found, or null.</summary>
-		static Type Open(Action click, Action<Form> check = null)
+		/// <summary>Runs click (an item's PerformClick) while a timer finds each window it opens (but those already open),
+		/// runs check on it and closes it. Gives the types of the windows seen, in order.</summary>
+		static Type[] Open(Action click, Action<Form> check = null)
 		{
-			Form found = null; Exception failure = null; int ticks = 0;
+			var seen = new System.Collections.Generic.List<Form>(); Exception failure = null; bool busy = false;
 			var before = Application.OpenForms.Cast<Form>().ToList();
 			var timer = new Timer { Interval = 50 };
 			timer.Tick += (s, e) =>
 			{
-				ticks++;
-				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && f.Visible).ToList())
+				if (busy) return;
+				// A window closed while it loads shows all the same: it is closed again.
+				foreach (Form f in seen.Where(f => f.Visible).ToList()) f.Close();
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && !seen.Contains(f) && f.Visible).ToList())
 				{
-					if (found != null) { if (ticks > 100) f.Close(); continue; }
-					found = f;
-					try { check?.Invoke(f); } catch (Exception x) { failure = x; }
+					seen.Add(f);
+					busy = true;
+					try { check?.Invoke(f); } catch (Exception x) { failure = failure ?? x; } finally { busy = false; }
 					f.Close();
 				}
 			};
@@ -41,11 +66,11 @@ namespace Windows.Tests
 			try
 			{
 				click();
-				for (int i = 0; found == null && i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+				for (int i = 0; seen.Count == 0 && i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
 			}
 			finally { timer.Dispose(); }
 			if (failure != null) throw new Exception("check failed", failure);
-			return found?.GetType();
+			return seen.Select(f => f.GetType()).ToArray();
 		}
 
 		/// <summary>Job 18: Developer, activation (a.LM) opens the activation dialog with the program's serials manager; a
@@ -54,10 +79,9 @@ namespace Windows.Tests
 		[Fact]
 		public void ActivationIsRefusedAndTheTrialStays()
 		{
-			using (a window = MainWindowTests.OpenMainWindow())
+			using (a window = Window())
 			{
-				window.Show();
-				Type shown = Open(Item(window, 5, 65256).PerformClick, f =>
+				Type[] shown = Open(Item(window, 5, 65256).PerformClick, f =>
 				{
 					var dialog = Assert.IsType<SoftwareActivation>(f);
 					Assert.Same(F<object>(window, "AI"), dialog.Manager);
@@ -67,7 +91,7 @@ namespace Windows.Tests
 					Assert.NotEqual("", status.Text);
 					Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
 					status.Text = "";
-					Assert.Equal(typeof(InvoiceInfo), Open(F<Button>(dialog, "m_invoice").PerformClick, invoice =>
+					Assert.Equal(new[] { typeof(InvoiceInfo) }, Open(F<Button>(dialog, "m_invoice").PerformClick, invoice =>
 					{
 						F<TextBox>(invoice, "m_txtName").Text = "Client";
 						F<TextBox>(invoice, "m_txtEmail").Text = "client@example.org";
@@ -76,7 +100,7 @@ namespace Windows.Tests
 					Assert.NotEqual("", status.Text);
 					status.Text = "";
 					F<TextBox>(dialog, "m_ref").Text = "ET-20201";
-					Assert.Equal(typeof(EtransferInfo), Open(F<Button>(dialog, "m_etransfer").PerformClick, transfer =>
+					Assert.Equal(new[] { typeof(EtransferInfo) }, Open(F<Button>(dialog, "m_etransfer").PerformClick, transfer =>
 					{
 						F<TextBox>(transfer, "EmailTB").Text = "client@example.org";
 						F<Button>(F<OkCancel>(transfer, "OkCancel1"), "okButton").PerformClick();
@@ -84,7 +108,7 @@ namespace Windows.Tests
 					Assert.NotEqual("", status.Text);
 					Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
 				});
-				Assert.Equal(typeof(SoftwareActivation), shown);
+				Assert.Equal(new[] { typeof(SoftwareActivation) }, shown);
 				Assert.True(ApplicationStorage.UI());
 				Assert.True(F<bool>(window, "NI"));
 				Assert.Equal("", ApplicationStorage.ReadReg(ApplicationStorage.ActKey));
@@ -97,9 +121,8 @@ namespace Windows.Tests
 		public void FrenchRelabelsTheMenusAndZoomIsStored()
 		{
 			string zoom = ApplicationStorage.FI(OZ.R(80190));
-			using (a window = MainWindowTests.OpenMainWindow())
+			using (a window = Window())
 			{
-				window.Show();
 				var view = (ToolStripMenuItem)window.MainMenuStrip.Items[4];
 				try
 				{
@@ -119,7 +142,7 @@ namespace Windows.Tests
 				Assert.Equal(150, AGJ.WK);
 			}
 			// The next start reads the stored zoom and checks its item.
-			using (a window = MainWindowTests.OpenMainWindow())
+			using (a window = Window())
 				Assert.True(((ToolStripMenuItem)((ToolStripMenuItem)((ToolStripMenuItem)window.MainMenuStrip.Items[4]).DropDownItems[0]).DropDownItems[3]).Checked);
 			ApplicationStorage.II(OZ.R(80190), zoom);
 			AGJ.WK = 100;
@@ -134,56 +157,60 @@ namespace Windows.Tests
 		{
 			string dir = Path.Combine(Path.GetTempPath(), "help" + Guid.NewGuid().ToString("N")), cwd = Environment.CurrentDirectory;
 			Directory.CreateDirectory(dir);
-			using (a window = MainWindowTests.OpenMainWindow())
+			using (a window = Window())
 			{
-				window.Show();
 				try
 				{
 					Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", "touch");
 					Environment.CurrentDirectory = dir;
-					Assert.Null(Open(Item(window, 5, 64837).PerformClick));
+					Assert.Empty(Open(Item(window, 5, 64837).PerformClick));
 					for (int i = 0; i < 40 && !File.Exists(OZ.R(80086)); i++) System.Threading.Thread.Sleep(50);
 					Assert.True(File.Exists(Path.Combine(dir, OZ.R(80086))));
-					Assert.Null(Open(Item(window, 5, 64742).PerformClick));
+					Assert.Empty(Open(Item(window, 5, 64742).PerformClick));
 				}
 				finally { Environment.CurrentDirectory = cwd; Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", null); Directory.Delete(dir, true); }
-				Assert.Null(Open(Item(window, 1, 59882).PerformClick));
-				Assert.Null(Open(Item(window, 1, 60514).PerformClick));
-				Assert.Null(Open(Item(window, 5, 64925).PerformClick));
+				Assert.Empty(Open(Item(window, 1, 59882).PerformClick));
+				Assert.Empty(Open(Item(window, 1, 60514).PerformClick));
+				Assert.Empty(Open(Item(window, 5, 64925).PerformClick));
 				Assert.True(window.Visible);
 			}
 		}
 
-		/// <summary>Job 21: with a return's commands on (a.KH(true), as when a return opens) in the online edition (JL.XI, which
-		/// lists every Tools item), each Tools, Help and Developer item and toolbar button opens its dialog.</summary>
+		/// <summary>Job 21: with a return open and its commands on (a.KH(true), as when a return opens), in the online edition
+		/// (JL.XI, which lists every Tools item), each Tools, Help and Developer item and toolbar button opens its dialog. The
+		/// summary pages (KT, WebView's page codes) first say that their template is not installed.</summary>
 		[Fact]
 		public void ToolsAndHelpDialogsOpenFromTheirItems()
 		{
 			JL.XI = true;
+			XAL engine = YAL.XC(true);
 			try
 			{
-				using (a window = MainWindowTests.OpenMainWindow())
+				using (a window = Window())
 				{
-					window.Show();
 					typeof(a).GetMethod("KH", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { true });
 					var items = new (int menu, int text, Type dialog)[] {
 						(1, 60278, typeof(BQ)), (1, 59368, typeof(RJ)), (1, 59261, typeof(DN)), (1, 59302, typeof(WW)),
-						(1, 59651, typeof(KT)), (1, 59698, typeof(KT)), (1, 60787, typeof(QM)), (1, 59790, typeof(SO)),
-						(2, 61607, typeof(XK)), (2, 61400, typeof(WA)), (5, 64693, typeof(MN)) };
+						(1, 60787, typeof(QM)), (1, 59790, typeof(SO)), (1, 59849, typeof(WebDatedTaxHistoryForm)),
+						(1, 60979, typeof(PastYearTaxDataForm)), (2, 61607, typeof(XK)), (2, 61400, typeof(WA)), (5, 64693, typeof(MN)) };
 					foreach (var i in items)
-						Assert.Equal(i.dialog, Open(Item(window, i.menu, i.text).PerformClick, f => Assert.NotEmpty(f.Controls)));
-					Assert.Equal(typeof(WebDatedTaxHistoryForm), Open(Item(window, 1, 59849).PerformClick));
-					Assert.Equal(typeof(PastYearTaxDataForm), Open(Item(window, 1, 60979).PerformClick));
+						Assert.Equal(new[] { i.dialog }, Open(Item(window, i.menu, i.text).PerformClick, f => Assert.NotEmpty(f.Controls)));
+					foreach (int code in new[] { 59651, 59698 })
+					{
+						Type[] seen = Open(Item(window, 1, code).PerformClick);
+						Assert.Equal(2, seen.Length);
+						Assert.Contains(typeof(KT), seen);
+					}
 					foreach (var b in new[] { (65807, typeof(XO)), (65920, typeof(BQ)) })
-						Assert.Equal(b.Item2, Open(((Button)window.Controls.Find(OZ.R(b.Item1), true).Single()).PerformClick));
+						Assert.Equal(new[] { b.Item2 }, Open(((Button)window.Controls.Find(OZ.R(b.Item1), true).Single()).PerformClick));
 					// Toolbar 11 (a.IQ): FT only while its feature flag is set, else a notice.
 					var feature = (Button)window.Controls.Find(OZ.R(66086), true).Single();
-					Assert.NotEqual(typeof(FT), Assert.IsAssignableFrom<Type>(Open(feature.PerformClick)));
+					Assert.NotEqual(typeof(FT), Assert.Single(Open(feature.PerformClick)));
 					FT.HS = true;
-					Assert.Equal(typeof(FT), Open(feature.PerformClick));
+					Assert.Equal(new[] { typeof(FT) }, Open(feature.PerformClick));
 				}
 			}
-			finally { JL.XI = FT.HS = false; }
+			finally { JL.XI = FT.HS = false; YAL.NC(engine.GY); }
 		}
 	}
 }
