@@ -1,0 +1,121 @@
+using System;
+using System.Data;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using A;
+using Xunit;
+
+namespace Windows.Tests
+{
+	public class FormJobTests
+	{
+		private const BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Instance;
+
+		private static object Get(object owner, string name) => owner.GetType().GetField(name, Own).GetValue(owner);
+
+		private static object Call(a window, string name, params object[] args) =>
+			typeof(a).GetMethods(Own).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(window, args);
+
+		/// <summary>
+		/// The main window with a new return open as RT (a.5.cs:299) leaves it after the wizard: a new return made current
+		/// (JIR.OS), the identity the wizard writes (names, id, province type), then RT's own steps.
+		/// </summary>
+		internal static a OpenReturn()
+		{
+			a window = MainWindowTests.OpenMainWindow();
+			window.Show();
+			Application.DoEvents();
+			typeof(a).GetField("KI", Own).SetValue(window, JIR.OS(true).BI);
+			XAL engine = (XAL)JIR.QS;
+			DataTable info = engine.PA.Tables.Add(JVL.V(927));
+			info.Columns.Add(JVL.V(6566));
+			info.Columns.Add(JVL.V(7441));
+			info.Rows.Add(JVL.V(400455), "0");
+			DataTable t7771 = engine.PA.Tables.Add(JVL.V(7771));
+			t7771.Columns.Add(JVL.V(7790));
+			t7771.Rows.Add("");
+			engine.PA.Tables.Add(JVL.V(1223));
+			engine.PA.UserInfo.Columns.Add(JVL.V(14900));
+			engine.PA.UserInfo.Rows[0][JVL.V(14900)] = ((WIW)engine.PA.UserInfo.Rows[0]).VY = "19800101";
+			DataTable t3130 = engine.PA.Tables.Add("3130");
+			t3130.Columns.Add("243");
+			t3130.Columns.Add("115");
+			t3130.Rows.Add("0");
+			for (int i = 2; i <= 8; i++)
+				for (int j = 1; j <= 5; j++)
+					if (i != 5) engine.PA.UserFederalTax.Columns.Add(JVL.V(8070) + i + JVL.V(12921) + j, typeof(double));
+			for (int i = 1; i <= 3; i++)
+				foreach (int j in new[] { 1, 2, 3, 5, 6, 7 })
+					engine.PA.UserFedWorkSheet.Columns.Add(JVL.V(13923) + i + JVL.V(12921) + j, typeof(double));
+			foreach (int c in new[] { 14969, 14976, 14983, 14990 }) engine.PA.T2038.Columns.Add(JVL.V(c), typeof(double));
+			for (int f = 96; f <= 107; f++) engine.PA.T691.Columns.Add("F." + f, typeof(double));
+			for (int i = 1; i < 7; i++)
+			{
+				for (int b = 1; b < 6; b++) engine.PA.PWS.Columns.Add(JVL.V(391914) + b + JVL.V(12921) + i, typeof(double));
+				if (i < 5)
+				{
+					foreach (int c in new[] { 10074, 391363, 391368, 391373, 391378, 22447, 394160 }) engine.PA.MBDep.Columns.Add(JVL.V(c) + i);
+					foreach (string c in new[] { "FirstDependant", "SIN", "Month", "Day", "LastName", "RelationShip" }) engine.PA.MBDep.Columns.Add(c + i);
+				}
+			}
+			engine.PA.T4.Columns.Add(JVL.V(4686), typeof(double));
+			foreach (int t in new[] { 4712, 5590, 3550 }) engine.PA.Tables.Add(JVL.V(t));
+			for (int i = 4; i < 17; i++) engine.PA.P479.Columns.Add("L479Field" + i, typeof(double));
+			for (int g = 1; g < 4; g++)
+				for (int l = 18; l < 25; l++) engine.PA.T1237.Columns.Add(JVL.V(8070) + g + JVL.V(12921) + l, typeof(double));
+			// Quebec's calculator copies the T3, T5007, T5008 and T5013 slips (4310, 4211, 3527, 135) into its
+			// releves; a refresh of the T5013 slips reads its first row and the cells the federal part sorts.
+			foreach (int t in new[] { 4310, 4211, 3527, 135 }) engine.PA.Tables.Add(JVL.V(t));
+			foreach (int c in new[] { 5579, 13654, 3739, 3752, 4182, 8132, 13343, 4275, 13330 }) engine.PA.T5013.Columns.Add(JVL.V(c));
+			// The capital gain columns 1 to 10 that a refresh of Schedule 3 sums; a row in each part of the business statements.
+			for (int i = 1; i <= 10; i++)
+				foreach (int c in new[] { 402980, 402997, 403014, 403021 })
+					engine.PA.UserCapitalGain.Columns.Add(new DataColumn(JVL.V(c) + i, typeof(double)) { DefaultValue = 0.0 });
+			foreach (int c in new[] { 5046, 1379 }) engine.PA.UserCapitalGain.Columns.Add(JVL.V(c), typeof(double));
+			foreach (DataTable t in new DataTable[] { engine.PA.T5013, engine.PA.T2124P1, engine.PA.T2124P2, engine.PA.T2124P3, engine.PA.T2124P4 }) t.Rows.Add(t.NewRow());
+			DataTable identity = engine.PA.Tables.Add(OZ.R(5918));
+			foreach (int c in new[] { 5935, 5957, 27098, 68417, 57973, 55554 })
+				identity.Columns.Add(OZ.R(c));
+			identity.Rows.Add("Ann", "Roy", "7", OZ.R(68434), "0", "0");
+			Call(window, "SH");
+			Call(window, "EG", true, false);
+			((UN)Get(window, "XI")).E("Ann Roy", 7, (WZ)Get(window, "B"));
+			Call(window, "BO", null, null);
+			Call(window, "KH", true);
+			return window;
+		}
+
+		private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent) =>
+			parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
+
+		[Fact]
+		public void Probe()
+		{
+			using (a window = OpenReturn())
+			{
+				var DI = (KI)Get(window, "DI"); var ZI = (KI)Get(window, "ZI");
+				Console.WriteLine("B=" + Get(window, "B") + " DI.TA=" + DI.TA.Length + " open=" + DI.TA.Count(e => e.NI) + " ZI=" + ZI + " " + (ZI == null ? 0 : ZI.TA.Length));
+				foreach (var e in DI.TA.Take(8)) Console.WriteLine(e.C + " " + e.B + " " + e.NI + " " + string.Join(",", e.FI));
+				var button = AllControls((Control)Get(window, "IU")).OfType<AHJ>().First(c => c.Text == OZ.R(68089));
+				((Crownwood.Magic.Controls.TabControl)Get(window, "KS")).SelectedTab = (Crownwood.Magic.Controls.TabPage)Get(window, "TS");
+				Application.DoEvents();
+				Console.WriteLine("LS=" + ((ImageList)Get(window, "LS")).Images.Count);
+				try { Console.WriteLine(((ImageList)Get(window, "LS")).Images[9]); } catch (Exception x) { Console.WriteLine(x); }
+				foreach (var bb in AllControls(window).OfType<ButtonBase>()) if (bb.ImageList != null) Console.WriteLine("IL " + bb.Name + " " + bb.ImageIndex + " " + bb.ImageList.Images.Count + " " + bb.ImageKey);
+				button.PerformClick();
+				Console.WriteLine("clicked");
+				foreach (var bb in AllControls(window).OfType<ButtonBase>()) if (bb.ImageList != null || bb.ImageIndex >= 0) Console.WriteLine("IL " + bb.GetType() + bb.Name + " " + bb.ImageIndex + " " + bb.ImageList?.Images.Count + " " + bb.ImageKey);
+				Application.DoEvents();
+				var TS = (Control)Get(window, "TS");
+				Console.WriteLine("btn " + button.Visible + button.Enabled + button.CanSelect + " TSparent=" + TS.Parent + " C=" + JIR.QS.C + " ts=" + TS.Controls.Count);
+				var grid = AllControls(TS).OfType<AJ>().FirstOrDefault();
+				Console.WriteLine("grid=" + grid);
+				if (grid != null) { var d = (string[,])Get(grid, "data"); for (int i = 0; i < d.GetLength(0); i++) { var row = ""; for (int j = 0; j < d.GetLength(1); j++) row += d[i, j] + "|"; Console.WriteLine(row); } }
+				if (grid != null) foreach (var t in AllControls(grid).OfType<TextBox>()) Console.WriteLine("tb " + t.Name + " " + t.Parent);
+				Console.WriteLine("TI=" + Get(window, "TI"));
+			}
+		}
+	}
+}
