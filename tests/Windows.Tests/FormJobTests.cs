@@ -81,7 +81,11 @@ namespace Windows.Tests
 			identity.Rows.Add("Ann", "Roy", "7", OZ.R(68434), "0", "0");
 			Call(window, "SH");
 			Call(window, "EG", true, false);
-			((UN)Get(window, "XI")).E("Ann Roy", 7, (WZ)Get(window, "B"));
+			JIR.QS.RS();
+			WZ calculator = (WZ)Get(window, "B");
+			((UN)Get(window, "XI")).E("Ann Roy", 7, calculator);
+			if (!calculator.HHI)
+				calculator.FFI(true);
 			Call(window, "BO", null, null);
 			Call(window, "KH", true);
 			return window;
@@ -90,31 +94,73 @@ namespace Windows.Tests
 		private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent) =>
 			parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
 
+		private static void Press(a window, int button) => ((AHJ)((Array)Get(window, "P")).GetValue(button)).PerformClick();
+
 		[Fact]
-		public void Probe()
+		public void AmountTypedInAFormFieldIsStoredAndCalculateTotalsIt()
+		{
+			// The form's first page, as the installed page file would give it: one amount field on the T4 employment income cell.
+			string page = AppDomain.CurrentDomain.BaseDirectory + OZ.R(38225) + "EJ4527/EJ12832";
+			System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(page));
+			System.IO.File.WriteAllText(page, "A\t500\t100\t120\t14\tA\tT4\t" + JVL.V(4686) + "\t\n");
+			try
+			{
+				using (a window = OpenReturn())
+				{
+					THJ field = AllControls(window).OfType<NGJ>().SelectMany(p => p.E).OfType<THJ>().Single();
+					field.EG();
+					field.HU.Text = "50000";
+					typeof(Control).GetMethod("OnKeyPress", Own).Invoke(field.HU, new object[] { new KeyPressEventArgs('\r') });
+					XAL engine = (XAL)JIR.QS;
+					Assert.Equal(50000.0, engine.JV("T4", JVL.V(4686)));
+					Press(window, 5);
+					var income = (VIW)engine.PA.UserIncome.Rows[0];
+					Assert.Equal(50000.0, income.L);
+					Assert.Equal(50000.0, income.XC);
+				}
+			}
+			finally
+			{
+				System.IO.File.Delete(page);
+			}
+		}
+
+		[Fact]
+		public void CalculateAndCheckListsTheCheckersMessagesInThePane()
 		{
 			using (a window = OpenReturn())
 			{
-				var DI = (KI)Get(window, "DI"); var ZI = (KI)Get(window, "ZI");
-				Console.WriteLine("B=" + Get(window, "B") + " DI.TA=" + DI.TA.Length + " open=" + DI.TA.Count(e => e.NI) + " ZI=" + ZI + " " + (ZI == null ? 0 : ZI.TA.Length));
-				foreach (var e in DI.TA.Take(8)) Console.WriteLine(e.C + " " + e.B + " " + e.NI + " " + string.Join(",", e.FI));
-				var button = AllControls((Control)Get(window, "IU")).OfType<AHJ>().First(c => c.Text == OZ.R(68089));
-				((Crownwood.Magic.Controls.TabControl)Get(window, "KS")).SelectedTab = (Crownwood.Magic.Controls.TabPage)Get(window, "TS");
-				Application.DoEvents();
-				Console.WriteLine("LS=" + ((ImageList)Get(window, "LS")).Images.Count);
-				try { Console.WriteLine(((ImageList)Get(window, "LS")).Images[9]); } catch (Exception x) { Console.WriteLine(x); }
-				foreach (var bb in AllControls(window).OfType<ButtonBase>()) if (bb.ImageList != null) Console.WriteLine("IL " + bb.Name + " " + bb.ImageIndex + " " + bb.ImageList.Images.Count + " " + bb.ImageKey);
-				button.PerformClick();
-				Console.WriteLine("clicked");
-				foreach (var bb in AllControls(window).OfType<ButtonBase>()) if (bb.ImageList != null || bb.ImageIndex >= 0) Console.WriteLine("IL " + bb.GetType() + bb.Name + " " + bb.ImageIndex + " " + bb.ImageList?.Images.Count + " " + bb.ImageKey);
-				Application.DoEvents();
-				var TS = (Control)Get(window, "TS");
-				Console.WriteLine("btn " + button.Visible + button.Enabled + button.CanSelect + " TSparent=" + TS.Parent + " C=" + JIR.QS.C + " ts=" + TS.Controls.Count);
-				var grid = AllControls(TS).OfType<AJ>().FirstOrDefault();
-				Console.WriteLine("grid=" + grid);
-				if (grid != null) { var d = (string[,])Get(grid, "data"); for (int i = 0; i < d.GetLength(0); i++) { var row = ""; for (int j = 0; j < d.GetLength(1); j++) row += d[i, j] + "|"; Console.WriteLine(row); } }
-				if (grid != null) foreach (var t in AllControls(grid).OfType<TextBox>()) Console.WriteLine("tb " + t.Name + " " + t.Parent);
-				Console.WriteLine("TI=" + Get(window, "TI"));
+				Press(window, 5);
+				string pane = ((RichTextBox)Get(window, "AU")).Text;
+				Assert.StartsWith(XAU.O(WAU.WW5), pane);
+				Assert.Contains(BKW.S(ZenleRex.TaxEngine2019.MSGID.ADDRESS_CP_ERROR), pane);
+			}
+		}
+
+		[Fact]
+		public void FormTickedInTheAddRemoveDialogOpensAndIsListedInTheReturnTree()
+		{
+			using (a window = OpenReturn())
+			{
+				var federal = (KI)Get(window, "DI");
+				string form = federal.TA.First(e => e.B && !e.NI).C;
+				var timer = new Timer { Interval = 50 };
+				timer.Tick += (s, e) =>
+				{
+					HW dialog = Application.OpenForms.OfType<HW>().FirstOrDefault();
+					if (dialog == null)
+						return;
+					timer.Stop();
+					var list = (CheckedListBox)Get(dialog, "list");
+					list.SetItemChecked(list.Items.IndexOf(form), true);
+					((Button)Get(Get(dialog, "okCancel"), "okButton")).PerformClick();
+				};
+				timer.Start();
+				Press(window, 6);
+				timer.Dispose();
+				Assert.NotNull(federal.FJ(form));
+				TreeView tree = AllControls((Control)Get(window, "XI")).OfType<TreeView>().Single();
+				Assert.True(tree.Nodes[0].Nodes.ContainsKey(form));
 			}
 		}
 	}
