@@ -91,6 +91,46 @@ namespace Windows.Tests
 			return window;
 		}
 
+		/// <summary>Disposes the window and takes it off the registry's events, which the program's one main window
+		/// keeps for its lifetime (a.cs:178-180): a disposed window must not get the next test's messages and commands.</summary>
+		internal static void Close(a window)
+		{
+			JIR.D -= (YAL.GFL)Delegate.CreateDelegate(typeof(YAL.GFL), window, "VT");
+			JIR.P -= (JIR.PFL)Delegate.CreateDelegate(typeof(JIR.PFL), window, "DK");
+			JIR.FI -= (YAL.JFL)Delegate.CreateDelegate(typeof(YAL.JFL), window, "WN");
+			window.Dispose();
+		}
+
+		/// <summary>Runs test on a return open in the main window whose main form's first page is the page file lines (as
+		/// the installed page file would give it), in the format VHJ.Load reads.</summary>
+		private static void WithPage(string lines, Action<a> test)
+		{
+			string page = AppDomain.CurrentDomain.BaseDirectory + OZ.R(38225) + "EJ4527/EJ12832";
+			System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(page));
+			System.IO.File.WriteAllText(page, lines);
+			try
+			{
+				Run(test);
+			}
+			finally
+			{
+				System.IO.File.Delete(page);
+			}
+		}
+
+		private static void Run(Action<a> test)
+		{
+			a window = OpenReturn();
+			try
+			{
+				test(window);
+			}
+			finally
+			{
+				Close(window);
+			}
+		}
+
 		private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent) =>
 			parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
 
@@ -99,48 +139,54 @@ namespace Windows.Tests
 		[Fact]
 		public void AmountTypedInAFormFieldIsStoredAndCalculateTotalsIt()
 		{
-			// The form's first page, as the installed page file would give it: one amount field on the T4 employment income cell.
-			string page = AppDomain.CurrentDomain.BaseDirectory + OZ.R(38225) + "EJ4527/EJ12832";
-			System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(page));
-			System.IO.File.WriteAllText(page, "A\t500\t100\t120\t14\tA\tT4\t" + JVL.V(4686) + "\t\n");
-			try
+			// One amount field on the T4 employment income cell.
+			WithPage("A\t500\t100\t120\t14\tA\tT4\t" + JVL.V(4686) + "\t\n", window =>
 			{
-				using (a window = OpenReturn())
-				{
-					THJ field = AllControls(window).OfType<NGJ>().SelectMany(p => p.E).OfType<THJ>().Single();
-					field.EG();
-					field.HU.Text = "50000";
-					typeof(Control).GetMethod("OnKeyPress", Own).Invoke(field.HU, new object[] { new KeyPressEventArgs('\r') });
-					XAL engine = (XAL)JIR.QS;
-					Assert.Equal(50000.0, engine.JV("T4", JVL.V(4686)));
-					Press(window, 5);
-					var income = (VIW)engine.PA.UserIncome.Rows[0];
-					Assert.Equal(50000.0, income.L);
-					Assert.Equal(50000.0, income.XC);
-				}
-			}
-			finally
+				THJ field = AllControls(window).OfType<NGJ>().SelectMany(p => p.E).OfType<THJ>().Single();
+				field.EG();
+				field.HU.Text = "50000";
+				typeof(Control).GetMethod("OnKeyPress", Own).Invoke(field.HU, new object[] { new KeyPressEventArgs('\r') });
+				XAL engine = (XAL)JIR.QS;
+				Assert.Equal(50000.0, engine.JV("T4", JVL.V(4686)));
+				Press(window, 5);
+				var income = (VIW)engine.PA.UserIncome.Rows[0];
+				Assert.Equal(50000.0, income.L);
+				Assert.Equal(50000.0, income.XC);
+			});
+		}
+
+		[Fact]
+		public void ButtonOnAFormSendsItsCommandThroughTheWindowAndTheFormItNamesOpens()
+		{
+			// A button whose command names a form of the federal set that the return does not hold yet.
+			const string form = "EJ17227";
+			WithPage("B\t500\t100\t120\t20\tA\t\t\tGo\t" + form + "\n", window =>
 			{
-				System.IO.File.Delete(page);
-			}
+				var federal = (KI)Get(window, "DI");
+				Assert.Null(federal.FJ(form));
+				AllControls(window).OfType<NGJ>().SelectMany(p => p.Controls.OfType<Button>()).Single().PerformClick();
+				Assert.NotNull(federal.FJ(form));
+				TreeView tree = AllControls((Control)Get(window, "XI")).OfType<TreeView>().Single();
+				Assert.True(tree.Nodes[0].Nodes.ContainsKey(form));
+			});
 		}
 
 		[Fact]
 		public void CalculateAndCheckListsTheCheckersMessagesInThePane()
 		{
-			using (a window = OpenReturn())
+			Run(window =>
 			{
 				Press(window, 5);
 				string pane = ((RichTextBox)Get(window, "AU")).Text;
 				Assert.StartsWith(XAU.O(WAU.WW5), pane);
 				Assert.Contains(BKW.S(ZenleRex.TaxEngine2019.MSGID.ADDRESS_CP_ERROR), pane);
-			}
+			});
 		}
 
 		[Fact]
 		public void FormTickedInTheAddRemoveDialogOpensAndIsListedInTheReturnTree()
 		{
-			using (a window = OpenReturn())
+			Run(window =>
 			{
 				var federal = (KI)Get(window, "DI");
 				string form = federal.TA.First(e => e.B && !e.NI).C;
@@ -161,7 +207,7 @@ namespace Windows.Tests
 				Assert.NotNull(federal.FJ(form));
 				TreeView tree = AllControls((Control)Get(window, "XI")).OfType<TreeView>().Single();
 				Assert.True(tree.Nodes[0].Nodes.ContainsKey(form));
-			}
+			});
 		}
 	}
 }
