@@ -209,5 +209,23 @@ namespace Windows.Tests
 				Assert.True(tree.Nodes[0].Nodes.ContainsKey(form));
 			});
 		}
+
+		[Fact]
+		public void UpdatingTheFormListsClosesAFormTheReturnDoesNotNeed()
+		{
+			Run(window =>
+			{
+				var federal = (KI)Get(window, "DI");
+				string form = federal.TA.First(e => e.B && !e.NI).C;
+				window.FA(form);
+				Assert.NotNull(federal.FJ(form));
+				// Tools, item G (its English text), PO.
+				var tools = (ToolStripMenuItem)window.MainMenuStrip.Items[1];
+				tools.DropDownItems.OfType<ToolStripItem>().Single(i => i.Text == OZ.R(60053)).PerformClick();
+				Assert.Null(federal.FJ(form));
+				TreeView tree = AllControls((Control)Get(window, "XI")).OfType<TreeView>().Single();
+				Assert.False(tree.Nodes[0].Nodes.ContainsKey(form));
+			});
+		}
 	}
 }
