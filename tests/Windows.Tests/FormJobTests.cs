@@ -28,6 +28,8 @@ namespace Windows.Tests
 			window.Show();
 			Application.DoEvents();
 			typeof(a).GetField("KI", Own).SetValue(window, JIR.OS(true).BI);
+			// The return's data that the calculator reads under the placeholder names its hidden strings give (set up as
+			// tests/Provinces.Tests and Xml.Tests do): form code 400455 (KKU's calculator YSW), filer born in 1980.
 			XAL engine = (XAL)JIR.QS;
 			DataTable info = engine.PA.Tables.Add(JVL.V(927));
 			info.Columns.Add(JVL.V(6566));
@@ -75,6 +77,7 @@ namespace Windows.Tests
 					engine.PA.UserCapitalGain.Columns.Add(new DataColumn(JVL.V(c) + i, typeof(double)) { DefaultValue = 0.0 });
 			foreach (int c in new[] { 5046, 1379 }) engine.PA.UserCapitalGain.Columns.Add(JVL.V(c), typeof(double));
 			foreach (DataTable t in new DataTable[] { engine.PA.T5013, engine.PA.T2124P1, engine.PA.T2124P2, engine.PA.T2124P3, engine.PA.T2124P4 }) t.Rows.Add(t.NewRow());
+			// What the wizard leaves in the return's identity table: names, id, return type (68434: KKU, view NI).
 			DataTable identity = engine.PA.Tables.Add(OZ.R(5918));
 			foreach (int c in new[] { 5935, 5957, 27098, 68417, 57973, 55554 })
 				identity.Columns.Add(OZ.R(c));
