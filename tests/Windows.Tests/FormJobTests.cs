@@ -230,5 +230,22 @@ namespace Windows.Tests
 				Assert.False(tree.Nodes[0].Nodes.ContainsKey(form));
 			});
 		}
+
+		[Fact]
+		public void SlipButtonInTheFormListShowsItsSlipGridInTheSlipPanel()
+		{
+			Run(window =>
+			{
+				var slips = (Crownwood.Magic.Controls.TabPage)Get(window, "TS");
+				((Crownwood.Magic.Controls.TabControl)Get(window, "KS")).SelectedTab = slips;
+				Application.DoEvents();
+				// The list's first button (68089) stands for the T4 slip (a.JN: TI.L).
+				AllControls((Control)Get(window, "IU")).OfType<AHJ>().Single(b => b.Text == OZ.R(68089)).PerformClick();
+				Application.DoEvents();
+				AJ grid = AllControls(slips).OfType<AJ>().Single();
+				Assert.Equal("T4", ((string[,])Get(grid, "data"))[0, 1]);
+				Assert.Equal("T4", ((ZJ)Get(window, "TI")).T);
+			});
+		}
 	}
 }
