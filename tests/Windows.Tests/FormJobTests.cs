@@ -1,0 +1,251 @@
+using System;
+using System.Data;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using A;
+using Xunit;
+
+namespace Windows.Tests
+{
+	public class FormJobTests
+	{
+		private const BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Instance;
+
+		private static object Get(object owner, string name) => owner.GetType().GetField(name, Own).GetValue(owner);
+
+		private static object Call(a window, string name, params object[] args) =>
+			typeof(a).GetMethods(Own).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(window, args);
+
+		/// <summary>
+		/// The main window with a new return open as RT (a.5.cs:299) leaves it after the wizard: a new return made current
+		/// (JIR.OS), the identity the wizard writes (names, id, province type), then RT's own steps.
+		/// </summary>
+		internal static a OpenReturn()
+		{
+			a window = MainWindowTests.OpenMainWindow();
+			window.Show();
+			Application.DoEvents();
+			typeof(a).GetField("KI", Own).SetValue(window, JIR.OS(true).BI);
+			// The return's data that the calculator reads under the placeholder names its hidden strings give (set up as
+			// tests/Provinces.Tests and Xml.Tests do): form code 400455 (KKU's calculator YSW), filer born in 1980.
+			XAL engine = (XAL)JIR.QS;
+			DataTable info = engine.PA.Tables.Add(JVL.V(927));
+			info.Columns.Add(JVL.V(6566));
+			info.Columns.Add(JVL.V(7441));
+			info.Rows.Add(JVL.V(400455), "0");
+			DataTable t7771 = engine.PA.Tables.Add(JVL.V(7771));
+			t7771.Columns.Add(JVL.V(7790));
+			t7771.Rows.Add("");
+			engine.PA.Tables.Add(JVL.V(1223));
+			engine.PA.UserInfo.Columns.Add(JVL.V(14900));
+			engine.PA.UserInfo.Rows[0][JVL.V(14900)] = ((WIW)engine.PA.UserInfo.Rows[0]).VY = "19800101";
+			DataTable t3130 = engine.PA.Tables.Add("3130");
+			t3130.Columns.Add("243");
+			t3130.Columns.Add("115");
+			t3130.Rows.Add("0");
+			for (int i = 2; i <= 8; i++)
+				for (int j = 1; j <= 5; j++)
+					if (i != 5) engine.PA.UserFederalTax.Columns.Add(JVL.V(8070) + i + JVL.V(12921) + j, typeof(double));
+			for (int i = 1; i <= 3; i++)
+				foreach (int j in new[] { 1, 2, 3, 5, 6, 7 })
+					engine.PA.UserFedWorkSheet.Columns.Add(JVL.V(13923) + i + JVL.V(12921) + j, typeof(double));
+			foreach (int c in new[] { 14969, 14976, 14983, 14990 }) engine.PA.T2038.Columns.Add(JVL.V(c), typeof(double));
+			for (int f = 96; f <= 107; f++) engine.PA.T691.Columns.Add("F." + f, typeof(double));
+			for (int i = 1; i < 7; i++)
+			{
+				for (int b = 1; b < 6; b++) engine.PA.PWS.Columns.Add(JVL.V(391914) + b + JVL.V(12921) + i, typeof(double));
+				if (i < 5)
+				{
+					foreach (int c in new[] { 10074, 391363, 391368, 391373, 391378, 22447, 394160 }) engine.PA.MBDep.Columns.Add(JVL.V(c) + i);
+					foreach (string c in new[] { "FirstDependant", "SIN", "Month", "Day", "LastName", "RelationShip" }) engine.PA.MBDep.Columns.Add(c + i);
+				}
+			}
+			engine.PA.T4.Columns.Add(JVL.V(4686), typeof(double));
+			foreach (int t in new[] { 4712, 5590, 3550 }) engine.PA.Tables.Add(JVL.V(t));
+			for (int i = 4; i < 17; i++) engine.PA.P479.Columns.Add("L479Field" + i, typeof(double));
+			for (int g = 1; g < 4; g++)
+				for (int l = 18; l < 25; l++) engine.PA.T1237.Columns.Add(JVL.V(8070) + g + JVL.V(12921) + l, typeof(double));
+			// Quebec's calculator copies the T3, T5007, T5008 and T5013 slips (4310, 4211, 3527, 135) into its
+			// releves; a refresh of the T5013 slips reads its first row and the cells the federal part sorts.
+			foreach (int t in new[] { 4310, 4211, 3527, 135 }) engine.PA.Tables.Add(JVL.V(t));
+			foreach (int c in new[] { 5579, 13654, 3739, 3752, 4182, 8132, 13343, 4275, 13330 }) engine.PA.T5013.Columns.Add(JVL.V(c));
+			// The capital gain columns 1 to 10 that a refresh of Schedule 3 sums; a row in each part of the business statements.
+			for (int i = 1; i <= 10; i++)
+				foreach (int c in new[] { 402980, 402997, 403014, 403021 })
+					engine.PA.UserCapitalGain.Columns.Add(new DataColumn(JVL.V(c) + i, typeof(double)) { DefaultValue = 0.0 });
+			foreach (int c in new[] { 5046, 1379 }) engine.PA.UserCapitalGain.Columns.Add(JVL.V(c), typeof(double));
+			foreach (DataTable t in new DataTable[] { engine.PA.T5013, engine.PA.T2124P1, engine.PA.T2124P2, engine.PA.T2124P3, engine.PA.T2124P4 }) t.Rows.Add(t.NewRow());
+			// What the wizard leaves in the return's identity table: names, id, return type (68434: KKU, view NI).
+			DataTable identity = engine.PA.Tables.Add(OZ.R(5918));
+			foreach (int c in new[] { 5935, 5957, 27098, 68417, 57973, 55554 })
+				identity.Columns.Add(OZ.R(c));
+			identity.Rows.Add("Ann", "Roy", "7", OZ.R(68434), "0", "0");
+			Call(window, "SH");
+			Call(window, "EG", true, false);
+			JIR.QS.RS();
+			WZ calculator = (WZ)Get(window, "B");
+			((UN)Get(window, "XI")).E("Ann Roy", 7, calculator);
+			if (!calculator.HHI)
+				calculator.FFI(true);
+			Call(window, "BO", null, null);
+			Call(window, "KH", true);
+			return window;
+		}
+
+		/// <summary>Disposes the window and takes it off the registry's events, which the program's one main window
+		/// keeps for its lifetime (a.cs:178-180): a disposed window must not get the next test's messages and commands.</summary>
+		internal static void Close(a window)
+		{
+			JIR.D -= (YAL.GFL)Delegate.CreateDelegate(typeof(YAL.GFL), window, "VT");
+			JIR.P -= (JIR.PFL)Delegate.CreateDelegate(typeof(JIR.PFL), window, "DK");
+			JIR.FI -= (YAL.JFL)Delegate.CreateDelegate(typeof(YAL.JFL), window, "WN");
+			window.Dispose();
+		}
+
+		/// <summary>Runs test on a return open in the main window whose main form's first page is the page file lines (as
+		/// the installed page file would give it), in the format VHJ.Load reads.</summary>
+		private static void WithPage(string lines, Action<a> test)
+		{
+			string page = AppDomain.CurrentDomain.BaseDirectory + OZ.R(38225) + "EJ4527/EJ12832";
+			System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(page));
+			System.IO.File.WriteAllText(page, lines);
+			try
+			{
+				Run(test);
+			}
+			finally
+			{
+				System.IO.File.Delete(page);
+			}
+		}
+
+		private static void Run(Action<a> test)
+		{
+			a window = OpenReturn();
+			try
+			{
+				test(window);
+			}
+			finally
+			{
+				Close(window);
+			}
+		}
+
+		private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent) =>
+			parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
+
+		private static void Press(a window, int button) => ((AHJ)((Array)Get(window, "P")).GetValue(button)).PerformClick();
+
+		[Fact]
+		public void AmountTypedInAFormFieldIsStoredAndCalculateTotalsIt()
+		{
+			// One amount field on the T4 employment income cell.
+			WithPage("A\t500\t100\t120\t14\tA\tT4\t" + JVL.V(4686) + "\t\n", window =>
+			{
+				THJ field = AllControls(window).OfType<NGJ>().SelectMany(p => p.E).OfType<THJ>().Single();
+				field.EG();
+				field.HU.Text = "50000";
+				typeof(Control).GetMethod("OnKeyPress", Own).Invoke(field.HU, new object[] { new KeyPressEventArgs('\r') });
+				XAL engine = (XAL)JIR.QS;
+				Assert.Equal(50000.0, engine.JV("T4", JVL.V(4686)));
+				Press(window, 5);
+				var income = (VIW)engine.PA.UserIncome.Rows[0];
+				Assert.Equal(50000.0, income.L);
+				Assert.Equal(50000.0, income.XC);
+			});
+		}
+
+		[Fact]
+		public void ButtonOnAFormSendsItsCommandThroughTheWindowAndTheFormItNamesOpens()
+		{
+			// A button whose command names a form of the federal set that the return does not hold yet.
+			const string form = "EJ17227";
+			WithPage("B\t500\t100\t120\t20\tA\t\t\tGo\t" + form + "\n", window =>
+			{
+				var federal = (KI)Get(window, "DI");
+				Assert.Null(federal.FJ(form));
+				AllControls(window).OfType<NGJ>().SelectMany(p => p.Controls.OfType<Button>()).Single().PerformClick();
+				Assert.NotNull(federal.FJ(form));
+				TreeView tree = AllControls((Control)Get(window, "XI")).OfType<TreeView>().Single();
+				Assert.True(tree.Nodes[0].Nodes.ContainsKey(form));
+			});
+		}
+
+		[Fact]
+		public void CalculateAndCheckListsTheCheckersMessagesInThePane()
+		{
+			Run(window =>
+			{
+				Press(window, 5);
+				string pane = ((RichTextBox)Get(window, "AU")).Text;
+				Assert.StartsWith(XAU.O(WAU.WW5), pane);
+				Assert.Contains(BKW.S(ZenleRex.TaxEngine2019.MSGID.ADDRESS_CP_ERROR), pane);
+			});
+		}
+
+		[Fact]
+		public void FormTickedInTheAddRemoveDialogOpensAndIsListedInTheReturnTree()
+		{
+			Run(window =>
+			{
+				var federal = (KI)Get(window, "DI");
+				string form = federal.TA.First(e => e.B && !e.NI).C;
+				var timer = new Timer { Interval = 50 };
+				timer.Tick += (s, e) =>
+				{
+					HW dialog = Application.OpenForms.OfType<HW>().FirstOrDefault();
+					if (dialog == null)
+						return;
+					timer.Stop();
+					var list = (CheckedListBox)Get(dialog, "list");
+					list.SetItemChecked(list.Items.IndexOf(form), true);
+					((Button)Get(Get(dialog, "okCancel"), "okButton")).PerformClick();
+				};
+				timer.Start();
+				Press(window, 6);
+				timer.Dispose();
+				Assert.NotNull(federal.FJ(form));
+				TreeView tree = AllControls((Control)Get(window, "XI")).OfType<TreeView>().Single();
+				Assert.True(tree.Nodes[0].Nodes.ContainsKey(form));
+			});
+		}
+
+		[Fact]
+		public void UpdatingTheFormListsClosesAFormTheReturnDoesNotNeed()
+		{
+			Run(window =>
+			{
+				var federal = (KI)Get(window, "DI");
+				string form = federal.TA.First(e => e.B && !e.NI).C;
+				window.FA(form);
+				Assert.NotNull(federal.FJ(form));
+				// Tools, item G (its English text), PO.
+				var tools = (ToolStripMenuItem)window.MainMenuStrip.Items[1];
+				tools.DropDownItems.OfType<ToolStripItem>().Single(i => i.Text == OZ.R(60053)).PerformClick();
+				Assert.Null(federal.FJ(form));
+				TreeView tree = AllControls((Control)Get(window, "XI")).OfType<TreeView>().Single();
+				Assert.False(tree.Nodes[0].Nodes.ContainsKey(form));
+			});
+		}
+
+		[Fact]
+		public void SlipButtonInTheFormListShowsItsSlipGridInTheSlipPanel()
+		{
+			Run(window =>
+			{
+				var slips = (Crownwood.Magic.Controls.TabPage)Get(window, "TS");
+				((Crownwood.Magic.Controls.TabControl)Get(window, "KS")).SelectedTab = slips;
+				Application.DoEvents();
+				// The list's first button (68089) stands for the T4 slip (a.JN: TI.L).
+				AllControls((Control)Get(window, "IU")).OfType<AHJ>().Single(b => b.Text == OZ.R(68089)).PerformClick();
+				Application.DoEvents();
+				AJ grid = AllControls(slips).OfType<AJ>().Single();
+				Assert.Equal("T4", ((string[,])Get(grid, "data"))[0, 1]);
+				Assert.Equal("T4", ((ZJ)Get(window, "TI")).T);
+			});
+		}
+	}
+}
