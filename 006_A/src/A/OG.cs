@@ -223,10 +223,13 @@ namespace A
 			}
 
 			// Zero margins put MarginBounds at the paper edge, and AJ adds its own offsets on top.
+			// Without any printer installed there are no page settings to change (the PDF output needs none).
+			try {
 			this.printDocument1.DefaultPageSettings.Margins.Bottom = 0;
 			this.printDocument1.DefaultPageSettings.Margins.Top = 0;
 			this.printDocument1.DefaultPageSettings.Margins.Left = 0;
 			this.printDocument1.DefaultPageSettings.Margins.Right = 0;
+			} catch (System.Drawing.Printing.InvalidPrinterException) { }
 
 			if (JIR.O == VFR.French)
 			{
