@@ -61,7 +61,8 @@ namespace A
 			C.DA = true;
 			try
 			{
-				N = A;
+				// A return's tables are its own (one row each): row 0 whatever registry slot A the program gives (a.FT).
+				N = 0;
 				ZV = C.YF;
 				EV = IXY;
 				GV = QXY;
