@@ -74,6 +74,8 @@ namespace Windows.Tests
 			filer.A = 123456782;
 			filer.VY = "19800101";
 			filer.W = "Roy";
+			filer.IY = JVL.V(7431);
+			filer[JVL.V(6566)] = JVL.V(7431);
 			DataTable ids = engine.PA.Tables.Add(OZ.R(5918));
 			foreach (int c in new[] { 68417, 5935, 5957, 27098, 57973, 55554 }) ids.Columns.Add(OZ.R(c));
 			ids.Rows.Add(OZ.R(68434), "Ann", "Roy", engine.GY.ToString(), "0", "0");
@@ -169,5 +171,48 @@ namespace Windows.Tests
 			Assert.False(System.IO.File.Exists(pdf));
 		}
 
+
+		[Fact]
+		public void ElectronicReturnViewerShowsTheReturnsFilingText()
+		{
+			// What CH opens once the licence is activated: BA asks (PK), builds the T1 filing text on its worker
+			// while CK shows progress, then shows it; the text carries the filer's SIN.
+			using (a window = MainWindowTests.OpenMainWindow())
+			{
+				window.Show();
+				Application.DoEvents();
+				XAL r = OpenReturn(window);
+				string shown = null;
+				// The filing text's encoding names are hidden strings: their placeholders are served as UTF-8 (as Xml.Tests do).
+				System.Text.Encoding.RegisterProvider(new PlaceholderEncoding());
+				try
+				{
+					using (var viewer = new BA())
+					using (Watch(f =>
+					{
+						if (f is PK) f.DialogResult = DialogResult.OK;
+						else if (f is CK && ((CK)f).C.Length > 0) f.DialogResult = DialogResult.OK;
+						else if (f is BA) { shown = GX.DI; f.Close(); }
+						else if (!(f is CK)) { Console.WriteLine("DIALOG " + Texts(f)); f.Close(); }
+					}))
+					{
+						Assert.True(viewer.M(window));
+						viewer.ShowDialog(window);
+					}
+				}
+				finally
+				{
+					YAL.NC(r.GY);
+				}
+				Assert.Contains("&lt;T1Return", shown);
+				Assert.Contains("&gt;123456782&lt;", shown);
+			}
+		}
+	}
+
+	class PlaceholderEncoding : System.Text.EncodingProvider
+	{
+		public override System.Text.Encoding GetEncoding(int codepage) => null;
+		public override System.Text.Encoding GetEncoding(string name) => name == JVL.V(1925) || name == JVL.V(8449) ? new System.Text.UTF8Encoding(false) : null;
 	}
 }
