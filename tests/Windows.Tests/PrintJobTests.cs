@@ -114,6 +114,9 @@ namespace Windows.Tests
 		private static System.Collections.Generic.List<string> Run(string handler, Action<Form> dialog = null)
 		{
 			var notices = new System.Collections.Generic.List<string>();
+			// The authorisation form's page template (installed with the program's forms; not in this repository).
+			string template = ZenleRex.TaxEngine.ApplicationStorage.InstallDir + OZ.R(396584) + OZ.R(396507);
+			System.IO.File.WriteAllText(template, "T\t40\t40\t400\t20\tA\t\t\tT1013\t12b\n");
 			using (a window = MainWindowTests.OpenMainWindow())
 			{
 				window.Show();
@@ -207,6 +210,38 @@ namespace Windows.Tests
 				Assert.Contains("&lt;T1Return", shown);
 				Assert.Contains("&gt;123456782&lt;", shown);
 			}
+		}
+
+		[Fact]
+		public void RepresentativeFormSavedAsPdfHasItsPage()
+		{
+			// What JM's Print to a file does once the licence is activated and the form is valid (SaveToPdf): the
+			// authorisation form drawn on one Letter page, then a notice that the file was written.
+			string pdf = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "print2-" + Guid.NewGuid().ToString("N") + ".pdf");
+			var notices = new System.Collections.Generic.List<string>();
+			// The authorisation form's page template (installed with the program's forms; not in this repository).
+			string template = ZenleRex.TaxEngine.ApplicationStorage.InstallDir + OZ.R(396584) + OZ.R(396507);
+			System.IO.File.WriteAllText(template, "T\t40\t40\t400\t20\tA\t\t\tT1013\t12b\n");
+			using (a window = MainWindowTests.OpenMainWindow())
+			{
+				window.Show();
+				Application.DoEvents();
+				XAL r = OpenReturn(window);
+				try
+				{
+					using (Watch(f => { if (f.GetType().Name == "MessageBoxForm") notices.Add(Notice(f)); f.Close(); }))
+						typeof(JM).GetMethod("SaveToPdf", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { pdf, false, false });
+				}
+				finally
+				{
+					YAL.NC(r.GY);
+					System.IO.File.Delete(template);
+				}
+			}
+			Assert.Equal(new[] { OZ.R(11749) }, notices);
+			using (var document = PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import))
+				Assert.Equal(1, document.PageCount);
+			System.IO.File.Delete(pdf);
 		}
 	}
 
