@@ -243,6 +243,49 @@ namespace Windows.Tests
 				Assert.Equal(1, document.PageCount);
 			System.IO.File.Delete(pdf);
 		}
+
+		[Fact]
+		public void OneFormPrintedFromItsPageSavesEachTemplatePageAsPdf()
+		{
+			// A form's print command reaches the main window's JK (JH): FK for a two-page form, Export to PDF, Print.
+			string pdf = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "print2-" + Guid.NewGuid().ToString("N") + ".pdf");
+			string[] templates = { OZ.R(37551), OZ.R(37622) };
+			foreach (string t in templates)
+				System.IO.File.WriteAllText(ZenleRex.TaxEngine.ApplicationStorage.InstallDir + t, "T\t40\t40\t400\t20\tA\t\t\t" + t + "\t12\n");
+			var notices = new System.Collections.Generic.List<string>();
+			bool pressed = false;
+			using (a window = MainWindowTests.OpenMainWindow())
+			{
+				window.Show();
+				Application.DoEvents();
+				XAL r = OpenReturn(window);
+				try
+				{
+					using (Watch(f =>
+					{
+						if (f.GetType().Name == "MessageBoxForm") { notices.Add(Notice(f)); f.Close(); }
+						else if (f is FK && !pressed)
+						{
+							pressed = true;
+							Get<RadioButton>(f, "ToExportPDF").Checked = true;
+							Get<TextBox>(f, "FileToSaveLoc").Text = pdf;
+							f.BeginInvoke((Action)(() => { Get<Button>(f, "PrintButton").PerformClick(); f.Close(); }));
+						}
+					}))
+						window.JK(OZ.R(36825), "");
+				}
+				finally
+				{
+					YAL.NC(r.GY);
+					foreach (string t in templates) System.IO.File.Delete(ZenleRex.TaxEngine.ApplicationStorage.InstallDir + t);
+				}
+			}
+			// The written notice in English (the program starts in English).
+			Assert.Equal(new[] { OZ.R(11800) }, notices);
+			using (var document = PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import))
+				Assert.Equal(2, document.PageCount);
+			System.IO.File.Delete(pdf);
+		}
 	}
 
 	class PlaceholderEncoding : System.Text.EncodingProvider
