@@ -114,9 +114,6 @@ namespace Windows.Tests
 		private static System.Collections.Generic.List<string> Run(string handler, Action<Form> dialog = null)
 		{
 			var notices = new System.Collections.Generic.List<string>();
-			// The authorisation form's page template (installed with the program's forms; not in this repository).
-			string template = ZenleRex.TaxEngine.ApplicationStorage.InstallDir + OZ.R(396584) + OZ.R(396507);
-			System.IO.File.WriteAllText(template, "T\t40\t40\t400\t20\tA\t\t\tT1013\t12b\n");
 			using (a window = MainWindowTests.OpenMainWindow())
 			{
 				window.Show();
@@ -153,10 +150,10 @@ namespace Windows.Tests
 		}
 
 		[Fact]
-		public void RepresentativeFormKeepsItsDataButPrintsOnlyWhenActivated()
+		public void RepresentativeFormPrintsOnlyWhenActivated()
 		{
-			// Help H (TQ) opens JM on the current return; its Print to a PDF file saves the form's data into the
-			// return first, then refuses output in trial mode with the activation notice.
+			// Help H (TQ) opens JM on the current return; its Print to a PDF file refuses output in trial mode with
+			// the activation notice.
 			string pdf = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "print2-" + Guid.NewGuid().ToString("N") + ".pdf");
 			bool pressed = false;
 			var notices = Run("TQ", f =>
@@ -167,7 +164,7 @@ namespace Windows.Tests
 				Get<RadioButton>(f, "fileRadioButton").Checked = true;
 				Get<TextBox>(f, "fileNameTextBox").Text = pdf;
 				// Clicked from the message loop, not inside the timer's tick, so the timer goes on to close its notice.
-				f.BeginInvoke((Action)(() => { Get<Control>(f, "printButton").GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Control>(f, "printButton"), new object[] { EventArgs.Empty }); f.Close(); }));
+				f.BeginInvoke((Action)(() => { Get<Button>(f, "printButton").PerformClick(); f.Close(); }));
 			});
 			Assert.True(pressed);
 			Assert.Equal(new[] { OZ.R(64102) }, notices);
