@@ -61,8 +61,7 @@ namespace A
 			C.DA = true;
 			try
 			{
-				// A return's tables are its own (one row each): row 0 whatever registry slot A the program gives (a.FT).
-				N = 0;
+				N = A;
 				ZV = C.YF;
 				EV = IXY;
 				GV = QXY;
