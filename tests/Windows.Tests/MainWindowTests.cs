@@ -19,9 +19,11 @@ namespace Windows.Tests
 		}
 
 		// The window subscribes to static events (the program has one window for its whole run); a disposed test window
-		// leaves them, so the next test's messages don't reach it.
+		// leaves them, so the next test's messages don't reach it, and the returns it left open leave the engine's registry.
 		private static void Detach(a window)
 		{
+			var returns = (System.Collections.Generic.List<XAL>)typeof(YAL).GetField("returns", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			foreach (int id in returns.Where(r => r.GY != -1).Select(r => r.GY).ToList()) YAL.NC(id);
 			var handlers = new (System.Type, string, string)[] { (typeof(JIR), "D", "VT"), (typeof(JIR), "P", "DK"), (typeof(JIR), "FI", "WN"),
 				(typeof(YH), "S", "VJ"), (typeof(YH), "U", "ZJ"), (typeof(JL), "RI", "DJ"), (typeof(PM), "S", "IH"), (typeof(PM), "R", "EJ"), (typeof(PM), "U", "PJ") };
 			foreach (var (type, name, method) in handlers)
