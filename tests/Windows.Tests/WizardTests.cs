@@ -35,6 +35,7 @@ namespace Windows.Tests
 
 		private static void Next(WizardControl L)
 		{
+			L.NextButton.Focus();
 			L.NextButton.PerformClick();
 			Application.DoEvents();
 		}
@@ -42,6 +43,7 @@ namespace Windows.Tests
 		/// <summary>Answers the identity page: filer, status, birth year and the SIN in its three boxes.</summary>
 		private static void Identity(SG wizard, string sin)
 		{
+			Field<TextBox>(wizard, "RI").Focus();
 			Field<RadioButton>(wizard, "EA").Checked = true;
 			Field<TextBox>(wizard, "RI").Text = "Ann";
 			Field<TextBox>(wizard, "AI").Text = "Roy";
@@ -78,6 +80,7 @@ namespace Windows.Tests
 					var L = Field<WizardControl>(wizard, "L");
 					Next(L);
 					Assert.Equal(1, L.SelectedIndex);
+					Field<TextBox>(wizard, "RI").Focus();
 					Assert.False(L.NextButton.Enabled);
 					// A SIN failing its check digit empties the three boxes and keeps Next off.
 					Identity(wizard, "046454287");
@@ -107,10 +110,11 @@ namespace Windows.Tests
 					var seen = new System.Collections.Generic.List<WizardPage>();
 					for (int i = 0; i < 12; i++)
 					{
-						if (!L.NextButton.Enabled)
+						if (L.SelectedIndex == 1) Identity(wizard, "046454286");
+						else if (L.WizardPages[L.SelectedIndex] == Field<WizardPage>(wizard, "OJ"))
 						{
-							if (L.SelectedIndex == 1) Identity(wizard, "046454286");
-							else Fill(L.WizardPages[L.SelectedIndex]);
+							Field<ComboBox>(wizard, "XM").Focus();
+							Field<ComboBox>(wizard, "XM").SelectedIndex = 2;
 						}
 						Next(L);
 						seen.Add(L.WizardPages[L.SelectedIndex]);

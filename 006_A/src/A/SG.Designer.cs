@@ -226,7 +226,6 @@ namespace A
 			L.FinishClick += WC;
 			L.CancelClick += CC;
 			L.WizardPageEnter += HC;
-			L.WizardPageEnter += (p, c) => p.SelectNextControl(null, true, true, true, false);
 			Load += CB;
 			WM.CheckedChanged += KC;
 			WM.CheckedChanged += JP;
@@ -322,6 +321,7 @@ namespace A
 			Controls.Add(L);
 			InitializeLocalizedText();
 			ResumeLayout(false);
+			ReturnTables.Add(EY);
 		}
 	}
 }

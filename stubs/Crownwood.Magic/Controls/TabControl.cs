@@ -60,7 +60,8 @@ namespace Crownwood.Magic.Controls
 			}
 		}
 
-		/// <summary>Set by the wizard: the pages cover the whole control and no tab shows.</summary>
+		/// <summary>Set by the wizard: the pages cover the whole control and no tab shows; showing a page leaves the focus where
+		/// it is, so a page's Enter and Leave come only with the focus (Mono's tab control raises them on every switch and when it takes the focus).</summary>
 		internal bool HideTabs { get; set; }
 
 		public override Rectangle DisplayRectangle => HideTabs ? ClientRectangle : base.DisplayRectangle;
@@ -71,6 +72,14 @@ namespace Crownwood.Magic.Controls
 			if (autoScroll && e.Control is ScrollableControl page)
 				page.AutoScroll = true;
 		}
+
+		protected override void OnSelected(TabControlEventArgs e) { if (!HideTabs) base.OnSelected(e); }
+
+		protected override void OnDeselected(TabControlEventArgs e) { if (!HideTabs) base.OnDeselected(e); }
+
+		protected override void OnEnter(EventArgs e) { if (!HideTabs) base.OnEnter(e); }
+
+		protected override void OnLeave(EventArgs e) { if (!HideTabs) base.OnLeave(e); }
 
 		protected override void OnSelectedIndexChanged(EventArgs e)
 		{
