@@ -30,11 +30,11 @@ namespace Windows.Tests
 			}
 		}
 
-		/// <summary>One user step in the wizard: click into the page and answer it, then click Next (Finish once it is on).</summary>
+		/// <summary>One user step in the wizard: click into the page and answer it, then click Next (Finish once it is on past the identity page).</summary>
 		private static void Step(SG wizard, string first)
 		{
 			var L = Field<WizardControl>(wizard, "L");
-			if (L.FinishButton.Enabled)
+			if (L.FinishButton.Enabled && L.SelectedIndex > 1)
 			{
 				L.FinishButton.Focus();
 				L.FinishButton.PerformClick();
@@ -143,7 +143,7 @@ namespace Windows.Tests
 		}
 
 		[Fact]
-		public void ClientProfileReopensTheWizardOnTheCurrentReturnAndKeepsIt()
+		public void ClientProfileChangesTheCurrentReturnsNameThroughTheWizard()
 		{
 			using (a window = NewReturn("Cy"))
 			try
@@ -151,6 +151,7 @@ namespace Windows.Tests
 				VIR current = JIR.QS;
 				Assert.Null(Run(window, Item(window, 1, OZ.R(59240)), "Di"));
 				Assert.Same(current, JIR.QS);
+				Assert.Equal("Di", current.JK(OZ.R(5918), OZ.R(5935)));
 				Assert.Equal(((XAL)current).GY.ToString(), current.JK(OZ.R(5918), OZ.R(27098)));
 			}
 			finally
