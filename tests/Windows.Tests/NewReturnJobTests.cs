@@ -73,7 +73,7 @@ namespace Windows.Tests
 
 		/// <summary>
 		/// Clicks the item with a timer driving what it opens: the wizard a step a tick (name <paramref name="first"/>), any other
-		/// window (message, file dialog) closed. Returns what the click threw.
+		/// window (message, question) answered No. Returns what the click threw.
 		/// </summary>
 		private static Exception Run(a window, ToolStripItem item, string first)
 		{
@@ -87,7 +87,7 @@ namespace Windows.Tests
 				if (++ticks > 400)
 					window.BeginInvoke((Action)(() => (other ?? wizard)?.Close()));
 				else if (other != null)
-					other.Close();
+					other.DialogResult = DialogResult.No;
 				else if (wizard != null && !busy)
 				{
 					busy = true;
@@ -108,12 +108,16 @@ namespace Windows.Tests
 		/// <summary>File > New through the wizard to Finish: the return is current, with its name, id and province calculator.</summary>
 		internal static a NewReturn(string first)
 		{
+			ForgetClosedWindows();
 			a window = MainWindowTests.OpenMainWindow();
 			window.Show();
 			Application.DoEvents();
 			Run(window, Item(window, 0, OZ.R(58381)), first);
 			return window;
 		}
+
+		/// <summary>Main windows of earlier tests, disposed, still take the engine's messages (JIR.P): drop them.</summary>
+		internal static void ForgetClosedWindows() => typeof(JIR).GetField("P", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 
 		/// <summary>Frees the test's return and detaches its calculator, so that the next test starts with none open.</summary>
 		private static void Free(a window)
