@@ -325,7 +325,7 @@ namespace A {
         /// </summary>
         private int ZT()
         {
-            return int.Parse(OZ.R(72577).Substring(2, 2));
+            return int.Parse(OZ.R(72577).Substring(0, 2));
         }
 
         /// <summary>
