@@ -65,7 +65,8 @@ namespace TaxServices
 				if (lower.StartsWith("/service/")) answer = Licence.Refuse(request.QueryString);
 				else if (lower.StartsWith("/esign/")) answer = ESign.Answer(path.Substring(7), request.QueryString, out data, ref type);
 				else if (lower.StartsWith("/pages/")) answer = Pages.Answer(path.Substring(7), ref type);
-				else if (request.HttpMethod != "POST") answer = null;
+				// Posts; the program names its method by a hidden string (a placeholder), so any method carrying a body is one.
+				else if (!request.HasEntityBody) answer = null;
 				else answer = Post(context, lower);
 				if (answer == null && data == null) status = 404;
 			}
@@ -90,10 +91,11 @@ namespace TaxServices
 			var request = context.Request;
 			string body;
 			using (var reader = new StreamReader(request.InputStream, request.ContentEncoding ?? Encoding.UTF8)) body = reader.ReadToEnd();
+			var login = context.User == null ? null : context.User.Identity as HttpListenerBasicIdentity;
+			if (Placeholders.Is(body)) return Placeholders.Answer(path, body, login);
 			var doc = new XmlDocument { XmlResolver = null };
 			try { doc.LoadXml(body); }
 			catch (XmlException ex) { return Fault("The request is not well-formed XML: " + ex.Message); }
-			var login = context.User == null ? null : context.User.Identity as HttpListenerBasicIdentity;
 			if (Find(doc, "TermsAndConditionsRequest") != null) return Filing.Terms();
 			if (Find(doc, "FileReturnRequest") != null) return Filing.NetFile(doc, body);
 			if (Find(doc, "TransmettreDeclarationPrepTedi") != null) return Filing.ServicesPrep(doc);
