@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -7,6 +8,8 @@ using System.Threading;
 using System.Windows.Forms;
 using A;
 using Xunit;
+using ZenleRex.TaxEngine2019;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
 
 namespace Windows.Tests
 {
@@ -56,15 +59,62 @@ namespace Windows.Tests
 			"5918 5935 5957 27098 68417 229465 55554 57973 88848 11428", "5909 26210 85945 86028 86235 86432 38777 38788 38799",
 			"36816 438316 438329 438342 438396 438413 438430 438373", "46280 11428 11453 85022 91330", "45180", "46331 353435", "45220 55526" };
 
+		/// <summary>The engine's tables the calculators, the checks and the electronic file writers read (tests/Xml.Tests/ProducerXmlTests.cs).</summary>
+		static void EngineTables(XAL engine, string form)
+		{
+			DataTable info = engine.PA.Tables.Add(JVL.V(927));
+			info.Columns.Add(JVL.V(6566));
+			info.Columns.Add(JVL.V(7441));
+			info.Rows.Add(form, "0");
+			DataTable t7771 = engine.PA.Tables.Add(JVL.V(7771));
+			t7771.Columns.Add(JVL.V(7790));
+			t7771.Rows.Add("");
+			engine.PA.Tables.Add(JVL.V(1223));
+			engine.PA.UserInfo.Columns.Add(JVL.V(14900));
+			engine.PA.UserInfo.Rows[0][JVL.V(14900)] = "19800101";
+			DataTable t3130 = engine.PA.Tables.Add("3130");
+			t3130.Columns.Add("243");
+			t3130.Columns.Add("115");
+			t3130.Rows.Add("0");
+			for (int i = 2; i <= 8; i++)
+				for (int j = 1; j <= 5; j++)
+					if (i != 5) engine.PA.UserFederalTax.Columns.Add(JVL.V(8070) + i + JVL.V(12921) + j, typeof(double));
+			for (int i = 1; i <= 3; i++)
+				foreach (int j in new[] { 1, 2, 3, 5, 6, 7 })
+					engine.PA.UserFedWorkSheet.Columns.Add(JVL.V(13923) + i + JVL.V(12921) + j, typeof(double));
+			foreach (int c in new[] { 14969, 14976, 14983, 14990 }) engine.PA.T2038.Columns.Add(JVL.V(c), typeof(double));
+			for (int f = 96; f <= 107; f++) engine.PA.T691.Columns.Add("F." + f, typeof(double));
+			for (int i = 1; i < 7; i++)
+			{
+				for (int b = 1; b < 6; b++) engine.PA.PWS.Columns.Add(JVL.V(391914) + b + JVL.V(12921) + i, typeof(double));
+				if (i < 5)
+					foreach (int c in new[] { 10074, 391363, 391368, 391373, 22447, 394160 }) engine.PA.MBDep.Columns.Add(JVL.V(c) + i);
+			}
+			engine.PA.T4.Columns.Add(JVL.V(4686), typeof(double));
+			// The T1 return reads the year-end province (6566) from the filer's row and one row in each part of
+			// the business statements. Quebec's calculator copies the slip tables (4310 ... 135) into its releves;
+			// a refresh of the T5013 slips (135) reads their first row and the cells the federal part sorts. The
+			// Quebec declaration refreshes Schedule 3, which sums the capital gain columns 1 to 10.
+			engine.PA.UserInfo.Columns.Add(JVL.V(6566));
+			foreach (int t in new[] { 4310, 4712, 5590, 3550, 4211, 3527, 135 }) engine.PA.Tables.Add(JVL.V(t));
+			foreach (int c in new[] { 5579, 13654, 3739, 3752, 4182, 8132, 13343, 4275, 13330 }) engine.PA.T5013.Columns.Add(JVL.V(c));
+			for (int i = 1; i <= 10; i++)
+				foreach (int c in new[] { 402980, 402997, 403014, 403021 })
+					engine.PA.UserCapitalGain.Columns.Add(new DataColumn(JVL.V(c) + i, typeof(double)) { DefaultValue = 0.0 });
+			foreach (int c in new[] { 5046, 1379 }) engine.PA.UserCapitalGain.Columns.Add(JVL.V(c), typeof(double));
+			foreach (DataTable t in new DataTable[] { engine.PA.T5013, engine.PA.T2124P1, engine.PA.T2124P2, engine.PA.T2124P3, engine.PA.T2124P4 }) t.Rows.Add(t.NewRow());
+		}
+
 		/// <summary>
 		/// A return in the main window as a.RT leaves it after the wizard (a.5.cs:349-440): the engine return made current,
 		/// its jurisdiction's engine built (EG -> FT), listed in the return tree, the return commands enabled.
 		/// </summary>
-		internal static a OpenReturn(string province)
+		internal static a OpenReturn(string province, out XAL engine)
 		{
 			a window = MainWindowTests.OpenMainWindow();
 			window.Show();
-			XAL engine = YAL.XC(true);
+			engine = YAL.XC(true);
+			EngineTables(engine, province == OZ.R(68836) ? JVL.V(400853) : JVL.V(400470));
 			foreach (string spec in Tables)
 			{
 				string[] ids = spec.Split(' ');
@@ -73,6 +123,10 @@ namespace Windows.Tests
 					table.Columns.Add(OZ.R(int.Parse(ids[i])), typeof(string)).DefaultValue = "";
 				table.Rows.Add(table.NewRow());
 			}
+			var filer = (WIW)engine.PA.UserInfo.Rows[0];
+			filer.A = 123456782;
+			filer.VY = "19800101";
+			filer.W = "Roy";
 			VIR r = engine;
 			r.GA(OZ.R(5918), OZ.R(5935), "Ann");
 			r.GA(OZ.R(5918), OZ.R(5957), "Roy");
@@ -81,6 +135,13 @@ namespace Windows.Tests
 			typeof(a).GetField("KI", Any).SetValue(window, engine.BI);
 			Call(window, "SH");
 			Call(window, "EG", true, false);
+			if (engine.VC is TaxQCDataRep qc)
+			{
+				// Quebec's engine (LZ): one row in each part of its business and rental statements; the releves' filter column.
+				foreach (DataTable t in new DataTable[] { qc.TP80P1, qc.TP80P2, qc.TP80P3, qc.TP80P4, qc.TP80_1, qc.TP128, qc.TP1086_23_12, qc.TP1086_23_12A })
+					t.Rows.Add(t.NewRow());
+				if (!FYA.HGY.Releves.Columns.Contains(JVL.V(22748))) FYA.HGY.Releves.Columns.Add(JVL.V(22748), typeof(bool));
+			}
 			Field<UN>(window, "XI").E("Ann Roy", engine.GY, Field<WZ>(window, "B"));
 			Call(window, "KH", true);
 			Application.DoEvents();
@@ -110,7 +171,8 @@ namespace Windows.Tests
 		{
 			Set(ProgramSettings, "BankService", Server() + "bank");
 			NM.VS.T = "secret";
-			using (a window = OpenReturn(OZ.R(68434)))
+			using (a window = OpenReturn(OZ.R(68434), out XAL engine))
+			try
 			{
 				VIR r = JIR.QS;
 				r.GA(OZ.R(36816), OZ.R(438316), DateTime.Today.AddDays(30).ToString("yyyyMMdd"));
@@ -146,7 +208,82 @@ namespace Windows.Tests
 				Assert.StartsWith("DD", r.JK(OZ.R(36816), OZ.R(438342)));
 				Assert.Equal("1234567", r.JK(OZ.R(36816), OZ.R(438430)));
 			}
+			finally { Close(engine); }
+		}
+	
+		static void Close(XAL engine)
+		{
 			Licensed(false);
+			// The engine's calculators read the return's row at its registry slot: the slot is given back for the next test.
+			((System.Collections.IList)typeof(YAL).GetField("returns", Any).GetValue(null)).Remove(engine);
+		}
+
+		/// <summary>
+		/// Opens the filing wizard (VW/XT) from the main window and walks it with Next: the modal questions get Yes, the
+		/// consent dialog OK. Gives the wizard's control and the name of each modal form met; the wizard is closed on its last page.
+		/// </summary>
+		static XT Walk(Action open, System.Collections.Generic.List<string> seen)
+		{
+			XT wizard = null;
+			WithDialogs(open, f =>
+			{
+				seen.Add(f.GetType().Name);
+				if (!(f is VW)) { f.DialogResult = f is UK ? DialogResult.OK : DialogResult.Yes; return true; }
+				wizard = Field<XT>(f, "m_myControl");
+				if (wizard.RT.SelectedIndex < wizard.RT.WizardPages.Count - 1 && wizard.RT.NextButton.Enabled) wizard.RT.NextButton.PerformClick();
+				else f.Close();
+				return true;
+			});
+			return wizard;
+		}
+
+		[Fact]
+		public void NetfileFromTheToolbarRunsTheFilingChecksOnTheReturn()
+		{
+			using (a window = OpenReturn(OZ.R(68434), out XAL engine))
+			try
+			{
+				engine.PA.AcceptChanges();
+				AHJ netfile = Field<AHJ[]>(window, "P")[7];
+				var seen = new System.Collections.Generic.List<string>();
+				// Without a licence the user is sent to registration (CW, A.8.cs:151) and no filing dialog opens.
+				Assert.Null(Walk(() => netfile.PerformClick(), seen));
+				Assert.Equal(new[] { "CW" }, seen);
+				Licensed(true);
+				seen.Clear();
+				XT wizard = Walk(() => netfile.PerformClick(), seen);
+				// The first page's Next runs the engine's NETFILE checks (XT.GM); their errors end the wizard on its stop page YS.
+				Assert.Same(Field<Control>(wizard, "YS"), wizard.RT.WizardPages[wizard.RT.SelectedIndex]);
+				Assert.Contains(Field<System.Collections.Specialized.StringCollection>(wizard, "K").Cast<string>(), m => m.Contains("postal code"));
+				Assert.Equal("", engine.JK(OZ.R(46280), OZ.R(11428)));
+			}
+			finally { Close(engine); }
+		}
+
+		[Fact]
+		public void QuebecFilingAsksConsentThenRunsTheNetfileQuebecChecks()
+		{
+			Set(ProgramSettings, "OZ523259", Server() + "ServicesPrep.svc");
+			NM.VS.K = "prep01";
+			NM.VS.M = "secret";
+			NM.VS.O = "ann@example.org";
+			using (a window = OpenReturn(OZ.R(68836), out XAL engine))
+			try
+			{
+				// A Quebec return (its type is the one a.9.cs:430 shows the Quebec menu for), saved.
+				engine.WF = OZ.R(55759);
+				engine.PA.AcceptChanges();
+				Licensed(true);
+				var seen = new System.Collections.Generic.List<string>();
+				XT wizard = Walk(() => Call(window, "TO", window, EventArgs.Empty), seen);
+				// No confirmation yet: the question, the consent, then the filing wizard with the Quebec transmission (N) chosen.
+				Assert.Equal(new[] { "MessageBoxForm", "UK", "VW" }, seen.Take(3));
+				Assert.True(Field<bool>(wizard, "N"));
+				Assert.Same(Field<Control>(wizard, "YS"), wizard.RT.WizardPages[wizard.RT.SelectedIndex]);
+				Assert.Contains(Field<System.Collections.Specialized.StringCollection>(wizard, "K").Cast<string>(), m => m.Contains("Netfile Quebec"));
+				Assert.Equal("", engine.JK(OZ.R(46280), OZ.R(85022)));
+			}
+			finally { Close(engine); }
 		}
 	}
 }

@@ -53,9 +53,9 @@ namespace A {
 			}
 		}
 
-		/// <summary>The filing dialog (VW), made on first use.</summary>
+		/// <summary>The filing dialog (VW), made on first use and again once a filing has disposed it (a.QO, a.YO).</summary>
 		public static object ZI {
-			get { return zi ?? (zi = new VW()); }
+			get { return zi != null && !((Form)zi).IsDisposed ? zi : (zi = new VW()); }
 		}
 
 		/// <summary>New return in the store (store mode's New).</summary>
