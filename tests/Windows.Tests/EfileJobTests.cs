@@ -20,7 +20,7 @@ namespace Windows.Tests
 		static int port;
 
 		/// <summary>The stand-in, started once in this process; the program's settings point at it.</summary>
-		static string Server()
+		static void Server()
 		{
 			if (port == 0)
 			{
@@ -32,7 +32,15 @@ namespace Windows.Tests
 				new Thread(() => main.Invoke(null, new object[] { new[] { port.ToString() } })) { IsBackground = true }.Start();
 				Thread.Sleep(300);
 			}
-			return "http://127.0.0.1:" + port + "/";
+			string address = "http://127.0.0.1:" + port + "/";
+			// The e-file settings: the service addresses (the program's .config names them), the preparer's logins and e-mail.
+			Set(NM.VS, "GI", address + "netfile");
+			Set(ProgramSettings, "BankService", address + "bank");
+			Set(ProgramSettings, "OZ523259", address + "ServicesPrep.svc");
+			NM.VS.T = NM.VS.M = "secret";
+			NM.VS.K = "prep01";
+			NM.VS.A = "A1B2C";
+			NM.VS.O = "ann@example.org";
 		}
 
 		static void Set(object settings, string name, string value) => ((System.Configuration.SettingsBase)settings)[name] = value;
@@ -169,8 +177,7 @@ namespace Windows.Tests
 		[Fact]
 		public void BankDetailsServiceRecordsTheAccountInTheReturn()
 		{
-			Set(ProgramSettings, "BankService", Server() + "bank");
-			NM.VS.T = "secret";
+			Server();
 			using (a window = OpenReturn(OZ.R(68434), out XAL engine))
 			try
 			{
@@ -240,6 +247,7 @@ namespace Windows.Tests
 		[Fact]
 		public void NetfileFromTheToolbarRunsTheFilingChecksOnTheReturn()
 		{
+			Server();
 			using (a window = OpenReturn(OZ.R(68434), out XAL engine))
 			try
 			{
@@ -263,10 +271,7 @@ namespace Windows.Tests
 		[Fact]
 		public void QuebecFilingAsksConsentThenRunsTheNetfileQuebecChecks()
 		{
-			Set(ProgramSettings, "OZ523259", Server() + "ServicesPrep.svc");
-			NM.VS.K = "prep01";
-			NM.VS.M = "secret";
-			NM.VS.O = "ann@example.org";
+			Server();
 			using (a window = OpenReturn(OZ.R(68836), out XAL engine))
 			try
 			{
