@@ -121,6 +121,8 @@ namespace Windows.Tests
 		{
 			a window = MainWindowTests.OpenMainWindow();
 			window.Show();
+			// The engine's calculators read the return's row at its registry slot: earlier tests' returns are let go first.
+			((System.Collections.IList)typeof(YAL).GetField("returns", Any).GetValue(null)).Clear();
 			engine = YAL.XC(true);
 			EngineTables(engine, province == OZ.R(68836) ? JVL.V(400853) : JVL.V(400470));
 			foreach (string spec in Tables)
@@ -215,14 +217,24 @@ namespace Windows.Tests
 				Assert.StartsWith("DD", r.JK(OZ.R(36816), OZ.R(438342)));
 				Assert.Equal("1234567", r.JK(OZ.R(36816), OZ.R(438430)));
 			}
-			finally { Close(engine); }
+			finally { Close(window, engine); }
 		}
 	
-		static void Close(XAL engine)
+		static void Close(a window, XAL engine)
 		{
 			Licensed(false);
-			// The engine's calculators read the return's row at its registry slot: the slot is given back for the next test.
-			((System.Collections.IList)typeof(YAL).GetField("returns", Any).GetValue(null)).Remove(engine);
+			Detach(window);
+		}
+
+		/// <summary>The window stops listening to the engine's static events (a.cs:178-179): the program has one window, the tests several.</summary>
+		internal static void Detach(a window)
+		{
+			foreach (var e in new[] { "P DK", "D VT", "FI WN" })
+			{
+				var evt = typeof(JIR).GetEvent(e.Split(' ')[0]);
+				MethodInfo handler = typeof(a).GetMethods(Any).First(m => m.Name == e.Split(' ')[1] && m.GetParameters().Length == evt.EventHandlerType.GetMethod("Invoke").GetParameters().Length);
+				evt.RemoveEventHandler(null, Delegate.CreateDelegate(evt.EventHandlerType, window, handler));
+			}
 		}
 
 		/// <summary>
@@ -265,7 +277,7 @@ namespace Windows.Tests
 				Assert.Contains(Field<System.Collections.Specialized.StringCollection>(wizard, "K").Cast<string>(), m => m.Contains("postal code"));
 				Assert.Equal("", engine.JK(OZ.R(46280), OZ.R(11428)));
 			}
-			finally { Close(engine); }
+			finally { Close(window, engine); }
 		}
 
 		[Fact]
@@ -288,7 +300,7 @@ namespace Windows.Tests
 				Assert.Contains(Field<System.Collections.Specialized.StringCollection>(wizard, "K").Cast<string>(), m => m.Contains("Netfile Quebec"));
 				Assert.Equal("", engine.JK(OZ.R(46280), OZ.R(85022)));
 			}
-			finally { Close(engine); }
+			finally { Close(window, engine); }
 		}
 	}
 }
