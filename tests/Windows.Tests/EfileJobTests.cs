@@ -175,7 +175,6 @@ namespace Windows.Tests
 			finally { timer.Dispose(); }
 		}
 
-
 		[Fact]
 		public void BankDetailsServiceRecordsTheAccountInTheReturn()
 		{
@@ -217,10 +216,10 @@ namespace Windows.Tests
 				Assert.StartsWith("DD", r.JK(OZ.R(36816), OZ.R(438342)));
 				Assert.Equal("1234567", r.JK(OZ.R(36816), OZ.R(438430)));
 			}
-			finally { Close(window, engine); }
+			finally { Close(window); }
 		}
-	
-		static void Close(a window, XAL engine)
+
+		static void Close(a window)
 		{
 			Licensed(false);
 			Detach(window);
@@ -277,7 +276,7 @@ namespace Windows.Tests
 				Assert.Contains(Field<System.Collections.Specialized.StringCollection>(wizard, "K").Cast<string>(), m => m.Contains("postal code"));
 				Assert.Equal("", engine.JK(OZ.R(46280), OZ.R(11428)));
 			}
-			finally { Close(window, engine); }
+			finally { Close(window); }
 		}
 
 		[Fact]
@@ -300,7 +299,7 @@ namespace Windows.Tests
 				Assert.Contains(Field<System.Collections.Specialized.StringCollection>(wizard, "K").Cast<string>(), m => m.Contains("Netfile Quebec"));
 				Assert.Equal("", engine.JK(OZ.R(46280), OZ.R(85022)));
 			}
-			finally { Close(window, engine); }
+			finally { Close(window); }
 		}
 	}
 }
