@@ -4088,7 +4088,7 @@ namespace ZenleRex.TaxEngine2019
 			public double ZF { get => Get<double>(); set => Set(value); }
 			public double FA { get => Get<double>(); set => Set(value); }
 			public double IF { get => Get<double>(); set => Set(value); }
-			public double V { get => Get<double>(); set => Set(value); }
+			public string V { get => Get<string>(); set => Set(value); }
 			public double LY { get => Get<double>(); set => Set(value); }
 			public string W { get => Get<string>(); set => Set(value); }
 			public double FF { get => Get<double>(); set => Set(value); }
@@ -4215,7 +4215,7 @@ namespace ZenleRex.TaxEngine2019
 			public string GY { get => Get<string>(); set => Set(value); }
 			public string EY { get => Get<string>(); set => Set(value); }
 			public string DY { get => Get<string>(); set => Set(value); }
-			public double BY { get => Get<double>(); set => Set(value); }
+			public string BY { get => Get<string>(); set => Set(value); }
 			public string PY { get => Get<string>(); set => Set(value); }
 			public double FC { get => Get<double>(); set => Set(value); }
 			public string K { get => Get<string>(); set => Set(value); }
