@@ -230,7 +230,8 @@ namespace TaxServices
 			if (Arg(0).Length == 0 || Arg(1).Length == 0)
 				p.Add(new Problem("301", "The preparer's user name and password are required.", "Le code d'utilisateur et le mot de passe du preparateur sont obligatoires."));
 			var tp1d = new XmlDocument { XmlResolver = null };
-			try { tp1d.LoadXml(Arg(4)); }
+			// The declaration is the file's text as read, byte-order mark included.
+			try { tp1d.LoadXml(Arg(4).TrimStart('\uFEFF')); }
 			catch (XmlException) { tp1d = null; }
 			if (tp1d == null || tp1d.DocumentElement.LocalName != "TP-1D")
 				p.Add(new Problem("302", "The declaration is not a TP-1D document.", "La declaration n'est pas un document TP-1D."));

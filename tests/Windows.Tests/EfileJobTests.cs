@@ -40,6 +40,7 @@ namespace Windows.Tests
 			NM.VS.T = NM.VS.M = "secret";
 			NM.VS.K = "prep01";
 			NM.VS.A = "A1B2C";
+			NM.VS.TI = System.IO.Path.GetTempPath();
 			NM.VS.O = "ann@example.org";
 		}
 
@@ -206,6 +207,7 @@ namespace Windows.Tests
 					Field<AHJ>(f, "submitButton").PerformClick();
 					refused = r.JK(OZ.R(36816), OZ.R(438342));
 					NM.VS.A = "A1B2C";
+			NM.VS.TI = System.IO.Path.GetTempPath();
 					Field<AHJ>(f, "submitButton").PerformClick();
 					sent = true;
 					f.Close();
@@ -248,7 +250,14 @@ namespace Windows.Tests
 				seen.Add(f.GetType().Name);
 				if (!(f is VW)) { f.DialogResult = f is UK ? DialogResult.OK : DialogResult.Yes; return true; }
 				wizard = Field<XT>(f, "m_myControl");
-				if (wizard.RT.SelectedIndex < wizard.RT.WizardPages.Count - 1 && wizard.RT.NextButton.Enabled) wizard.RT.NextButton.PerformClick();
+				var page = wizard.RT.WizardPages[wizard.RT.SelectedIndex];
+				// The send page (JA) has written the electronic return (XT.UN); its transmit button sends it.
+				if (page == Field<Control>(wizard, "JA") && !seen.Contains("sent"))
+				{
+					seen.Add("sent");
+					Field<AHJ>(wizard, "YA").PerformClick();
+				}
+				else if (page != Field<Control>(wizard, "JA") && wizard.RT.SelectedIndex < wizard.RT.WizardPages.Count - 1 && wizard.RT.NextButton.Enabled) wizard.RT.NextButton.PerformClick();
 				else f.Close();
 				return true;
 			});
@@ -280,23 +289,33 @@ namespace Windows.Tests
 		}
 
 		[Fact]
-		public void QuebecFilingAsksConsentThenRunsTheNetfileQuebecChecks()
+		public void QuebecFilingWithConsentSendsTheTP1DAndShowsTheServicesAnswer()
 		{
 			Server();
 			using (a window = OpenReturn(OZ.R(68836), out XAL engine))
 			try
 			{
-				// A Quebec return (its type is the one a.9.cs:430 shows the Quebec menu for), saved.
+				// A saved Quebec return (its type is the one a.9.cs:430 shows the Quebec menu for) with what the Netfile Quebec
+				// checks ask: address, Quebec residence, phone, correspondence language, foreign property and Indian Act answers, sex.
 				engine.WF = OZ.R(55759);
+				var me = (WIW)engine.PA.UserInfo.Rows[0];
+				me.B = "123"; me.R = "Main Street"; me.O = "Montreal"; me.YY = "H2X1Y4"; me.IY = JVL.V(1256); me.WY = "5145551234"; me.BY = JVL.V(654);
+				((VIW)engine.PA.UserIncome.Rows[0]).V = JVL.V(1023);
+				((ZJV)engine.PA.NETFILE.Rows[0]).XA = JVL.V(3930);
+				((TaxQCDataRep.ERW)((TaxQCDataRep)engine.VC).TP_D.Rows[0]).K = JVL.V(489);
 				engine.PA.AcceptChanges();
 				Licensed(true);
 				var seen = new System.Collections.Generic.List<string>();
 				XT wizard = Walk(() => Call(window, "TO", window, EventArgs.Empty), seen);
-				// No confirmation yet: the question, the consent, then the filing wizard with the Quebec transmission (N) chosen.
+				// No confirmation yet: the question, the consent, then the filing wizard with the Quebec transmission (N) chosen,
+				// walked to its send page, which wrote the TP-1D and sent it to ServicesPrep (the stand-in).
 				Assert.Equal(new[] { "MessageBoxForm", "UK", "VW" }, seen.Take(3));
 				Assert.True(Field<bool>(wizard, "N"));
-				Assert.Same(Field<Control>(wizard, "YS"), wizard.RT.WizardPages[wizard.RT.SelectedIndex]);
-				Assert.Contains(Field<System.Collections.Specialized.StringCollection>(wizard, "K").Cast<string>(), m => m.Contains("Netfile Quebec"));
+				Assert.Contains("sent", seen);
+				Assert.Contains("<TP-1D", System.IO.File.ReadAllText(Field<TextBox>(wizard, "XR").Text));
+				// The service's answer: the declaration's tax year (annéeImpot) is a hidden string, so the year is refused
+				// (303); the error is shown and no confirmation number is stored.
+				Assert.Contains("303: ", Field<TextBox>(wizard, "YH").Text);
 				Assert.Equal("", engine.JK(OZ.R(46280), OZ.R(85022)));
 			}
 			finally { Close(window); }
