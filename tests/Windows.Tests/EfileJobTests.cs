@@ -166,7 +166,7 @@ namespace Windows.Tests
 			DateTime end = DateTime.Now.AddSeconds(20);
 			timer.Tick += (s, e) =>
 			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+				foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
 					if (f.Modal && answer(f)) return;
 				if (DateTime.Now > end)
 					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close();
@@ -242,22 +242,22 @@ namespace Windows.Tests
 		/// Opens the filing wizard (VW/XT) from the main window and walks it with Next: the modal questions get Yes, the
 		/// consent dialog OK. Gives the wizard's control and the name of each modal form met; the wizard is closed on its last page.
 		/// </summary>
-		static XT Walk(Action open, System.Collections.Generic.List<string> seen)
+		static XT Walk(Action open, System.Collections.Generic.List<string> seen, bool send)
 		{
 			XT wizard = null;
 			WithDialogs(open, f =>
 			{
-				seen.Add(f.GetType().Name);
+				seen.Add(f is VW ? "VW" : f.GetType().Name + " " + f.Text);
 				if (!(f is VW)) { f.DialogResult = f is UK ? DialogResult.OK : DialogResult.Yes; return true; }
 				wizard = Field<XT>(f, "m_myControl");
 				var page = wizard.RT.WizardPages[wizard.RT.SelectedIndex];
 				// The send page (JA) has written the electronic return (XT.UN); its transmit button sends it.
-				if (page == Field<Control>(wizard, "JA") && !seen.Contains("sent"))
+				if (page == Field<Control>(wizard, "JA") && send && !seen.Contains("sent"))
 				{
 					seen.Add("sent");
-					Field<AHJ>(wizard, "YA").PerformClick();
+					f.BeginInvoke((Action)(() => Field<AHJ>(wizard, "YA").PerformClick()));
 				}
-				else if (page != Field<Control>(wizard, "JA") && wizard.RT.SelectedIndex < wizard.RT.WizardPages.Count - 1 && wizard.RT.NextButton.Enabled) wizard.RT.NextButton.PerformClick();
+				else if (page != Field<Control>(wizard, "JA") && wizard.RT.SelectedIndex < wizard.RT.WizardPages.Count - 1 && wizard.RT.NextButton.Enabled) f.BeginInvoke((Action)(() => wizard.RT.NextButton.PerformClick()));
 				else f.Close();
 				return true;
 			});
@@ -265,24 +265,32 @@ namespace Windows.Tests
 		}
 
 		[Fact]
-		public void NetfileFromTheToolbarRunsTheFilingChecksOnTheReturn()
+		public void NetfileFromTheToolbarPassesTheFilingChecksToTheSendPage()
 		{
 			Server();
 			using (a window = OpenReturn(OZ.R(68434), out XAL engine))
 			try
 			{
+				var me = (WIW)engine.PA.UserInfo.Rows[0];
+				me.B = "123"; me.R = "Main Street"; me.O = "Toronto"; me.YY = "M5V2T6"; me.IY = JVL.V(5292); me.WY = "4165551234"; me.BY = JVL.V(654);
+				((VIW)engine.PA.UserIncome.Rows[0]).V = JVL.V(1023);
+				((ZJV)engine.PA.NETFILE.Rows[0]).XA = JVL.V(3930);
+				((KHV)engine.PA.T183.Rows[0]).V = "1";
 				engine.PA.AcceptChanges();
 				AHJ netfile = Field<AHJ[]>(window, "P")[7];
 				var seen = new System.Collections.Generic.List<string>();
 				// Without a licence the user is sent to registration (CW, A.8.cs:151) and no filing dialog opens.
-				Assert.Null(Walk(() => netfile.PerformClick(), seen));
-				Assert.Equal(new[] { "CW" }, seen);
+				Assert.Null(Walk(() => netfile.PerformClick(), seen, false));
+				Assert.Equal("CW", seen.Single().Split(' ')[0]);
 				Licensed(true);
 				seen.Clear();
-				XT wizard = Walk(() => netfile.PerformClick(), seen);
-				// The first page's Next runs the engine's NETFILE checks (XT.GM); their errors end the wizard on its stop page YS.
-				Assert.Same(Field<Control>(wizard, "YS"), wizard.RT.WizardPages[wizard.RT.SelectedIndex]);
-				Assert.Contains(Field<System.Collections.Specialized.StringCollection>(wizard, "K").Cast<string>(), m => m.Contains("postal code"));
+				XT wizard = Walk(() => netfile.PerformClick(), seen, false);
+				// With what the checks ask filled in, Next passes the engine's NETFILE checks (XT.GM) and reaches the send page JA.
+				// There the T1 file is written (XT.UN) in the encoding the engine names (WZ.U = YYA.A, a hidden string): the
+				// write fails and the program says so (caption OZ.R(23977)), so nothing is sent.
+				Assert.Empty(Field<System.Collections.Specialized.StringCollection>(wizard, "K"));
+				Assert.Same(Field<Control>(wizard, "JA"), wizard.RT.WizardPages[wizard.RT.SelectedIndex]);
+				Assert.Contains("MessageBoxForm " + OZ.R(23977), seen);
 				Assert.Equal("", engine.JK(OZ.R(46280), OZ.R(11428)));
 			}
 			finally { Close(window); }
@@ -306,10 +314,10 @@ namespace Windows.Tests
 				engine.PA.AcceptChanges();
 				Licensed(true);
 				var seen = new System.Collections.Generic.List<string>();
-				XT wizard = Walk(() => Call(window, "TO", window, EventArgs.Empty), seen);
+				XT wizard = Walk(() => Call(window, "TO", window, EventArgs.Empty), seen, true);
 				// No confirmation yet: the question, the consent, then the filing wizard with the Quebec transmission (N) chosen,
 				// walked to its send page, which wrote the TP-1D and sent it to ServicesPrep (the stand-in).
-				Assert.Equal(new[] { "MessageBoxForm", "UK", "VW" }, seen.Take(3));
+				Assert.Equal(new[] { "MessageBoxForm " + OZ.R(85534), "UK ", "VW" }, seen.Take(3));
 				Assert.True(Field<bool>(wizard, "N"));
 				Assert.Contains("sent", seen);
 				Assert.Contains("<TP-1D", System.IO.File.ReadAllText(Field<TextBox>(wizard, "XR").Text));
