@@ -1,0 +1,332 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using A;
+using Xunit;
+using ZenleRex.TaxEngine2019;
+using static ZenleRex.TaxEngine2019.TaxDataRep;
+
+namespace Windows.Tests
+{
+	/// <summary>The transmission jobs from the main window, against the service stand-in (stubs/TaxServices) on a free port.</summary>
+	public class EfileJobTests
+	{
+		const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+		static int port;
+
+		/// <summary>The stand-in, started once in this process; the program's settings point at it.</summary>
+		static void Server()
+		{
+			if (port == 0)
+			{
+				var probe = new TcpListener(IPAddress.Loopback, 0);
+				probe.Start();
+				port = ((IPEndPoint)probe.LocalEndpoint).Port;
+				probe.Stop();
+				MethodInfo main = Assembly.Load("TaxServices").GetType("TaxServices.Program").GetMethod("Main", Any);
+				new Thread(() => main.Invoke(null, new object[] { new[] { port.ToString() } })) { IsBackground = true }.Start();
+				Thread.Sleep(300);
+			}
+			string address = "http://127.0.0.1:" + port + "/";
+			// The e-file settings: the service addresses (the program's .config names them), the preparer's logins and e-mail.
+			Set(NM.VS, "GI", address + "netfile");
+			Set(ProgramSettings, "BankService", address + "bank");
+			Set(ProgramSettings, "OZ523259", address + "ServicesPrep.svc");
+			NM.VS.T = NM.VS.M = "secret";
+			NM.VS.K = "prep01";
+			NM.VS.A = "A1B2C";
+			NM.VS.TI = System.IO.Path.GetTempPath();
+			NM.VS.O = "ann@example.org";
+		}
+
+		static void Set(object settings, string name, string value) => ((System.Configuration.SettingsBase)settings)[name] = value;
+
+		/// <summary>
+		/// A licensed installation: the result of the activation check (ApplicationStorage.KI) and the licensee's record
+		/// (YAL.P, EFILE number C) the program keeps. No key is made: the jobs refuse in trial mode (the tests check that first).
+		/// </summary>
+		static void Licensed(bool on)
+		{
+			typeof(ZenleRex.TaxEngine.ApplicationStorage).GetField("activated", Any).SetValue(null, on);
+			YAL.P = on ? new ZFL { C = "A1234", A = "Roy Tax Services", N = "12345678" } : null;
+		}
+
+		static object ProgramSettings => typeof(a).Assembly.GetType("ZenleRex.Properties.Settings").GetProperty("Default", Any).GetValue(null);
+
+		static object Call(object owner, string name, params object[] args) =>
+			owner.GetType().GetMethod(name, Any, null, args.Select(x => x.GetType()).ToArray(), null).Invoke(owner, args);
+
+		static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Any).GetValue(owner);
+
+		// The return's tables the window and the dialogs read (table, then its columns), under the hidden-string stand-in's names.
+		static readonly string[] Tables = {
+			"5918 5935 5957 27098 68417 229465 55554 57973 88848 11428", "5909 26210 85945 86028 86235 86432 38777 38788 38799",
+			"36816 438316 438329 438342 438396 438413 438430 438373", "46280 11428 11453 85022 91330", "45180", "46331 353435", "45220 55526" };
+
+		/// <summary>The engine's tables the calculators, the checks and the electronic file writers read (tests/Xml.Tests/ProducerXmlTests.cs).</summary>
+		static void EngineTables(XAL engine, string form)
+		{
+			DataTable info = engine.PA.Tables.Add(JVL.V(927));
+			info.Columns.Add(JVL.V(6566));
+			info.Columns.Add(JVL.V(7441));
+			info.Rows.Add(form, "0");
+			DataTable t7771 = engine.PA.Tables.Add(JVL.V(7771));
+			t7771.Columns.Add(JVL.V(7790));
+			t7771.Rows.Add("");
+			engine.PA.Tables.Add(JVL.V(1223));
+			engine.PA.UserInfo.Columns.Add(JVL.V(14900));
+			engine.PA.UserInfo.Rows[0][JVL.V(14900)] = "19800101";
+			DataTable t3130 = engine.PA.Tables.Add("3130");
+			t3130.Columns.Add("243");
+			t3130.Columns.Add("115");
+			t3130.Rows.Add("0");
+			for (int i = 2; i <= 8; i++)
+				for (int j = 1; j <= 5; j++)
+					if (i != 5) engine.PA.UserFederalTax.Columns.Add(JVL.V(8070) + i + JVL.V(12921) + j, typeof(double));
+			for (int i = 1; i <= 3; i++)
+				foreach (int j in new[] { 1, 2, 3, 5, 6, 7 })
+					engine.PA.UserFedWorkSheet.Columns.Add(JVL.V(13923) + i + JVL.V(12921) + j, typeof(double));
+			foreach (int c in new[] { 14969, 14976, 14983, 14990 }) engine.PA.T2038.Columns.Add(JVL.V(c), typeof(double));
+			for (int f = 96; f <= 107; f++) engine.PA.T691.Columns.Add("F." + f, typeof(double));
+			for (int i = 1; i < 7; i++)
+			{
+				for (int b = 1; b < 6; b++) engine.PA.PWS.Columns.Add(JVL.V(391914) + b + JVL.V(12921) + i, typeof(double));
+				if (i < 5)
+					foreach (int c in new[] { 10074, 391363, 391368, 391373, 22447, 394160 }) engine.PA.MBDep.Columns.Add(JVL.V(c) + i);
+			}
+			engine.PA.T4.Columns.Add(JVL.V(4686), typeof(double));
+			// The T1 return reads the year-end province (6566) from the filer's row and one row in each part of
+			// the business statements. Quebec's calculator copies the slip tables (4310 ... 135) into its releves;
+			// a refresh of the T5013 slips (135) reads their first row and the cells the federal part sorts. The
+			// Quebec declaration refreshes Schedule 3, which sums the capital gain columns 1 to 10.
+			engine.PA.UserInfo.Columns.Add(JVL.V(6566));
+			foreach (int t in new[] { 4310, 4712, 5590, 3550, 4211, 3527, 135 }) engine.PA.Tables.Add(JVL.V(t));
+			foreach (int c in new[] { 5579, 13654, 3739, 3752, 4182, 8132, 13343, 4275, 13330 }) engine.PA.T5013.Columns.Add(JVL.V(c));
+			for (int i = 1; i <= 10; i++)
+				foreach (int c in new[] { 402980, 402997, 403014, 403021 })
+					engine.PA.UserCapitalGain.Columns.Add(new DataColumn(JVL.V(c) + i, typeof(double)) { DefaultValue = 0.0 });
+			foreach (int c in new[] { 5046, 1379 }) engine.PA.UserCapitalGain.Columns.Add(JVL.V(c), typeof(double));
+			foreach (DataTable t in new DataTable[] { engine.PA.T5013, engine.PA.T2124P1, engine.PA.T2124P2, engine.PA.T2124P3, engine.PA.T2124P4 }) t.Rows.Add(t.NewRow());
+		}
+
+		/// <summary>
+		/// A return in the main window as a.RT leaves it after the wizard (a.5.cs:349-440): the engine return made current,
+		/// its jurisdiction's engine built (EG -> FT), listed in the return tree, the return commands enabled.
+		/// </summary>
+		internal static a OpenReturn(string province, out XAL engine)
+		{
+			a window = MainWindowTests.OpenMainWindow();
+			window.Show();
+			// The engine's calculators read the return's row at its registry slot: earlier tests' returns are let go first.
+			((System.Collections.IList)typeof(YAL).GetField("returns", Any).GetValue(null)).Clear();
+			engine = YAL.XC(true);
+			EngineTables(engine, province == OZ.R(68836) ? JVL.V(400853) : JVL.V(400470));
+			foreach (string spec in Tables)
+			{
+				string[] ids = spec.Split(' ');
+				var table = engine.PA.Tables.Contains(OZ.R(int.Parse(ids[0]))) ? engine.PA.Tables[OZ.R(int.Parse(ids[0]))] : engine.PA.Tables.Add(OZ.R(int.Parse(ids[0])));
+				for (int i = 1; i < ids.Length; i++)
+					table.Columns.Add(OZ.R(int.Parse(ids[i])), typeof(string)).DefaultValue = "";
+				table.Rows.Add(table.NewRow());
+			}
+			var filer = (WIW)engine.PA.UserInfo.Rows[0];
+			filer.A = 123456782;
+			filer.VY = "19800101";
+			filer.W = "Roy";
+			VIR r = engine;
+			r.GA(OZ.R(5918), OZ.R(5935), "Ann");
+			r.GA(OZ.R(5918), OZ.R(5957), "Roy");
+			r.GA(OZ.R(5918), OZ.R(27098), engine.GY);
+			r.GA(OZ.R(5918), OZ.R(68417), province);
+			typeof(a).GetField("KI", Any).SetValue(window, engine.BI);
+			Call(window, "SH");
+			Call(window, "EG", true, false);
+			if (engine.VC is TaxQCDataRep qc)
+			{
+				// Quebec's engine (LZ): one row in each part of its business and rental statements; the releves' filter column.
+				foreach (DataTable t in new DataTable[] { qc.TP80P1, qc.TP80P2, qc.TP80P3, qc.TP80P4, qc.TP80_1, qc.TP128, qc.TP1086_23_12, qc.TP1086_23_12A })
+					t.Rows.Add(t.NewRow());
+				if (!FYA.HGY.Releves.Columns.Contains(JVL.V(22748))) FYA.HGY.Releves.Columns.Add(JVL.V(22748), typeof(bool));
+			}
+			Field<UN>(window, "XI").E("Ann Roy", engine.GY, Field<WZ>(window, "B"));
+			Call(window, "KH", true);
+			Application.DoEvents();
+			return window;
+		}
+
+		/// <summary>Runs the action while a timer answers the dialogs it opens (each given the open form, true once handled).</summary>
+		static void WithDialogs(Action action, Func<Form, bool> answer)
+		{
+			var timer = new System.Windows.Forms.Timer { Interval = 50 };
+			DateTime end = DateTime.Now.AddSeconds(20);
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
+					if (f.Modal && answer(f)) return;
+				if (DateTime.Now > end)
+					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close();
+			};
+			timer.Start();
+			try { action(); }
+			finally { timer.Dispose(); }
+		}
+
+		[Fact]
+		public void BankDetailsServiceRecordsTheAccountInTheReturn()
+		{
+			Server();
+			using (a window = OpenReturn(OZ.R(68434), out XAL engine))
+			try
+			{
+				VIR r = JIR.QS;
+				r.GA(OZ.R(36816), OZ.R(438316), DateTime.Today.AddDays(30).ToString("yyyyMMdd"));
+				r.GA(OZ.R(36816), OZ.R(438329), 45000.0);
+				// In trial mode Help G only tells the user the service needs a licensed copy (a.3.cs:71, YH).
+				string notice = null;
+				WithDialogs(() => Call(window, "VH", window, EventArgs.Empty), f => { notice = f.Text; f.Close(); return true; });
+				Assert.Equal(OZ.R(64322), notice);
+				Licensed(true);
+				bool sent = false;
+				string refused = null;
+				WithDialogs(() => Call(window, "VH", window, EventArgs.Empty), f =>
+				{
+					if (!(f is UO) || sent) return false;
+					// The date as the user types it (the box is prefilled from the return with the hidden separator OZ.R(17202)).
+					Field<TextBox>(f, "filingDateTextBox").Text = DateTime.Today.AddDays(30).ToString("yyyy-MM-dd");
+					Field<TextBox>(f, "bankNumberTextBox").Text = "004";
+					Field<TextBox>(f, "branchTextBox").Text = "12345";
+					Field<TextBox>(f, "bankAccountTextBox").Text = "1234567";
+					Field<CheckBox>(f, "approveCheckBox").Checked = true;
+					// An EFILE number the service does not take: its errors come back and nothing is stored.
+					NM.VS.A = "ABC";
+					Field<AHJ>(f, "submitButton").PerformClick();
+					refused = r.JK(OZ.R(36816), OZ.R(438342));
+					NM.VS.A = "A1B2C";
+			NM.VS.TI = System.IO.Path.GetTempPath();
+					Field<AHJ>(f, "submitButton").PerformClick();
+					sent = true;
+					f.Close();
+					return true;
+				});
+				Assert.True(sent);
+				Assert.Equal("", refused);
+				Assert.StartsWith("DD", r.JK(OZ.R(36816), OZ.R(438342)));
+				Assert.Equal("1234567", r.JK(OZ.R(36816), OZ.R(438430)));
+			}
+			finally { Close(window); }
+		}
+
+		static void Close(a window)
+		{
+			Licensed(false);
+			Detach(window);
+		}
+
+		/// <summary>The window stops listening to the engine's static events (a.cs:178-179): the program has one window, the tests several.</summary>
+		internal static void Detach(a window)
+		{
+			foreach (var e in new[] { "P DK", "D VT", "FI WN" })
+			{
+				var evt = typeof(JIR).GetEvent(e.Split(' ')[0]);
+				MethodInfo handler = typeof(a).GetMethods(Any).First(m => m.Name == e.Split(' ')[1] && m.GetParameters().Length == evt.EventHandlerType.GetMethod("Invoke").GetParameters().Length);
+				evt.RemoveEventHandler(null, Delegate.CreateDelegate(evt.EventHandlerType, window, handler));
+			}
+		}
+
+		/// <summary>
+		/// Opens the filing wizard (VW/XT) from the main window and walks it with Next: the modal questions get Yes, the
+		/// consent dialog OK. Gives the wizard's control and the name of each modal form met; the wizard is closed on its last page.
+		/// </summary>
+		static XT Walk(Action open, System.Collections.Generic.List<string> seen, bool send)
+		{
+			XT wizard = null;
+			WithDialogs(open, f =>
+			{
+				seen.Add(f is VW ? "VW" : f.GetType().Name + " " + f.Text);
+				if (!(f is VW)) { f.DialogResult = f is UK ? DialogResult.OK : DialogResult.Yes; return true; }
+				wizard = Field<XT>(f, "m_myControl");
+				var page = wizard.RT.WizardPages[wizard.RT.SelectedIndex];
+				// The send page (JA) has written the electronic return (XT.UN); its transmit button sends it.
+				if (page == Field<Control>(wizard, "JA") && send && !seen.Contains("sent"))
+				{
+					seen.Add("sent");
+					f.BeginInvoke((Action)(() => Field<AHJ>(wizard, "YA").PerformClick()));
+				}
+				else if (page != Field<Control>(wizard, "JA") && wizard.RT.SelectedIndex < wizard.RT.WizardPages.Count - 1 && wizard.RT.NextButton.Enabled) f.BeginInvoke((Action)(() => wizard.RT.NextButton.PerformClick()));
+				else f.Close();
+				return true;
+			});
+			return wizard;
+		}
+
+		[Fact]
+		public void NetfileFromTheToolbarPassesTheFilingChecksToTheSendPage()
+		{
+			Server();
+			using (a window = OpenReturn(OZ.R(68434), out XAL engine))
+			try
+			{
+				var me = (WIW)engine.PA.UserInfo.Rows[0];
+				me.B = "123"; me.R = "Main Street"; me.O = "Toronto"; me.YY = "M5V2T6"; me.IY = JVL.V(5292); me.WY = "4165551234"; me.BY = JVL.V(654);
+				((VIW)engine.PA.UserIncome.Rows[0]).V = JVL.V(1023);
+				((ZJV)engine.PA.NETFILE.Rows[0]).XA = JVL.V(3930);
+				((KHV)engine.PA.T183.Rows[0]).V = "1";
+				engine.PA.AcceptChanges();
+				AHJ netfile = Field<AHJ[]>(window, "P")[7];
+				var seen = new System.Collections.Generic.List<string>();
+				// Without a licence the user is sent to registration (CW, A.8.cs:151) and no filing dialog opens.
+				Assert.Null(Walk(() => netfile.PerformClick(), seen, false));
+				Assert.Equal("CW", seen.Single().Split(' ')[0]);
+				Licensed(true);
+				seen.Clear();
+				XT wizard = Walk(() => netfile.PerformClick(), seen, false);
+				// With what the checks ask filled in, Next passes the engine's NETFILE checks (XT.GM) and reaches the send page JA.
+				// There the T1 file is written (XT.UN) in the encoding the engine names (WZ.U = YYA.A, a hidden string): the
+				// write fails and the program says so (caption OZ.R(23977)), so nothing is sent.
+				Assert.Empty(Field<System.Collections.Specialized.StringCollection>(wizard, "K"));
+				Assert.Same(Field<Control>(wizard, "JA"), wizard.RT.WizardPages[wizard.RT.SelectedIndex]);
+				Assert.Contains("MessageBoxForm " + OZ.R(23977), seen);
+				Assert.Equal("", engine.JK(OZ.R(46280), OZ.R(11428)));
+			}
+			finally { Close(window); }
+		}
+
+		[Fact]
+		public void QuebecFilingWithConsentSendsTheTP1DAndShowsTheServicesAnswer()
+		{
+			Server();
+			using (a window = OpenReturn(OZ.R(68836), out XAL engine))
+			try
+			{
+				// A saved Quebec return (its type is the one a.9.cs:430 shows the Quebec menu for) with what the Netfile Quebec
+				// checks ask: address, Quebec residence, phone, correspondence language, foreign property and Indian Act answers, sex.
+				engine.WF = OZ.R(55759);
+				var me = (WIW)engine.PA.UserInfo.Rows[0];
+				me.B = "123"; me.R = "Main Street"; me.O = "Montreal"; me.YY = "H2X1Y4"; me.IY = JVL.V(1256); me.WY = "5145551234"; me.BY = JVL.V(654);
+				((VIW)engine.PA.UserIncome.Rows[0]).V = JVL.V(1023);
+				((ZJV)engine.PA.NETFILE.Rows[0]).XA = JVL.V(3930);
+				((TaxQCDataRep.ERW)((TaxQCDataRep)engine.VC).TP_D.Rows[0]).K = JVL.V(489);
+				engine.PA.AcceptChanges();
+				Licensed(true);
+				var seen = new System.Collections.Generic.List<string>();
+				XT wizard = Walk(() => Call(window, "TO", window, EventArgs.Empty), seen, true);
+				// No confirmation yet: the question, the consent, then the filing wizard with the Quebec transmission (N) chosen,
+				// walked to its send page, which wrote the TP-1D and sent it to ServicesPrep (the stand-in).
+				Assert.Equal(new[] { "MessageBoxForm " + OZ.R(85534), "UK ", "VW" }, seen.Take(3));
+				Assert.True(Field<bool>(wizard, "N"));
+				Assert.Contains("sent", seen);
+				Assert.Contains("<TP-1D", System.IO.File.ReadAllText(Field<TextBox>(wizard, "XR").Text));
+				// The service's answer: the declaration's tax year (annéeImpot) is a hidden string, so the year is refused
+				// (303); the error is shown and no confirmation number is stored.
+				Assert.Contains("303: ", Field<TextBox>(wizard, "YH").Text);
+				Assert.Equal("", engine.JK(OZ.R(46280), OZ.R(85022)));
+			}
+			finally { Close(window); }
+		}
+	}
+}
