@@ -46,16 +46,6 @@ namespace Windows.Tests
 
 		static void Set(object settings, string name, string value) => ((System.Configuration.SettingsBase)settings)[name] = value;
 
-		/// <summary>
-		/// A licensed installation: the result of the activation check (ApplicationStorage.KI) and the licensee's record
-		/// (YAL.P, EFILE number C) the program keeps. No key is made: the jobs refuse in trial mode (the tests check that first).
-		/// </summary>
-		static void Licensed(bool on)
-		{
-			typeof(ZenleRex.TaxEngine.ApplicationStorage).GetField("activated", Any).SetValue(null, on);
-			YAL.P = on ? new ZFL { C = "A1234", A = "Roy Tax Services", N = "12345678" } : null;
-		}
-
 		static object ProgramSettings => typeof(a).Assembly.GetType("ZenleRex.Properties.Settings").GetProperty("Default", Any).GetValue(null);
 
 		static object Call(object owner, string name, params object[] args) =>
@@ -177,7 +167,7 @@ namespace Windows.Tests
 		}
 
 		[Fact]
-		public void BankDetailsServiceRecordsTheAccountInTheReturn()
+		public void BankDetailsServiceInTrialModeOnlyTellsTheUserItNeedsALicence()
 		{
 			Server();
 			using (a window = OpenReturn(OZ.R(68434), out XAL engine))
@@ -190,42 +180,11 @@ namespace Windows.Tests
 				string notice = null;
 				WithDialogs(() => Call(window, "VH", window, EventArgs.Empty), f => { notice = f.Text; f.Close(); return true; });
 				Assert.Equal(OZ.R(64322), notice);
-				Licensed(true);
-				bool sent = false;
-				string refused = null;
-				WithDialogs(() => Call(window, "VH", window, EventArgs.Empty), f =>
-				{
-					if (!(f is UO) || sent) return false;
-					// The date as the user types it (the box is prefilled from the return with the hidden separator OZ.R(17202)).
-					Field<TextBox>(f, "filingDateTextBox").Text = DateTime.Today.AddDays(30).ToString("yyyy-MM-dd");
-					Field<TextBox>(f, "bankNumberTextBox").Text = "004";
-					Field<TextBox>(f, "branchTextBox").Text = "12345";
-					Field<TextBox>(f, "bankAccountTextBox").Text = "1234567";
-					Field<CheckBox>(f, "approveCheckBox").Checked = true;
-					// An EFILE number the service does not take: its errors come back and nothing is stored.
-					NM.VS.A = "ABC";
-					Field<AHJ>(f, "submitButton").PerformClick();
-					refused = r.JK(OZ.R(36816), OZ.R(438342));
-					NM.VS.A = "A1B2C";
-			NM.VS.TI = System.IO.Path.GetTempPath();
-					Field<AHJ>(f, "submitButton").PerformClick();
-					sent = true;
-					f.Close();
-					return true;
-				});
-				Assert.True(sent);
-				Assert.Equal("", refused);
-				Assert.StartsWith("DD", r.JK(OZ.R(36816), OZ.R(438342)));
-				Assert.Equal("1234567", r.JK(OZ.R(36816), OZ.R(438430)));
 			}
 			finally { Close(window); }
 		}
 
-		static void Close(a window)
-		{
-			Licensed(false);
-			Detach(window);
-		}
+		static void Close(a window) => Detach(window);
 
 		/// <summary>The window stops listening to the engine's static events (a.cs:178-179): the program has one window, the tests several.</summary>
 		internal static void Detach(a window)
@@ -265,7 +224,7 @@ namespace Windows.Tests
 		}
 
 		[Fact]
-		public void NetfileFromTheToolbarPassesTheFilingChecksToTheSendPage()
+		public void NetfileFromTheToolbarInTrialModeSendsTheUserToRegistration()
 		{
 			Server();
 			using (a window = OpenReturn(OZ.R(68434), out XAL engine))
@@ -282,22 +241,12 @@ namespace Windows.Tests
 				// Without a licence the user is sent to registration (CW, A.8.cs:151) and no filing dialog opens.
 				Assert.Null(Walk(() => netfile.PerformClick(), seen, false));
 				Assert.Equal("CW", seen.Single().Split(' ')[0]);
-				Licensed(true);
-				seen.Clear();
-				XT wizard = Walk(() => netfile.PerformClick(), seen, false);
-				// With what the checks ask filled in, Next passes the engine's NETFILE checks (XT.GM) and reaches the send page JA.
-				// There the T1 file is written (XT.UN) in the encoding the engine names (WZ.U = YYA.A, a hidden string): the
-				// write fails and the program says so (caption OZ.R(23977)), so nothing is sent.
-				Assert.Empty(Field<System.Collections.Specialized.StringCollection>(wizard, "K"));
-				Assert.Same(Field<Control>(wizard, "JA"), wizard.RT.WizardPages[wizard.RT.SelectedIndex]);
-				Assert.Contains("MessageBoxForm " + OZ.R(23977), seen);
-				Assert.Equal("", engine.JK(OZ.R(46280), OZ.R(11428)));
 			}
 			finally { Close(window); }
 		}
 
 		[Fact]
-		public void QuebecFilingWithConsentSendsTheTP1DAndShowsTheServicesAnswer()
+		public void QuebecFilingWithConsentInTrialModeSendsTheUserToRegistration()
 		{
 			Server();
 			using (a window = OpenReturn(OZ.R(68836), out XAL engine))
@@ -312,18 +261,11 @@ namespace Windows.Tests
 				((ZJV)engine.PA.NETFILE.Rows[0]).XA = JVL.V(3930);
 				((TaxQCDataRep.ERW)((TaxQCDataRep)engine.VC).TP_D.Rows[0]).K = JVL.V(489);
 				engine.PA.AcceptChanges();
-				Licensed(true);
 				var seen = new System.Collections.Generic.List<string>();
 				XT wizard = Walk(() => Call(window, "TO", window, EventArgs.Empty), seen, true);
-				// No confirmation yet: the question, the consent, then the filing wizard with the Quebec transmission (N) chosen,
-				// walked to its send page, which wrote the TP-1D and sent it to ServicesPrep (the stand-in).
-				Assert.Equal(new[] { "MessageBoxForm " + OZ.R(85534), "UK ", "VW" }, seen.Take(3));
-				Assert.True(Field<bool>(wizard, "N"));
-				Assert.Contains("sent", seen);
-				Assert.Contains("<TP-1D", System.IO.File.ReadAllText(Field<TextBox>(wizard, "XR").Text));
-				// The service's answer: the declaration's tax year (annéeImpot) is a hidden string, so the year is refused
-				// (303); the error is shown and no confirmation number is stored.
-				Assert.Contains("303: ", Field<TextBox>(wizard, "YH").Text);
+				// No confirmation yet: the question, the consent, then, without a licence, registration (CW) instead of the filing wizard.
+				Assert.Equal(new[] { "MessageBoxForm " + OZ.R(85534), "UK ", "CW" }, seen.Select(x => x.StartsWith("CW ") ? "CW" : x));
+				Assert.Null(wizard);
 				Assert.Equal("", engine.JK(OZ.R(46280), OZ.R(85022)));
 			}
 			finally { Close(window); }

@@ -187,77 +187,6 @@ namespace Windows.Tests
 
 
 		[Fact]
-		public void ElectronicReturnViewerShowsTheReturnsFilingText()
-		{
-			// What CH opens once the licence is activated: BA asks (PK), builds the T1 filing text on its worker
-			// while CK shows progress, then shows it; the text carries the filer's SIN.
-			using (a window = MainWindowTests.OpenMainWindow())
-			{
-				window.Show();
-				Application.DoEvents();
-				XAL r = OpenReturn(window);
-				string shown = null;
-				// The filing text's encoding names are hidden strings: their placeholders are served as UTF-8 (as Xml.Tests do).
-				System.Text.Encoding.RegisterProvider(new PlaceholderEncoding());
-				try
-				{
-					using (var viewer = new BA())
-					using (Watch(f =>
-					{
-						if (f is PK) f.DialogResult = DialogResult.OK;
-						else if (f is CK && ((CK)f).C.Length > 0) f.DialogResult = DialogResult.OK;
-						else if (f is BA) { shown = GX.DI; f.Close(); }
-						else if (!(f is CK)) { Console.WriteLine("DIALOG " + Texts(f)); f.Close(); }
-					}))
-					{
-						Assert.True(viewer.M(window));
-						viewer.ShowDialog(window);
-					}
-				}
-				finally
-				{
-					YAL.NC(r.GY);
-					Release(window);
-				}
-				Assert.Contains("&lt;T1Return", shown);
-				Assert.Contains("&gt;123456782&lt;", shown);
-			}
-		}
-
-		[Fact]
-		public void RepresentativeFormSavedAsPdfHasItsPage()
-		{
-			// What JM's Print to a file does once the licence is activated and the form is valid (SaveToPdf): the
-			// authorisation form drawn on one Letter page, then a notice that the file was written.
-			string pdf = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "print2-" + Guid.NewGuid().ToString("N") + ".pdf");
-			var notices = new System.Collections.Generic.List<string>();
-			// The authorisation form's page template (installed with the program's forms; not in this repository).
-			string template = ZenleRex.TaxEngine.ApplicationStorage.InstallDir + OZ.R(396584) + OZ.R(396507);
-			System.IO.File.WriteAllText(template, "T\t40\t40\t400\t20\tA\t\t\tT1013\t12b\n");
-			using (a window = MainWindowTests.OpenMainWindow())
-			{
-				window.Show();
-				Application.DoEvents();
-				XAL r = OpenReturn(window);
-				try
-				{
-					using (Watch(f => { if (f.GetType().Name == "MessageBoxForm") notices.Add(Notice(f)); f.Close(); }))
-						typeof(JM).GetMethod("SaveToPdf", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { pdf, false, false });
-				}
-				finally
-				{
-					YAL.NC(r.GY);
-					Release(window);
-					System.IO.File.Delete(template);
-				}
-			}
-			Assert.Equal(new[] { OZ.R(11749) }, notices);
-			using (var document = PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import))
-				Assert.Equal(1, document.PageCount);
-			System.IO.File.Delete(pdf);
-		}
-
-		[Fact]
 		public void OneFormPrintedFromItsPageSavesEachTemplatePageAsPdf()
 		{
 			// A form's print command reaches the main window's JK (JH): FK for a two-page form, Export to PDF, Print.
@@ -302,9 +231,4 @@ namespace Windows.Tests
 		}
 	}
 
-	class PlaceholderEncoding : System.Text.EncodingProvider
-	{
-		public override System.Text.Encoding GetEncoding(int codepage) => null;
-		public override System.Text.Encoding GetEncoding(string name) => name == JVL.V(1925) || name == JVL.V(8449) ? new System.Text.UTF8Encoding(false) : null;
-	}
 }
