@@ -171,7 +171,6 @@ namespace Windows.Tests
 		{
 			Server();
 			using (a window = OpenReturn(OZ.R(68434), out XAL engine))
-			try
 			{
 				VIR r = JIR.QS;
 				r.GA(OZ.R(36816), OZ.R(438316), DateTime.Today.AddDays(30).ToString("yyyyMMdd"));
@@ -180,20 +179,6 @@ namespace Windows.Tests
 				string notice = null;
 				WithDialogs(() => Call(window, "VH", window, EventArgs.Empty), f => { notice = f.Text; f.Close(); return true; });
 				Assert.Equal(OZ.R(64322), notice);
-			}
-			finally { Close(window); }
-		}
-
-		static void Close(a window) => Detach(window);
-
-		/// <summary>The window stops listening to the engine's static events (a.cs:178-179): the program has one window, the tests several.</summary>
-		internal static void Detach(a window)
-		{
-			foreach (var e in new[] { "P DK", "D VT", "FI WN" })
-			{
-				var evt = typeof(JIR).GetEvent(e.Split(' ')[0]);
-				MethodInfo handler = typeof(a).GetMethods(Any).First(m => m.Name == e.Split(' ')[1] && m.GetParameters().Length == evt.EventHandlerType.GetMethod("Invoke").GetParameters().Length);
-				evt.RemoveEventHandler(null, Delegate.CreateDelegate(evt.EventHandlerType, window, handler));
 			}
 		}
 
@@ -228,7 +213,6 @@ namespace Windows.Tests
 		{
 			Server();
 			using (a window = OpenReturn(OZ.R(68434), out XAL engine))
-			try
 			{
 				var me = (WIW)engine.PA.UserInfo.Rows[0];
 				me.B = "123"; me.R = "Main Street"; me.O = "Toronto"; me.YY = "M5V2T6"; me.IY = JVL.V(5292); me.WY = "4165551234"; me.BY = JVL.V(654);
@@ -242,7 +226,6 @@ namespace Windows.Tests
 				Assert.Null(Walk(() => netfile.PerformClick(), seen, false));
 				Assert.Equal("CW", seen.Single().Split(' ')[0]);
 			}
-			finally { Close(window); }
 		}
 
 		[Fact]
@@ -250,7 +233,6 @@ namespace Windows.Tests
 		{
 			Server();
 			using (a window = OpenReturn(OZ.R(68836), out XAL engine))
-			try
 			{
 				// A saved Quebec return (its type is the one a.9.cs:430 shows the Quebec menu for) with what the Netfile Quebec
 				// checks ask: address, Quebec residence, phone, correspondence language, foreign property and Indian Act answers, sex.
@@ -268,7 +250,6 @@ namespace Windows.Tests
 				Assert.Null(wizard);
 				Assert.Equal("", engine.JK(OZ.R(46280), OZ.R(85022)));
 			}
-			finally { Close(window); }
 		}
 	}
 }

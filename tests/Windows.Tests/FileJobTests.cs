@@ -58,15 +58,6 @@ namespace Windows.Tests
 				for (int i = 0; i < 3 && JIR.QS.KR() > 0; i++)
 					Item(W, OZ.R(58441)).PerformClick();
 				Dialogs.Dispose();
-				// The program's one window stays subscribed to the static events for its lifetime (a.cs:161-206): let go.
-				foreach (var (type, name, handler) in new[] { (typeof(JL), "RI", "DJ"), (typeof(JIR), "D", "VT"), (typeof(JIR), "P", "DK"),
-					(typeof(JIR), "FI", "WN"), (typeof(PM), "S", "IH"), (typeof(PM), "R", "EJ"), (typeof(PM), "U", "PJ") })
-				{
-					EventInfo e = type.GetEvent(name);
-					Type[] args = e.EventHandlerType.GetMethod("Invoke").GetParameters().Select(p => p.ParameterType).ToArray();
-					MethodInfo m = typeof(a).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, args, null);
-					e.RemoveEventHandler(null, Delegate.CreateDelegate(e.EventHandlerType, W, m));
-				}
 				W.Dispose();
 			}
 		}

@@ -94,15 +94,8 @@ namespace Windows.Tests
 			return window;
 		}
 
-		/// <summary>Disposes the window and takes it off the registry's events, which the program's one main window
-		/// keeps for its lifetime (a.cs:178-180): a disposed window must not get the next test's messages and commands.</summary>
-		internal static void Close(a window)
-		{
-			JIR.D -= (YAL.GFL)Delegate.CreateDelegate(typeof(YAL.GFL), window, "VT");
-			JIR.P -= (JIR.PFL)Delegate.CreateDelegate(typeof(JIR.PFL), window, "DK");
-			JIR.FI -= (YAL.JFL)Delegate.CreateDelegate(typeof(YAL.JFL), window, "WN");
-			window.Dispose();
-		}
+		/// <summary>Disposes the window (which then leaves the registry's events: MainWindowTests.OpenMainWindow).</summary>
+		internal static void Close(a window) => window.Dispose();
 
 		/// <summary>Runs test on a return open in the main window whose main form's first page is the page file lines (as
 		/// the installed page file would give it), in the format VHJ.Load reads.</summary>

@@ -44,7 +44,6 @@ namespace Windows.Tests
 				Assert.Equal(OZ.R(58370), file.Text);
 				Assert.Contains(file.DropDownItems.Cast<ToolStripItem>(), item => item.Text == OZ.R(58381));
 				Assert.Contains(AllControls(window), c => c is JL);
-				EfileJobTests.Detach(window);
 			}
 		}
 

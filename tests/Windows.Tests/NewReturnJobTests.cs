@@ -108,7 +108,6 @@ namespace Windows.Tests
 		/// <summary>The new-return wizard to Finish: the return is current, with its name and id.</summary>
 		internal static a NewReturn(string first)
 		{
-			ForgetClosedWindows();
 			a window = MainWindowTests.OpenMainWindow();
 			window.Show();
 			Application.DoEvents();
@@ -122,8 +121,6 @@ namespace Windows.Tests
 			return window;
 		}
 
-		/// <summary>Main windows of earlier tests, disposed, still take the engine's messages (JIR.P): drop them.</summary>
-		internal static void ForgetClosedWindows() => typeof(JIR).GetField("P", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 
 		/// <summary>Frees the test's return and detaches its calculator, so that the next test starts with none open.</summary>
 		private static void Free(a window)

@@ -107,19 +107,6 @@ namespace Windows.Tests
 
 		private static string Texts(Control c) { string t = c.Text; foreach (Control x in c.Controls) t += " | " + Texts(x); return t; }
 
-		/// <summary>The window stays subscribed to the program's static events for its lifetime (a.cs:161-206): it lets go
-		/// before it is disposed, so later tests' reports do not reach it.</summary>
-		private static void Release(a window)
-		{
-			foreach (var (type, name, handler) in new[] { (typeof(JL), "RI", "DJ"), (typeof(JIR), "D", "VT"), (typeof(JIR), "P", "DK"),
-				(typeof(JIR), "FI", "WN"), (typeof(PM), "S", "IH"), (typeof(PM), "R", "EJ"), (typeof(PM), "U", "PJ") })
-			{
-				EventInfo e = type.GetEvent(name);
-				Type[] args = e.EventHandlerType.GetMethod("Invoke").GetParameters().Select(p => p.ParameterType).ToArray();
-				e.RemoveEventHandler(null, Delegate.CreateDelegate(e.EventHandlerType, window, typeof(a).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, args, null)));
-			}
-		}
-
 		private static string Notice(Form f) => Get<string>(f, "msgbox_text");
 
 		/// <summary>Runs a main-window handler with a return open; every message box it raises is noted and closed,
@@ -141,7 +128,6 @@ namespace Windows.Tests
 				finally
 				{
 					YAL.NC(r.GY);
-					Release(window);
 				}
 			}
 			return notices;
@@ -219,7 +205,6 @@ namespace Windows.Tests
 				finally
 				{
 					YAL.NC(r.GY);
-					Release(window);
 					foreach (string t in templates) System.IO.File.Delete(ZenleRex.TaxEngine.ApplicationStorage.InstallDir + t);
 				}
 			}

@@ -21,7 +21,6 @@ namespace Windows.Tests
 		/// <summary>A new return (the registry's current one) holding the wizard's tables, one row each.</summary>
 		private static XAL NewReturn()
 		{
-			NewReturnJobTests.ForgetClosedWindows();
 			XAL engine = YAL.XC(true);
 			foreach (string spec in Tables)
 			{
