@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace A
 {
 	/// <summary>
-	/// The form selection a form command opens (DG, JW, RN, TW): a list of form names; the chosen one is Choice.
+	/// The form selection a form command opens (DG, JW, ML, RN, TO, TW): a list of form names; the chosen one is Choice.
 	/// </summary>
 	public class FormSelectionDialog : System.Windows.Forms.Form
 	{
@@ -25,7 +25,15 @@ namespace A
 		/// </summary>
 		protected string Choice
 		{
-			get { return this.list.SelectedItem != null ? this.list.SelectedItem.ToString() : OZ.R(72048); }
+			get { return ChoiceOr(OZ.R(72048)); }
+		}
+
+		/// <summary>
+		/// The chosen entry; none when none is chosen.
+		/// </summary>
+		protected string ChoiceOr(string none)
+		{
+			return this.list.SelectedItem != null ? this.list.SelectedItem.ToString() : none;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -1,83 +1,21 @@
-using System;
-using System.Windows.Forms;
-
 namespace A
 {
 	/// <summary>
 	/// Questionnaire form selection of a form command (a.XA) for one form type; the chosen name goes to a.FA,
 	/// or OZ.R(68236) opens the slips tab.
 	/// </summary>
-	public class TO : System.Windows.Forms.Form
+	public class TO : FormSelectionDialog
 	{
-		private System.ComponentModel.IContainer components = null;
-		private ZenleRex.OkCancel okCancel;
-		private System.Windows.Forms.ListBox list;
-		private VIR B;
 		private int D;
 
-		public TO(VIR S, int U)
+		public TO(VIR S, int U) : base(S, "TO")
 		{
-			InitializeComponent();
-			this.B = S;
 			this.D = U;
 		}
 
 		/// <summary>
 		/// The chosen entry; OZ.R(72048) when none is chosen.
 		/// </summary>
-		public string QS
-		{
-			get { return this.list.SelectedItem != null ? this.list.SelectedItem.ToString() : OZ.R(72048); }
-		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && components != null)
-				components.Dispose();
-			base.Dispose(disposing);
-		}
-
-		#region Windows Form Designer generated code
-		private void InitializeComponent()
-		{
-			this.okCancel = new ZenleRex.OkCancel();
-			this.list = new System.Windows.Forms.ListBox();
-			this.SuspendLayout();
-			// 
-			// okCancel
-			// 
-			this.okCancel.BackColor = System.Drawing.Color.DeepSkyBlue;
-			this.okCancel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.okCancel.Dock = System.Windows.Forms.DockStyle.Bottom;
-			this.okCancel.Location = new System.Drawing.Point(0, 254);
-			this.okCancel.Name = "okCancel";
-			this.okCancel.Size = new System.Drawing.Size(400, 46);
-			this.okCancel.TabIndex = 0;
-			// 
-			// list
-			// 
-			this.list.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.list.FormattingEnabled = true;
-			this.list.Name = "list";
-			this.list.Size = new System.Drawing.Size(400, 254);
-			this.list.TabIndex = 1;
-			// 
-			// TO
-			// 
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(400, 300);
-			this.Controls.Add(this.list);
-			this.Controls.Add(this.okCancel);
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-			this.MaximizeBox = false;
-			this.MinimizeBox = false;
-			this.Name = "TO";
-			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.ResumeLayout(false);
-			this.PerformLayout();
-		}
-		#endregion
+		public string QS => Choice;
 	}
 }
