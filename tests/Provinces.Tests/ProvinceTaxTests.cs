@@ -13,59 +13,9 @@ namespace Provinces.Tests
     /// </summary>
     public class ProvinceTaxTests
     {
-        // The return of the filer as the engine's own test sets it up (copied from Engine.Tests):
-        // the form code (6566) and return record (7441), the tables and cells the federal and
-        // provincial calculations read under the placeholder names the return's data carries.
-        private static XAL NewReturn(string form)
-        {
-            XAL engine = YAL.XC(true);
-            DataTable info = engine.PA.Tables.Add(JVL.V(927));
-            info.Columns.Add(JVL.V(6566));
-            info.Columns.Add(JVL.V(7441));
-            info.Rows.Add(form, "0");
-            DataTable t7771 = engine.PA.Tables.Add(JVL.V(7771));
-            t7771.Columns.Add(JVL.V(7790));
-            t7771.Rows.Add("");
-            engine.PA.Tables.Add(JVL.V(1223));
-            engine.PA.UserInfo.Columns.Add(JVL.V(14900));
-            engine.PA.UserInfo.Rows[0][JVL.V(14900)] = "19800101";
-            DataTable t3130 = engine.PA.Tables.Add("3130");
-            t3130.Columns.Add("243");
-            t3130.Columns.Add("115");
-            t3130.Rows.Add("0");
-            for (int i = 2; i <= 8; i++)
-                for (int j = 1; j <= 5; j++)
-                    if (i != 5) engine.PA.UserFederalTax.Columns.Add(JVL.V(8070) + i + JVL.V(12921) + j, typeof(double));
-            for (int i = 1; i <= 3; i++)
-                foreach (int j in new[] { 1, 2, 3, 5, 6, 7 })
-                    engine.PA.UserFedWorkSheet.Columns.Add(JVL.V(13923) + i + JVL.V(12921) + j, typeof(double));
-            foreach (int c in new[] { 14969, 14976, 14983, 14990 }) engine.PA.T2038.Columns.Add(JVL.V(c), typeof(double));
-            for (int f = 96; f <= 107; f++) engine.PA.T691.Columns.Add("F." + f, typeof(double));
-            for (int i = 1; i < 7; i++)
-            {
-                for (int b = 1; b < 6; b++) engine.PA.PWS.Columns.Add(JVL.V(391914) + b + JVL.V(12921) + i, typeof(double));
-                if (i < 5)
-                {
-                    foreach (int c in new[] { 10074, 391363, 391368, 391373, 391378, 22447, 394160 }) engine.PA.MBDep.Columns.Add(JVL.V(c) + i);
-                    foreach (string c in new[] { "FirstDependant", "SIN", "Month", "Day", "LastName", "RelationShip" }) engine.PA.MBDep.Columns.Add(c + i);
-                }
-            }
-            engine.PA.T4.Columns.Add(JVL.V(4686), typeof(double));
-            foreach (int t in new[] { 4712, 5590, 3550 }) engine.PA.Tables.Add(JVL.V(t));
-            for (int i = 4; i < 17; i++) engine.PA.P479.Columns.Add("L479Field" + i, typeof(double));
-            for (int g = 1; g < 4; g++)
-                for (int l = 18; l < 25; l++) engine.PA.T1237.Columns.Add(JVL.V(8070) + g + JVL.V(12921) + l, typeof(double));
-            // Quebec's calculator copies the T3, T5007, T5008 and T5013 slips (4310, 4211, 3527, 135) into its
-            // releves; a refresh of the T5013 slips reads its first row and the cells the federal part sorts.
-            foreach (int t in new[] { 4310, 4211, 3527, 135 }) engine.PA.Tables.Add(JVL.V(t));
-            foreach (int c in new[] { 5579, 13654, 3739, 3752, 4182, 8132, 13343, 4275, 13330 }) engine.PA.T5013.Columns.Add(JVL.V(c));
-            engine.PA.T5013.Rows.Add(engine.PA.T5013.NewRow());
-            return engine;
-        }
-
         private static double Calculate<T>(int form, double income = 50000) where T : CYA
         {
-            XAL engine = NewReturn(JVL.V(form));
+            XAL engine = TestReturn.New(JVL.V(form));
             CYA calculator = Assert.IsType<T>(YAL.IF(engine, 0));
             ((VIW)engine.PA.UserIncome.Rows[0]).XC = income;
             ((PIW)engine.PA.UserNetIncome.Rows[0]).YC = ((PIW)engine.PA.UserNetIncome.Rows[0]).FC = income;
@@ -82,7 +32,7 @@ namespace Provinces.Tests
                 (400879, typeof(YFL)), (400904, typeof(ISW)), (400998, typeof(CFL)), (401009, typeof(OKW)) };
             foreach (var (form, type) in expected)
             {
-                Assert.IsType(type, YAL.IF(NewReturn(JVL.V(form)), 0));
+                Assert.IsType(type, YAL.IF(TestReturn.New(JVL.V(form)), 0));
             }
         }
 
