@@ -6,12 +6,14 @@ namespace A
     /// Northwest Territories tax (NT428) for 2019: 5.9% up to 43137, then 8.6%, 12.2% and
     /// 14.05% above 140267, the non-refundable credits at 5.9% and gifts above 200 at 14.05%.
     /// </summary>
-    public class ISW : WFL
+    public class ISW : Provincial428
     {
-        private static double BasicPersonalAmount = 14811;
-        private static double SpouseAmountBase = 14811;
-        private static double SpouseAmountMax = 14811;
-        private static double MedicalThresholdMax = 2352;
+        protected override double BasicPersonalAmount => 14811;
+        // The spouse amount is 14811 less the spouse's net income, at most 14811.
+        protected override double SpouseAmountBase => 14811;
+        protected override double SpouseAmountMax => 14811;
+        // Medical expenses above the lesser of 3% of net income and 2352.
+        protected override double MedicalThresholdMax => 2352;
 
         public ISW(XAL C, int A) : base(C, A)
         {
@@ -33,30 +35,8 @@ namespace A
 
         protected override double KYY => 7245;
         protected override double SYY => 37790;
-        protected override double QYY => SpouseAmountBase;
-        protected override double BYY => LY.GC;
         protected override double UYY => 16766 + 4908;
         protected override double XYY => 6966 + 4908;
-
-        public override void KO()
-        {
-            LY.YF = LY.JC = LY.MC = LY.TC = "";
-            SO = 0;
-            NMV row = Z.PA.PS2.Rows[N] as NMV;
-            if (row == null)
-            {
-                return;
-            }
-            row.S = row.Q = row.P = row.L = row.V = row.W = 0;
-            row.U = row.K = row.B = 0;
-            FKY();
-        }
-
-        public override double SO
-        {
-            get { return LY.FA; }
-            set { LY.FA = value; }
-        }
 
         protected override double YO(double C)
         {
@@ -65,221 +45,24 @@ namespace A
         }
 
         public override string QH => JVL.V(989);
-        protected override string SH => QH;
-        protected override double HIY => LY.UL;
         protected override double YIY => 0.1405;
         protected override double CIY => 0.059;
-        protected override double FIY { set { LY.FV = value; } }
         protected override double AIY => 0.115;
         protected override double VIY => 0.06;
-        protected override double WIY => LY.DW;
-        protected override double LIY => LY.OW;
-        protected override double PIY => UY.S;
-        protected override double KIY => XY.E;
-        protected override double SIY => LY.JF;
-        protected override double QIY => LY.TF;
         protected override double GO => 47.05;
-        protected override double MH => LY.YV;
 
-        public override void AO(bool C)
+        protected override void Brackets(AMV pay)
         {
-        }
-
-        public override void PO(bool C)
-        {
-        }
-
-        protected override void PYY()
-        {
-        }
-
-        protected override double OIY() => PY.SC;
-        protected override double IYY() => PY.JF;
-
-        /// <summary>
-        /// The spouse's taxable income; above the first bracket it is worked back from the tax
-        /// on income at the lowest rate (1 / 0.059).
-        /// </summary>
-        protected override double YYY() => EY.QY > LY.Z ? NVY(PY.CV, 1 / 0.059) + EY.UY : EY.QY + EY.UY;
-
-        protected override double CYY() => PY.KC + PY.UF + PY.XF + PY.RF + PY.YA + GY.UC + EPY.JV(EPY.PA.RC269, JVL.V(13214));
-
-        /// <summary>The credits before tuition, which the tuition schedule uses first.</summary>
-        protected override double FYY() => LY.KC + LY.SC + LY.NC + LY.GC + LY.EC + LY.UF + LY.XF + LY.RF + D.UC + LY.ZF + LY.GF + LY.JF + LY.TF + LY.IA + BAY(JVL.V(8197), JVL.V(13214));
-
-        protected override double AYY => O.QY > LY.Z ? NVY(LY.CV, 1 / 0.059) + O.UY : O.QY + O.UY;
-
-        protected override void VYY()
-        {
-            GYY();
-            AMV pay = Z.PA.P428.Rows[N] as AMV;
-            if (pay == null)
-            {
-                return;
-            }
-            XIC();
             pay.Z = 43137; pay.D = 2545;
             pay.IY = 86277; pay.FY = 6255;
             pay.WY = 140267; pay.KY = 12842;
-            bool dc = Z.DC;
-            float sky = SKY;
-            pay.V = O.QY;
-            if (pay.V <= pay.Z)
-            {
-                pay.L = pay.V;
-                pay.K = pay.L - pay.P;
-                pay.S = NVY(pay.K, 0.059);
-                pay.B = pay.S + pay.Q;
-                pay.CV = pay.B;
-            }
-            else if (pay.V <= pay.IY)
-            {
-                pay.R = pay.V;
-                pay.N = pay.R - pay.Z;
-                pay.E = NVY(pay.N, 0.086);
-                pay.M = pay.E + pay.D;
-                pay.CV = pay.M;
-            }
-            else if (pay.V <= pay.WY)
-            {
-                pay.O = pay.V;
-                pay.YY = pay.O - pay.IY;
-                pay.CY = NVY(pay.YY, 0.122);
-                pay.AY = pay.CY + pay.FY;
-                pay.CV = pay.AY;
-            }
-            else
-            {
-                pay.VY = pay.V;
-                pay.LY = pay.VY - pay.WY;
-                pay.PY = NVY(pay.LY, 0.1405);
-                pay.SY = pay.PY + pay.KY;
-                pay.CV = pay.SY;
-            }
-            pay.KC = NVY(BasicPersonalAmount, sky);
-            pay.SC = VY.B;
-            double dependant = VY.N;
-            double dependantMax = NVY(SpouseAmountMax, sky);
-            pay.GC = dependant > dependantMax ? dependantMax : dependant;
-            if (!OVY(pay, JVL.V(390923)))
-            {
-                if (!EAY(pay.EC, VY.YY))
-                {
-                    pay.EC = VY.YY;
-                }
-            }
-            else if (pay.EC > VY.YY && !Z.WA)
-            {
-                pay.EC = VY.YY;
-            }
-            if (!OVY(pay, JVL.V(390942)))
-            {
-                if (!EAY(pay.GF, VY.RY))
-                {
-                    pay.GF = VY.RY;
-                }
-            }
-            else if (pay.GF > VY.RY && !Z.WA)
-            {
-                pay.GF = VY.RY;
-            }
-            pay.JF = NVY(VAY() < 18 ? VY.MY : D.HC > 0 ? VY.NY : 0, KKY);
-            if (!OVY(pay, JVL.V(390961)))
-            {
-                if (!EAY(pay.TF, IM))
-                {
-                    pay.TF = IM;
-                }
-            }
-            else if (pay.TF > IM && !Z.WA)
-            {
-                pay.TF = IM;
-            }
-            pay.KA = VY.TC;
-            pay.UF = D.FC;
-            pay.XF = D.WC;
-            pay.RF = D.SC;
-            pay.ZF = D.TC > UJ.V ? UJ.V : D.TC;
-            pay.IA = D.CF;
-            pay.YA = SVY(Z.PA.PS11, JVL.V(4936));
-            pay.AA = NVY(BAY(Z.PA.PS2, JVL.V(7592)), dc ? sky : 1);
-            pay.EA = BAY(Z.PA.UserSchedule9, JVL.V(3726));
-            pay.JA = BAY(Z.PA.UserSchedule9, JVL.V(4727));
-            pay.UC = dc ? SpouseAmountBase : NVY(SpouseAmountBase, sky);
-            if (DVY)
-            {
-                // The spouse amount is 14811 less the spouse's net income, at most 14811.
-                pay.XC = D.EY;
-                pay.RC = ZVY(pay.UC, pay.XC);
-                pay.NC = pay.RC > SpouseAmountMax ? SpouseAmountMax : pay.RC;
-                if (dc)
-                {
-                    pay.NC = NVY(pay.NC, sky);
-                }
-                if (!HV)
-                {
-                    pay.NC = 0;
-                }
-            }
-            else
-            {
-                pay.NC = pay.XC = 0;
-            }
-            if (pay.GC > pay.NC && D.JY > D.GY)
-            {
-                pay.NC = 0;
-            }
-            else
-            {
-                pay.GC = 0;
-            }
-            // Medical expenses above the lesser of 3% of net income and 2352.
-            double income = E.FC;
-            if (YY.PY < 0)
-            {
-                income -= YY.PY;
-            }
-            income *= 0.03;
-            pay.WA = income < MedicalThresholdMax ? income : MedicalThresholdMax;
-            pay.VA = D.SF;
-            pay.PA = ZVY(pay.VA, pay.WA);
-            pay.BA = pay.PA + pay.KA;
-            double total = pay.KC + pay.SC + pay.NC + pay.GC;
-            pay.ZL = total;
-            total += pay.EC + pay.UF + pay.XF + pay.RF + D.UC + pay.ZF + pay.GF + pay.JF + pay.TF + pay.IA + pay.YA + pay.QF + pay.AA;
-            pay.GL = total;
-            total += pay.BA + BAY(Z.PA.RC269, JVL.V(13214));
-            pay.RA = total;
-            // Credits at 5.9%, gifts above 200 at 14.05%.
-            pay.GA = NVY(total, 0.059);
-            pay.DA = NVY(pay.EA, 0.059);
-            pay.TA = NVY(pay.JA, 0.1405);
-            pay.OA = pay.DA + pay.TA;
-            pay.YV = pay.GA + pay.OA;
-            pay.VV = pay.FV + pay.CV;
-            pay.PV = pay.YV;
-            pay.DL = ZVY(pay.VV, pay.PV);
-            // Dividend tax credit, then the minimum tax carryover and the additional tax for
-            // minimum tax, both at 45% of the federal amounts.
-            pay.SV = UIC(0.115, 0.06);
-            pay.UV = M.S;
-            pay.XV = NVY(pay.UV, 0.45);
-            pay.RV = pay.SV + pay.XV;
-            pay.ZV = ZVY(pay.DL, pay.RV);
-            pay.GV = RAY(BAY(Z.PA.T691, JVL.V(5893))) ? BAY(Z.PA.T691, JVL.V(391504)) : 0;
-            pay.EV = NVY(pay.GV, 0.45);
-            pay.DV = pay.ZV + pay.EV;
-            pay.JV = 0;
-            pay.TV = pay.DV;
-            // Foreign tax credit, then the political contribution credit.
-            FBY(pay.TV);
-            pay.DW = BAY(JVL.V(3654), JVL.V(391017));
-            pay.JW = ZVY(pay.TV, pay.DW);
-            pay.MW = VY.YF;
-            pay.TW = ZVY(pay.JW, pay.MW);
-            pay.OW = pay.TW;
-            SBY();
-            XKY();
         }
+
+        protected override double[] Rates => new[] { 0.059, 0.086, 0.122, 0.1405 };
+        // Credits at 5.9%, gifts above 200 at 14.05%.
+        protected override double GiftRate => 0.1405;
+        // The minimum tax carryover and the additional tax for minimum tax, both at 45% of the
+        // federal amounts.
+        protected override double MinimumTaxShare => 0.45;
     }
 }

@@ -8,12 +8,14 @@ namespace A
     /// adjusted family income above 17750. The unused part of the spouse's reduction comes in on
     /// HV, as on the Prince Edward Island form.
     /// </summary>
-    public class MKW : WFL
+    public class MKW : Provincial428
     {
-        private static double BasicPersonalAmount = 10264;
-        private static double SpouseAmountBase = 9588;
-        private static double SpouseAmountMax = 8716;
-        private static double MedicalThresholdMax = 2323;
+        protected override double BasicPersonalAmount => 10264;
+        // The spouse amount is 9588 less the spouse's net income, at most 8716.
+        protected override double SpouseAmountBase => 9588;
+        protected override double SpouseAmountMax => 8716;
+        // Medical expenses above the lesser of 3% of net income and 2323.
+        protected override double MedicalThresholdMax => 2323;
         private static double ReductionThreshold = 17750;
 
         public MKW(XAL C, int A) : base(C, A)
@@ -37,30 +39,13 @@ namespace A
 
         protected override double KYY => 5012;
         protected override double SYY => 37311;
-        protected override double QYY => SpouseAmountBase;
-        protected override double BYY => LY.GC;
         protected override double UYY => 16572 + 4847;
         protected override double XYY => 6869 + 4847;
 
         public override void KO()
         {
             LY.HV = LY.HW = LY.VL = 0;
-            LY.YF = LY.JC = LY.MC = LY.TC = "";
-            SO = 0;
-            NMV row = Z.PA.PS2.Rows[N] as NMV;
-            if (row == null)
-            {
-                return;
-            }
-            row.S = row.Q = row.P = row.L = row.V = row.W = 0;
-            row.U = row.K = row.B = 0;
-            FKY();
-        }
-
-        public override double SO
-        {
-            get { return LY.FA; }
-            set { LY.FA = value; }
+            base.KO();
         }
 
         protected override double YO(double C)
@@ -70,261 +55,40 @@ namespace A
         }
 
         public override string QH => JVL.V(5287);
-        protected override string SH => QH;
-        protected override double HIY => LY.UL;
         protected override double YIY => 0.203;
         protected override double CIY => 0.0968;
-        protected override double FIY { set { LY.FV = value; } }
         protected override double AIY => 0.14;
         protected override double VIY => 0.0275;
-        protected override double WIY => LY.DW;
-        protected override double LIY => LY.OW;
-        protected override double PIY => UY.S;
-        protected override double KIY => XY.E;
-        protected override double SIY => LY.JF;
-        protected override double QIY => LY.TF;
         protected override double GO => 53.3;
-        protected override double MH => LY.YV;
 
-        public override void AO(bool C)
+        protected override void Brackets(AMV pay)
         {
-        }
-
-        public override void PO(bool C)
-        {
-        }
-
-        protected override void PYY()
-        {
-        }
-
-        protected override double OIY() => PY.SC;
-        protected override double IYY() => PY.JF;
-
-        /// <summary>
-        /// The spouse's taxable income; above the first bracket it is worked back from the tax
-        /// on income at the lowest rate (1 / 0.0968).
-        /// </summary>
-        protected override double YYY() => EY.QY > LY.Z ? NVY(PY.CV, 1 / 0.0968) + EY.UY : EY.QY + EY.UY;
-
-        protected override double CYY() => PY.KC + PY.UF + PY.XF + PY.RF + PY.YA + GY.UC + EPY.JV(EPY.PA.RC269, JVL.V(13214));
-
-        /// <summary>The credits before tuition, which the tuition schedule uses first.</summary>
-        protected override double FYY() => LY.KC + LY.SC + LY.NC + LY.GC + LY.EC + LY.UF + LY.XF + LY.RF + D.UC + LY.ZF + LY.GF + LY.JF + LY.TF + LY.IA + BAY(JVL.V(8197), JVL.V(13214));
-
-        protected override double AYY => O.QY > LY.Z ? NVY(LY.CV, 1 / 0.0968) + O.UY : O.QY + O.UY;
-
-        protected override void VYY()
-        {
-            GYY();
-            AMV pay = Z.PA.P428.Rows[N] as AMV;
-            if (pay == null)
-            {
-                return;
-            }
-            XIC();
             pay.Z = 42592; pay.D = 4123;
             pay.IY = 85184; pay.FY = 10435;
             pay.WY = 138491; pay.KY = 19241;
             pay.UY = 157778; pay.ZY = 22682;
-            bool dc = Z.DC;
-            float sky = SKY;
-            pay.V = O.QY;
-            if (pay.V <= pay.Z)
-            {
-                pay.L = pay.V;
-                pay.K = pay.L - pay.P;
-                pay.S = NVY(pay.K, 0.0968);
-                pay.B = pay.S + pay.Q;
-                pay.CV = pay.B;
-            }
-            else if (pay.V <= pay.IY)
-            {
-                pay.R = pay.V;
-                pay.N = pay.R - pay.Z;
-                pay.E = NVY(pay.N, 0.1482);
-                pay.M = pay.E + pay.D;
-                pay.CV = pay.M;
-            }
-            else if (pay.V <= pay.WY)
-            {
-                pay.O = pay.V;
-                pay.YY = pay.O - pay.IY;
-                pay.CY = NVY(pay.YY, 0.1652);
-                pay.AY = pay.CY + pay.FY;
-                pay.CV = pay.AY;
-            }
-            else if (pay.V <= pay.UY)
-            {
-                pay.VY = pay.V;
-                pay.LY = pay.VY - pay.WY;
-                pay.PY = NVY(pay.LY, 0.1784);
-                pay.SY = pay.PY + pay.KY;
-                pay.CV = pay.SY;
-            }
-            else
-            {
-                pay.BY = pay.V;
-                pay.XY = pay.BY - pay.UY;
-                pay.RY = NVY(pay.XY, 0.203);
-                pay.NY = pay.RY + pay.ZY;
-                pay.CV = pay.NY;
-            }
-            pay.KC = NVY(BasicPersonalAmount, sky);
-            pay.SC = VY.B;
-            double dependant = VY.N;
-            double dependantMax = NVY(SpouseAmountMax, sky);
-            pay.GC = dependant > dependantMax ? dependantMax : dependant;
-            if (!OVY(pay, JVL.V(390923)))
-            {
-                if (!EAY(pay.EC, VY.YY))
-                {
-                    pay.EC = VY.YY;
-                }
-            }
-            else if (pay.EC > VY.YY && !Z.WA)
-            {
-                pay.EC = VY.YY;
-            }
-            if (!OVY(pay, JVL.V(390942)))
-            {
-                if (!EAY(pay.GF, VY.RY))
-                {
-                    pay.GF = VY.RY;
-                }
-            }
-            else if (pay.GF > VY.RY && !Z.WA)
-            {
-                pay.GF = VY.RY;
-            }
-            pay.JF = NVY(VAY() < 18 ? VY.MY : D.HC > 0 ? VY.NY : 0, KKY);
-            if (!OVY(pay, JVL.V(390961)))
-            {
-                if (!EAY(pay.TF, IM))
-                {
-                    pay.TF = IM;
-                }
-            }
-            else if (pay.TF > IM && !Z.WA)
-            {
-                pay.TF = IM;
-            }
-            pay.KA = VY.TC;
-            pay.UF = D.FC;
-            pay.XF = D.WC;
-            pay.RF = D.SC;
-            pay.ZF = D.TC > UJ.V ? UJ.V : D.TC;
-            pay.IA = D.CF;
-            pay.YA = SVY(Z.PA.PS11, JVL.V(4936));
-            pay.AA = NVY(BAY(Z.PA.PS2, JVL.V(7592)), dc ? sky : 1);
-            pay.EA = BAY(Z.PA.UserSchedule9, JVL.V(3726));
-            pay.JA = BAY(Z.PA.UserSchedule9, JVL.V(4727));
-            pay.UC = dc ? SpouseAmountBase : NVY(SpouseAmountBase, sky);
-            if (DVY)
-            {
-                // The spouse amount is 9588 less the spouse's net income, at most 8716.
-                pay.XC = D.EY;
-                pay.RC = ZVY(pay.UC, pay.XC);
-                pay.NC = pay.RC > SpouseAmountMax ? SpouseAmountMax : pay.RC;
-                if (dc)
-                {
-                    pay.NC = NVY(pay.NC, sky);
-                }
-                if (!HV)
-                {
-                    pay.NC = 0;
-                }
-            }
-            else
-            {
-                pay.NC = pay.XC = 0;
-            }
-            if (pay.GC > pay.NC && D.JY > D.GY)
-            {
-                pay.NC = 0;
-            }
-            else
-            {
-                pay.GC = 0;
-            }
-            // Medical expenses above the lesser of 3% of net income and 2323.
-            double income = E.FC;
-            if (YY.PY < 0)
-            {
-                income -= YY.PY;
-            }
-            income *= 0.03;
-            pay.WA = income < MedicalThresholdMax ? income : MedicalThresholdMax;
-            pay.VA = D.SF;
-            pay.PA = ZVY(pay.VA, pay.WA);
-            pay.BA = pay.PA + pay.KA;
-            double total = pay.KC + pay.SC + pay.NC + pay.GC;
-            pay.ZL = total;
-            total += pay.EC + pay.UF + pay.XF + pay.RF + D.UC + pay.ZF + pay.GF + pay.JF + pay.TF + pay.IA + pay.YA + pay.QF + pay.AA;
-            pay.GL = total;
-            total += pay.BA + BAY(Z.PA.RC269, JVL.V(13214));
-            pay.RA = total;
-            // Credits at 9.68%, gifts above 200 at 17.95%.
-            pay.GA = NVY(total, 0.0968);
-            pay.DA = NVY(pay.EA, 0.0968);
-            pay.TA = NVY(pay.JA, 0.1795);
-            pay.OA = pay.DA + pay.TA;
-            pay.YV = pay.GA + pay.OA;
-            pay.VV = pay.FV + pay.CV;
-            pay.PV = pay.YV;
-            pay.DL = ZVY(pay.VV, pay.PV);
-            // Dividend tax credit, then the minimum tax carryover and the additional tax for
-            // minimum tax, both at 57% of the federal amounts.
-            pay.SV = UIC(0.14, 0.0275);
-            pay.UV = M.S;
-            pay.XV = NVY(pay.UV, 0.57);
-            pay.RV = pay.SV + pay.XV;
-            pay.ZV = ZVY(pay.DL, pay.RV);
-            pay.GV = RAY(BAY(Z.PA.T691, JVL.V(5893))) ? BAY(Z.PA.T691, JVL.V(391504)) : 0;
-            pay.EV = NVY(pay.GV, 0.57);
-            pay.DV = pay.ZV + pay.EV;
-            pay.JV = 0;
-            pay.TV = pay.DV;
+        }
+
+        protected override double[] Rates => new[] { 0.0968, 0.1482, 0.1652, 0.1784, 0.203 };
+        // Credits at 9.68%, gifts above 200 at 17.95%.
+        protected override double GiftRate => 0.1795;
+        // The minimum tax carryover and the additional tax for minimum tax, both at 57% of the
+        // federal amounts.
+        protected override double MinimumTaxShare => 0.57;
+
+        protected override void NetTax(AMV pay, float sky)
+        {
             // The provincial foreign tax credit comes off first, then the spouse's unused
-            // low-income reduction (HV, taken from the linked return's P428).
-            FBY(pay.TV);
-            pay.DW = BAY(JVL.V(3654), JVL.V(391017));
+            // low-income reduction and the low-income tax reduction: 665 for oneself and 665 for a
+            // spouse or an eligible dependant, less 3% of adjusted family income above 17750.
             pay.JW = ZVY(pay.TV, pay.DW);
-            if (RAY(pay.HV) && !DVY)
-            {
-                pay.HV = 0;
-            }
-            if (Z.OC)
-            {
-                pay.HV = PY.YL;
-            }
-            if (Z.DC)
-            {
-                pay.HV = 0;
-            }
-            pay.IW = ZVY(pay.JW, pay.HV);
-            // Low-income tax reduction: 665 for oneself and 665 for a spouse or an eligible
-            // dependant, less 3% of adjusted family income above 17750. Of a linked couple only
-            // the spouse who ticks the claim (391256) takes it and the other gets what is left
-            // (YL); whoever used the spouse's unused part, the deceased and the bankrupt get none.
-            bool none = Z.NC || Z.DC || RAY(pay.HV) || Z.OC && !OVY(pay, JVL.V(391256));
-            pay.FW = none ? 0 : 665;
-            pay.VW = !none && DVY ? 665 : 0;
-            pay.LW = !none && NAY(pay.VW) && RAY(pay.GC) ? 665 : 0;
-            pay.SW = pay.FW + pay.VW + pay.LW;
-            pay.QW = E.FC + (DVY ? D.EY : 0);
-            pay.UW = ReductionThreshold;
-            pay.XW = ZVY(pay.QW, pay.UW);
-            pay.RW = NVY(pay.XW, 0.03);
-            pay.NW = ZVY(pay.SW, pay.RW);
-            pay.EW = ZVY(pay.IW, pay.NW);
-            pay.YL = ZVY(pay.NW, pay.IW);
+            LowIncomeReduction(pay, pay.JW, 665, 665, ReductionThreshold, 0.03);
+            // Then the political contribution credit and the employee share ownership and
+            // venture capital credits (HW, VL).
             pay.MW = VY.YF;
             pay.TW = ZVY(pay.EW, pay.MW);
             pay.WL = pay.HW + pay.VL;
             pay.OW = ZVY(pay.TW, pay.WL);
-            SBY();
-            XKY();
         }
     }
 }
