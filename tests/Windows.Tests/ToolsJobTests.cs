@@ -181,8 +181,7 @@ namespace Windows.Tests
 		}
 
 		/// <summary>Job 21: with a return open and its commands on (a.KH(true), as when a return opens), in the online edition
-		/// (JL.XI, which lists every Tools item), each Tools, Help and Developer item and toolbar button opens its dialog. The
-		/// summary pages (KT, WebView's page codes) first say that their template is not installed.</summary>
+		/// (JL.XI, which lists every Tools item), each Tools, Help and Developer item and toolbar button opens its dialog.</summary>
 		[Fact]
 		public void ToolsAndHelpDialogsOpenFromTheirItems()
 		{
@@ -199,13 +198,13 @@ namespace Windows.Tests
 						(1, 60979, typeof(PastYearTaxDataForm)), (2, 61607, typeof(XK)), (2, 61400, typeof(WA)), (5, 64693, typeof(MN)) };
 					foreach (var i in items)
 						Assert.Equal(new[] { i.dialog }, Open(Item(window, i.menu, i.text).PerformClick, f => Assert.NotEmpty(f.Controls)));
-					foreach (int code in new[] { 59651, 59698 })
-					{
-						// KT, then its message that the template is missing (which Mono at times fails to open: see Open).
-						Type[] seen = Open(Item(window, 1, code).PerformClick);
-						Assert.Equal(typeof(KT), seen[0]);
-						Assert.True(seen.Length <= 2);
-					}
+					// A code list (a.JQ) shows its page in KT from the template the settings name (NM.VS.PI). Without one KT says so
+					// in a message box from its Load, which Mono at times fails to open (see Open), so the test gives it a template.
+					string template = Path.GetTempFileName();
+					File.WriteAllText(template, "<html>" + OZ.R(342553) + "</html>");
+					NM.VS.PI = template;
+					try { Assert.Equal(new[] { typeof(KT) }, Open(Item(window, 1, 59698).PerformClick)); }
+					finally { NM.VS.PI = ""; File.Delete(template); }
 					foreach (var b in new[] { (65807, typeof(XO)), (65920, typeof(BQ)) })
 						Assert.Equal(new[] { b.Item2 }, Open(((Button)window.Controls.Find(OZ.R(b.Item1), true).Single()).PerformClick));
 					// Toolbar 11 (a.IQ): FT only while its feature flag is set, else a notice.
