@@ -4,19 +4,20 @@ using System.Windows.Forms;
 namespace A
 {
 	/// <summary>
-	/// The OK-only dialog many commands open (AN, BG, BQ, DN, FJ, FT, FW, HA, IK, MN, RJ, SW, WA, XK): one OK button
-	/// at the bottom; the callers read no result.
+	/// The OK-only dialog many commands open (AN, BG, BQ, DN, FJ, FT, FW, HA, HQ, IK, KK, MN, MW, PG, RJ, SW, VA, WA, XK):
+	/// one OK button at the bottom; the callers read no result. The confirmations RA, RK and UK keep OK and Cancel.
 	/// </summary>
 	public class OkDialog : System.Windows.Forms.Form
 	{
 		private System.ComponentModel.IContainer components = null;
 		private ZenleRex.OkCancel okCancel;
 
-		protected OkDialog(string name)
+		protected OkDialog(string name, bool singleButton = true)
 		{
 			InitializeComponent();
 			this.Name = name;
-			okCancel.SingleButton = true;
+			if (singleButton)
+				okCancel.SingleButton = true;
 		}
 
 		protected override void Dispose(bool disposing)

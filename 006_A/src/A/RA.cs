@@ -1,19 +1,12 @@
-using System;
-using System.Windows.Forms;
-
 namespace A
 {
 	/// <summary>
 	/// Confirmation asked before the T1013 request is sent (JM); N tells whether the user confirmed.
 	/// </summary>
-	public class RA : System.Windows.Forms.Form
+	public class RA : OkDialog
 	{
-		private System.ComponentModel.IContainer components = null;
-		private ZenleRex.OkCancel okCancel;
-
-		public RA()
+		public RA() : base("RA", false)
 		{
-			InitializeComponent();
 		}
 
 		/// <summary>
@@ -21,46 +14,7 @@ namespace A
 		/// </summary>
 		public bool N
 		{
-			get { return this.DialogResult == DialogResult.OK; }
+			get { return this.DialogResult == System.Windows.Forms.DialogResult.OK; }
 		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && components != null)
-				components.Dispose();
-			base.Dispose(disposing);
-		}
-
-		#region Windows Form Designer generated code
-		private void InitializeComponent()
-		{
-			this.okCancel = new ZenleRex.OkCancel();
-			this.SuspendLayout();
-			// 
-			// okCancel
-			// 
-			this.okCancel.BackColor = System.Drawing.Color.DeepSkyBlue;
-			this.okCancel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.okCancel.Dock = System.Windows.Forms.DockStyle.Bottom;
-			this.okCancel.Location = new System.Drawing.Point(0, 114);
-			this.okCancel.Name = "okCancel";
-			this.okCancel.Size = new System.Drawing.Size(400, 46);
-			this.okCancel.TabIndex = 0;
-			// 
-			// RA
-			// 
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(400, 160);
-			this.Controls.Add(this.okCancel);
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-			this.MaximizeBox = false;
-			this.MinimizeBox = false;
-			this.Name = "RA";
-			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.ResumeLayout(false);
-		}
-		#endregion
 	}
 }

@@ -1,65 +1,20 @@
-using System;
-using System.Windows.Forms;
-
 namespace A
 {
 	/// <summary>
 	/// Consent asked before the Quebec filing commands (a.TO, a.MO, a.NO); Cancel stops the command.
 	/// The flag tells the form-print path (a.NO) from the filing and print paths.
 	/// </summary>
-	public class UK : System.Windows.Forms.Form
+	public class UK : OkDialog
 	{
-		private System.ComponentModel.IContainer components = null;
-		private ZenleRex.OkCancel okCancel;
 		private bool B;
 
 		public UK() : this(false)
 		{
 		}
 
-		public UK(bool S)
+		public UK(bool S) : base("UK", false)
 		{
-			InitializeComponent();
 			this.B = S;
 		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && components != null)
-				components.Dispose();
-			base.Dispose(disposing);
-		}
-
-		#region Windows Form Designer generated code
-		private void InitializeComponent()
-		{
-			this.okCancel = new ZenleRex.OkCancel();
-			this.SuspendLayout();
-			// 
-			// okCancel
-			// 
-			this.okCancel.BackColor = System.Drawing.Color.DeepSkyBlue;
-			this.okCancel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.okCancel.Dock = System.Windows.Forms.DockStyle.Bottom;
-			this.okCancel.Location = new System.Drawing.Point(0, 114);
-			this.okCancel.Name = "okCancel";
-			this.okCancel.Size = new System.Drawing.Size(400, 46);
-			this.okCancel.TabIndex = 0;
-			// 
-			// UK
-			// 
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(400, 160);
-			this.Controls.Add(this.okCancel);
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-			this.MaximizeBox = false;
-			this.MinimizeBox = false;
-			this.Name = "UK";
-			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.ResumeLayout(false);
-		}
-		#endregion
 	}
 }
