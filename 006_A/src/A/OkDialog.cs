@@ -4,8 +4,9 @@ using System.Windows.Forms;
 namespace A
 {
 	/// <summary>
-	/// The OK-only dialog many commands open (AN, BG, BQ, DN, FJ, FT, FW, HA, HQ, IK, KK, MN, MW, PG, RJ, SW, VA, WA, XK):
-	/// one OK button at the bottom; the callers read no result. The confirmations RA, RK and UK keep OK and Cancel.
+	/// The OK-only dialog many commands open (AN, BG, BQ, DN, FJ, FT, FW, HA, HQ, IK, KK, MN, MW, PG, RJ, RT, SW,
+	/// VA, WA, XG, XK, YG): one OK button at the bottom; the callers read no result. The confirmations RA, RK and UK
+	/// keep OK and Cancel.
 	/// </summary>
 	public class OkDialog : System.Windows.Forms.Form
 	{

@@ -1,62 +1,16 @@
-using System;
-using System.Windows.Forms;
-
 namespace A
 {
 	/// <summary>
 	/// Details of a T1013 cancellation (JM). OF and RC name the two register entries YW tells apart.
 	/// </summary>
-	public class RT : System.Windows.Forms.Form
+	public class RT : OkDialog
 	{
-		private System.ComponentModel.IContainer components = null;
-		private ZenleRex.OkCancel okCancel;
-
-		public RT()
+		public RT() : base("RT")
 		{
-			InitializeComponent();
-			okCancel.SingleButton = true;
+			this.ClientSize = new System.Drawing.Size(400, 200);
 		}
 
 		public static readonly string OF = nameof(OF);
 		public static readonly string RC = nameof(RC);
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && components != null)
-				components.Dispose();
-			base.Dispose(disposing);
-		}
-
-		#region Windows Form Designer generated code
-		private void InitializeComponent()
-		{
-			this.okCancel = new ZenleRex.OkCancel();
-			this.SuspendLayout();
-			// 
-			// okCancel
-			// 
-			this.okCancel.BackColor = System.Drawing.Color.DeepSkyBlue;
-			this.okCancel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.okCancel.Dock = System.Windows.Forms.DockStyle.Bottom;
-			this.okCancel.Location = new System.Drawing.Point(0, 154);
-			this.okCancel.Name = "okCancel";
-			this.okCancel.Size = new System.Drawing.Size(400, 46);
-			this.okCancel.TabIndex = 0;
-			// 
-			// RT
-			// 
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(400, 200);
-			this.Controls.Add(this.okCancel);
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-			this.MaximizeBox = false;
-			this.MinimizeBox = false;
-			this.Name = "RT";
-			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.ResumeLayout(false);
-		}
-		#endregion
 	}
 }

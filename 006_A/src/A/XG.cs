@@ -1,61 +1,15 @@
-using System;
-using System.Windows.Forms;
-
 namespace A
 {
 	/// <summary>
 	/// Dialog of a form command (a.ZR) on the current return. The caller reads no result.
 	/// </summary>
-	public class XG : System.Windows.Forms.Form
+	public class XG : OkDialog
 	{
-		private System.ComponentModel.IContainer components = null;
-		private ZenleRex.OkCancel okCancel;
 		private VIR B;
 
-		public XG(VIR S)
+		public XG(VIR S) : base("XG")
 		{
-			InitializeComponent();
 			this.B = S;
-			okCancel.SingleButton = true;
 		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && components != null)
-				components.Dispose();
-			base.Dispose(disposing);
-		}
-
-		#region Windows Form Designer generated code
-		private void InitializeComponent()
-		{
-			this.okCancel = new ZenleRex.OkCancel();
-			this.SuspendLayout();
-			// 
-			// okCancel
-			// 
-			this.okCancel.BackColor = System.Drawing.Color.DeepSkyBlue;
-			this.okCancel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.okCancel.Dock = System.Windows.Forms.DockStyle.Bottom;
-			this.okCancel.Location = new System.Drawing.Point(0, 114);
-			this.okCancel.Name = "okCancel";
-			this.okCancel.Size = new System.Drawing.Size(400, 46);
-			this.okCancel.TabIndex = 0;
-			// 
-			// XG
-			// 
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(400, 160);
-			this.Controls.Add(this.okCancel);
-			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-			this.MaximizeBox = false;
-			this.MinimizeBox = false;
-			this.Name = "XG";
-			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.ResumeLayout(false);
-		}
-		#endregion
 	}
 }
