@@ -5,7 +5,7 @@ namespace A
 {
 	/// <summary>
 	/// Medical and attendant-care amounts of a dependant (CH): WI attendant care, QI whether it is claimed,
-	/// XI the attendant's earnings, YI living expenses, CI other costs, VI eligible and ZI part-eligible medical expenses.
+	/// XI the attendant's earnings, YI living expenses, CI other costs, VI eligible and ZI part-eligible medical expenses (CH sets both from the dependant).
 	/// </summary>
 	public class BH : System.Windows.Forms.Form
 	{
@@ -36,8 +36,8 @@ namespace A
 		public double XI { get { return this.earnings.Text.Length == 0 ? 0 : QW.O(this.earnings.Text); } }
 		public double YI { get { return this.expenses.Text.Length == 0 ? 0 : QW.O(this.expenses.Text); } }
 		public double CI { get { return this.otherCosts.Text.Length == 0 ? 0 : QW.O(this.otherCosts.Text); } }
-		public double VI { get { return this.medical.Text.Length == 0 ? 0 : QW.O(this.medical.Text); } }
-		public double ZI { get { return this.partMedical.Text.Length == 0 ? 0 : QW.O(this.partMedical.Text); } }
+		public double VI { get { return this.medical.Text.Length == 0 ? 0 : QW.O(this.medical.Text); } set { this.medical.Text = QW.T(value); } }
+		public double ZI { get { return this.partMedical.Text.Length == 0 ? 0 : QW.O(this.partMedical.Text); } set { this.partMedical.Text = QW.T(value); } }
 
 		protected override void Dispose(bool disposing)
 		{

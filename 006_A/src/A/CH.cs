@@ -1771,6 +1771,8 @@ namespace A
             }
 
             BH dialog = new BH(this.Engine, dependants[index].TI, dependants[index].MI, dependants[index].OI, dependants[index].NI, dependants[index].QI);
+            dialog.VI = dependants[index].D;
+            dialog.ZI = dependants[index].B;
             // Cancel leaves the record untouched. Any other result copies all seven values back.
             if (dialog.ShowDialog(this) == System.Windows.Forms.DialogResult.Cancel)
             {
