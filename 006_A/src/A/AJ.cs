@@ -800,6 +800,7 @@ namespace A
     private void OnOpenNotes(Object sender, int column)
     {
       SJ form = new SJ(engine, column, AJ.S);
+      form.L = ((MJ)sender).L;
       form.ShowDialog(this);
 
       MJ panel = sender as MJ;

@@ -5,7 +5,7 @@ namespace A
 {
 	/// <summary>
 	/// Row of one column of the multi-column editor (AJ) whose value comes from a calculator or notes dialog:
-	/// the button raises T (column, row); V shows the calculated amount, Z the notes text.
+	/// the button raises T (column, row); V shows the calculated amount, Z the notes text, L the text shown.
 	/// </summary>
 	public class MJ : System.Windows.Forms.UserControl
 	{
@@ -39,6 +39,8 @@ namespace A
 		{
 			this.value.Text = S;
 		}
+
+		public string L { get { return this.value.Text; } }
 
 		private void OnClick(object sender, EventArgs e)
 		{

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace A
 {
 	/// <summary>
-	/// Notes of one column of the multi-column editor (AJ): L is the text.
+	/// Notes of one column of the multi-column editor (AJ): L is the text (AJ sets it from the row before showing).
 	/// </summary>
 	public class SJ : System.Windows.Forms.Form
 	{
@@ -24,6 +24,7 @@ namespace A
 		public string L
 		{
 			get { return this.notes.Text; }
+			set { this.notes.Text = value; }
 		}
 
 		protected override void Dispose(bool disposing)
