@@ -5,6 +5,7 @@ namespace A
 {
 	/// <summary>
 	/// References and sentences editor (WW, profile wizard SG): OI loads the entries, WI stores them.
+	/// Stand-in: no code tells what the entries are or where they are kept (it is handed no return), so it shows none.
 	/// </summary>
 	public class MO : System.Windows.Forms.UserControl
 	{

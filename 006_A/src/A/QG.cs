@@ -5,6 +5,7 @@ namespace A
 {
 	/// <summary>
 	/// Page of the profile wizard (SG) on the return EY; HU writes its entries back when the page is left.
+	/// Stand-in: no code tells what the page asks or which of the return's fields it writes, so it shows none.
 	/// </summary>
 	public class QG : System.Windows.Forms.UserControl
 	{
