@@ -291,6 +291,7 @@ namespace A
 			if (C == JVL.V(23627)) return new GMW(this, A);
 			if (C == JVL.V(1423)) return new MAL(this);
 			if (C == JVL.V(4894)) return new AVL(this);
+			if (C == JVL.V(189)) return A < PA.T777.Rows.Count ? new WVL(this, A) : null;
 			return null;
 		}
 
