@@ -29,7 +29,8 @@ namespace A
 		public ZenleRex.TaxEngine2019.TaxDataRep.FilingsValuesDataTable FilingsValues => DH;
 
 		/// <summary>The provincial NETFILE lines by table and field (columns Table, Field, Col, Type) that the condensed
-		/// print lists. The mapping resource is not in the given code, so the table has no lines.</summary>
+		/// print lists. The engine's table is QWY's (columns NumA, NumD, NumE, NumE2, Adr2; types P4, 95, ...), which nothing
+		/// maps to this layout, and the mapping resource is not in the given code, so the table has no lines.</summary>
 		public System.Data.DataTable GetProvNetFileTable()
 		{
 			System.Data.DataTable table = new System.Data.DataTable("ProvNetFile");
@@ -102,7 +103,8 @@ namespace A
 		public bool RequireTP726_7 => ZNY;
 		/// <summary>TP-350.1 has amounts.</summary>
 		public bool RequireTP350_1 => Z.MV(BK.TP350_1) != 0.0;
-		// The engine's Quebec data (TaxQCDataRep) holds no table for these forms and attachments, so no return needs them.
+		// The engine's Quebec data (TaxQCDataRep) holds no table for these forms and attachments, and no FYA member says
+		// when they are needed, so no return needs them.
 		public bool RequireSE_att => false;
 		public bool RequireSOAtt => false;
 		public bool RequireTP59S => false;
