@@ -59,12 +59,12 @@ namespace A
 
 		public override StringCollection QA(WZ S)
 		{
-			return T.FN(new Cat.FH());
+			return T.FN(new Cat.FH { WFA = ((CYA)S).KQY });
 		}
 
 		public override StringCollection ZA(WZ S)
 		{
-			return T.YN(new Cat.FH());
+			return T.YN(new Cat.FH { WFA = ((CYA)S).KQY });
 		}
 
 		/// <summary>
@@ -74,7 +74,7 @@ namespace A
 		public override void DA(WZ S, L U)
 		{
 			Cat.CA output = new Cat.CA();
-			T.GN(new Cat.FH(), output);
+			T.GN(new Cat.FH { WFA = ((CYA)S).KQY }, output);
 			VHJ page = null;
 			float y = 0;
 			foreach (string[] item in output.Items)
