@@ -5,6 +5,8 @@ namespace A
 {
 	/// <summary>
 	/// The form selection a form command opens (DG, JW, ML, RN, TO, TW): a list of form names; the chosen one is Choice.
+	/// The list holds the entries its caller branches on: OZ.R(68236) (the slips tab) for JW, RN, TO and TW. Which forms
+	/// each list offers is not in the given code, so no form is listed.
 	/// </summary>
 	public class FormSelectionDialog : System.Windows.Forms.Form
 	{
@@ -13,11 +15,12 @@ namespace A
 		private System.Windows.Forms.ListBox list;
 		private VIR B;
 
-		protected FormSelectionDialog(VIR S, string name)
+		protected FormSelectionDialog(VIR S, string name, params string[] entries)
 		{
 			InitializeComponent();
 			this.B = S;
 			this.Name = name;
+			this.list.Items.AddRange(entries);
 		}
 
 		/// <summary>

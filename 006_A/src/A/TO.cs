@@ -8,7 +8,7 @@ namespace A
 	{
 		private int D;
 
-		public TO(VIR S, int U) : base(S, "TO")
+		public TO(VIR S, int U) : base(S, "TO", OZ.R(68236))
 		{
 			this.D = U;
 		}

@@ -5,7 +5,7 @@ namespace A
 	/// </summary>
 	public class TW : FormSelectionDialog
 	{
-		public TW(VIR S) : base(S, "TW")
+		public TW(VIR S) : base(S, "TW", OZ.R(68236))
 		{
 		}
 
