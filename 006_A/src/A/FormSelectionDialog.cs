@@ -1,12 +1,14 @@
+extern alias A005;
 using System;
 using System.Windows.Forms;
+using Cat = A005::A;
 
 namespace A
 {
 	/// <summary>
 	/// The form selection a form command opens (DG, JW, ML, RN, TO, TW): a list of form names; the chosen one is Choice.
-	/// The list holds the entries its caller branches on: OZ.R(68236) (the slips tab) for JW, RN, TO and TW. Which forms
-	/// each list offers is not in the given code, so no form is listed.
+	/// The list holds the entries its caller branches on (OZ.R(68236), the slips tab, for JW, RN, TO and TW), then the forms
+	/// of the return's form set that a.FA opens: the federal catalogue its view UI shows (the provincial views offer none).
 	/// </summary>
 	public class FormSelectionDialog : System.Windows.Forms.Form
 	{
@@ -21,6 +23,8 @@ namespace A
 			this.B = S;
 			this.Name = name;
 			this.list.Items.AddRange(entries);
+			foreach (Cat.PA f in new Cat.TA(new Cat.QWL(S.OR) { TL = S.HU }, new Cat.DJ(), 0, 0).XN)
+				if (f != null) this.list.Items.Add(f.B);
 		}
 
 		/// <summary>

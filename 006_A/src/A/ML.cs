@@ -1,11 +1,11 @@
 namespace A
 {
 	/// <summary>
-	/// Form selection of a form command (a.TA); the chosen name goes to a.FA.
+	/// Form selection of a form command (a.TA) on the current return (the window's HJ); the chosen name goes to a.FA.
 	/// </summary>
 	public class ML : FormSelectionDialog
 	{
-		public ML() : base(null, "ML")
+		public ML() : base(JIR.QS, "ML")
 		{
 		}
 
