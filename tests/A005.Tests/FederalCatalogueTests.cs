@@ -27,11 +27,7 @@ namespace A005.Tests
 
 		static void Amount(DataSet data, int table, int column, int row, double value)
 		{
-			DataTable t = data.Tables[EJ.L(table)] ?? data.Tables.Add(EJ.L(table));
-			if (!t.Columns.Contains(EJ.L(column)))
-			{
-				t.Columns.Add(EJ.L(column), typeof(double));
-			}
+			DataTable t = data.Tables[EJ.L(table)];
 			while (t.Rows.Count <= row)
 			{
 				t.Rows.Add(t.NewRow());
@@ -99,7 +95,7 @@ namespace A005.Tests
 		[Fact]
 		public void FullListAddsTheAlwaysPrintedFormsToTheSubset()
 		{
-			DataSet data = new DataSet();
+			DataSet data = new ZenleRex.TaxEngine2019.TaxDataRep();
 			Amount(data, 9393, 4789, 0, 12.5);
 			// Business records: record 7 is the second of the block that starts at record 6.
 			Amount(data, 11355, 5000, 7, 3.0);
@@ -114,7 +110,7 @@ namespace A005.Tests
 		public void CondensedPrintoutHeadsOnlyTheFirstSectionOfAGroupInTheFormLanguage()
 		{
 			NWL.P = QKL.French;
-			DataSet data = new DataSet();
+			DataSet data = new ZenleRex.TaxEngine2019.TaxDataRep();
 			Amount(data, 8754, 5351, 0, 1.0);
 			Amount(data, 4542, 8852, 0, 2.0);
 			CA output = new CA();

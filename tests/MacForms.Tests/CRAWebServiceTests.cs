@@ -45,9 +45,7 @@ namespace MacForms.Tests
 				SQLiteDbDriver driver = new SQLiteDbDriver(file, "pw");
 				XAL engine = YAL.MC(TaxApplication.Load(driver, driver.ListUsers(null)[0]));
 				TaxApplication.Activate(46454286);
-				// 003 reads the filer by clear column names, which the engine's UserInfo lacks.
-				engine.PA.UserInfo.Columns.Add("SIN", typeof(int));
-				engine.PA.UserInfo.Columns.Add("DateOfBirth");
+				// 003 reads the filer by clear column names.
 				TaxApplication.CurrentEngineManager.SetData("UserInfo", "SIN", 46454286);
 				TaxApplication.CurrentEngineManager.SetData("UserInfo", "DateOfBirth", "19800315");
 				ApplicationStorage.SaveStringValue(setting, "http://127.0.0.1:" + port + "/netfile");
@@ -98,7 +96,6 @@ namespace MacForms.Tests
 			CRAWebServiceHandler handler;
 			string sent = File("NetfileServer", "<soapenv:Fault><faultstring>Server busy</faultstring></soapenv:Fault>", (e, h) =>
 			{
-				e.PA.Tables["NETFILE"].Columns.Add("NAC");
 				TaxApplication.CurrentEngineManager.SetData("NETFILE", "NAC", "AB12 CD34");
 				return h.TransmitReturn("<t1:T1Return>\r\n        <comm:SoftwareID>ZR1</comm:SoftwareID></t1:T1Return>", true, false, "A", "", "B");
 			}, out ok, out handler);

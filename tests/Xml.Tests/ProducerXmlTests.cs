@@ -1,4 +1,3 @@
-using System.Data;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
@@ -25,7 +24,6 @@ public class ProducerXmlTests
 		var filer = (WIW)engine.PA.UserInfo.Rows[0];
 		filer.A = 123456782;
 		filer.W = "Roy";
-		if (engine.PA.T1135.Rows.Count == 0) engine.PA.T1135.Rows.Add(engine.PA.T1135.NewRow());
 		Encoding.RegisterProvider(new PlaceholderEncoding());
 		XDocument xml = XDocument.Parse(calc.RT());
 		Assert.Equal("ForeignIncomeVerificationStatement", xml.Root.Name.LocalName);
@@ -40,7 +38,6 @@ public class ProducerXmlTests
 		YYA calc = YAL.IF(engine, 0);
 		var filer = (WIW)engine.PA.UserInfo.Rows[0];
 		filer.A = 123456782;
-		filer.VY = "19800101";
 		filer.IY = JVL.V(7431);
 		filer[JVL.V(6566)] = JVL.V(7431);
 		Encoding.RegisterProvider(new PlaceholderEncoding());
@@ -56,12 +53,6 @@ public class ProducerXmlTests
 		YYA calc = YAL.IF(engine, 0);
 		var filer = (WIW)engine.PA.UserInfo.Rows[0];
 		filer.A = 123456782;
-		filer.VY = "19800101";
-		// One row in each part of the Quebec business and rental statements; the releves' filter column.
-		var qc = (TaxQCDataRep)engine.VC;
-		foreach (DataTable t in new DataTable[] { qc.TP80P1, qc.TP80P2, qc.TP80P3, qc.TP80P4, qc.TP80_1, qc.TP128, qc.TP1086_23_12, qc.TP1086_23_12A })
-			t.Rows.Add(t.NewRow());
-		FYA.HGY.Releves.Columns.Add(JVL.V(22748), typeof(bool));
 		XDocument xml = XDocument.Parse(calc.TT(null, false, false).OuterXml);
 		Assert.Equal("TP-1D", xml.Root.Name.LocalName);
 		Assert.Equal("123456782", xml.Descendants("TP11").Single().Value);

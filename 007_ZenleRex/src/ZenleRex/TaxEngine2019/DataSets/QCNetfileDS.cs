@@ -79,7 +79,7 @@ namespace ZenleRex.TaxEngine2019
 		public class ImponetDataTable : TypedTable<TypedRow> { }
 		public class LM3MDataTable : TypedTable<TypedRow> { }
 		public class LM53DataTable : TypedTable<TypedRow> { }
-		public class RelevesDataTable : TypedTable<DOW> { }
+		public class RelevesDataTable : TypedTable<DOW> { public DataColumn JVL22748Column => Col<bool>(); }
 		public class SpouseDataTable : TypedTable<TypedRow> { }
 		public class SpouseLnkDataTable : TypedTable<TypedRow> { }
 		public class TP1029_9DataTable : TypedTable<TypedRow> { }

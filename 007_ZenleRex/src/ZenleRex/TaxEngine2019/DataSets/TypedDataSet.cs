@@ -1,8 +1,11 @@
 // Base classes of the engine's typed DataSets (TaxDataRep, TaxQCDataRep, QCNetfileDS), written in the style of
 // generated typed DataSets but compact: a DataSet builds one table per typed table property, a table builds one
 // column per property of its row class (named after the property), and a row property reads and writes its column.
+// The tables and columns the engine reads only by hidden name or number are listed in <DataSetName>.txt beside them.
 using System;
 using System.Data;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 
@@ -16,6 +19,21 @@ namespace ZenleRex.TaxEngine2019
 			foreach (PropertyInfo p in GetType().GetProperties())
 				if (p.PropertyType.IsSubclassOf(typeof(DataTable)))
 					Tables.Add((DataTable)Activator.CreateInstance(p.PropertyType));
+			using (Stream list = typeof(TypedDataSet).Assembly.GetManifestResourceStream(DataSetName + ".txt"))
+				if (list != null)
+					for (var reader = new StreamReader(list); !reader.EndOfStream;)
+					{
+						string[] names = reader.ReadLine().Split(' ');
+						if (names[0].StartsWith("#"))
+							continue;
+						DataTable table = Tables[names[0]] ?? Tables.Add(names[0]);
+						foreach (string name in names.Skip(1))
+						{
+							string column = name.TrimEnd('$', '=');
+							bool text = name.Contains("$");
+							table.Columns.Add(column, text ? typeof(string) : typeof(double)).DefaultValue = !name.EndsWith("=") ? (object)DBNull.Value : text ? (object)"0" : 0.0;
+						}
+					}
 		}
 
 		protected T Table<T>([CallerMemberName] string name = null) where T : DataTable => (T)Tables[name];
