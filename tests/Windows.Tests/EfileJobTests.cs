@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -53,14 +52,10 @@ namespace Windows.Tests
 
 		static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Any).GetValue(owner);
 
-		// The return's tables the window and the dialogs read (table, then its columns), under the hidden-string stand-in's names.
-		static readonly string[] Tables = {
-			"5918 5935 5957 27098 68417 229465 55554 57973 88848 11428", "5909 26210 85945 86028 86235 86432 38777 38788 38799",
-			"36816 438316 438329 438342 438396 438413 438430 438373", "46280 11428 11453 85022 91330", "45180", "46331 353435", "45220 55526" };
-
 		/// <summary>
-		/// A return in the main window as a.RT leaves it after the wizard (a.5.cs:349-440): the engine return made current,
-		/// its jurisdiction's engine built (EG -> FT), listed in the return tree, the return commands enabled.
+		/// A return in the main window as a.RT leaves it after the wizard (a.5.cs:349-440): the engine return made current with
+		/// the wizard's tables (SG adds them), its jurisdiction's engine built (EG -> FT), listed in the return tree, the return
+		/// commands enabled.
 		/// </summary>
 		internal static a OpenReturn(string province, out XAL engine)
 		{
@@ -69,33 +64,17 @@ namespace Windows.Tests
 			// The engine's calculators read the return's row at its registry slot: earlier tests' returns are let go first.
 			((System.Collections.IList)typeof(YAL).GetField("returns", Any).GetValue(null)).Clear();
 			engine = TestReturn.New(province == OZ.R(68836) ? JVL.V(400853) : JVL.V(400470));
-			foreach (string spec in Tables)
-			{
-				string[] ids = spec.Split(' ');
-				var table = engine.PA.Tables.Contains(OZ.R(int.Parse(ids[0]))) ? engine.PA.Tables[OZ.R(int.Parse(ids[0]))] : engine.PA.Tables.Add(OZ.R(int.Parse(ids[0])));
-				for (int i = 1; i < ids.Length; i++)
-					table.Columns.Add(OZ.R(int.Parse(ids[i])), typeof(string)).DefaultValue = "";
-				table.Rows.Add(table.NewRow());
-			}
+			new SG(true).Dispose();
 			var filer = (WIW)engine.PA.UserInfo.Rows[0];
 			filer.A = 123456782;
-			filer.VY = "19800101";
 			filer.W = "Roy";
 			VIR r = engine;
 			r.GA(OZ.R(5918), OZ.R(5935), "Ann");
 			r.GA(OZ.R(5918), OZ.R(5957), "Roy");
-			r.GA(OZ.R(5918), OZ.R(27098), engine.GY);
 			r.GA(OZ.R(5918), OZ.R(68417), province);
 			typeof(a).GetField("KI", Any).SetValue(window, engine.BI);
 			Call(window, "SH");
 			Call(window, "EG", true, false);
-			if (engine.VC is TaxQCDataRep qc)
-			{
-				// Quebec's engine (LZ): one row in each part of its business and rental statements; the releves' filter column.
-				foreach (DataTable t in new DataTable[] { qc.TP80P1, qc.TP80P2, qc.TP80P3, qc.TP80P4, qc.TP80_1, qc.TP128, qc.TP1086_23_12, qc.TP1086_23_12A })
-					t.Rows.Add(t.NewRow());
-				if (!FYA.HGY.Releves.Columns.Contains(JVL.V(22748))) FYA.HGY.Releves.Columns.Add(JVL.V(22748), typeof(bool));
-			}
 			Field<UN>(window, "XI").E("Ann Roy", engine.GY, Field<WZ>(window, "B"));
 			Call(window, "KH", true);
 			Application.DoEvents();

@@ -11,16 +11,18 @@ namespace Windows.Tests
 {
 	public class FileJobTests
 	{
-		/// <summary>A return file as saved through the engine: the return's identity table as the wizard fills it (the
-		/// names its hidden-string stand-in gives): first and last name, id, form set, couple flag and link.</summary>
+		/// <summary>A return file as saved through the engine: a new return with the wizard's tables (SG adds them), its
+		/// identity as the wizard fills it: first and last name, id, form set.</summary>
 		private static string Saved(string first)
 		{
 			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
 			XAL engine = YAL.XC(true);
-			var table = engine.PA.Tables.Add(OZ.R(5918));
-			foreach (int column in new[] { 5935, 5957, 27098, 68417, 57948, 57973 })
-				table.Columns.Add(OZ.R(column), typeof(string));
-			table.Rows.Add(first, "Roy", "4242", OZ.R(68434), "0", "0");
+			new SG(true).Dispose();
+			VIR r = engine;
+			r.GA(OZ.R(5918), OZ.R(5935), first);
+			r.GA(OZ.R(5918), OZ.R(5957), "Roy");
+			r.GA(OZ.R(5918), OZ.R(27098), "4242");
+			r.GA(OZ.R(5918), OZ.R(68417), OZ.R(68434));
 			NFR file = new NFR(path);
 			file.XI();
 			engine.PU(file);

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using static ZenleRex.TaxEngine2019.TaxDataRep;
 using System.Linq;
 using System.Reflection;
@@ -20,7 +19,7 @@ namespace Windows.Tests
 
 		/// <summary>
 		/// The main window with a new return open as RT (a.5.cs:299) leaves it after the wizard: a new return made current
-		/// (JIR.OS), the identity the wizard writes (names, id, province type), then RT's own steps.
+		/// (JIR.OS) with the wizard's tables (SG adds them), the identity the wizard writes (names, province type), then RT's own steps.
 		/// </summary>
 		internal static a OpenReturn()
 		{
@@ -28,20 +27,19 @@ namespace Windows.Tests
 			window.Show();
 			Application.DoEvents();
 			typeof(a).GetField("KI", Own).SetValue(window, JIR.OS(true).BI);
-			// The return's data that the calculator reads under the placeholder names its hidden strings give
-			// (tests/Shared/TestReturn.cs): form code 400455 (KKU's calculator YSW), filer born in 1980.
+			// Form code 400455 (KKU's calculator YSW), filer born in 1980 (tests/Shared/TestReturn.cs).
 			XAL engine = TestReturn.Fill((XAL)JIR.QS, JVL.V(400455));
-			((WIW)engine.PA.UserInfo.Rows[0]).VY = "19800101";
-			// What the wizard leaves in the return's identity table: names, id, return type (68434: KKU, view NI).
-			DataTable identity = engine.PA.Tables.Add(OZ.R(5918));
-			foreach (int c in new[] { 5935, 5957, 27098, 68417, 57973, 55554 })
-				identity.Columns.Add(OZ.R(c));
-			identity.Rows.Add("Ann", "Roy", "7", OZ.R(68434), "0", "0");
+			new SG(true).Dispose();
+			// What the wizard leaves in the return's identity table: names, return type (68434: KKU, view NI).
+			VIR r = engine;
+			r.GA(OZ.R(5918), OZ.R(5935), "Ann");
+			r.GA(OZ.R(5918), OZ.R(5957), "Roy");
+			r.GA(OZ.R(5918), OZ.R(68417), OZ.R(68434));
 			Call(window, "SH");
 			Call(window, "EG", true, false);
 			JIR.QS.RS();
 			WZ calculator = (WZ)Get(window, "B");
-			((UN)Get(window, "XI")).E("Ann Roy", 7, calculator);
+			((UN)Get(window, "XI")).E("Ann Roy", engine.GY, calculator);
 			if (!calculator.HHI)
 				calculator.FFI(true);
 			Call(window, "BO", null, null);

@@ -14,19 +14,18 @@ namespace Windows.Tests
 		[Fact]
 		public void NamedAmountsListWritesNewRowsUnderFreshCodesAndBlanksRemovedOnes()
 		{
+			// A new return with the wizard's tables (SG adds them); its commission list (CG.cs:607) holds two amounts.
 			XAL engine = YAL.XC(true);
-			DataTable gifts = engine.PA.Tables.Add("Gifts");
-			gifts.Columns.Add("Code", typeof(int));
-			gifts.Columns.Add("Name", typeof(string));
-			gifts.Columns.Add("Type", typeof(double));
+			new SG(true).Dispose();
+			string list = OZ.R(318893);
+			DataTable gifts = engine.PA.Tables[list];
 			gifts.Rows.Add(3, "Ann", 100.0);
 			gifts.Rows.Add(7, "Roy", 20.0);
-			DataTable next = engine.PA.Tables.Add("NextAvailable");
-			next.Columns.Add("Gifts", typeof(int));
-			next.Rows.Add(25);
+			DataTable next = engine.PA.Tables["NextAvailable"];
+			next.Rows[0][list] = 25;
 			try
 			{
-				using (var dialog = new ZO("Gifts"))
+				using (var dialog = new ZO(list))
 				{
 					var editor = Field<ZenleRex.GroupEditor>(dialog, typeof(ZenleRex.OTPTaxFilingName), "groupEditor1");
 					var grid = Field<DataGridView>(editor, typeof(ZenleRex.GroupEditor), "dgvHeader");
@@ -44,7 +43,7 @@ namespace Windows.Tests
 				Assert.Equal(1000.0, bob["Type"]);
 				Assert.Equal("", ann["Name"]);
 				Assert.Equal(0.0, ann["Type"]);
-				Assert.Equal(36, next.Rows[0]["Gifts"]);
+				Assert.Equal(36, next.Rows[0][list]);
 			}
 			finally
 			{

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -24,13 +23,14 @@ namespace Windows.Tests
 			XAL engine = TestReturn.New(JVL.V(400455));
 			var filer = (WIW)engine.PA.UserInfo.Rows[0];
 			filer.A = 123456782;
-			filer.VY = "19800101";
 			filer.W = "Roy";
 			filer.IY = JVL.V(7431);
 			filer[JVL.V(6566)] = JVL.V(7431);
-			DataTable ids = engine.PA.Tables.Add(OZ.R(5918));
-			foreach (int c in new[] { 68417, 5935, 5957, 27098, 57973, 55554 }) ids.Columns.Add(OZ.R(c));
-			ids.Rows.Add(OZ.R(68434), "Ann", "Roy", engine.GY.ToString(), "0", "0");
+			new SG(true).Dispose();
+			VIR r = engine;
+			r.GA(OZ.R(5918), OZ.R(68417), OZ.R(68434));
+			r.GA(OZ.R(5918), OZ.R(5935), "Ann");
+			r.GA(OZ.R(5918), OZ.R(5957), "Roy");
 			Set(window, "KI", engine.EY);
 			Call(window, "SH");
 			Call(window, "EG", true, false);

@@ -18,13 +18,10 @@ namespace Windows.Tests
 		[Fact]
 		public void AnAutoFillT4FromTheServiceIsStoredIntoTheReturnsT4Table()
 		{
-			var engine = new XAL(false);
+			// A new return with the wizard's tables (SG adds them): the T4 slips' blank first sheet.
+			XAL engine = YAL.XC(true);
+			new SG(true).Dispose();
 			DataTable t4 = engine.WR("T4");
-			// The item number and owner columns the loader keeps on a sheet (hidden names) and the blank sheet a new return shows.
-			t4.Columns.Add(OZ.R(95606), typeof(int));
-			t4.Columns.Add(OZ.R(27098), typeof(string));
-			t4.Rows.Add(t4.NewRow());
-			t4.Rows[0][OZ.R(95606)] = 0;
 			// The slip as the Auto-fill service delivers it.
 			var t4Slip = new T4SlipType { TaxYear = "2020", EligibleRetiringAllowanceAmount = new T4SlipTypeEligibleRetiringAllowanceAmount { Value = 5000m },
 				NonEligibleRetiringAllowanceAmount = new T4SlipTypeNonEligibleRetiringAllowanceAmount { Value = 1200.5m } };
@@ -39,6 +36,7 @@ namespace Windows.Tests
 			Assert.Equal(5000, engine.UK("T4", "Line66", 0), 2);
 			Assert.Equal(1200.5, engine.UK("T4", "Line67", 0), 2);
 			Assert.True((bool)loader.GetType().GetMethod("IsStored").Invoke(loader, new object[] { new RegItem(NX.S, slip) }));
+			YAL.NC(engine.GY);
 		}
 
 		[Fact]

@@ -8,30 +8,8 @@ namespace Windows.Tests
 {
 	public class WizardTests
 	{
-		// The return's tables the wizard reads, under the names its hidden-string stand-in gives: table, then its columns.
-		private static readonly string[] Tables = {
-			"5918 137458 137488 137587 229465 229488 229499 229635 229665 229680 229701 229722 229733 229738 229751 229762 229775 229790 229801 229812 229829 229855 234984 235301 235320 235584 238561 238590 26513 26833 26847 27098 55554 57948 57973 5935 5957 68417 72125 72167 75341 88848 89164 91047",
-			"36816 235759", "45180 229976 229987 235603 235614 235625 235642 235659 235676 238621", "72685 72696", "46299 231362",
-			"46331 229522 229654 229840 231287 231302 231317 231332 72152", "45395 231347", "45850 231382", "46280 235715 235722 235729 235742 235766 235783 235796 235809",
-			"45320 239588", "137398 150357 235286", "46037 231382" };
-
 		private static T Field<T>(object owner, string name) =>
 			(T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-
-		/// <summary>A new return (the registry's current one) holding the wizard's tables, one row each.</summary>
-		private static XAL NewReturn()
-		{
-			XAL engine = YAL.XC(true);
-			foreach (string spec in Tables)
-			{
-				string[] ids = spec.Split(' ');
-				var table = engine.PA.Tables.Add(OZ.R(int.Parse(ids[0])));
-				for (int i = 1; i < ids.Length; i++)
-					table.Columns.Add(OZ.R(int.Parse(ids[i])), typeof(string)).DefaultValue = "0";
-				table.Rows.Add(table.NewRow());
-			}
-			return engine;
-		}
 
 		private static void Next(WizardControl L)
 		{
@@ -71,7 +49,7 @@ namespace Windows.Tests
 		[Fact]
 		public void NewReturnWizardHoldsNextUntilTheFilersIdentityIsCompleteAndValid()
 		{
-			XAL engine = NewReturn();
+			XAL engine = YAL.XC(true);
 			try
 			{
 				using (var wizard = new SG(true))
@@ -100,7 +78,7 @@ namespace Windows.Tests
 		[Fact]
 		public void SingleNewReturnWalksPastTheSpousePages()
 		{
-			XAL engine = NewReturn();
+			XAL engine = YAL.XC(true);
 			try
 			{
 				using (var wizard = new SG(true))

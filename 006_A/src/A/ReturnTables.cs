@@ -1,12 +1,14 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 
 namespace A
 {
 	/// <summary>
-	/// The return's tables the program reads and writes by their hidden names (resource ReturnTables.txt): the return the
-	/// wizard works on gets those it lacks, each with one row, and its id (VIR's GY) in the column the program reads it from.
+	/// The return's tables and columns the program reads and writes by their hidden names (resource ReturnTables.txt): the return
+	/// the wizard works on gets those it lacks, each table a row when it has none, and its id (VIR's GY) in the column the
+	/// program reads it from.
 	/// </summary>
 	internal static class ReturnTables
 	{
@@ -17,12 +19,16 @@ namespace A
 				for (string line; (line = reader.ReadLine()) != null;)
 				{
 					string[] names = line.Split(' ');
-					if (line.StartsWith("#") || data.Tables.Contains(names[0]))
+					if (line.StartsWith("#"))
 						continue;
-					DataTable table = data.Tables.Add(names[0]);
-					for (int i = 1; i < names.Length; i++)
-						table.Columns.Add(names[i].TrimEnd('='), typeof(string)).DefaultValue = names[i].EndsWith("=") ? "" : "0";
-					table.Rows.Add(table.NewRow());
+					string name = names[0].TrimEnd('*');
+					DataTable table = data.Tables[name] ?? data.Tables.Add(name);
+					foreach (string column in names.Skip(1))
+						if (!table.Columns.Contains(column.TrimEnd('=', '#', '.')))
+							table.Columns.Add(column.TrimEnd('=', '#', '.'), column.EndsWith("#") ? typeof(int) : column.EndsWith(".") ? typeof(double) : typeof(string)).DefaultValue =
+								column.EndsWith("#") ? 0 : column.EndsWith(".") ? 0.0 : column.EndsWith("=") ? "" : (object)"0";
+					if (name == names[0] && table.Rows.Count == 0)
+						table.Rows.Add(table.NewRow());
 				}
 			if (C.JK(OZ.R(5918), OZ.R(27098)) == "0")
 				C.GA(OZ.R(5918), OZ.R(27098), ((XAL)C).GY);
