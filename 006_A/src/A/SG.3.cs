@@ -218,6 +218,8 @@ namespace A
             // GY marks this way of closing. The form is hidden, not closed.
             GY = true;
             this.Hide();
+            // Under Mono a modal form that is hidden, not closed (ZB cancels the close), leaves its owner disabled.
+            if (Owner != null) Owner.Enabled = true;
         }
 
         private void XC(object sender, System.ComponentModel.CancelEventArgs e)
