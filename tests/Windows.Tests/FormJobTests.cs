@@ -12,7 +12,7 @@ namespace Windows.Tests
 	{
 		private const BindingFlags Own = BindingFlags.NonPublic | BindingFlags.Instance;
 
-		private static object Get(object owner, string name) => owner.GetType().GetField(name, Own).GetValue(owner);
+		private static object Get(object owner, string name, Type type = null) => (type ?? owner.GetType()).GetField(name, Own).GetValue(owner);
 
 		private static object Call(a window, string name, params object[] args) =>
 			typeof(a).GetMethods(Own).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(window, args);
@@ -85,6 +85,23 @@ namespace Windows.Tests
 
 		private static void Press(a window, int button) => ((AHJ)((Array)Get(window, "P")).GetValue(button)).PerformClick();
 
+		/// <summary>Once a dialog T opens: pick on it, then its OK (the okCancel bar of T's declaring type owner). Dispose after the command.</summary>
+		private static Timer Answer<T>(Action<T> pick, Type owner = null) where T : Form
+		{
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+				if (dialog == null)
+					return;
+				timer.Stop();
+				pick(dialog);
+				((Button)Get(Get(dialog, "okCancel", owner), "okButton")).PerformClick();
+			};
+			timer.Start();
+			return timer;
+		}
+
 		[Fact]
 		public void AmountTypedInAFormFieldIsStoredAndCalculateTotalsIt()
 		{
@@ -139,23 +156,30 @@ namespace Windows.Tests
 			{
 				var federal = (KI)Get(window, "DI");
 				string form = federal.TA.First(e => e.B && !e.NI).C;
-				var timer = new Timer { Interval = 50 };
-				timer.Tick += (s, e) =>
+				using (Answer<HW>(dialog =>
 				{
-					HW dialog = Application.OpenForms.OfType<HW>().FirstOrDefault();
-					if (dialog == null)
-						return;
-					timer.Stop();
 					var list = (CheckedListBox)Get(dialog, "list");
 					list.SetItemChecked(list.Items.IndexOf(form), true);
-					((Button)Get(Get(dialog, "okCancel"), "okButton")).PerformClick();
-				};
-				timer.Start();
-				Press(window, 6);
-				timer.Dispose();
+				}))
+					Press(window, 6);
 				Assert.NotNull(federal.FJ(form));
 				TreeView tree = AllControls((Control)Get(window, "XI")).OfType<TreeView>().Single();
 				Assert.True(tree.Nodes[0].Nodes.ContainsKey(form));
+			});
+		}
+
+		[Fact]
+		public void FormPickedInAFormCommandsSelectionOpensAndIsSelected()
+		{
+			Run(window =>
+			{
+				var federal = (KI)Get(window, "DI");
+				string form = federal.TA.First(e => e.B && !e.NI).C;
+				// The form command 136027 opens the federal selection DG (HH.M, a.OA); its choice goes to a.FA.
+				using (Answer<DG>(dialog => ((ListBox)Get(dialog, "list", typeof(FormSelectionDialog))).SelectedItem = form, typeof(FormSelectionDialog)))
+					HH.M(window, null, OZ.R(136027));
+				Assert.NotNull(federal.FJ(form));
+				Assert.True(((Crownwood.Magic.Controls.TabPage)((FS)Get(federal, "KS")).GetPageByKey(form).GUI).Selected);
 			});
 		}
 
