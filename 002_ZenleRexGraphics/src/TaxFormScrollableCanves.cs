@@ -21,6 +21,10 @@ namespace ZenleRex.Graphics
         private TaxFormPage[] _tfps;
         private NSView _canves;
 
+        private bool _subscribed;
+        private ProcessEndRefresh _endRefreshHandler;
+        private ProcessRequireRefresh _requireRefreshHandler;
+
         public TaxFormScrollableCanves(TaxFormPage tfp)
             : base()
         {
@@ -68,10 +72,9 @@ namespace ZenleRex.Graphics
             // scrolls to.
             scrollup();
 
-            // This event and the two events below are static, so every canvas built so far
+            // This event and the two events below are static, so every canvas subscribed to them
             // receives them.
-            TaxApplication.ProcessEndProcessing += new TaxApplication.ProcessEndProcessingEventHandler(taxEngine_ProcessEndProcessing);
-            EndRefresh += () => {
+            _endRefreshHandler = () => {
                 try
                 {
                     SetCanvesSize();
@@ -85,12 +88,56 @@ namespace ZenleRex.Graphics
                 catch (Exception) { }
             };
 
-            RequireRefresh += () => {
+            _requireRefreshHandler = () => {
                 foreach (TaxFormPage f in _tfps)
                 {
                     f.ResetScale();
                 }
             };
+
+            Subscribe();
+        }
+
+        private void Subscribe()
+        {
+            if (_subscribed)
+                return;
+            TaxApplication.ProcessEndProcessing += new TaxApplication.ProcessEndProcessingEventHandler(taxEngine_ProcessEndProcessing);
+            EndRefresh += _endRefreshHandler;
+            RequireRefresh += _requireRefreshHandler;
+            _subscribed = true;
+        }
+
+        private void Unsubscribe()
+        {
+            if (!_subscribed)
+                return;
+            TaxApplication.ProcessEndProcessing -= new TaxApplication.ProcessEndProcessingEventHandler(taxEngine_ProcessEndProcessing);
+            EndRefresh -= _endRefreshHandler;
+            RequireRefresh -= _requireRefreshHandler;
+            _subscribed = false;
+        }
+
+        public override void ViewDidMoveToWindow()
+        {
+            base.ViewDidMoveToWindow();
+            if (Window == null)
+                Unsubscribe();
+            else if (!_subscribed)
+            {
+                // Back in a window: take up the refreshes and the engine run missed meanwhile.
+                Subscribe();
+                _requireRefreshHandler();
+                _endRefreshHandler();
+                taxEngine_ProcessEndProcessing(null);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                Unsubscribe();
+            base.Dispose(disposing);
         }
 
         public delegate void ProcessEndRefresh();
