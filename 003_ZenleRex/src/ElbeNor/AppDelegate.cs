@@ -82,15 +82,16 @@ namespace ElbeNor
         }
 
         /// <summary>
-        /// Only the first file is kept, and only as a pending file; it is opened only if launch has
-        /// not finished yet.
+        /// Only the first file is used; it is opened at once, or kept as pending until launch
+        /// finishes.
         /// </summary>
         public override void OpenFiles(NSApplication sender, string[] filenames)
         {
             if (filenames.Length > 0)
             {
-                _fileToOpen = filenames[0];
+                OpenFile(sender, filenames[0]);
             }
+            sender.ReplyToOpenOrPrint(NSApplicationDelegateReply.Success);
         }
         #region Menu-Item
         /// <summary>
