@@ -323,6 +323,8 @@ namespace ElbeNor {
 		{
 			// Built before the try so the catch and finally can reach the same backup path.
 			string bakFileName = _fileName + ".bak";
+			string originalPassword = taxEngine.Password;
+			bool fileDeleted = false;
 			// A first entry with an empty confirmation is refused. Two empty fields pass both
 			// checks and leave the choice to the reset box.
 			if (_passText1.StringValue.Length != 0 && _passText2.StringValue.Length == 0) {
@@ -348,7 +350,6 @@ namespace ElbeNor {
 				return;
 			}
 			try {
-				string originalPassword = taxEngine.Password;
 				bool passwordChanged = false;
 				// Reset applies only when a password exists. Otherwise a new, non-empty password
 				// different from the current one is set. Retyping the current password changes
@@ -375,6 +376,7 @@ namespace ElbeNor {
 							// The old file is deleted so that CreateNewDb builds a fresh database
 							// under the new password, not one that reuses the old file.
 							File.Delete (_fileName);
+							fileDeleted = true;
 							// The new driver takes the engine's Password as already changed above,
 							// which is an empty string when the reset box was ticked.
 							SQLiteDbDriver db = new SQLiteDbDriver (_fileName, taxEngine.Password);
@@ -390,17 +392,19 @@ namespace ElbeNor {
 									TaxEngineManager spouseEngine = TaxApplication.EngineForId (spouseId);
 									spouseEngine.SaveAsToDb (db);
 									spouseEngine.CloseDriverDb ();
-									spouseEngine.Password = _passText1.StringValue;
+									spouseEngine.Password = taxEngine.Password;
 								}
 							}
 						}
 					}
 				}
-			} catch (Exception) {
+			} catch (Exception ex) {
+				taxEngine.Password = originalPassword;
 				// on occurrence restore the original file
-				if (!File.Exists (_fileName) && File.Exists (bakFileName)) {
+				if (fileDeleted && File.Exists (bakFileName)) {
 					File.Copy (bakFileName, _fileName, true);
 				}
+				ShowMessage ("Unexpected error", ex.Message);
 			} finally {
 				// remove the temp file
 				if (bakFileName != null && bakFileName.Length > 0 && File.Exists (bakFileName)) {
