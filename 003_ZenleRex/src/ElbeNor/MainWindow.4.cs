@@ -365,9 +365,10 @@ namespace ElbeNor
 		[Action("TslipsNavNumb:")]
 		private void TslipsNavNumb(NSObject sender)
 		{
-			// Non-numeric text throws FormatException. Values below 1 are clamped so that index 0
+			// Text that is not a number is ignored. Values below 1 are clamped so that index 0
 			// is the lowest one passed.
-			int index = Convert.ToInt32(_tslipsNavNum.StringValue);
+			int index;
+			if (!int.TryParse(_tslipsNavNum.StringValue, out index)) return;
 			if (index < 1) index = 1;
 			ShowTSlip(_currentTslip, index - 1);
 		}
