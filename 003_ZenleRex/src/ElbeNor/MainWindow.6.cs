@@ -130,6 +130,7 @@ namespace ElbeNor
                 while (dSpoucceInc-0.001 < 0 && dSpoucceInc+0.001 > 0 && !taxEngine.GetData("UserInfo","SpouseNoInc").ToString().StartsWith("Y")) {
                     ShowError(TaxEngineNLS.ErrorMessage(MSGID.MSG_BTL_SPOUCE_INC));
                     T1AdditionalInputManager.Show_SpouceInc();
+                    dSpoucceInc = taxEngine.GetValue("UserInfo","SpouceNetIncome");
                 }
             }
         }
@@ -724,12 +725,14 @@ namespace ElbeNor
         }
         void ResaveFromMemory() {
             string safeCopy = _fileName + ".bak";
+            bool originalDeleted = false;
             try {
                 // The database is closed before the file is copied and deleted, so that no open
                 // handle remains on the file being replaced.
                 taxEngine.CloseDb ();
                 File.Copy (_fileName, safeCopy, true);
                 File.Delete (_fileName);
+                originalDeleted = true;
 
                 // A fresh database is created at the original path, and the primary return is
                 // written into it first.
@@ -750,11 +753,12 @@ namespace ElbeNor
                     }
                 }
             } catch (Exception) {
-                // The backup is copied back only when the new file is gone. A partly written new
-                // file is left as it is.
-                if (!File.Exists (_fileName) && File.Exists (safeCopy)) {
+                // The backup is copied back once the original was deleted. A partly written new
+                // file is replaced by it, and the error is passed on to the caller.
+                if (originalDeleted && File.Exists (safeCopy)) {
                     File.Copy (safeCopy, _fileName, true);
                 }
+                throw;
             } finally {
                 // The backup is deleted on success and on failure alike, so a ".bak" file never
                 // outlives this call.
