@@ -63,8 +63,11 @@ namespace ElbeNor
 					}
 				}
 			}
-			catch(System.Exception)
+			catch(System.Exception ex)
 			{
+				errors.Add(ex.Message);
+				ShowReturnMessages( errors, true );
+				return;
 			}
 			finally
 			{
