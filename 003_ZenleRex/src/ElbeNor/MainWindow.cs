@@ -585,8 +585,11 @@ namespace ElbeNor
                 _fileName = openFileDialog.Url.Path;
                 openFileDialog.CanHide = true;
             }
-            // If the dialog is cancelled, _fileName still holds the previous name, and that file
-            // is opened again.
+            else
+            {
+                return;
+            }
+            // If the dialog is cancelled, nothing is opened and _fileName keeps the previous name.
             if (_fileName.Length != 0)
             {
                 try
