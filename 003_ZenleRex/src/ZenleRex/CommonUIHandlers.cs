@@ -187,14 +187,16 @@ namespace ZenleRex
                 string msg = "";
                 System.Data.IDbConnection connection = (System.Data.IDbConnection)TaxApplication.CurrentEngineManager.DBDriver.Connection;
                 string cmdText = "select FileDtTm, Form, MSG from FileHistory where SIN = @SIN";
-                System.Data.IDbCommand cmd = connection.CreateCommand();
+                using (System.Data.IDbCommand cmd = connection.CreateCommand())
+                {
                 cmd.CommandText = cmdText;
                 System.Data.IDbDataParameter sinParameter = cmd.CreateParameter();
                 // The SIN is passed as a parameter rather than placed in the query text.
                 sinParameter.ParameterName = "@SIN";
                 sinParameter.Value = Convert.ToString(TaxApplication.CurrentEngineManager.SIN);
                 cmd.Parameters.Add(sinParameter);
-                System.Data.IDataReader dataReader = cmd.ExecuteReader();
+                using (System.Data.IDataReader dataReader = cmd.ExecuteReader())
+                {
                 msg += "<table border=\"1\" cellpadding=\"5\" cellspacing=\"5\">";
                 msg += "<colgroup><col span=\"1\" style=\"width: 15%;\"><col span=\"1\" style=\"width: 10%;\"><col span=\"1\" style=\"width: 75%;\"></colgroup>";
                 if (isEnglish)
@@ -218,6 +220,8 @@ namespace ZenleRex
                     msg += (string.Format(fmtString, dtTm, form, m));
                 }
                 msg += "</table>";
+                }
+                }
 
                 if (!isEmpty)
                 {
