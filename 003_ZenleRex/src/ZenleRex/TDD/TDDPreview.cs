@@ -544,14 +544,22 @@ namespace ZenleRex.TDD
                 }
             }
 
-            // Only the first row's HasData decides whether the history item exists. The preview
-            // then skips any row whose HasData is not 1. HasData is read without a null check, so
-            // a null in the first row would make the typed accessor throw.
-            if (datarep.RRSPInfo.Rows != null && datarep.RRSPInfo.Rows.Count > 0 && (datarep.RRSPInfo.Rows[0] as TDDDataRep.RRSPInfoRow).HasData == 1)
+            // The history item exists when any row has HasData 1. The preview then skips any row
+            // whose HasData is not 1.
+            if (datarep.RRSPInfo.Rows != null && datarep.RRSPInfo.Rows.Count > 0)
             {
-                // The id is taken from NewItem inside the Add call, so it is still allocated
-                // exactly once per item.
-                taxListItems.Add(NewItem(EN ? "RRSP Contribution History" : "Historique des cotisations à un REER"), new TaxListItem(TaxRowType.RRSPHistory, datarep.RRSPInfo.Rows));
+                foreach (DataRow row in datarep.RRSPInfo.Rows)
+                {
+                    TDDDataRep.RRSPInfoRow rirow = row as TDDDataRep.RRSPInfoRow;
+
+                    if (!rirow.IsHasDataNull() && rirow.HasData == 1)
+                    {
+                        // The id is taken from NewItem inside the Add call, so it is still allocated
+                        // exactly once per item.
+                        taxListItems.Add(NewItem(EN ? "RRSP Contribution History" : "Historique des cotisations à un REER"), new TaxListItem(TaxRowType.RRSPHistory, datarep.RRSPInfo.Rows));
+                        break;
+                    }
+                }
             }
 
             return taxListItems;
@@ -726,11 +734,10 @@ namespace ZenleRex.TDD
             // value.
             if (!recordRow.IsIsSpouseNull() && recordRow.IsSpouse.Length > 0)
                 msg += string.Format(template, EN ? "Spouse is the contributor" : "Conjoint est le contributeur", recordRow.IsSpouse.StartsWith("Y") ? EN? "Yes" : "Oui" : EN? "No" : "Non");
-            // PriorYear and CurrentYear are read without a null check, so the typed accessor
-            // throws if either column is null. Zero and negative amounts are not printed.
-            if (recordRow.PriorYear > 0)
+            // Null, zero and negative PriorYear and CurrentYear amounts are not printed.
+            if (!recordRow.IsNull("PriorYear") && recordRow.PriorYear > 0)
                 msg += string.Format(template, EN ? "Prior year's amount" : "Montant de l’année précédente", UtilityCtrl.AmountToString(recordRow.PriorYear));
-            if (recordRow.CurrentYear > 0)
+            if (!recordRow.IsNull("CurrentYear") && recordRow.CurrentYear > 0)
                 msg += string.Format(template, EN ? "Current year's amount" : "Montant de l’année courante", UtilityCtrl.AmountToString(recordRow.CurrentYear));
             
 
@@ -882,15 +889,15 @@ namespace ZenleRex.TDD
             {
                 string box19 = "", box20 = "", box21, box22, box23;
                 box21 = box22 = box23 = "";
-                if (t2202row["L19_" + (i + 1)] != null)
+                if (!t2202row.IsNull("L19_" + (i + 1)))
                     box19 = t2202row["L19_" + (i + 1)].ToString();
-                if (t2202row["L20_" + (i + 1)] != null)
+                if (!t2202row.IsNull("L20_" + (i + 1)))
                     box20 = t2202row["L20_" + (i + 1)].ToString();
-                if (t2202row["L21_" + (i + 1)] != null)
+                if (!t2202row.IsNull("L21_" + (i + 1)))
                     box21 = t2202row["L21_" + (i + 1)].ToString();
-                if (t2202row["L22_" + (i + 1)] != null)
+                if (!t2202row.IsNull("L22_" + (i + 1)))
                     box22 = t2202row["L22_" + (i + 1)].ToString();
-                if (t2202row["L23_" + (i + 1)] != null)
+                if (!t2202row.IsNull("L23_" + (i + 1)))
                     box23 = AmountToString((double)t2202row["L23_" + (i + 1)]);
 
                 // A session row is printed when it has a start or end date, a non-zero fee, or a
@@ -1256,7 +1263,7 @@ namespace ZenleRex.TDD
             {
                 TDDDataRep.TuitionEducationTextBookRow tRow = row as TDDDataRep.TuitionEducationTextBookRow;
 
-                msg += string.Format(template, tRow.TaxYear, AmountToString(tRow.IsFedCarryForwardNull() ? 0 : tRow.FedCarryForward), AmountToString(tRow.IsProvCarryForwardNull() ? 0 : tRow.ProvCarryForward));
+                msg += string.Format(template, tRow.IsTaxYearNull() ? "" : tRow.TaxYear, AmountToString(tRow.IsFedCarryForwardNull() ? 0 : tRow.FedCarryForward), AmountToString(tRow.IsProvCarryForwardNull() ? 0 : tRow.ProvCarryForward));
             }
             msg += "</table>";
             
@@ -1637,8 +1644,7 @@ namespace ZenleRex.TDD
 
         /// <summary>
         /// One table row per record whose HasData is 1. Zero amounts appear as blank cells through
-        /// the local AmountToString. HasData is read without a null check, so a null makes the
-        /// typed accessor throw.
+        /// the local AmountToString. A record with a null HasData is skipped.
         /// </summary>
         static string PreviewCapitalGainDeductions(DataRowCollection rows)
         {
@@ -1663,7 +1669,7 @@ namespace ZenleRex.TDD
             {
                 TDDDataRep.CapitalGainDeductionRow recordRow = row as TDDDataRep.CapitalGainDeductionRow;
 
-                if (recordRow.HasData == 1)
+                if (!recordRow.IsHasDataNull() && recordRow.HasData == 1)
                     msg += string.Format(template, recordRow.TaxYear, AmountToString(recordRow.CapitalGainDeduction), AmountToString(recordRow.NetCapitalGainLoss), AmountToString(recordRow.NetFarmPropertyDisposition), AmountToString(recordRow.NetSmallBusinessShareDisposition));
             }
             msg += "</table>";
@@ -1698,7 +1704,7 @@ namespace ZenleRex.TDD
             {
                 TDDDataRep.CapitalGainLossRow recordRow = row as TDDDataRep.CapitalGainLossRow;
 
-                if (recordRow.HasData == 1)
+                if (!recordRow.IsHasDataNull() && recordRow.HasData == 1)
                     msg += string.Format(template, recordRow.TaxYear, PercentToString(recordRow.InclusionRate), AmountToString(recordRow.TaxableCapitalGainAmount), AmountToString(recordRow.UnappliedNetLoss), AmountToString(recordRow.PriorYearNetLoss), AmountToString(recordRow.SubsequentYearNetLoss));
             }
             msg += "</table>";
@@ -1758,7 +1764,7 @@ namespace ZenleRex.TDD
             {
                 TDDDataRep.NonCapitalLossRow recordRow = row as TDDDataRep.NonCapitalLossRow;
 
-                if (recordRow.HasData == 1)
+                if (!recordRow.IsHasDataNull() && recordRow.HasData == 1)
                     msg += string.Format(template, recordRow.TaxYear, AmountToString(recordRow.CurrentYearNonCapitalLoss), AmountToString(recordRow.PriorYearNonCapitalLoss), AmountToString(recordRow.SubsequentYearNonCapitalLoss));
             }
             msg += "</table>";
@@ -1798,7 +1804,7 @@ namespace ZenleRex.TDD
                     msgAmt = recordRow.StringVal;
                 else
                     msgAmt = UtilityCtrl.AmountToString(recordRow.Amount);
-                msg += string.Format(template, recordRow.Tslip + "[" + recordRow.Box + "]", EN ? recordRow.Desc_en : recordRow.Desc_fr, msgAmt);
+                msg += string.Format(template, (recordRow.IsNull("Tslip") ? "" : recordRow.Tslip) + "[" + (recordRow.IsNull("AdditionsCode") ? "" : recordRow.Box) + "]", EN ? (recordRow.IsNull("Desc_en") ? "" : recordRow.Desc_en) : (recordRow.IsNull("Desc_fr") ? "" : recordRow.Desc_fr), msgAmt);
             }
             msg += "</table>";
             
