@@ -539,7 +539,7 @@ namespace ZenleRex
                 {
                     string colType = TslipDef[idx, 4];
                     string colName = TslipDef[idx, 3];
-                    if (colType.Equals("$") &&
+                    if ("$".Equals(colType) &&
                         Nzero(engMgr.GetValue(tslip.tableName, colName, seq)))
                     {
                         tslip.indexList.Add(seq);
@@ -734,6 +734,7 @@ namespace ZenleRex
             {
                 int seq = engMgr.GetSeq(table, row);
                 TslipInfoCollection col = new TslipInfoCollection();
+                bHasData = false;
                 for (int idx = 1; idx < TslipDef.GetLength(0); idx++)
                 {
                     string colType = TslipDef[idx, 4];
