@@ -79,7 +79,8 @@ namespace ZenleRex
 		void CreateTaxProcessorForCurrentId( bool newRet, bool clearInputFields )
 		{
 			taxProcessor = CreateTaxProcessorForId(newRet, CurrentReturnId, clearInputFields);
-			taxEngine.PrintMappingTable = taxProcessor.GetProvNetFileTable();
+			if (taxProcessor != null)
+				taxEngine.PrintMappingTable = taxProcessor.GetProvNetFileTable();
 		}
 
 		/// <summary>
@@ -154,8 +155,7 @@ namespace ZenleRex
 				if (province.StartsWith ("Qu") && province.EndsWith ("bec")) {
 					taxProc = new QuebecTaxProcessor (taxEngine, retId, newRet);
 				} else {
-					// After this error taxProc stays null, so clearing input fields below would
-					// throw a NullReferenceException.
+					// After this error taxProc stays null and null is returned.
 					ReturnMgrInt.ReportError ("An unexpected error was encountered. Unable to continue opening the return",
 					    "Une erreur inattendue s'est produite. Impossible de continuer ? ouvrir la d?claration.",
 					    TaxEngineSeverity.TaxEngineSeverityError);
@@ -163,7 +163,7 @@ namespace ZenleRex
 				break;
 			}
 
-			if (clearInputFields)
+			if (clearInputFields && taxProc != null)
 				taxProc.ClearInputFields ();
 
 
@@ -306,6 +306,7 @@ namespace ZenleRex
 													ReturnMgrInt.OpeningBackupFile = true;
 													return false;
 												}
+												return false;
 											}
 										} else if (ReturnMgrInt.OpeningBackupFile) {
 												var backupFileName = fname + ".backup";
@@ -334,6 +335,7 @@ namespace ZenleRex
 											drv = new SQLiteDbDriver (fname, passwd);
 											drv.Open ();
 											checkPassword = false;
+											ptype = drv.ProductType;
 										} catch (Exception exp1) {
 											// The loop repeats while the open fails with
 											// "PASSWORD"; any other message ends it.
@@ -600,7 +602,8 @@ namespace ZenleRex
 						if (ReturnMgrInt.TaxFileExplorer != null)
 							ReturnMgrInt.TaxFileExplorer.AddReturn (spouseName, spouseSIN, taxProcessor);
 
-						taxProcessor.NewReturn = false;
+						if (taxProcessor != null)
+							taxProcessor.NewReturn = false;
 					} else {
 						taxEngine.IsLinkedReturns = false;
 					}
@@ -618,7 +621,8 @@ namespace ZenleRex
 				if (ReturnMgrInt.TaxFileExplorer != null)
 					ReturnMgrInt.TaxFileExplorer.AddReturn (name, newSIN, taxProcessor);
 
-				taxProcessor.NewReturn = false;
+				if (taxProcessor != null)
+					taxProcessor.NewReturn = false;
 
 				return true;
 			} catch (System.ArgumentException) {
@@ -689,7 +693,7 @@ namespace ZenleRex
 						// The spouse's net income is captured after the spouse's credits are set
 						// up, so it can be copied into the main return.
 						spouseNIFloat = taxEngine.GetValue("UserNetIncome", "Line236");
-						taxProcessor.ClaimCredits (true);
+						taxProcessor?.ClaimCredits (true);
 						taxEngine.SetData ("NETFILE", "Device", TaxProcessor.CurrentVersion);
 					} else {
 						taxEngine.UnlinkReturns ();
@@ -714,19 +718,19 @@ namespace ZenleRex
 				} else
 					ReturnMgrInt.TaxFileExplorer.AddReturn (name, SINField, taxProcessor);
 
-				if (!taxProcessor.IsMaried)
+				if (taxProcessor != null && !taxProcessor.IsMaried)
 					taxProcessor.ClaimProvincialCredits(true);
 
 				ReturnMgrInt.ReturnLoaded (true);
 
 				if (taxEngine.IsLinkedReturns) {
 					var spouseNI = taxEngine.GetValue ("UserNetIncome", "Line236");
-					taxEngine.SetData (taxEngine.SpouseReturnId, "UserInfo", "SpouceNetIncome", spouseNIFloat);
+					taxEngine.SetData (taxEngine.SpouseReturnId, "UserInfo", "SpouceNetIncome", spouseNI);
 
 					// Credits are claimed again only if the spouse's net income rose after this
 					// return was built.
-					if (spouseNI > spouseNIFloat)
-						taxProcessor.ClaimCredits (true);
+					if (taxEngine.SpouseEngineMgr.GetValue ("UserNetIncome", "Line236") > spouseNIFloat)
+						taxProcessor?.ClaimCredits (true);
 				}
 
 				if (taxEngine.GetMultiValue ("UserT4A", "Line20") > 0 || taxEngine.GetMultiValue ("UserT4A", "Line48") > 0) {
