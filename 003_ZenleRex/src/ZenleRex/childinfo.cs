@@ -126,7 +126,7 @@ namespace ZenleRex
         /// <summary>
         /// Copies the fields from cp into this instance, including SEQ. fitness, arts, adoptionP,
         /// incomeNil, infirmDesc and the claim flags other than the tuition ones are not copied.
-        /// Expenses are rebuilt as new objects that carry cp.SEQ as their sequence.
+        /// Expenses are rebuilt as new objects that keep the sequence of each copied expense.
         /// </summary>
         public void MakeCopy(ChildInfo cp)
         {
@@ -167,7 +167,7 @@ namespace ZenleRex
 
             for (int i = 0; i < cp.Expenses.Count; i++)
             {
-                this._expenses.Add(new ChildCareExp(cp.SEQ, cp.Expenses[i].Org, cp.Expenses[i].Board,
+                this._expenses.Add(new ChildCareExp(cp.Expenses[i].SEQ, cp.Expenses[i].Org, cp.Expenses[i].Board,
                     cp.Expenses[i].Exp, cp.Expenses[i].ExpQC, cp.Expenses[i].ExpFed));
             }
 
@@ -276,9 +276,9 @@ namespace ZenleRex
                     ChildInfos[k].tuitionTrsf_claim = !taxEngine.GetString2(dt, dt.TuiTrClColumn, seq).Equals("No") && ChildInfos[k].tuitionTrsf > 0.0;
 
                     ChildInfos[k].tuitionTrsf_P = taxEngine.GetValue2(dt, dt.TuiTr_pColumn, seq);
-                    // This flag is tested against tuitionTrsf, not tuitionTrsf_P, so a dependant
-                    // with no plain tuition transfer always loads with the _P claim off.
-                    ChildInfos[k].tuitionTrsf_P_claim = !taxEngine.GetString2(dt, dt.TuiTr_pClColumn, seq).Equals("No") && ChildInfos[k].tuitionTrsf > 0.0;
+                    // This flag is tested against tuitionTrsf_P, so a dependant with no provincial
+                    // tuition transfer loads with the _P claim off.
+                    ChildInfos[k].tuitionTrsf_P_claim = !taxEngine.GetString2(dt, dt.TuiTr_pClColumn, seq).Equals("No") && ChildInfos[k].tuitionTrsf_P > 0.0;
 
                     ChildInfos[k].tuitionTrsf_P2 = taxEngine.GetValue2(dt, dt.TuiTr_p2Column, seq);
 
