@@ -121,10 +121,10 @@ namespace ZenleRex.Forms
 				}
 				if ( prov.Equals("QC"))
 				{
-					// Starts at index 4, so the first four entries (t1gen, SUM, SUM2 and either
-					// SUM3 or FS2) are never swapped here; the Quebec FS2 replacement therefore
-					// only happens when SUM3 has been excluded and FS2 sits at index 4 or later.
-					for (int i = 4; i < _fedCopyForms.GetLength(0); i++)
+					// Starts at index 3, so the first three entries (t1gen, SUM and SUM2) are
+					// never swapped here; index 3 holds either SUM3, which matches no case, or
+					// FS2 when SUM3 has been excluded, which is then replaced as well.
+					for (int i = 3; i < _fedCopyForms.GetLength(0); i++)
 					{
 						switch (_fedCopyForms[i].name)
 						{
