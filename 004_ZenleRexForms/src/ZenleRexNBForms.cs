@@ -64,7 +64,7 @@ namespace ZenleRex.Forms
 					) 
 					col.Add("PS11");
 				// The test reads "NBT1258", while the form table registers "NB1258".
-				if  (GetValue("NBT1258", "Line6") != 0 ||  GetValue("NBT1258", "Line12") != 0 || GetValue("NBT1258", "Line13") != 0) col.Add("NBT1258");
+				if  (GetValue("NBT1258", "Line6") != 0 ||  GetValue("NBT1258", "Line12") != 0 || GetValue("NBT1258", "Line13") != 0) col.Add("NB1258");
 				return col;
 			}
 		}
@@ -72,7 +72,7 @@ namespace ZenleRex.Forms
 		public override StringCollection GetNonCondensedPrintForms(TaxProcessor  processor)
 		{
 			StringCollection col = new StringCollection();
-			if  (GetValue("NBT1258", "Line6") != 0 ||  GetValue("NBT1258", "Line12") != 0 || GetValue("NBT1258", "Line13") != 0) col.Add("NBT1258");
+			if  (GetValue("NBT1258", "Line6") != 0 ||  GetValue("NBT1258", "Line12") != 0 || GetValue("NBT1258", "Line13") != 0) col.Add("NB1258");
 			return col;
 		}
 
