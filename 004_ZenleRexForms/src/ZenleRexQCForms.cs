@@ -860,7 +860,7 @@ namespace ZenleRex.Forms
             {
                 printForms.Add("TP1Line154");
             }
-            if (Nzero(GetValue("TP_D", "Line401")))
+            if (Nzero(GetValue("TP_D", "Line250")))
             {
                 printForms.Add("TP1Line250");
             }
