@@ -498,6 +498,7 @@ namespace A {
         private void FN(object sender, System.EventArgs args) {
             // Built before the try so that the catch and finally blocks can both use it.
             string backupPath = this.MI + OZ.R(75539);
+            bool replacing = false;
             try {
                 string oldPassword = HJ.OU;
                 GN passwordDialog = new GN();
@@ -523,9 +524,11 @@ namespace A {
                     // A backup is taken before the delete so the original can be restored if
                     // writing the new file fails.
                     System.IO.File.Copy(this.MI, backupPath, true);
+                    replacing = true;
                     System.IO.File.Delete(this.MI);
                     NFR file = new NFR(this.MI, HJ.OU);
                     file.XI();
+                    replacing = false;
                     HJ.PU((YFR)file);
                     // The spouse return shares the same file object, and gets the password from
                     // the dialog.
@@ -540,9 +543,9 @@ namespace A {
                 }
                 passwordDialog.Dispose();
             } catch (System.Exception) {
-                // Restores from the backup only when the original is gone, so a file that was
-                // already rewritten is kept.
-                if (!System.IO.File.Exists(this.MI) && System.IO.File.Exists(backupPath)) {
+                // Restores from the backup only when the new file was not fully written, so a
+                // file that was already rewritten is kept.
+                if (replacing && System.IO.File.Exists(backupPath)) {
                     System.IO.File.Copy(backupPath, this.MI, true);
                 }
             } finally {
