@@ -689,6 +689,12 @@ namespace A
       // rebuilt rather than a single row.
       if (data[rowIndex, 3].Equals(OZ.R(130183)))
       {
+        while (pnlRows.Controls.Count > 1)
+        {
+          Control old = pnlRows.Controls[1];
+          pnlRows.Controls.RemoveAt(1);
+          old.Dispose();
+        }
         SetRowsWithoutControls();
         return;
       }
