@@ -290,7 +290,7 @@ namespace A
             return Ret;
         }
         /// <summary>
-        /// Returns true only when every row in the table has this tag and this value. The doubles
+        /// Returns true when a row in the table has this tag and this value. The doubles
         /// are compared with ==, so a rounding difference counts as a mismatch. An exception gives
         /// false.
         /// </summary>
@@ -298,7 +298,7 @@ namespace A
             string Tag,
             double Value)
         {
-            bool bRet = true;
+            bool bRet = false;
             try
             {
                 DataTable BasicCredit = JIR.QS.WR(DbTableName);
@@ -310,9 +310,10 @@ namespace A
                     string TagName = JIR.QS.JK(DbTableName, OZ.R(95613), Index);
                     if (Tag == TagName && _Value == Value)
                     {
-                        continue;
+                        bRet = true;
+                        break;
                     }
-                    else { bRet = false; break; }
+                    else { continue; }
                 }
 
             }
