@@ -58,6 +58,7 @@ namespace A
 			{
 				// RunWorkerCompleted is raised on the thread that started the worker, so
 				// browser.DocumentText is set on the UI thread.
+				if(e.Error!=null){prog.C="Cancelled";return;}
 				if(prog.C.Equals("Cancelled")){return;}
 				prog.C="Done";
 				browser.DocumentText=GX.DI;
