@@ -380,7 +380,7 @@ namespace A
                     {
                         if (arrRows[e.RowIndex + 1, 3].Equals(OZ.R(129220)))
                         {
-                            DS.GA(arrRows[0, 3], arrRows[e.RowIndex - 2, 3], e.ColumnIndex, OZ.R(132856));
+                            DS.GA(arrRows[0, 3], arrRows[e.RowIndex - 1, 3], e.ColumnIndex, OZ.R(132856));
                             m_gTable.Rows[e.RowIndex - 2].Cells[e.ColumnIndex].Value = GetStateCode(OZ.R(132856));
                         }
                     }
@@ -392,6 +392,7 @@ namespace A
                 }
                 else if (arrRows[0, 3].Equals(OZ.R(132998)))
                 {
+                    col = DS.ZK(arrRows[0, 3], arrRows[e.RowIndex + 1, 3]);
                     if (arrRows[e.RowIndex + 1, 3].Equals(OZ.R(133015)))
                     {
                         DS.GA(arrRows[0, 3], OZ.R(132987), e.ColumnIndex, OZ.R(132856));
@@ -400,6 +401,7 @@ namespace A
                 }
                 else if (arrRows[0, 3].Equals(OZ.R(68236)))
                 {
+                    col = DS.ZK(arrRows[0, 3], arrRows[e.RowIndex + 1, 3]);
                     if (arrRows[e.RowIndex + 1, 3].Equals(OZ.R(133028)))
                     {
                         DS.GA(arrRows[0, 3], OZ.R(132987), e.ColumnIndex, OZ.R(132856));
@@ -714,6 +716,7 @@ namespace A
 					if (column >= m_gTable.Columns.Count)
 						column = 0;
 				}
+				m_gTable.CurrentCell = m_gTable.Rows[row].Cells[column];
 				m_gTable.Rows[row].Cells[column].Selected = true;
 				return;
 			}
@@ -727,6 +730,7 @@ namespace A
 				if (prevColumn < 0)
 					prevColumn = m_gTable.Columns.Count - 1;
 			}
+			m_gTable.CurrentCell = m_gTable.Rows[prevRow].Cells[prevColumn];
 			m_gTable.Rows[prevRow].Cells[prevColumn].Selected = true;
 		}
 
