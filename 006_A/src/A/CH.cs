@@ -517,6 +517,7 @@ namespace A
             this.extraAmount2Text.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.extraAmount2Text.TextChanged += new System.EventHandler(this.ExtraAmount2TextChanged);
             this.extraAmount2Text.Leave += new System.EventHandler(this.AmountLeave);
+            this.extraAmount2Text.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AmountKeyPress);
             // 
             // extraAmount1Text
             // 
@@ -2287,7 +2288,10 @@ namespace A
                     }
 
                     // An empty income field is accepted only when the zero-income box is ticked.
-                    if (this.netIncomeText.Text.Length == 0 && this.zeroIncomeCheck.Checked == false)
+                    bool noIncome = this.Engine.HU.Equals(OZ.R(55759))
+                        ? this.dependants[this.CurrentDependantIndex].C == 0
+                        : this.netIncomeText.Text.Length == 0;
+                    if (noIncome && this.zeroIncomeCheck.Checked == false)
                     {
                         suppressEligibleCheck = true;
                         this.Engine.UJ(QAU.Warning, WAU.EligibleDependantNoIncome);
