@@ -68,7 +68,7 @@ namespace A
 				return;
 			}
 			// MultiSelect is off, so at most one index can be selected.
-			System.Int32 index = paymentsList.SelectedIndices[0];
+			System.Int32 index = (System.Int32) paymentsList.Items[paymentsList.SelectedIndices[0]].Tag;
 			if(index == -1)
 			{
 				return;
@@ -106,7 +106,7 @@ namespace A
 				return;
 			}
 
-			data.PI[index].N();
+			data.PI[(System.Int32) paymentsList.Items[index].Tag].N();
 			paymentsList.Items.RemoveAt(index);
 
 			changed = true;
@@ -150,6 +150,7 @@ namespace A
 					text[2] = data.PI[index].K;
 					text[3] = (data.PI[index].T != 0? System.Convert.ToString(data.PI[index].T): "");
 					System.Windows.Forms.ListViewItem item = paymentsList.Items.Add(new System.Windows.Forms.ListViewItem(text));
+					item.Tag = index;
 				}
 			}
 			// Clear drops the selection, so both buttons stay disabled until a row is picked.
@@ -227,7 +228,7 @@ namespace A
 			changeButton.Size = new System.Drawing.Size(75, 23);
 			changeButton.TabIndex = 14;
 			changeButton.Text = "Изменить";
-			changeButton.Click += new System.EventHandler(RemovePayment_Click);
+			changeButton.Click += new System.EventHandler(EditPayment_Click);
 			// 
 			// DeleteBT
 			// 
@@ -237,7 +238,7 @@ namespace A
 			deleteButton.Size = new System.Drawing.Size(75, 23);
 			deleteButton.TabIndex = 13;
 			deleteButton.Text = "Удалить";
-			deleteButton.Click += new System.EventHandler(EditPayment_Click);
+			deleteButton.Click += new System.EventHandler(RemovePayment_Click);
 			// 
 			// AddBT
 			// 
