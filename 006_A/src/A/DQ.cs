@@ -635,6 +635,22 @@ namespace A
 				{
 					this.GetReturnData().GA(OZ.R(45526), OZ.R(497561), 0, 0.0);
 				}
+				if (double.TryParse(this.textBoxExtensionAmount.Text, out value))
+				{
+					this.GetReturnData().GA(OZ.R(45526), OZ.R(497607), 0, value);
+				}
+				else
+				{
+					this.GetReturnData().GA(OZ.R(45526), OZ.R(497607), 0, 0.0);
+				}
+				if (double.TryParse(this.textBoxTentativeRefund.Text, out value))
+				{
+					this.GetReturnData().GA(OZ.R(45526), OZ.R(497618), 0, value);
+				}
+				else
+				{
+					this.GetReturnData().GA(OZ.R(45526), OZ.R(497618), 0, 0.0);
+				}
 				this.GetReturnData().GA(OZ.R(45526), OZ.R(336518), 0, QW.O(this.textBoxRefundableCredits.Text));
 				// Sums AGI and earned income only, for the mismatch check below.
 				double eicWorksheetTotal = 0.0;
