@@ -177,7 +177,7 @@ namespace A
             {
                 var prefix = TaxFormEngine();
 
-                FileToSaveLoc.Text = ApplicationStorage.TaxFileSaveDir + prefix.ToUpper() + pdfFilesaveName + OZ.R(38739);
+                FileToSaveLoc.Text = Path.Combine(ApplicationStorage.TaxFileSaveDir, prefix.ToUpper() + pdfFilesaveName + OZ.R(38739));
             }
 
             // This runs last because the relabelling depends on CurrentForm. Types not listed
@@ -425,6 +425,8 @@ namespace A
             new XSolidBrush(XColors.Black);
         }
 
+        private static IntPtr fontMemory = IntPtr.Zero;
+
         /// <summary>
         /// The font bytes go to unmanaged memory because both AddFontMemResourceEx and
         /// AddMemoryFont take a pointer and length.
@@ -437,7 +439,7 @@ namespace A
             uint cFonts = 0;
             AddFontMemResourceEx(buf, (uint)fd.Length, IntPtr.Zero, ref cFonts);
             pfc.AddMemoryFont(buf, fd.Length);
-            Marshal.FreeCoTaskMem(buf);
+            fontMemory = buf;
         }
 
         private static byte[] FontResourceData(Assembly assembly, string name)
@@ -485,9 +487,19 @@ namespace A
             // 204 is the GDI character set passed to the font.
             var f1 = new Font(ff_Univers, 10, FontStyle.Regular, GraphicsUnit.Point, 204);
             e.Graphics.DrawString(GetBarcodeLeftText, f1, br, 167, 820);
+            f1.Dispose();
+            ff_Univers.Dispose();
 
             f1 = new Font(new FontFamily(OZ.R(27017)), 10, FontStyle.Bold, GraphicsUnit.Point, 204);
             e.Graphics.DrawString(GetBarcodeRightText, f1, br, 613, 875);
+
+            // The collection is released before the memory it reads the font from.
+            m_PrivateFonts.Dispose();
+            if (fontMemory != IntPtr.Zero)
+            {
+                Marshal.FreeCoTaskMem(fontMemory);
+                fontMemory = IntPtr.Zero;
+            }
         }
 
         private void PrintPdf(string fileName)
