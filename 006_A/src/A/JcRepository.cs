@@ -182,7 +182,8 @@ namespace A {
                 System.Data.IDbCommand dbcmd = JIR.QS.PI.Z.CreateCommand();
                 dbcmd.CommandText = st;
 
-                System.Data.IDataReader reader = dbcmd.ExecuteReader();
+                using(dbcmd)
+                using(System.Data.IDataReader reader = dbcmd.ExecuteReader()) {
 
                 ss += OZ.R(134288);
                 ss += OZ.R(134389);
@@ -215,6 +216,7 @@ namespace A {
                 if(!noRows) {
                     return HtmlHeader + ss + HtmlFooter;
                 }
+                } // End using
             } catch(System.Exception) { }
 
             // This is reached both for an empty result and after any exception, so both cases give
