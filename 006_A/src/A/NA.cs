@@ -212,7 +212,7 @@ namespace A
 			int n = 0;
 			while(n < source.PI.Count)
 			{
-                Q.S(new GA(source.R, source.PI[n].K, source.PI[n].T, source.PI[n].U, source.PI[n].R, source.PI[n].A));
+                Q.S(new GA(source.PI[n].M, source.PI[n].K, source.PI[n].T, source.PI[n].U, source.PI[n].R, source.PI[n].A));
 				n++;
 			}
 		}
