@@ -38,6 +38,7 @@ namespace A
         {
             InitializeComponent();
             ShowInTaskbar = false;
+            sectionTable = TaxData.OR.T1135_AT1;
             RI(0.0);
         }
         public NK(string S)
@@ -114,7 +115,6 @@ namespace A
                     if (sectionColumns > 4) if (row.Cells[6].Value != null) { double d; if (double.TryParse(row.Cells[6].Value.ToString(), out d)) TaxData.GA(section, OZ.R(95667), r, d); }
                 }
             }
-            catch (Exception) { return; }
             finally
             {
                 // These run even when an exception ends the save early, so rows written before the
@@ -202,7 +202,14 @@ namespace A
         //--------------------
         private void ButtonClose(object ignoredSender, EventArgs ignoredE)
         {
-            UI();
+            try
+            {
+                UI();
+            }
+            catch (Exception)
+            {
+                return;
+            }
 
             // The form is hidden, not closed, so the same instance and its grid remain usable.
             Hide();
