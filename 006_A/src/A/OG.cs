@@ -2447,6 +2447,7 @@ namespace A
 			if (startOfPrint)
 			{
 				this.barcodePrinted = false;
+				this.dataMatrixPrepared = false;
 			}
 
 			// The summary takes a sheet of its own on the first call, for printer and preview
@@ -3073,7 +3074,7 @@ namespace A
 					{
 						// Masking keeps only the characters from index 5 on, the last four of a
 						// nine-digit number.
-						sin = OZ.R(278965) + sin.Substring(5);
+						sin = OZ.R(278965) + ((sin.Length >= 5) ? sin.Substring(5) : "");
 					}
 					// Once the data-matrix step has run, pages carry only the SIN near the bottom
 					// (y 1080 on the printer, 785 in PDF) instead of the name header at the top.
@@ -4136,6 +4137,11 @@ namespace A
 
 		private void OG_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
+			if (this.showWatermark)
+			{
+				VHJ.S -= new VHJ.CHJ(this.DrawWatermark);
+			}
+			GHJ.AS = false;
 			TaxReturn.CK();
 		}
 
