@@ -63,7 +63,7 @@ namespace A
 
 		private void ApplyLanguageTexts()
 		{
-			createNewButton.Text = "Browse";
+			createNewButton.Text = "Create New";
 			browseButton.Text = "Browse";
 			passwordLabel.Text = "Choose file to open";
 			fileNameLabel.Text = "Save As filename";
