@@ -79,7 +79,7 @@ namespace A
 
 		private void OnProgressChange1(object sender, int amount)
 		{
-			progressBar1.Value=amount%100;
+			progressBar1.Value=Math.Min(amount%100, progressBar1.Maximum);
 		}
 		private void OnProgressChange2(object sender, int amount)
 		{
