@@ -303,11 +303,11 @@ namespace A
 		}
 		void OnBaseAmountLeave(object sender, EventArgs e)
 		{
-			if (txtBaseAmount.Text.IndexOf("@") == -1) txtBaseAmount.Text += "|USD";
+			if (txtBaseAmount.Text.IndexOf("|USD") == -1) txtBaseAmount.Text += "|USD";
 		}
 		void OnRateLeave(object sender, EventArgs e)
 		{
-			if (txtRate.Text.IndexOf("@") == -1) txtRate.Text += "|USD";
+			if (txtRate.Text.IndexOf("|USD") != -1) txtRate.Text = txtRate.Text.Replace("|USD", "");
 		}
 
 		void OnExcludeChanged(object sender, EventArgs e)
