@@ -82,8 +82,8 @@ namespace A
 				if(excess>FI)		excess=FI;
 				total-=excess*0.15;
 			}
-			income=V.RS-firstIncome;
-			if(E&&income>WZ.CS)
+			income=V.RS+firstIncome;
+			if(P&&income>WZ.CS)
 			{	double excess=income-WZ.CS;
 				if(income>WZ.VS)	excess=FI;
 				if(excess>FI)		excess=FI;
@@ -96,9 +96,9 @@ namespace A
 			double fraction=0.50;
 			try
 			{P=firstReturn.GU()>=65&&!ignoreAge;	E=secondReturn.GU()>=65&&!ignoreAge;
-			if(P&&P)
+			if(P&&E)
 					FI=WZ.ZS;
-			else	if(P||P)
+			else	if(P||E)
 					FI=WZ.BS;
 			// Dividing by 0.15 turns a cap on the amount recovered into a cap on excess income.
 			// For example, a cap of 1500 gives FI = 10000.
