@@ -196,7 +196,7 @@ namespace A
 							dataGridViewRow.Cells[OZ.R(150404)].Value = user.S;
 							dataGridViewRow.Cells[OZ.R(150415)].Value = user.U;
 							dataGridViewRow.Cells[OZ.R(27098)].Value = user.N;
-							dataGridViewRow.Cells[OZ.R(426934)].Value = ((user.K.Length > 8) ? OZ.R(10859) : OZ.R(10866));
+							dataGridViewRow.Cells[OZ.R(426934)].Value = ((user.K.Length > 0) ? OZ.R(10859) : OZ.R(10866));
 						}
 					}
 				}
