@@ -116,6 +116,9 @@ namespace A
 			this.thirdAmountTextBox.Size = new Size(120, 22);
 			this.thirdAmountTextBox.TabIndex = 9;
 			this.thirdAmountTextBox.TextAlign = HorizontalAlignment.Right;
+			this.thirdAmountTextBox.TextChanged += new EventHandler(this.AmountTextBox_TextChanged);
+			this.thirdAmountTextBox.KeyPress += new KeyPressEventHandler(this.AmountTextBox_KeyPress);
+			this.thirdAmountTextBox.Leave += new EventHandler(this.AmountTextBox_Leave);
 			this.smallAmountTextBox.BackColor = Color.FromArgb(255, 247, 135);
 			this.smallAmountTextBox.ForeColor = Color.Black;
 			this.smallAmountTextBox.BorderStyle = BorderStyle.FixedSingle;
