@@ -96,6 +96,7 @@ namespace A
         {
             if(disposing)
             {
+                JL.RI -= new JL.EW(updateYear);
                 if (components != null) 
                 {
                     components.Dispose();
