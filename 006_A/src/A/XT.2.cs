@@ -232,6 +232,7 @@ namespace A
                 if (list.Count == 1)
                 {
                     string mTid = "";
+                    XmlNodeList receipt = list;
 
                     // need to concatenate together the split field
                     list = doc.GetElementsByTagName(OZ.R(357679));
@@ -265,7 +266,7 @@ namespace A
                     string timeStr = now.ToShortDateString() + OZ.R(5954) + now.ToShortTimeString();
                     mTid = mTid + OZ.R(357982) + timeStr;
                     // delegate this for further formatting
-                    return YN(list, mTid, null);
+                    return YN(receipt, mTid, null);
                 }
             }
             // check for online federal
