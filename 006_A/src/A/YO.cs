@@ -74,16 +74,17 @@ namespace A
 				return;
 			}
 
-			ZH dialog = new ZH(data.PI[index].K, data.PI[index].U, data.PI[index].T);
+			GA entry = (GA) paymentsList.Items[index].Tag;
+			ZH dialog = new ZH(entry.K, entry.U, entry.T);
 			DialogResult result = dialog.ShowDialog(this);
 
 			if(dialog.DialogResult == DialogResult.OK)
 			{
 				// Results map B to K, Z to U and D to T, matching the K, U, T order of the
 				// constructor arguments.
-				data.PI[index].K = dialog.B;
-				data.PI[index].U = dialog.Z;
-				data.PI[index].T = dialog.D;
+				entry.K = dialog.B;
+				entry.U = dialog.Z;
+				entry.T = dialog.D;
 				FillList();
 				changed = true;
 			}
@@ -103,7 +104,7 @@ namespace A
 				return;
 			}
 
-			data.PI[index].N();
+			((GA) paymentsList.Items[index].Tag).N();
 			paymentsList.Items.RemoveAt(index);
 
 			changed = true;
@@ -145,6 +146,7 @@ namespace A
 					text[1] = data.PI[index].K;
 					text[2] = (data.PI[index].T != 0? System.Convert.ToString(data.PI[index].T): "");
 					System.Windows.Forms.ListViewItem item = paymentsList.Items.Add(new System.Windows.Forms.ListViewItem(text));
+					item.Tag = data.PI[index];
 				}
 			}
 			// Clear drops the selection, so both buttons stay disabled until a row is picked.
@@ -217,7 +219,7 @@ namespace A
 			changeButton.Size = new System.Drawing.Size(75, 23);
 			changeButton.TabIndex = 14;
 			changeButton.Text = "Изменить";
-			changeButton.Click += new System.EventHandler(RemovePayment_Click);
+			changeButton.Click += new System.EventHandler(EditPayment_Click);
 			// 
 			// DeleteBT
 			// 
@@ -227,7 +229,7 @@ namespace A
 			deleteButton.Size = new System.Drawing.Size(75, 23);
 			deleteButton.TabIndex = 13;
 			deleteButton.Text = "Удалить";
-			deleteButton.Click += new System.EventHandler(EditPayment_Click);
+			deleteButton.Click += new System.EventHandler(RemovePayment_Click);
 			// 
 			// AddBT
 			// 
