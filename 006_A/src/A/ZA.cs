@@ -183,7 +183,7 @@ namespace A
 				MS command = SQLComm.KI();
 				// The column is picked from two fixed names, and the node name goes in only as a
 				// parameter.
-				command.CommandText="SELECT longname FROM noi_code WHERE "+(qualifier==VFR.English?"long":"short")+"name=@name";
+				command.CommandText="SELECT "+(qualifier==VFR.English?"long":"short")+"name FROM noi_code WHERE code_num=@name";
 				System.Data.Common.DbParameter parameter=command.CreateParameter();
 				parameter.ParameterName="@name";
 				parameter.Value=datname;
