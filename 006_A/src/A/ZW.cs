@@ -20,8 +20,8 @@ namespace A {
 
 		/// <summary>
 		/// The type of W decides the behaviour: a StringCollection is only listed, while an
-		/// ArrayList also hooks OldRuleDocs. Any other type leaves the list empty, and each
-		/// ArrayList call adds the handler again.
+		/// ArrayList also hooks OldRuleDocs. Any other type leaves the list empty, and repeated
+		/// ArrayList calls keep the handler hooked only once.
 		/// </summary>
 		public void K(WFR rCh) { SetFile(rCh); }
 
@@ -31,6 +31,7 @@ namespace A {
 				m_tlWord.R(m_fLocal.W as System.Collections.Specialized.StringCollection);
 			}
 			else if(m_fLocal.W is System.Collections.ArrayList) {
+				m_tlWord.S -= new GL.HL(OldRuleDocs);
 				m_tlWord.S += new GL.HL(OldRuleDocs);
 				m_tlWord.R(m_fLocal.W as System.Collections.ArrayList);
 			}
