@@ -236,10 +236,10 @@ namespace A
                 // row is topColor and the last is bottomColor. With Height 5, top R 200 and bottom
                 // R 100, row 1 gets 100 + 3 * 100 / 4 = 175. Multiplying before dividing keeps
                 // integer truncation to one step per channel.
-                comA = bottomColor.A + ((bounds.Height - 1) - level) * (topColor.A - bottomColor.A) / (bounds.Height - 1);
-                comR = bottomColor.R + ((bounds.Height - 1) - level) * (topColor.R - bottomColor.R) / (bounds.Height - 1);
-                comG = bottomColor.G + ((bounds.Height - 1) - level) * (topColor.G - bottomColor.G) / (bounds.Height - 1);
-                comB = bottomColor.B + ((bounds.Height - 1) - level) * (topColor.B - bottomColor.B) / (bounds.Height - 1);
+                comA = bottomColor.A + ((bounds.Height - 1) - level) * (topColor.A - bottomColor.A) / Math.Max(1, bounds.Height - 1);
+                comR = bottomColor.R + ((bounds.Height - 1) - level) * (topColor.R - bottomColor.R) / Math.Max(1, bounds.Height - 1);
+                comG = bottomColor.G + ((bounds.Height - 1) - level) * (topColor.G - bottomColor.G) / Math.Max(1, bounds.Height - 1);
+                comB = bottomColor.B + ((bounds.Height - 1) - level) * (topColor.B - bottomColor.B) / Math.Max(1, bounds.Height - 1);
                 aPen.Color = System.Drawing.Color.FromArgb(comA, comR, comG, comB);
                 graphics.DrawLine(aPen, bounds.Left, bounds.Top + level, bounds.Right - 1, bounds.Top + level);
 
