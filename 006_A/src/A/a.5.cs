@@ -326,6 +326,13 @@ namespace A
             SG sG = new SG(true);
             if (S && !sG.HP())
             {
+                JIR.XS(KI);
+                if (previousId != 0 && previousIndex != -1)
+                {
+                    HJ.JR(previousId);
+                    KI = previousIndex;
+                }
+                sG.Dispose();
                 return;
             }
             DialogResult dialogResult = sG.ShowDialog(this);
@@ -361,8 +368,8 @@ namespace A
             {
                 Cursor = Cursors.WaitCursor;
                 SH();
-                // This stays 0.0 unless a linked return is found. The same value is then stored in
-                // the new return and again in the linked one.
+                // This stays 0.0 unless a linked return is found. The value is then stored in the
+                // new return.
                 double carriedValue = 0.0;
                 if (HJ.IU)
                 {
@@ -378,12 +385,13 @@ namespace A
                         {
                             HJ.GA(OZ.R(5918), OZ.R(57973), returnId);
                         }
-                        XI.E(text, linkedId, FT(true, linkedIndex, false));
+                        WZ linkedEngine = FT(true, linkedIndex, false);
+                        XI.E(text, linkedId, linkedEngine);
                         // This is read after JR(linkedId) and before JR(returnId), so it comes
                         // from the linked return. Moving either JR call changes which return
                         // supplies it.
                         carriedValue = HJ.UK(OZ.R(45220), OZ.R(55526));
-                        B.IFI(true);
+                        linkedEngine.IFI(true);
                         // Forms picked in the wizard are added here to the linked return and below
                         // to the new return.
                         if (extraForms != null)
@@ -444,10 +452,10 @@ namespace A
                 if (HJ.IU)
                 {
                     double currentValue = HJ.UK(OZ.R(45220), OZ.R(55526));
-                    // The value taken from the linked return is written back into it at index
-                    // HJ.SU. Only after the new return has loaded is its own value compared, and
-                    // if the new one is larger, IFI(true) runs on the new engine B.
-                    HJ.GA(HJ.SU, OZ.R(5918), OZ.R(55554), carriedValue);
+                    // The new return's own value, read after it has loaded, goes into the linked
+                    // return's field at index HJ.SU. If it is larger than the value taken from the
+                    // linked return, IFI(true) runs on the new engine B.
+                    HJ.GA(HJ.SU, OZ.R(5918), OZ.R(55554), currentValue);
                     if (currentValue > carriedValue)
                     {
                         B.IFI(true);
