@@ -95,8 +95,7 @@ namespace A {
                     this.KS.SelectedTab = this.TS;
                     this.FU.Checked = false;
                     this.KN(this.IU.Controls[this.AR], null);
-                }
-                if (!i2adselection.CS.Equals(OZ.R(72048)))
+                } else if (!i2adselection.CS.Equals(OZ.R(72048)))
                 {
                     this.FA(i2adselection.CS);
                 }
@@ -878,13 +877,16 @@ namespace A {
        private bool RM()
        {
            String od = this.MI + OZ.R(75539);
+           bool replacing = false;
            try
            {
                   this.HJ.ZU();
                   File.Copy(this.MI, od, true);
+                  replacing = true;
                   File.Delete(this.MI);
                   NFR tempUAState = new NFR(this.MI, this.HJ.OU);
                   tempUAState.XI();
+                  replacing = false;
                   this.HJ.PU(tempUAState);
                   if (this.HJ.IU)
                   {
@@ -900,9 +902,9 @@ namespace A {
            }
            catch (Exception)
            {
-               // The backup is copied back only when the original is already gone. An original
-               // that still exists is left as it is.
-               if (!File.Exists(this.MI))
+               // The backup is copied back only when the new file was not fully written. A file
+               // that was already rewritten is left as it is.
+               if (replacing)
                {
                    if (File.Exists(od))
                    {
@@ -1030,7 +1032,7 @@ namespace A {
 
                 if (sd != null &&  Directory.Exists(sd))
                 {
-                    ff = sd + file;
+                    ff = Path.Combine(sd, file);
                 }
 
                 return ff;
