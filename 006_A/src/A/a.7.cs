@@ -610,6 +610,7 @@ namespace A
             this.Text = OZ.R(64083);
             this.Load += new System.EventHandler(this.SO);
             this.KS.ResumeLayout(false);
+            this.JS.ResumeLayout(false);
             this.HS.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.MS)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.OS)).EndInit();
