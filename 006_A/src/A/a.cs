@@ -317,7 +317,7 @@ namespace A {
                 // QJ is async void, so this task finishes at QJ's first await. Anything QJ does
                 // afterwards is not tracked by updateTask.
                 var updateTask = new Task(QJ);
-                updateTask.Start();
+                updateTask.RunSynchronously();
             }
             catch (Exception) {
             }
@@ -828,10 +828,11 @@ namespace A {
                         var partnerId = Convert.ToInt32(HJ.MK(partnerIndex, OZ.R(5918), OZ.R(27098)));
                         HJ.JR(partnerId);
                         HJ.PI = mode;
-                        XI.E(partnerName, partnerId, FT(true, partnerIndex, false));
+                        var partnerEngine = FT(true, partnerIndex, false);
+                        XI.E(partnerName, partnerId, partnerEngine);
                         carriedAmount = HJ.UK(OZ.R(45220), OZ.R(55526));
-                        B.IFI(true);
-                        B.LMI = true;
+                        partnerEngine.IFI(true);
+                        partnerEngine.LMI = true;
                         if (JL.XI) {
                             DI?.PK(OZ.R(55541));
                         }
@@ -881,10 +882,10 @@ namespace A {
 
                     if (HJ.IU) {
                         // The main return's amount is read after the update, and the partner gets
-                        // the carried value written back. For example, carried 1200 and current
+                        // it in its spouse field. For example, carried 1200 and current
                         // 1500 makes B.IFI(true) run; 1200 against 1200 does not.
                         var currentAmount = HJ.UK(OZ.R(45220), OZ.R(55526));
-                        HJ.GA(HJ.SU, OZ.R(5918), OZ.R(55554), carriedAmount);
+                        HJ.GA(HJ.SU, OZ.R(5918), OZ.R(55554), currentAmount);
                         if (currentAmount > carriedAmount) {
                             B.IFI(true);
                         }
