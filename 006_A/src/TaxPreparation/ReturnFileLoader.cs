@@ -350,6 +350,7 @@ namespace TaxPreparation
 										file = new ReturnFile(fileName, password);
 										file.Open();
 										notOpened = false;
+										header = file.Header;
 									}
 									catch (Exception promptError)
 									{
@@ -764,7 +765,7 @@ namespace TaxPreparation
 				if (Return.HasSpouse)
 				{
 					double amount = Return.GetAmount(StringTable.Get(45220), StringTable.Get(55526));
-					Return.SetValue(Return.SpouseIndex, StringTable.Get(5918), StringTable.Get(55554), spouseAmount);
+					Return.SetValue(Return.SpouseIndex, StringTable.Get(5918), StringTable.Get(55554), amount);
 					// Forms are marked modified only when the primary's recalculated amount
 					// exceeds the captured spouse amount.
 					if (amount > spouseAmount)
