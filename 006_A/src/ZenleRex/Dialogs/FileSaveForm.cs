@@ -274,7 +274,7 @@ namespace ZenleRex.Dialogs
             {
                 string nextNumber = AppGlobals.DataStore.GetValue(StringTable.Get(5918), StringTable.Get(27098)).ToString();
                 // Keeps the characters after the fifth. For example, 12345678 contributes 678.
-                string arg1 = StringTable.Get(278965) + nextNumber.Substring(5);
+                string arg1 = StringTable.Get(278965) + ((nextNumber.Length >= 5) ? nextNumber.Substring(5) : "");
                 AppGlobals.DataStore.SetValue(StringTable.Get(36816), StringTable.Get(424203), arg1);
             }
             if (myForm.radioButton1.Checked)
