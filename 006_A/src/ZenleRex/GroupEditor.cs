@@ -223,6 +223,7 @@ namespace ZenleRex
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
