@@ -454,7 +454,7 @@ namespace ZenleRex
 
 			for(int t=0;t<TaxTypes.TaxList.Length;t++)
 			{
-				if(TaxTypes.TaxList[t].CanBeDisabled)
+				if(TaxTypes.TaxList[t]!=null && TaxTypes.TaxList[t].CanBeDisabled)
 				{
 					// The search stops at the first matching entry, so among duplicates only the
 					// first one's flag is updated. If nothing matches, the item stays where it is.
@@ -544,7 +544,7 @@ namespace ZenleRex
 
 			for(int t=0;t<TaxTypes.TaxList.Length;t++)
 			{
-				if(TaxTypes.TaxList[t].CanBeDisabled)
+				if(TaxTypes.TaxList[t]!=null && TaxTypes.TaxList[t].CanBeDisabled)
 				{
 					if(TickerCompare(listViewOut.Items[i],TaxTypes.TaxList[t]))
 					{
