@@ -478,6 +478,7 @@ namespace ZenleRex
 			{
 				int itemNum = uir.NK(dtSpouse, i);
 				W rfd = new W();
+				slipadded = false;
 
 				for (int j = 1; j < Doc.GetLength(0); j++)
 				{
