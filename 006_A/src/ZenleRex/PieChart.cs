@@ -48,7 +48,7 @@ namespace ZenleRex
 				{
 					startAngle += sweeps[index - 1];
 				}
-				brush.Color = Color.FromArgb(Colors[index, 0], Colors[index, 1], Colors[index, 2]);
+				brush.Color = Color.FromArgb(Colors[index % Colors.GetLength(0), 0], Colors[index % Colors.GetLength(0), 1], Colors[index % Colors.GetLength(0), 2]);
 
 				double angle = (startAngle + (int)(sweep * 0.5)) % 360 * 3.14 / 180.0;
 				int offsetX = (int)(30.0 * Math.Cos(angle));
