@@ -518,6 +518,12 @@ namespace ZenleRex
             // This starts from the stored flags, not zero, so bits owned by the Forms page (the
             // Option flags) survive this save.
             uint flags = (uint)te.GetItemDoubleData("Abstract", "FormFlags");
+            flags &= ~(FormFlag.Schedule0 | FormFlag.Schedule1 | FormFlag.Schedule2 | FormFlag.Schedule3 |
+                       FormFlag.Schedule4 | FormFlag.Schedule5 | FormFlag.Schedule6 | FormFlag.Schedule7 |
+                       FormFlag.Schedule8 | FormFlag.Schedule9 | FormFlag.Schedule10 | FormFlag.Schedule11 |
+                       FormFlag.Schedule12 | FormFlag.Schedule13 | FormFlag.Schedule14 | FormFlag.Schedule15 |
+                       FormFlag.Form0 | FormFlag.Form1 | FormFlag.Form2 | FormFlag.Form3 | FormFlag.Form4 |
+                       FormFlag.Form5 | FormFlag.Form6 | FormFlag.Form7 | FormFlag.Form8 | FormFlag.Form9);
             flags |= checkedListBoxSchedules.GetItemChecked(0) ? FormFlag.Schedule0 : 0u;
             flags |= checkedListBoxSchedules.GetItemChecked(1) ? FormFlag.Schedule1 : 0u;
             flags |= checkedListBoxSchedules.GetItemChecked(2) ? FormFlag.Schedule2 : 0u;
@@ -617,6 +623,8 @@ namespace ZenleRex
             // Starting from the stored flags keeps the Schedule and Form bits written by the
             // Schedules page.
             uint flags = (uint)te.GetItemDoubleData("Abstract", "FormFlags");
+            flags &= ~(FormFlag.Option1 | FormFlag.Option2 | FormFlag.Option3 |
+                       FormFlag.Option4 | FormFlag.Option5 | FormFlag.Option6);
             flags |= checkBoxOption1.Checked ? FormFlag.Option1 : 0u;
             flags |= checkBoxOption3.Checked ? FormFlag.Option3 : 0u;
             flags |= checkBoxOption2.Checked ? FormFlag.Option2 : 0u;
