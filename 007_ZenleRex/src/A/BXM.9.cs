@@ -126,9 +126,9 @@ namespace A
                 {
                     string dateText = QMX(KBH.Z(927), KBH.Z(8217));
                     // Substring(4, 2) and Substring(6, 2) need at least 8 characters of digits. A
-                    // shorter or empty date throws here instead of being skipped.
-                    int month = Convert.ToInt32(dateText.Substring(4, 2));
-                    int day = Convert.ToInt32(dateText.Substring(6, 2));
+                    // shorter or empty date is skipped.
+                    int month = dateText.Length >= 8 ? Convert.ToInt32(dateText.Substring(4, 2)) : 0;
+                    int day = dateText.Length >= 8 ? Convert.ToInt32(dateText.Substring(6, 2)) : 0;
                     if (month == 1 && day == 1)
                     {
                         stringCollection.Add(GSB.S(WSB.EFILE_BANKRUP_JAN1));
