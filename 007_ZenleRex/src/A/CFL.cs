@@ -464,7 +464,7 @@ namespace A
             D.MY = ZVY(D.QY, D.NY);
             if (D.HY > 1250)
             {
-                D.HY = 0;
+                D.HY = 1250;
             }
             D.VC = D.HY + D.CC;
             D.WC = T.P;
@@ -482,7 +482,7 @@ namespace A
             D.YF = D.AY + D.HC + D.IF;
             T.XY = D.YF;
             rest = D.QY - D.NY;
-            D.XC = rest;
+            D.MY = rest;
             if (!Z.WA)
             {
                 if (D.DY > rest) {
