@@ -541,7 +541,7 @@ namespace A
                 }
             }
 
-            worksheet.VC = limit + E.CC;
+            worksheet.VC = limit;
 
             bool hasElection = OVY(worksheet, "UserT778Received") || OVY(worksheet, "UserT778NonResident") || OVY(worksheet, "UserT778Reversed") || OVY(worksheet, "UserT778Relief") || OVY(worksheet, "UserT778Level2") || OVY(worksheet, JVL.V(15599));
 
@@ -612,10 +612,15 @@ namespace A
                         // Only the first four characters are read here. Unlike AUY, the length is
                         // not required to be 8.
                         if (birthDate.Length > 0) {
-                            // This conversion has no local try. A non-numeric year throws to the
-                            // outer catch, which ends the whole dependant loop and keeps whatever
-                            // counts and sums were already added.
-                            int birthYear = Convert.ToInt32(birthDate.Substring(0, 4));
+                            // A birth date too short or with a non-numeric year leaves this
+                            // dependant uncounted, and the loop goes on to the later dependants.
+                            int birthYear;
+                            try {
+                                birthYear = Convert.ToInt32(birthDate.Substring(0, 4));
+                            }
+                            catch (Exception) {
+                                continue;
+                            }
                             int age = XAL.A - birthYear;
                             // A birth year after XAL.A gives a negative age. Such a dependant
                             // skips the "o" test and falls into the age-6-or-under bucket.
@@ -782,8 +787,7 @@ namespace A
                     worksheet.FC = ZVY(worksheet.E, worksheet.CY);
                 }
 
-                // WC is two thirds of VC. VC is the limit with E.CC added a second time, at line
-                // 508.
+                // WC is two thirds of VC, the limit.
                 worksheet.WC = NVY(worksheet.VC, 2.0 / 3.0);
 
                 if (useAlternate)
