@@ -349,6 +349,7 @@ namespace A
 			else
 			{
 				RVY(JVL.V(5729), JVL.V(13613), 0.0);
+				total += trustAmount;
 				RVY(JVL.V(5729), JVL.V(7616), trustAmount);
 			}
 			total += BAY(Z.PA.UserT1Line115, JVL.V(4641));
