@@ -206,10 +206,9 @@ namespace A
                                             // first separator found from position 20 onward, e.g.
                                             // a 30-character name with a separator at 22 gives 22
                                             // characters on the first line and 8 on the second.
-                                            // With no separator there, IndexOf returns -1,
-                                            // Substring throws, and the catch leaves the row to be
-                                            // cleared below.
-                                            if (Occ.Length > 25)
+                                            // With no separator there, the name stays whole on
+                                            // the first line.
+                                            if (Occ.Length > 25 && Occ.IndexOf(JVL.V(224), 20) >= 0)
                                             {
 
                                                 int iSpace;
@@ -225,6 +224,7 @@ namespace A
                                             else
                                             {
                                                 FS5.O = Occ;
+                                                FS5.YY = "";
                                             }
                                         }
                                     }
@@ -409,7 +409,7 @@ namespace A
 
                                                     string Occ = DIDep.OC() ? JVL.V(208) : DIDep.B;
 
-                                                    if (Occ.Length > 25)
+                                                    if (Occ.Length > 25 && Occ.IndexOf(JVL.V(224), 20) >= 0)
                                                     {
 
                                                         int iSpace;
@@ -425,6 +425,7 @@ namespace A
                                                     else
                                                     {
                                                         SDep.K = Occ;
+                                                        SDep.S = "";
                                                     }
 
                                                     // OY is set to the 513 value, so on the next first
@@ -512,7 +513,7 @@ namespace A
                                     DPendant = YF;
                                 }
 
-                                if (iPWS < 3)
+                                if (iPWS < 3 && iPWS < Z.PA.PWS.Rows.Count)
                                 {
                                     GMV PWS = Z.PA.PWS.Rows[iPWS] as GMV;
 
@@ -551,7 +552,7 @@ namespace A
                                         PEXCred = VY.OC;
                                     }
 
-                                    if (iPWS < 3)
+                                    if (iPWS < 3 && iPWS < Z.PA.PWS.Rows.Count)
                                     {
                                         ((GMV)Z.PA.PWS.Rows[iPWS]).MC = PEXCred;
                                     }
@@ -852,7 +853,7 @@ namespace A
                 string sDate = Z.OV(Z.PA.UserInfo, JVL.V(14394));
                 int iMonth = Convert.ToInt32(sDate.Substring(4, 2));
                 int iDay = Convert.ToInt32(sDate.Substring(6, 2));
-                DateTime dtBirthday = new DateTime(XAL.A, iMonth, iDay);
+                DateTime dtBirthday = new DateTime(XAL.A, iMonth, Math.Min(iDay, DateTime.DaysInMonth(XAL.A, iMonth)));
                 if (dtBirthday <= new DateTime(XAL.A, 6, 30))
                 {
                     d8 = false;
