@@ -210,9 +210,9 @@ namespace A
     {
       QDV fs13Row = Z.PA.FS13.Rows[N] as QDV;
       JIW t2204Row = Z.PA.UserT2204.Rows[N] as JIW;
-      // The EC check comes before any use of the two rows, so a missing row is not read on this
-      // path.
-      if (EC)
+      // The EC check comes before any use of the two rows. A missing FS13 row ends the pass, and
+      // a missing T2204 row counts as no amount.
+      if (EC || fs13Row == null)
       {
         return;
       }
@@ -244,7 +244,7 @@ namespace A
       // The variable amount is reused here. From this point it holds the rate-dependent ceiling,
       // no longer the income sum stored in W.
       amount = useAltRates ? WA : AA;
-      if (t2204Row.FY > amount)
+      if (t2204Row != null && t2204Row.FY > amount)
       {
         fs13Row.N = 0.0;
         fs13Row.E = 0.0;
@@ -463,9 +463,9 @@ namespace A
       {
         D.EA = WF;
       }
-      // This reads Q before it is reassigned from K at the line that sets Q = K. It therefore sees
-      // the Q value this row held on entry.
-      if (fs10Row.Q < 2000.0)
+      // This reads K, the value that Q is set from at the line that sets Q = K, so it sees the
+      // amount computed in this run.
+      if (fs10Row.K < 2000.0)
       {
         D.NA = 0.0;
       }
@@ -1079,9 +1079,8 @@ namespace A
               {
                 taxAmount += ZVY((double)row[JVL.V(3774)], reduction);
               }
-              // This reads column 3774 without a null check. On a null value the cast throws, and
-              // the catch skips the rest of this row.
-              if (EAY(taxAmount, 0.0) && !EAY(grossAmount, 0.0) && EAY((double)row[JVL.V(3774)], 0.0))
+              // An empty column 3774 is treated as zero here.
+              if (EAY(taxAmount, 0.0) && !EAY(grossAmount, 0.0) && (row.IsNull(JVL.V(3774)) || EAY((double)row[JVL.V(3774)], 0.0)))
               {
                 CC = JVL.V(14796) + lineNumber.ToString() + JVL.V(1919);
               }
