@@ -931,9 +931,8 @@ namespace A
                     amount = record.N;
                 }
 
-                // positive is overwritten on every row, so it reflects alternating rows, not any
-                // row.
-                positive = !positive && amount > 1d;
+                // positive is latched, so it reflects whether any row had an amount above 1.
+                positive = positive || amount > 1d;
 
                 if (NAY(amount) && !alwaysStop)
                 {
