@@ -62,7 +62,7 @@ namespace A
                             {
                                 if (text.StartsWith(JVL.V(489)) || text.StartsWith(JVL.V(22076)))
                                 {
-                                    text += (JVL.V(208) + text);
+                                    text = (JVL.V(208) + text);
                                 }
                             }
                             entry.TP224 = text;
@@ -80,7 +80,7 @@ namespace A
         }
         /// <summary>
         /// Counts childcare rows with a non-blank name and an amount that passes RAY. The amount is
-        /// read from the column given by JVL.V(22120).
+        /// read from the column given by JVL.V(22138).
         /// </summary>
         private int TNY
         {
@@ -90,7 +90,7 @@ namespace A
                 for (int rowCount = Z.WV(JVL.V(22090)), row = 0; row < rowCount; row++)
                 {
                     var name = Z.OV(JVL.V(22090), JVL.V(22109), row);
-                    var amount = BAY(JVL.V(22090), JVL.V(22120), row);
+                    var amount = BAY(JVL.V(22090), JVL.V(22138), row);
                     if (name.Trim().Length != 0)
                     {
                         if (RAY(amount))
