@@ -109,10 +109,6 @@ namespace A
                                     {
                                         montantCount++;
                                     }
-                                    if (RAY(row.YY))
-                                    {
-                                        montantCount++;
-                                    }
                                     if (RAY(row.CY))
                                     {
                                         montantCount++;
