@@ -374,9 +374,13 @@ namespace A
                     text = Z.OV(source, field, (int)row[JVL.V(23567)]);
                     if (text.Length >= 1)
                     {
-                        // This width is used as stored, with no default, so 0 yields an empty
-                        // element and a negative width makes Substring throw.
+                        // This width is used as stored, except that -1 (unset) falls back to 32
+                        // characters, so 0 yields an empty element.
                         int maxLength = (int)row[JVL.V(23583)];
+                        if (maxLength == -1)
+                        {
+                            maxLength = 32;
+                        }
                         XmlNode textNode = V.CreateElement(GLY(row[JVL.V(23461)]));
                         if ((source.Equals(JVL.V(927)) && field.Contains(JVL.V(23590)))
                             || (source.Equals(JVL.V(21754)) && (field.Equals(JVL.V(4973)) || field.Equals(JVL.V(5182)) || field.Equals(JVL.V(3713))))
@@ -404,9 +408,8 @@ namespace A
         /// </summary>
         private void XWY(TP1DDeclarationFormulaire_TP1D C, ZAL A)
         {
-            // The buffer holds at most ten entries; an eleventh selected slip throws
-            // IndexOutOfRangeException.
-            object[] entries = new object[10];
+            // The buffer is sized to hold every slip that the loops below can visit.
+            object[] entries = new object[6 + 6 + 18 + VVL.WT];
             int count = 0;
             byte sequence = 1;
             for (int index = 18; index < 24; index++)
