@@ -839,6 +839,9 @@ namespace A {
 			}
 			for(int row = 0; row < source.Rows.Count; row++) {
 				int index = Z.CW(Z.PA.UserT3, row);
+				if(index == -1) {
+					continue;
+				}
 				if(!OVY(Z.OV(target, JVL.V(4779), index))) {
 					// Unlike the T5 copy, a negative percentage is not raised to zero here, so it
 					// passes through as a negative factor. Only zero or over 100 becomes 1.
