@@ -34,9 +34,10 @@ public partial class FYA : WFL
 		}
 		for (rowIndex = 0; rowIndex < SS.Rows.Count; rowIndex++)
 		{
-			string[] slipColumns = new string[10]
+			string[] slipColumns = new string[11]
 			{
 				JVL.V(23448),
+				JVL.V(24957),
 				JVL.V(24918),
 				JVL.V(23279),
 				JVL.V(23253),
