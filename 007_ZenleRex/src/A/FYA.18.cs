@@ -13,14 +13,14 @@ namespace A
         TaxQCDataRep.IZW izw = (TaxQCDataRep.IZW) this.BK.TP_D276.Rows[0];
         TaxQCDataRep.ORW orw = (TaxQCDataRep.ORW) this.BK.TP_D250.Rows[0];
         TaxQCDataRep.HRW hrw = (TaxQCDataRep.HRW) this.BK.TP_D246.Rows[0];
-        // The total is taken from the row's values before the assignments below overwrite W, L, P,
-        // K and R, so it reflects the previous contents, not the freshly loaded amounts.
-        double total = izw.W + izw.L + izw.P + izw.K + izw.S + izw.Q + izw.B + izw.U + izw.R;
+        // The total is taken from the row's values after the assignments below overwrite W, L, P,
+        // K and R, so it reflects the freshly loaded amounts.
         izw.W = this.SVY(this.BK.RL5, JVL.V(1315));
         izw.L = hrw.P + hrw.E;
         izw.P = hrw.Q;
         izw.K = orw.M;
         izw.R = this.BAY(this.BK.TP_N, JVL.V(25411));
+        double total = izw.W + izw.L + izw.P + izw.K + izw.S + izw.Q + izw.B + izw.U + izw.R;
         // The source code is the position (1 to 9) of the only line with a value, 0 when none has
         // one, and 28 as soon as a second line has a value.
         int source = 0;
@@ -95,7 +95,7 @@ namespace A
         // gets what remains. For example, base 4000 and upper 3000 give upper 3000 and base 2000.
         if (baseAmount + upperAmount + extraAmount > 5000.0)
         {
-          upperAmount = this.ZVY(5000.0, extraAmount);
+          upperAmount = Math.Min(upperAmount, this.ZVY(5000.0, extraAmount));
           baseAmount = this.ZVY(5000.0, extraAmount + upperAmount);
         }
         this.RK.QP = this.EVY(baseAmount, 0.15) + this.EVY(upperAmount, 0.2) + this.EVY(extraAmount, 0.25);
@@ -622,9 +622,9 @@ namespace A
           azw.QY = this.EVY(combined, 0.2);
           if (azw.QY > KK)
             azw.QY = KK;
-          // This split divides by XY + RY; when both are zero the division yields NaN.
-          azw.ZY = this.EVY(azw.QY, azw.XY / combined);
-          azw.NY = this.EVY(azw.QY, azw.RY / combined);
+          // This split divides by XY + RY; when both are zero the parts are zero.
+          azw.ZY = combined == 0.0 ? 0.0 : this.EVY(azw.QY, azw.XY / combined);
+          azw.NY = combined == 0.0 ? 0.0 : this.EVY(azw.QY, azw.RY / combined);
         }
         else
         {
