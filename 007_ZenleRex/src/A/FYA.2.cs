@@ -138,7 +138,7 @@ namespace A
             // These lines are zeroed first so that a branch which skips the age-based part leaves
             // zeros instead of earlier values.
             worksheet.MF = worksheet.TF = worksheet.DF = worksheet.HF = worksheet.OF = worksheet.IA = 0;
-            worksheet.YA = worksheet.CA = worksheet.JF = worksheet.FA = worksheet.AA = worksheet.VA = 0;
+            worksheet.YA = worksheet.CA = worksheet.JF = worksheet.FA = worksheet.AA = worksheet.VA = worksheet.RC = worksheet.IF = 0;
             if (includeSecond)
             {
                 if (!keepEnteredValues)
