@@ -769,8 +769,8 @@ namespace A
             UU = 0;
 
             // Any exception while reading the dependants is swallowed, and the counts gathered so
-            // far are still used. A birth date that doesn't parse in Convert.ToInt32 stops the
-            // loop at that dependant.
+            // far are still used. A dependant whose birth date doesn't parse as a year is
+            // skipped.
             try
             {
                 for (IEnumerator rows = Z.PA.Dependant.Rows.GetEnumerator(); rows.MoveNext(); )
@@ -801,7 +801,10 @@ namespace A
                         // no expenses. The child counts below need expenses as well.
                         if (birthDate.Length != 0)
                         {
-                            birthYear = Convert.ToInt32(birthDate.Substring(0, 4));
+                            if (birthDate.Length < 4 || !Int32.TryParse(birthDate.Substring(0, 4), out birthYear))
+                            {
+                                continue;
+                            }
                             age = XAL.A - birthYear;
 
                             if (age < 18)
