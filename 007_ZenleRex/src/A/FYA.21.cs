@@ -334,7 +334,7 @@ namespace A {
 
       // This flag is set when two neighbouring periods together cover at least a year and both of
       // that pair's coded answers match. Example: 200 + 170 = 370 qualifies.
-      if ((DailyOne + DailyTwo >= 365 && !G.BP() && G.Q.Equals(JVL.V(16626)) && !G.GP() && G.R.Equals(JVL.V(14417))) || (DailyTwo + DailyThr >= 365 && !G.DP() && G.Z.Equals(JVL.V(16626)) && !G.IK() && G.D.Equals(JVL.V(14417)))) {
+      if ((DailyOne + DailyTwo >= 365 && (DailyTwo != 365 && DailyTwo != 366) && !G.BP() && G.Q.Equals(JVL.V(16626)) && !G.GP() && G.R.Equals(JVL.V(14417))) || (DailyTwo + DailyThr >= 365 && !G.DP() && G.Z.Equals(JVL.V(16626)) && !G.IK() && G.D.Equals(JVL.V(14417)))) {
         G.CY = JVL.V(513);
       }
       else { G.CY = ""; }
@@ -694,6 +694,7 @@ namespace A {
               string Tfn = P.B.Replace(JVL.V(21270), "");
               if (Tfn.Length <= 15) {
                 P.U = Tfn;
+                P.R = "";
               } else {
                 P.U = Tfn.Substring(0, 15);
                 if (Tfn.Length > 30) {
