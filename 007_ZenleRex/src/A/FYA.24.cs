@@ -204,7 +204,7 @@ namespace A
 			{
 				ZenleRex.TaxEngine2019.TaxQCDataRep.BZW spouseRowL = UK.TP_L.Rows[N] as ZenleRex.TaxEngine2019.TaxQCDataRep.BZW;
 				ZenleRex.TaxEngine2019.TaxQCDataRep.MRW spouseRowD154 = UK.TP_D154.Rows[0] as ZenleRex.TaxEngine2019.TaxQCDataRep.MRW;
-				rowP.M = ZVY(ZK.EY + ZK.TY, SVY((System.Data.DataTable)EPY.PA.RL1, JVL.V(16635)));
+				rowP.M = ZVY(ZK.EY + System.Math.Max(ZK.TY, 0.0), SVY((System.Data.DataTable)EPY.PA.RL1, JVL.V(16635)));
 				rowP.T = ZK.OY;
 				rowP.O = spouseRowD154.P;
 				rowP.IY = 0.0;
@@ -343,8 +343,9 @@ namespace A
 					EK.WY = ZVY(EK.YY, EK.VY);
 				}
 				EK.LY = EK.N;
-				// The greater of the regular result N and the alternate result WY is kept.
-				if (EK.LY < EK.WY)
+				// When the alternate calculation runs, the greater of the regular result N and the
+				// alternate result WY is kept.
+				if (alternate && EK.LY < EK.WY)
 				{
 					EK.LY = EK.WY;
 				}
@@ -460,7 +461,7 @@ namespace A
 					EK.XC = ZVY(EK.VC, EK.UC);
 				}
 				EK.RC = EK.MY;
-				if (EK.RC < EK.XC)
+				if (alternate && EK.RC < EK.XC)
 				{
 					EK.RC = EK.XC;
 				}
