@@ -285,12 +285,13 @@ namespace A
                     {
                         if (dataRow.K.Length != 0)
                         {
-                            // A name shorter than 18 goes into S whole and Q is not written. A
+                            // A name shorter than 18 goes into S whole and Q is cleared. A
                             // name of exactly 18 goes through the split and, if it has no
                             // separator, gets an empty Q.
                             if (dataRow.K.Length < 18)
                             {
                                 dataRow.S = dataRow.K;
+                                dataRow.Q = string.Empty;
                             }
                             else
                             {
@@ -323,6 +324,7 @@ namespace A
                         if (dataRow.FY.Length < 18)
                         {
                             dataRow.AY = dataRow.FY;
+                            dataRow.VY = string.Empty;
                         }
                         else
                         {
@@ -378,7 +380,7 @@ namespace A
             }
             foreach (TaxQCDataRep.FNW dataRow in BK.TP1029_AE1.Rows)
             {
-                if ((dataRow.V < 10) && (!dataRow.DY() && dataRow.W.Length > 0 && !dataRow.MY()) && dataRow.L.Length > 0)
+                if ((dataRow.V < 10) && (!dataRow.DY() && dataRow.W.Trim().Length > 0 && !dataRow.MY()) && dataRow.L.Trim().Length > 0)
                 {
                     count++;
                 }
@@ -449,10 +451,9 @@ namespace A
                     }
                 }
             }
-            // There is room for 10 entries of each kind. An 11th qualifying row throws
-            // IndexOutOfRangeException.
-            var contractors = new TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_1[10];
-            var merchants = new TP1DDeclarationFormulaire_TP1DTP1D_Commercants_EauxUsées_Formulaire_1[10];
+            // There is room for one entry of each kind per row.
+            var contractors = new TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_1[BK.TP1029_AE1.Rows.Count];
+            var merchants = new TP1DDeclarationFormulaire_TP1DTP1D_Commercants_EauxUsées_Formulaire_1[BK.TP1029_AE1.Rows.Count];
             int contractorCount = 0;
             int merchantCount = 0;
             // A single row can give both a contractor entry (D above 0) and a merchant entry (KY
@@ -466,13 +467,13 @@ namespace A
                 if (dataRow.D > 0.0)
                 {
                     var contractor = new TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_1();
-                    contractor.AE360 = string.Format(JVL.V(3209), dataRow.D);
+                    contractor.AE360 = string.Format(System.Globalization.CultureInfo.InvariantCulture, JVL.V(3209), dataRow.D);
                     // These ...Specified flags follow the XmlSerializer convention: the matching
                     // element is written only when its flag is true.
                     contractor.AE360Specified = true;
                     if (dataRow.E > 0.0)
                     {
-                        contractor.AE350 = string.Format(JVL.V(3209), dataRow.E);
+                        contractor.AE350 = string.Format(System.Globalization.CultureInfo.InvariantCulture, JVL.V(3209), dataRow.E);
                         contractor.AE350Specified = true;
                     }
                     if (!dataRow.YC() && dataRow.K.Length > 2)
@@ -508,11 +509,11 @@ namespace A
                     continue;
                 }
                 var merchant = new TP1DDeclarationFormulaire_TP1DTP1D_Commercants_EauxUsées_Formulaire_1();
-                merchant.AE440 = string.Format(JVL.V(3209), dataRow.KY);
+                merchant.AE440 = string.Format(System.Globalization.CultureInfo.InvariantCulture, JVL.V(3209), dataRow.KY);
                 merchant.AE440Specified = true;
                 if (dataRow.PY > 0.0)
                 {
-                    merchant.AE430 = string.Format(JVL.V(3209), dataRow.PY);
+                    merchant.AE430 = string.Format(System.Globalization.CultureInfo.InvariantCulture, JVL.V(3209), dataRow.PY);
                     merchant.AE430Specified = true;
                 }
                 if (!dataRow.UF() && dataRow.FY.Length > 2)
