@@ -650,15 +650,15 @@ namespace A
 			}
 			// Each entered date whose first four characters differ from XAL.V gets its own
 			// message.
-			if (!row.FW() && row.OY.Length > 1 && !row.OY.Substring(0, 4).Equals(XAL.V))
+			if (!row.FW() && row.OY.Length > 1 && (row.OY.Length < 4 || !row.OY.Substring(0, 4).Equals(XAL.V)))
 			{
 				messages.Add(string.Format(format, row.OY, XAL.V));
 			}
-			if (!row.LW() && row.CC.Length > 1 && !row.CC.Substring(0, 4).Equals(XAL.V))
+			if (!row.LW() && row.CC.Length > 1 && (row.CC.Length < 4 || !row.CC.Substring(0, 4).Equals(XAL.V)))
 			{
 				messages.Add(string.Format(format, row.CC, XAL.V));
 			}
-			if (!row.VW() && row.YC.Length > 1 && !row.YC.Substring(0, 4).Equals(XAL.V))
+			if (!row.VW() && row.YC.Length > 1 && (row.YC.Length < 4 || !row.YC.Substring(0, 4).Equals(XAL.V)))
 			{
 				messages.Add(string.Format(format, row.YC, XAL.V));
 			}
