@@ -264,6 +264,13 @@ namespace A
                         }
                         else if (targetField.Equals(JVL.V(15192)))
                         {
+                            foreach (System.Data.DataRow mapRow in dataTable.Rows)
+                            {
+                                if (((string)mapRow[JVL.V(392158)]).StartsWith(JVL.V(1572)))
+                                {
+                                    Z.AV((string)mapRow[JVL.V(392149)], (string)mapRow[JVL.V(392158)], DM, Z.YW((string)mapRow[JVL.V(392131)], (string)mapRow[JVL.V(392140)], DM));
+                                }
+                            }
                             this.ApplyOwnershipShare();
                         }
                         // Each source field is assumed to map to a single target; any later
@@ -591,9 +598,9 @@ namespace A
             {
                 this.tp1086Row.BA = this.tp1086Row.RY + this.tp1086Row.HY + this.tp1086Row.UC + this.tp1086Row.MC + this.tp1086Row.VF + this.tp1086Row.RF + this.tp1086Row.IA + this.tp1086Row.QA;
             }
-            // tp1086Row is not checked here, so when the extra row exists but the main one does
-            // not, this dereferences null.
-            if (this.tp1086ExtraRow != null)
+            // The supplementary amounts are added only when both the extra row and the main row
+            // exist.
+            if (this.tp1086ExtraRow != null && this.tp1086Row != null)
             {
                 this.tp1086Row.BA += this.tp1086ExtraRow.R + this.tp1086ExtraRow.YY + this.tp1086ExtraRow.SY + this.tp1086ExtraRow.EY + this.tp1086ExtraRow.FC;
             }
@@ -841,7 +848,7 @@ namespace A
                     }
                 }
             }
-            if (this.tp1086ExtraRow != null && RAY(this.tp1086Row.BA))
+            if (this.tp1086ExtraRow != null && this.tp1086Row != null && RAY(this.tp1086Row.BA))
             {
                 if (!this.tp1086ExtraRow.AF() && !this.tp1086ExtraRow.WF())
                 {
