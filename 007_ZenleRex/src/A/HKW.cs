@@ -460,9 +460,8 @@ namespace A
             try
             {
                 double limit;
-                // Unlike the other base amounts, the spouse base is scaled by share times factor,
-                // not by share alone.
-                edits.O = this.NVY(HKW.SpouseBaseAmount, (!this.QKY) ? 1.0 : (share * factor));
+                // Like the other base amounts, the spouse base is scaled by share alone.
+                edits.O = this.NVY(HKW.SpouseBaseAmount, (!this.QKY) ? 1.0 : share);
                 if (this.DVY && this.HV)
                 {
                     edits.IY = this.D.EY;
