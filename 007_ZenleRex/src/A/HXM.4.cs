@@ -871,9 +871,9 @@ using System.Collections.Generic;
             string address = this.A.YO(this.A.XM.Dependant, KBH.Z(14199), row).ToString();
             // An address longer than 25 characters is split into two fields at the separator,
             // which is searched for from position 20 onward.
-            if ((address.Length > 25))
+            int split = (address.Length > 25) ? address.IndexOf(KBH.Z(224), 20, (address.Length - 20)) : -1;
+            if ((split >= 0))
             {
-                int split = address.IndexOf(KBH.Z(224), 20, (address.Length - 20));
                 this.A.NM(KBH.Z(4062), ((prefix + KBH.Z(14208)) + suffix), 0, address.Substring(0, split));
                 this.A.NM(KBH.Z(4062), ((prefix + KBH.Z(14215)) + suffix), 0, address.Substring(split));
             }
@@ -900,9 +900,9 @@ using System.Collections.Generic;
             }
             this.A.NM(KBH.Z(14222), KBH.Z(14250), index, text);
             text = this.A.YO(this.A.XM.Dependant, KBH.Z(14199), row).ToString();
-            if ((text.Length > 25))
+            int split = (text.Length > 25) ? text.IndexOf(KBH.Z(224), 20, (text.Length - 20)) : -1;
+            if ((split >= 0))
             {
-                int split = text.IndexOf(KBH.Z(224), 20, (text.Length - 20));
                 this.A.NM(KBH.Z(14222), KBH.Z(14267), index, text.Substring(0, split));
                 this.A.NM(KBH.Z(14222), KBH.Z(14282), index, text.Substring(split));
             }
