@@ -101,10 +101,10 @@ namespace A
         {
             WJO form13 = A.XM.FS13.Rows[V] as WJO;
             DKB t2204 = A.XM.UserT2204.Rows[V] as DKB;
-            // The guard runs after the two row lookups, but neither row is used before it. The
-            // lookups use a direct cast, so a missing row stays null and is later dereferenced
-            // without a check.
+            // The guard runs after the two row lookups, but neither row is used before it. A
+            // missing form row ends the pass, and a missing T2204 row counts as no amount.
             if (IP == true) return;
+            if (form13 == null) return;
             bool codeMatches = KE.Equals(KBH.Z(1256));
             bool isEnabled = EOX(form13, KBH.Z(5404));
             if (isEnabled == false)
@@ -135,7 +135,7 @@ namespace A
             // here as that limit.
             sum = KM;
             if (codeMatches == false) sum = EZ;
-            if (t2204.ZX > sum)
+            if (t2204 != null && t2204.ZX > sum)
             {
                 form13.V = 0;
                 form13.N = 0;
@@ -335,9 +335,8 @@ namespace A
             form10.IX = GOX(form10.QX, form10.WX);
             C.FM = form10.IX;
             if (C.FM > PZ) C.FM = PZ;
-            // This uses R before it is reassigned below, so the value from the previous pass
-            // decides whether SM is cleared.
-            if (form10.R < 2000)
+            // This uses U, the value R takes below, to decide whether SM is cleared.
+            if (form10.U < 2000)
             {
                 C.SM = 0;
             }
@@ -855,11 +854,9 @@ namespace A
                             {
                                 if (!YMX(amount, 0))
                                 {
-                                    // This reads the column directly, without checking it for
-                                    // null; for a null value the cast throws and the catch below
-                                    // swallows it, so that row is neither flagged nor added to the
-                                    // totals.
-                                    if (YMX((double)row[KBH.Z(3774)], 0))
+                                    // A null column counts as zero, so that row is flagged as
+                                    // well.
+                                    if (row.IsNull(KBH.Z(3774)) || YMX((double)row[KBH.Z(3774)], 0))
                                     {
                                         XP = KBH.Z(14796) + index.ToString() + KBH.Z(1919);
                                     }
