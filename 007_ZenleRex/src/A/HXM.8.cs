@@ -723,9 +723,9 @@ namespace A
 				{
 					disability = slip.V;
 				}
-				// This flips each time rather than accumulating, so it reflects only the last
-				// slips processed.
-				hasDisability = !hasDisability && disability > 1.0;
+				// This stays set once any slip processed so far carries a disability amount
+				// above 1.
+				hasDisability = hasDisability || disability > 1.0;
 				if (LMX(disability) && !eligibleBlind)
 				{
 					disability += amount;
