@@ -552,12 +552,12 @@ namespace A
 		}
 		private void BUX()
 		{
-			ZenleRex.TaxEngine2019.TaxDataRep.JJO credit = this.A.XM.GSTC1.Rows[V] as ZenleRex.TaxEngine2019.TaxDataRep.JJO;
+			ZenleRex.TaxEngine2019.TaxDataRep.CJO credit = this.A.XM.GSTC3.Rows[V] as ZenleRex.TaxEngine2019.TaxDataRep.CJO;
 			if (credit == null)
 			{
 				return;
 			}
-			credit.B = (credit.S = (credit.R = (credit.Q = (credit.W = (credit.L = (credit.V = (credit.N = (credit.C = 0))))))));
+			credit.B = (credit.S = (credit.R = (credit.Q = (credit.W = (credit.L = (credit.V = (credit.D = (credit.C = 0))))))));
 		}
 		/// <summary>
 		/// First two adults get 296 each, and each child adds 155. Two children give 296 + 296 +
@@ -570,8 +570,7 @@ namespace A
 			{
 				return;
 			}
-			// The other tables are cleared first. BUX also clears this same GSTC1 row, so it must
-			// run before the fields below are written.
+			// The other tables are cleared first, before the fields below are written.
 			this.OUX();
 			this.BUX();
 			credit.Z = (credit.M = 296);
@@ -756,7 +755,7 @@ namespace A
 			benefit.M = 6765;
 			benefit.U = 5708;
 			benefit.W = 31711;
-			double maximumBase = 35716;
+			double maximumBase = 68708 - 31711;
 			benefit.C = 68708;
 			benefit.PX = 2886;
 			benefit.ZX = flaggedChildren;
@@ -783,8 +782,8 @@ namespace A
 				benefit.E = (benefit.D = (benefit.N = 0));
 				benefit.Q = familyIncome;
 				benefit.L = this.GOX(benefit.Q, benefit.W);
-				// The first reduction is based on at most 35716 of income above 31711, that is on
-				// incomes up to 67427.
+				// The first reduction is based on at most 36997 of income above 31711, that is on
+				// incomes up to 68708.
 				if (benefit.L > maximumBase)
 				{
 					benefit.L = maximumBase;
