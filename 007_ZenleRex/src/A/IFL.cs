@@ -365,7 +365,7 @@ namespace A
 			{
 				this.instalmentRow.BA = this.instalmentRow.RY + this.instalmentRow.HY + this.instalmentRow.UC + this.instalmentRow.MC + this.instalmentRow.VF + this.instalmentRow.RF + this.instalmentRow.IA + this.instalmentRow.QA;
 			}
-			if (this.instalmentContinuationRow != null)
+			if (this.instalmentRow != null && this.instalmentContinuationRow != null)
 			{
 				this.instalmentRow.BA += this.instalmentContinuationRow.R + this.instalmentContinuationRow.YY + this.instalmentContinuationRow.SY + this.instalmentContinuationRow.EY + this.instalmentContinuationRow.FC;
 			}
@@ -929,7 +929,7 @@ namespace A
 					}
 				}
 			}
-			if (this.instalmentContinuationRow != null && this.RAY(this.instalmentRow.BA))
+			if (this.instalmentRow != null && this.instalmentContinuationRow != null && this.RAY(this.instalmentRow.BA))
 			{
 				if (!this.instalmentContinuationRow.AF() && !this.instalmentContinuationRow.WF())
 				{
