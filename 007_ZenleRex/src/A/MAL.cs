@@ -19,9 +19,11 @@ capitalGainRow = Z . PA . UserCapitalGain . Rows [ N ] as YIW ;
 public void EYC ( )
 {
 double proceeds = 0 , costs = 0 , outlays = 0 , gain = 0 ;
-// With no slips, only RC and GC are reset to zero. ZC and NC keep their earlier values.
+// With no slips, ZC, NC, RC and GC are all reset to zero.
 if ( Z . PA . T5008 == null || Z . PA . T5008 . Rows == null || Z . PA . T5008 . Rows . Count == 0 )
 {
+capitalGainRow . ZC = costs ;
+capitalGainRow . NC = outlays ;
 capitalGainRow . RC = proceeds ;
 capitalGainRow . GC = gain ;
 return ;
