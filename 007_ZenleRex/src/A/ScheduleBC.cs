@@ -270,7 +270,7 @@ namespace A
             // counts are dropped and the stored period fields are cleared.
             if (months1 != -1 && months2 != -1)
             {
-                if (start1 > start2 && start1 < end2 || start2 > start1 && start2 < end1)
+                if (start1 >= start2 && start1 < end2 || start2 > start1 && start2 < end1)
                 {
                     days1 = 0;
                     days2 = 0;
@@ -528,9 +528,8 @@ namespace A
             {
                 part2.NY = 412088;
                 part2.GY = part3.QA;
-                // This block takes its limit minus the running total rather than minus part3.QA,
-                // unlike its neighbours.
-                part2.EY = ZVY(part2.NY, carried);
+                // This block takes its limit minus part3.QA, like its neighbours.
+                part2.EY = ZVY(part2.NY, part2.GY);
                 part2.DY = t2017.U;
                 part2.JY = t2017.YY;
                 part2.MY = part2.DY + part2.JY;
@@ -624,8 +623,8 @@ namespace A
                 part2b.YY = part2b.IY;
                 carried = part2b.YY;
             }
-            // Unlike earlier blocks, these two have no else branch. When skipped, carried keeps
-            // its last value, and part2b.QY keeps whatever it held before.
+            // The second of these two has no else branch. When it is skipped, carried keeps
+            // its last value.
             if (part1.FW() || !part1.CC.StartsWith("1"))
             {
                 part2b.CY = 424126;
@@ -641,6 +640,12 @@ namespace A
                 part2b.SY = carried;
                 part2b.QY = part2b.KY + part2b.SY;
                 carried = part2b.QY;
+            }
+            else
+            {
+                part2b.KY = 0;
+                part2b.SY = carried;
+                part2b.QY = part2b.KY + part2b.SY;
             }
             if (part1.VW() || !part1.FC.StartsWith("1"))
             {
