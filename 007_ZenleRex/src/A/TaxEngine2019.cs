@@ -275,20 +275,28 @@ namespace A
                     dbc.CommandText = s_sql;
                     IDataReader idr = dbc.ExecuteReader();
 
-                    // The stored values replace whatever FilingsValues held before.
-                    A.XM.FilingsValues.Rows.Clear();
-
-                    while (idr.Read())
+                    try
                     {
-                        ZenleRex.TaxEngine2019.TaxDataRep.SJO sDr = A.XM.FilingsValues.S();
+                        // The stored values replace whatever FilingsValues held before.
+                        A.XM.FilingsValues.Rows.Clear();
 
-                        sDr.Z = idr.GetInt32(0);
-                        sDr.M = idr.GetInt32(1);
-                        sDr.O = idr.GetInt32(2);
-                        sDr.B = idr.GetInt32(3);
-                        sDr.U = idr.GetDouble(4);
+                        while (idr.Read())
+                        {
+                            ZenleRex.TaxEngine2019.TaxDataRep.SJO sDr = A.XM.FilingsValues.S();
 
-                        A.XM.FilingsValues.Rows.Add(sDr);
+                            sDr.Z = idr.GetInt32(0);
+                            sDr.M = idr.GetInt32(1);
+                            sDr.O = idr.GetInt32(2);
+                            sDr.B = idr.GetInt32(3);
+                            sDr.U = idr.GetDouble(4);
+
+                            A.XM.FilingsValues.Rows.Add(sDr);
+                        }
+                    }
+                    finally
+                    {
+                        idr.Close();
+                        dbc.Dispose();
                     }
 
                     A.XM.FilingsValues.AcceptChanges();
@@ -608,7 +616,7 @@ namespace A
 
             // The path matches only a direct child of the root. If there is none, a new element is
             // appended to the root.
-            XmlNode node1 = docElement.SelectSingleNode(KBH.Z(10404) + docElement.Name + KBH.Z(10404) + elementName);
+            XmlNode node1 = docElement.SelectSingleNode(KBH.Z(10404) + docElement.Name + KBH.Z(10404) + AHX(elementName));
 
             if (node1 != null)
                 node1.InnerText = value;
@@ -782,7 +790,7 @@ namespace A
 
                 ms = (MemoryStream)sw.BaseStream;
                 // The text is decoded with the same encoding that wrote it.
-                returnData = encoding.GetString(ms.ToArray());
+                returnData = encoding.GetString(ms.ToArray()).TrimStart('\uFEFF');
 
                 if (BMH.WX == DMH.Y)
                 {
