@@ -865,7 +865,7 @@ namespace A
 			DataTable userT4A = A.OM("UserT4A");
 			DataTable rl6 = PS.RL6;
 
-			// First pass: for every RL-6 row linked to a T4E entry, clear code NST_114, but only
+			// First pass: for every RL-6 row linked to a T4E entry, clear codes NST_114 and M_30, but only
 			// where it is non-null. This way, if the T4A box 114 is later removed, no stale value
 			// is left behind by the copy pass below.
 			for (int grsIdx = 0; grsIdx < rl6.Rows.Count; grsIdx++)
@@ -878,6 +878,11 @@ namespace A
 					{
 
 						rl6.Rows[idx]["NST_114"] = 0;
+					}
+
+					if (!rl6.Rows[idx].IsNull(rl6.Columns["M_30"]))
+					{
+						rl6.Rows[idx]["M_30"] = 0;
 					}
 				}
 			}
@@ -933,7 +938,7 @@ namespace A
 						}
 					}
 					foreach (string name in new string[] 
-						{"EMP_111", "EMP_117", "EMP_013", "NST_113", "EMP_115"})
+						{"EMP_111", "EMP_117", "EMP_013", "NST_113", "EMP_115", "NST_115"})
 					{
 						if (rl25index < rl25.Rows.Count)
 						{
@@ -986,8 +991,8 @@ namespace A
 						value = this.A.YO("UserT4PS", "T4PS_32", rl25index);
 						if (value != null)
 						{
-							// NST_115 is written here but was not in the clearing list above, so
-							// an old value stays when T4PS box 32 is null.
+							// NST_115 is written here and is in the clearing list above, so
+							// it stays cleared when T4PS box 32 is null.
 							this.A.NM("RL25", "NST_115", idx, value);
 						}
 					}
