@@ -29,7 +29,7 @@ namespace A {
 			}
 			for (int i = 0; i < ZR.Rows.Count; i++)
 			{
-				string[] columns = new string[] { KBH.Z(23448), KBH.Z(24918), KBH.Z(23279), KBH.Z(23253), KBH.Z(23331), KBH.Z(23344), KBH.Z(24931), KBH.Z(23409), KBH.Z(23383), KBH.Z(24944) };
+				string[] columns = new string[] { KBH.Z(23448), KBH.Z(24957), KBH.Z(24918), KBH.Z(23279), KBH.Z(23253), KBH.Z(23331), KBH.Z(23344), KBH.Z(24931), KBH.Z(23409), KBH.Z(23383), KBH.Z(24944) };
 				rowId = A.VO(ZR, i);
 				foreach (string columnName in columns)
 				{
