@@ -75,7 +75,7 @@ namespace A
                             bool flag4 = text2.StartsWith("00") || text2.StartsWith("99");
                             if (flag4)
                             {
-                                text2 = text2 + "01" + text2;
+                                text2 = "01" + text2;
                             }
                         }
                         Aj.TP224 = text2;
@@ -96,7 +96,7 @@ namespace A
             }
         }
         /// <summary>
-        /// Counts the "TR" rows that have a non-blank column B and an amount in column D accepted
+        /// Counts the "TR" rows that have a non-blank column B and an amount in column E accepted
         /// by IMX.
         /// </summary>
         private int DAX
@@ -108,7 +108,7 @@ namespace A
                 for (int i = 0; i < CountRows; i++)
                 {
                     string Valeur3 = (string)A.GO("TR", "B", i);
-                    double Valeur4 = FMX("TR", "D", i);
+                    double Valeur4 = FMX("TR", "E", i);
                     bool flag = Valeur3.Trim().Length != 0 && IMX(Valeur4);
                     if (flag)
                     {
