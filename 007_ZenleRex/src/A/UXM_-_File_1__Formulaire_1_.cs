@@ -330,7 +330,7 @@ namespace A
             }
             foreach (TaxQCDataRep.BAB BuildingUnit in this.PS.TP1029_AE1.Rows)
             {
-                if (BuildingUnit.Z < 10 && !BuildingUnit.JX() && !BuildingUnit.CX() && BuildingUnit.M.Length > 0 && BuildingUnit.O.Length > 0)
+                if (BuildingUnit.Z < 10 && !BuildingUnit.JX() && !BuildingUnit.CX() && BuildingUnit.M.Trim().Length > 0 && BuildingUnit.O.Trim().Length > 0)
                     formCount++;
             }
             if (formCount != 0)
@@ -421,10 +421,10 @@ namespace A
                     }
                 }
             }
-            // These buffers hold 10 entries each. An eleventh contractor or merchant row with an
-            // amount would throw IndexOutOfRangeException.
-            TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_1[] entrepSvcOption = new TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_1[10];
-            TP1DDeclarationFormulaire_TP1DTP1D_Commercants_EauxUsées_Formulaire_1[] commSvcOption = new TP1DDeclarationFormulaire_TP1DTP1D_Commercants_EauxUsées_Formulaire_1[10];
+            // These buffers hold one entry per unit row each, since a row adds at most one
+            // contractor and one merchant entry.
+            TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_1[] entrepSvcOption = new TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_1[this.PS.TP1029_AE1.Rows.Count];
+            TP1DDeclarationFormulaire_TP1DTP1D_Commercants_EauxUsées_Formulaire_1[] commSvcOption = new TP1DDeclarationFormulaire_TP1DTP1D_Commercants_EauxUsées_Formulaire_1[this.PS.TP1029_AE1.Rows.Count];
             formEntiCount = 0;
             formComCount = 0;
             foreach (TaxQCDataRep.BAB BuildingUnit in this.PS.TP1029_AE1.Rows)
