@@ -214,9 +214,9 @@ namespace A
         code = this.form.XA;
       if (code.Length == 8)
         code = code.Substring(0, 4);
-      // Unlike the first block, useAmount starts from NAY(HA) rather than !NAY(TA). The branch
-      // below tests NAY(HA) without negation.
-      useAmount = NAY(this.form.HA);
+      // As in the first block, useAmount starts from !NAY(HA), and the branch below tests
+      // !NAY(HA) as well.
+      useAmount = !NAY(this.form.HA);
 
       if (!keepEntered)
       {
@@ -224,7 +224,7 @@ namespace A
 
         if (code.Equals(XAL.V))
         {
-          if (NAY(this.form.HA))
+          if (!NAY(this.form.HA))
           {
             useAmount = true;
             this.form.AV = this.form.HA * 0.5;
@@ -249,7 +249,7 @@ namespace A
       else
         this.form.BV = ZVY(this.form.DA, this.form.PV);
       // Third block follows the same pattern using OA, CV, JA and KV.
-      useAmount = NAY(this.form.OA);
+      useAmount = !NAY(this.form.OA);
       code = "";
 
       if (!this.form.HU())
@@ -262,7 +262,7 @@ namespace A
 
         if (code.Equals(XAL.V))
         {
-          if (NAY(this.form.OA))
+          if (!NAY(this.form.OA))
           {
             useAmount = true;
             this.form.VV = this.form.OA * 0.5;
