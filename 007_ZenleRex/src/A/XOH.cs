@@ -20,10 +20,11 @@ namespace A
       double dTotalCommissions = 0;
       double dTotalNetProceeds = 0;
 
-      // With no T5008 rows, only the gain and net-proceeds totals are reset to zero; the other
-      // totals keep their previous values.
+      // With no T5008 rows, all the totals are reset to zero.
       if (A.XM.T5008 == null || A.XM.T5008.Rows == null || A.XM.T5008.Rows.Count == 0)
       {
+        rZKB.FP = dTotalEER;
+        rZKB.QP = dTotalCommissions;
         rZKB.RP = dTotalGLA;
         rZKB.WP = dTotalNetProceeds;
         return;
