@@ -821,7 +821,7 @@ namespace A
                     dov.P = "";
                     dov.L = "";
                     dov.K = "";
-                    dov.S = 0.0;
+                    dov.S = (dov.Q = 0.0);
                 }
             }
             int num = 0;
