@@ -1080,12 +1080,12 @@ namespace A
                     schedule.K = PY.OF;
                     schedule.S = RCY();
 
-                    // Below LY.Z the result is EY.QY + EY.UY. Above it, EY.UY is added twice: once
-                    // inside pensionAmount and again on the line after.
+                    // Below LY.Z the result is EY.QY + EY.UY. Above it, PY.FV is scaled back to an
+                    // amount and EY.UY is added once, on the line after.
                     double pensionAmount = EY.QY;
                     if (pensionAmount > LY.Z)
                     {
-                        pensionAmount = NVY(PY.FV, 9.523809523809524) + EY.UY;
+                        pensionAmount = NVY(PY.FV, 9.523809523809524);
                     }
                     schedule.B = pensionAmount + EY.UY;
 
