@@ -1252,9 +1252,8 @@ namespace A
 				C.KA = IY.MY + C.WA + C.PA;
 				C.QA = C.HF + C.KA;
 				C.BA = E.D;
-				// Below 20,000 the rate is a flat 75%, and above 150,000 it is 0. Exactly 20,000
-				// falls through to the table, which also excludes it.
-				if (C.QA < 20000.0)
+				// Up to 20,000 the rate is a flat 75%, and above 150,000 it is 0.
+				if (C.QA <= 20000.0)
 				{
 					C.RY = 75;
 				}
@@ -1264,13 +1263,11 @@ namespace A
 				}
 				else
 				{
-					// Each table row is an open interval (low, high), and both comparisons are
-					// strict. An income exactly on a boundary such as 22,500 or 150,000 therefore
-					// matches no row, and RY keeps whatever value it held before. Every matching
-					// row overwrites RY, so the last match wins.
+					// Each table row is an interval (low, high]: an income on a boundary such as
+					// 22,500 takes the row that ends there.
 					for (int i = 0; i < YSW.CareCreditRateTable.GetLength(0); i++)
 					{
-						if (C.QA > (double)YSW.CareCreditRateTable[i, 0] && C.QA < (double)YSW.CareCreditRateTable[i, 1])
+						if (C.QA > (double)YSW.CareCreditRateTable[i, 0] && C.QA <= (double)YSW.CareCreditRateTable[i, 1])
 						{
 							C.RY = YSW.CareCreditRateTable[i, 2];
 						}
