@@ -746,7 +746,7 @@ namespace A
         }
 
         /// <summary>
-        /// Returns 1.0 unless XY is nonzero.
+        /// Returns 1.0 unless both XY and UY are nonzero.
         /// </summary>
         protected double RCC
         {
@@ -754,7 +754,7 @@ namespace A
             {
                 if (RAY(ownershipRow.XY))
                 {
-                    if (RAY(ownershipRow.XY))
+                    if (RAY(ownershipRow.UY))
                     {
                         return ownershipRow.XY / ownershipRow.UY;
                     }
