@@ -166,6 +166,8 @@ namespace A
           row.K = reader.GetDouble(4);
           this.Z.PA.FilingsValues.Rows.Add(row);
         }
+        reader.Close();
+        dbCommand.Dispose();
         this.Z.PA.FilingsValues.AcceptChanges();
       }
       catch (Exception)
@@ -522,7 +524,7 @@ namespace A
         jal.Indentation = 8;
         xmlSerializer.Serialize((XmlWriter) jal, source, serializerNamespaces);
         memoryStream = (MemoryStream) jal.BaseStream;
-        string str = encoding.GetString(memoryStream.ToArray());
+        string str = encoding.GetString(memoryStream.ToArray()).TrimStart('\uFEFF');
         // Different post-processing replacements are applied depending on YAL.UY.
         return YAL.UY != 0 ? str.Replace(JVL.V(11704), JVL.V(11741)) : str.Replace(JVL.V(11937), JVL.V(11974));
       }
