@@ -41,7 +41,7 @@ namespace A
 				// The text is taken from the writer's underlying stream after serialization, so it
 				// holds whatever the writer has passed through to that stream.
 				memoryStream = (MemoryStream)jAL.BaseStream;
-				result = A.GetString(memoryStream.ToArray());
+				result = A.GetString(memoryStream.ToArray()).TrimStart('\uFEFF');
 			}
 			catch (Exception)
 			{
