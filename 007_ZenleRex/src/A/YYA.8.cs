@@ -437,10 +437,16 @@ namespace A
                 int rowIndex = 0;
                 foreach (DataRow row in relations.Rows) {
                     short group = 0;
-                    // Both NumE2 and Namespace must parse as int for every row. A non-numeric
-                    // value throws FormatException out of this method.
-                    int tag = int.Parse(row["NumE2"].ToString());
-                    int groupTag = int.Parse(row["Namespace"].ToString());
+                    // A row whose NumE2 or Namespace does not parse as int is left out of the
+                    // mapping.
+                    int tag;
+                    int groupTag;
+                    if (!int.TryParse(row["NumE2"].ToString(), out tag) ||
+                        !int.TryParse(row["Namespace"].ToString(), out groupTag)) {
+                        this.DY[rowIndex] = -1;
+                        rowIndex++;
+                        continue;
+                    }
                     // Finds the slot already holding this group value, or the first free slot.
                     // There are never more distinct groups than rows, so a free slot always
                     // exists.
@@ -828,6 +834,9 @@ namespace A
                             continue;
                         }
                         total += amount;
+                        continue;
+                    }
+                    if (row.IsNull(valueColumn)) {
                         continue;
                     }
                     // For example, with a share of 0.5, an amount of 3 and a value of 10, the
