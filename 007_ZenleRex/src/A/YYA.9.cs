@@ -236,6 +236,10 @@ namespace A
             {
                 try
                 {
+                    if (dataTable.Rows[i].IsNull(columnName))
+                    {
+                        continue;
+                    }
                     double v = (double)dataTable.Rows[i][columnName];
                     if (RAY(v))
                     {
