@@ -147,8 +147,8 @@ namespace A {
     /// </summary>
     private string GCY(bool copyMode) {
       YYA form;
-      // The arrays hold two entries, so a third qualifying item in any of the scans below throws
-      // IndexOutOfRangeException. The scans run in a fixed order, and that order decides which
+      // The arrays hold two entries, so only the first two qualifying items are stored; any further
+      // items are only counted. The scans run in a fixed order, and that order decides which
       // item is first and which is second.
       YYA[] forms = new YYA[2];
       int[] kinds = new Int32[2];
@@ -163,8 +163,10 @@ namespace A {
 
       for(int rowIndex = 0; rowIndex < table.Rows.Count; rowIndex++) {
         if(YH(rowIndex)) {
-          kinds[count] = 1;
-          rowIndexes[count] = rowIndex;
+          if(count < 2) {
+            kinds[count] = 1;
+            rowIndexes[count] = rowIndex;
+          }
           count++;
         }
       }
@@ -173,8 +175,10 @@ namespace A {
         form = Z.EW(JVL.V(146), index);
         if(form != null) {
           if(form.IH) {
-            kinds[count] = 2;
-            forms[count] = form;
+            if(count < 2) {
+              kinds[count] = 2;
+              forms[count] = form;
+            }
             count++;
           }
         }
@@ -184,8 +188,10 @@ namespace A {
         form = Z.EW(JVL.V(161), index);
         if(form != null) {
           if(form.IH) {
-            kinds[count] = 3;
-            forms[count] = form;
+            if(count < 2) {
+              kinds[count] = 3;
+              forms[count] = form;
+            }
             count++;
           }
         }
@@ -195,8 +201,10 @@ namespace A {
         form = Z.EW(JVL.V(176), index);
         if(form != null) {
           if(form.IH) {
-            kinds[count] = 4;
-            forms[count] = form;
+            if(count < 2) {
+              kinds[count] = 4;
+              forms[count] = form;
+            }
             count++;
           }
         }
@@ -206,8 +214,10 @@ namespace A {
         form = Z.EW(JVL.V(189), index);
         if(form != null) {
           if(form.IH) {
-            kinds[count] = 5;
-            forms[count] = form;
+            if(count < 2) {
+              kinds[count] = 5;
+              forms[count] = form;
+            }
             count++;
           }
         }
@@ -219,8 +229,10 @@ namespace A {
         try {
           HOV row = Z.PA.TL2.Rows[index] as HOV;
           if(RAY(row.QA) || RAY(row.BA) || RAY(row.EA)) {
-            kinds[count] = 6;
-            tl2Indexes[count] = index;
+            if(count < 2) {
+              kinds[count] = 6;
+              tl2Indexes[count] = index;
+            }
             count++;
           }
         } catch(Exception) {
@@ -231,8 +243,10 @@ namespace A {
         THV row = Z.PA.T2091.Rows[index] as THV;
         if(row != null) {
           if(RAY(row.U)) {
-            kinds[count] = 7;
-            t2091Indexes[count] = index;
+            if(count < 2) {
+              kinds[count] = 7;
+              t2091Indexes[count] = index;
+            }
             count++;
           }
         }
