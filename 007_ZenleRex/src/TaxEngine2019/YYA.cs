@@ -63,13 +63,15 @@ namespace A
 				if (Z.DC){
 					string bankruptcyDate = UAY(JVL.V(927), JVL.V(8217));
 					// The date text must hold at least eight characters, with digits at positions
-					// 4 to 7. A shorter or empty value makes Substring throw, and non-digits make
+					// 4 to 7. A shorter or empty value skips this check, and non-digits make
 					// Convert.ToInt32 throw FormatException. Positions 4-5 are read as the month
 					// and 6-7 as the day.
-					int month = System.Convert.ToInt32(bankruptcyDate.Substring(4, 2));
-					int day = System.Convert.ToInt32(bankruptcyDate.Substring(6, 2));
-					if (month == 1 && day == 1){
-						errors.Add(BKW.S(SKW.EFILE_BANKRUP_JAN1));
+					if (bankruptcyDate.Length >= 8){
+						int month = System.Convert.ToInt32(bankruptcyDate.Substring(4, 2));
+						int day = System.Convert.ToInt32(bankruptcyDate.Substring(6, 2));
+						if (month == 1 && day == 1){
+							errors.Add(BKW.S(SKW.EFILE_BANKRUP_JAN1));
+						}
 					}
 				}
 			}
