@@ -404,10 +404,10 @@ namespace A
                 if (!LMX(E.BX))
                 {
                     // The death date is assumed to be YYYYMMDD. A value shorter than 6 characters
-                    // makes Substring throw, since no length check is made here.
+                    // has no month and raises no message here.
                     string LDeathDate = KX.SX;
-                    int LDeathMonth = Convert.ToInt32(LDeathDate.Substring(4, 2));
-                    if (LDeathMonth <= 6)
+                    int LDeathMonth = LDeathDate.Length >= 6 ? Convert.ToInt32(LDeathDate.Substring(4, 2)) : 0;
+                    if (LDeathMonth != 0 && LDeathMonth <= 6)
                     {
                         LVResult.Add(GSB.S(WSB.DeceasedNo453));
                     }
@@ -677,9 +677,9 @@ namespace A
                 LVResult.Add(GSB.S(WSB.ExmpIncome_no_IndianActT));
             }
 
-            // Flags a birth year after the tax year (VMH.P) or an age above 120. OX must have at
-            // least 4 characters, or Substring throws.
-            if (Convert.ToInt32(KX.OX.Substring(0, 4)) > VMH.P || MMX() > 120)
+            // Flags a birth year after the tax year (VMH.P) or an age above 120. The year test is
+            // skipped when OX has fewer than 4 characters.
+            if ((KX.OX.Length >= 4 && Convert.ToInt32(KX.OX.Substring(0, 4)) > VMH.P) || MMX() > 120)
             {
                 LVResult.Add(GSB.S(WSB.AGE_ERROR));
             }
