@@ -256,8 +256,11 @@ namespace A
             {
                 if (AD(i))
                 {
-                    kinds[count] = 1;
-                    itemIndexes[count] = i;
+                    if (count < 2)
+                    {
+                        kinds[count] = 1;
+                        itemIndexes[count] = i;
+                    }
                     count++;
                 }
             }
@@ -271,8 +274,11 @@ namespace A
                 if ((schedule != null) &&
                     (schedule.GD))
                 {
-                    kinds[count] = 2;
-                    schedules[count] = schedule;
+                    if (count < 2)
+                    {
+                        kinds[count] = 2;
+                        schedules[count] = schedule;
+                    }
                     count++;
                 }
             }
@@ -284,8 +290,11 @@ namespace A
                 if ((schedule != null) &&
                     (schedule.GD))
                 {
-                    kinds[count] = 3;
-                    schedules[count] = schedule;
+                    if (count < 2)
+                    {
+                        kinds[count] = 3;
+                        schedules[count] = schedule;
+                    }
                     count++;
                 }
             }
@@ -297,8 +306,11 @@ namespace A
                 if ((schedule != null) &&
                     (schedule.GD))
                 {
-                    kinds[count] = 4;
-                    schedules[count] = schedule;
+                    if (count < 2)
+                    {
+                        kinds[count] = 4;
+                        schedules[count] = schedule;
+                    }
                     count++;
                 }
             }
@@ -310,8 +322,11 @@ namespace A
                 if ((schedule != null) &&
                     (schedule.GD))
                 {
-                    kinds[count] = 5;
-                    schedules[count] = schedule;
+                    if (count < 2)
+                    {
+                        kinds[count] = 5;
+                        schedules[count] = schedule;
+                    }
                     count++;
                 }
             }
@@ -331,8 +346,11 @@ namespace A
                         (IMX(tl2Row.OM)) ||
                         (IMX(tl2Row.FM)))
                     {
-                        kinds[count] = 6;
-                        lineIndexes[count] = i;
+                        if (count < 2)
+                        {
+                            kinds[count] = 6;
+                            lineIndexes[count] = i;
+                        }
                         count++;
                     }
                 }
@@ -351,8 +369,11 @@ namespace A
 
                 if (IMX(t2091Row.W))
                 {
-                    kinds[count] = 7;
-                    rowIndexes[count] = i;
+                    if (count < 2)
+                    {
+                        kinds[count] = 7;
+                        rowIndexes[count] = i;
+                    }
                     count++;
                 }
             }
