@@ -469,7 +469,7 @@ namespace ZenleRex.TaxEngine2019.Froms
 					}
 				}
 			}
-			childCare.ZP = earnedTotal + N.XP;
+			childCare.ZP = earnedTotal;
 			bool hasExceptionCase = EOX(childCare, KBH.Z(15574)) || EOX(childCare, KBH.Z(15579)) || EOX(childCare, KBH.Z(15584)) || EOX(childCare, KBH.Z(15589)) || EOX(childCare, KBH.Z(15594)) || EOX(childCare, KBH.Z(15599));
 			WB = !isLowerIncome;
 			childCare.O = 0.0;
