@@ -769,9 +769,9 @@ namespace ZenleRex.TaxEngine2019
 						double amount = (double)form[text];
 						TP1DDeclarationFormulaire_TP1DTP10299_Permis_proprietaire_Formulaire_1 permit = new TP1DDeclarationFormulaire_TP1DTP10299_Permis_proprietaire_Formulaire_1();
 						formulaire_TP1D.TP10299_Permis_proprietaire_Formulaire_1[permitIndex++] = permit;
-						// Amounts are written with two decimals using the current culture, so the
-						// decimal separator follows the thread culture.
-						permit.TAXI31E0 = $"{amount:0.00}";
+						// Amounts are written with two decimals using the invariant culture, so the
+						// decimal separator is always a period.
+						permit.TAXI31E0 = amount.ToString("0.00", CultureInfo.InvariantCulture);
 						permit.TAXI31E0Specified = true;
 						text = "L31A" + j;
 						if (!form.IsNull(text))
@@ -821,7 +821,7 @@ namespace ZenleRex.TaxEngine2019
 					double share = (double)form[text2];
 					TP1DDeclarationFormulaire_TP1DTP10299_Pourcentage_participation_SP_Formulaire_1 participation = new TP1DDeclarationFormulaire_TP1DTP10299_Pourcentage_participation_SP_Formulaire_1();
 					formulaire_TP1D.TP10299_Pourcentage_participation_SP_Formulaire_1[shareIndex++] = participation;
-					participation.TAXI50E0 = $"{share:0.00}";
+					participation.TAXI50E0 = share.ToString("0.00", CultureInfo.InvariantCulture);
 					participation.TAXI50E0Specified = true;
 					text2 = "L50B" + m;
 					if (!form.IsNull(text2))
