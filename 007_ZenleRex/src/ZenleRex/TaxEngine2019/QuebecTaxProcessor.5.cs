@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO.Compression;
 using System.Xml;
 using System.Xml.XPath;
@@ -229,7 +230,7 @@ namespace ZenleRex.TaxEngine2019
                 XmlDocument netTpXml = TaxFormProcessor.XmlDoc( SerializeObject( dec.Formulaire_TP1D.TP1D_Particulier.Informations_financieres ) );
                 if ( !TP_D.IsLine19Null() && Nzero( TP_D.Line19 ) )
                 {
-                    AddNode( netTpXml, "TP19", string.Format( "{0:0.00}", TP_D.Line19 ) );
+                    AddNode( netTpXml, "TP19", string.Format( CultureInfo.InvariantCulture, "{0:0.00}", TP_D.Line19 ) );
                 }
                 // TP479 is written as 0.00 only when both Line479 and Line478 are zero.
                 if ( Zero(TP_D.Line479) && Zero(TP_D.Line478) )
@@ -386,10 +387,9 @@ namespace ZenleRex.TaxEngine2019
                         if ( Nzero( sR.Line20_1 ) )
                         {
                             ZenleRex.TaxEngine2019.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Transfert_enfant_majeur_post ss = new ZenleRex.TaxEngine2019.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Transfert_enfant_majeur_post();
-                            // The first dependant's names are used as stored, while the other
-                            // three go through MakeQCValidName.
-                            ss.S17 = !sR.IsLname1Null() ? sR.Lname1 : "";
-                            ss.S18 = !sR.IsFname1Null() ? sR.Fname1 : "";
+                            // Each dependant's names go through MakeQCValidName.
+                            ss.S17 = !sR.IsLname1Null() ? MakeQCValidName( sR.Lname1 ) : "";
+                            ss.S18 = !sR.IsFname1Null() ? MakeQCValidName( sR.Fname1 ) : "";
                             if ( !sR.IsRel1Null() )
                                 ss.S19 = GetXmlRel( sR.Rel1 );
                             ss = AddNode(ss, "S20", sR.Line20_1) as ZenleRex.TaxEngine2019.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Transfert_enfant_majeur_post;
@@ -557,7 +557,7 @@ namespace ZenleRex.TaxEngine2019
                     GenTable(ds.Spouse, netFedTab, netTpXml);
                     GenTable(ds.SpouseLnk, netFedTab, netTpXml);
                     PostProcess_SP_AnnexeK(netTpXml);
-                    AddNode(netTpXml, "TP51", string.Format("{0:0.00}", TP_D.Line51));
+                    AddNode(netTpXml, "TP51", string.Format(CultureInfo.InvariantCulture, "{0:0.00}", TP_D.Line51));
                     // The spouse object is rebuilt from the edited XML, so TP51 and the GenTable
                     // output end up in TP1D_Conjoint.
                     dec.Formulaire_TP1D.TP1D_Conjoint = DeserializeObject( netTpXml, new XmlSerializer( typeof( ZenleRex.TaxEngine2019.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Conjoint ) ) ) as ZenleRex.TaxEngine2019.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Conjoint;
