@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Globalization;
 using System.Data;
 using ZenleRex.TaxEngine2019;
 using ZenleRex.TaxEngine2019.MRQXML;
@@ -64,7 +65,7 @@ namespace ZenleRex.TaxEngine2019
                         {
                             if (sin2.StartsWith("1") || sin2.StartsWith("9"))
                             {
-                                sin2 = sin2 + "0" + sin2;
+                                sin2 = "0" + sin2;
                             }
 
                         }
@@ -85,9 +86,9 @@ namespace ZenleRex.TaxEngine2019
         #endregion
         #region Form TP-1029.D-A-V Child care expenses  45 Line 2020 Exemptions less several schedules
         /// <summary>
-        /// Counts the DependExp rows with a first name and a non-zero "exp" amount. The result
-        /// sizes the array passed to AddEnfantsFraisGarderie, and that method filters on the
-        /// "exp_qcT" column instead.
+        /// Counts the DependExp rows with a first name and a non-zero "exp_qcT" amount. The result
+        /// sizes the array passed to AddEnfantsFraisGarderie, and that method applies the same
+        /// filter.
         /// </summary>
         private int EnfantsFraisGarderie
         {
@@ -98,8 +99,8 @@ namespace ZenleRex.TaxEngine2019
                 for (int i = 0; i < len; i++)
                 {
                     string fname = engMgr.GetString("DependExp", "fname", i);
-                    double line1 = GetValue("DependExp", "exp", i);
-                    // Add exp>0, 0 doesn't need input
+                    double line1 = GetValue("DependExp", "exp_qcT", i);
+                    // Add exp_qcT>0, 0 doesn't need input
                     if (fname.Trim().Length > 0 && Nzero(line1))
                     {
                         nnn++;
@@ -502,50 +503,50 @@ namespace ZenleRex.TaxEngine2019
                     aidant.H130Specified = true; bLoaded = true;
                 }
                 // H132 to H142 are string members, formatted with two decimals, so 12.5 becomes
-                // "12.50". The current culture decides the decimal separator.
+                // "12.50". The invariant culture supplies the period decimal separator.
                 if (NzeroDol(TP_H.Line132_1))
                 {
-                    aidant.H132 = string.Format("{0:0.00}", TP_H.Line132_1);
+                    aidant.H132 = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", TP_H.Line132_1);
                     aidant.H132Specified = true; bLoaded = true;
                 }
                 if (NzeroDol(TP_H.Line134_1))
                 {
-                    aidant.H134 = string.Format("{0:0.00}", TP_H.Line134_1);
+                    aidant.H134 = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", TP_H.Line134_1);
                     aidant.H134Specified = true; bLoaded = true;
                 }
                 if (NzeroDol(TP_H.Line136_1))
                 {
-                    aidant.H136 = string.Format("{0:0.00}", TP_H.Line136_1);
+                    aidant.H136 = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", TP_H.Line136_1);
                     aidant.H136Specified = true; bLoaded = true;
                 }
                 if (NzeroDol(TP_H.Line137_1))
                 {
-                    aidant.H137 = string.Format("{0:0.00}", TP_H.Line137_1);
+                    aidant.H137 = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", TP_H.Line137_1);
                     aidant.H137Specified = true; bLoaded = true;
                 }
                 if (NzeroDol(TP_H.Line138_1))
                 {
-                    aidant.H138 = string.Format("{0:0.00}", TP_H.Line138_1);
+                    aidant.H138 = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", TP_H.Line138_1);
                     aidant.H138Specified = true; bLoaded = true;
                 }
                 if (NzeroDol(TP_H.Line139_1))
                 {
-                    aidant.H139 = string.Format("{0:0.00}", TP_H.Line139_1);
+                    aidant.H139 = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", TP_H.Line139_1);
                     aidant.H139Specified = true; bLoaded = true;
                 }
                 if (NzeroDol(TP_H.Line140_1))
                 {
-                    aidant.H140 = string.Format("{0:0.00}", TP_H.Line140_1);
+                    aidant.H140 = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", TP_H.Line140_1);
                     aidant.H140Specified = true; bLoaded = true;
                 }
                 if (NzeroDol(TP_H.Line141_1))
                 {
-                    aidant.H141 = string.Format("{0:0.00}", TP_H.Line141_1);
+                    aidant.H141 = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", TP_H.Line141_1);
                     aidant.H141Specified = true; bLoaded = true;
                 }
                 if (NzeroDol(TP_H.Line142_1))
                 {
-                    aidant.H142 = string.Format("{0:0.00}", TP_H.Line142_1);
+                    aidant.H142 = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", TP_H.Line142_1);
                     aidant.H142Specified = true; bLoaded = true;
                 }
                 // An entry with only identity fields set is dropped here, although
@@ -614,47 +615,47 @@ namespace ZenleRex.TaxEngine2019
                 }
                 if (NzeroDol(TP_H.Line132_2))
                 {
-                    aidant.H132 =string.Format( "{0:0.00}", TP_H.Line132_2);
+                    aidant.H132 =string.Format(CultureInfo.InvariantCulture, "{0:0.00}", TP_H.Line132_2);
                     aidant.H132Specified = true; bLoaded = true;
                 }
                 if (NzeroDol(TP_H.Line134_2))
                 {
-                    aidant.H134 = string.Format("{0:0.00}", TP_H.Line134_2);
+                    aidant.H134 = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", TP_H.Line134_2);
                     aidant.H134Specified = true; bLoaded = true;
                 }
                 if (NzeroDol(TP_H.Line136_2))
                 {
-                    aidant.H136 = string.Format("{0:0.00}", TP_H.Line136_2);
+                    aidant.H136 = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", TP_H.Line136_2);
                     aidant.H136Specified = true; bLoaded = true;
                 }
                 if (NzeroDol(TP_H.Line137_2))
                 {
-                    aidant.H137 = string.Format("{0:0.00}", TP_H.Line137_2);
+                    aidant.H137 = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", TP_H.Line137_2);
                     aidant.H137Specified = true; bLoaded = true;
                 }
                 if (NzeroDol(TP_H.Line138_2))
                 {
-                    aidant.H138 = string.Format("{0:0.00}", TP_H.Line138_2);
+                    aidant.H138 = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", TP_H.Line138_2);
                     aidant.H138Specified = true; bLoaded = true;
                 }
                 if (NzeroDol(TP_H.Line139_2))
                 {
-                    aidant.H139 = string.Format("{0:0.00}", TP_H.Line139_2);
+                    aidant.H139 = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", TP_H.Line139_2);
                     aidant.H139Specified = true; bLoaded = true;
                 }
                 if (NzeroDol(TP_H.Line140_2))
                 {
-                    aidant.H140 = string.Format("{0:0.00}", TP_H.Line140_2);
+                    aidant.H140 = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", TP_H.Line140_2);
                     aidant.H140Specified = true; bLoaded = true;
                 }
                 if (NzeroDol(TP_H.Line141_2))
                 {
-                    aidant.H141 = string.Format("{0:0.00}", TP_H.Line141_2);
+                    aidant.H141 = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", TP_H.Line141_2);
                     aidant.H141Specified = true; bLoaded = true;
                 }
                 if (NzeroDol(TP_H.Line142_2))
                 {
-                    aidant.H142 = string.Format("{0:0.00}", TP_H.Line142_2);
+                    aidant.H142 = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", TP_H.Line142_2);
                     aidant.H142Specified = true; bLoaded = true;
                 }
                 if (bLoaded)
