@@ -919,11 +919,12 @@ namespace ZenleRex.TaxEngine2019
                     {
                         // Commas are removed before splitting into two 15-character parts. Text
                         // past 30 characters is dropped. When the text fits in one part, AdStr2 is
-                        // not cleared and keeps its previous value.
+                        // cleared.
                         string strPreProcessAdStr = rowSJ.AdStr.Replace(",", "");
                         if (strPreProcessAdStr.Length <= 15)
                         {
                             rowSJ.AdStr1 = strPreProcessAdStr;
+                            rowSJ.AdStr2 = "";
                         }
                         else
                         {
