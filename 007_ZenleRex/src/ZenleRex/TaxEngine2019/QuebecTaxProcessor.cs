@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using ZenleRex;
 
 namespace ZenleRex.TaxEngine2019
@@ -333,7 +334,10 @@ namespace ZenleRex.TaxEngine2019
 					{
 						// if space is at char 18, go back to first space before 18th char
 						if (ae1row.L30.Length < 18)
+						{
 							ae1row.L30_1 = ae1row.L30;
+							ae1row.L30_2 = "";
+						}
 						else
 						{
 							ae1row.L30_1 = ae1row.L30.Substring(0, 18);
@@ -356,7 +360,10 @@ namespace ZenleRex.TaxEngine2019
 					if (!ae1row.IsL41Null() && ae1row.L41.Length != 0)
 					{
 						if (ae1row.L41.Length < 18)
+						{
 							ae1row.L41_1 = ae1row.L41;
+							ae1row.L41_2 = "";
+						}
 						else
 						{
 							ae1row.L41_1 = ae1row.L41.Substring(0, 18);
@@ -493,11 +500,11 @@ namespace ZenleRex.TaxEngine2019
                     if (a1Row.L36 > 0)
                     {
                         MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_1 usee = new MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_1();
-                        usee.AE360 = String.Format("{0:0.00}", a1Row.L36);
+                        usee.AE360 = String.Format(CultureInfo.InvariantCulture, "{0:0.00}", a1Row.L36);
                         usee.AE360Specified = true;
                         if (a1Row.L35 > 0)
                         {
-                            usee.AE350 = String.Format("{0:0.00}", a1Row.L35);
+                            usee.AE350 = String.Format(CultureInfo.InvariantCulture, "{0:0.00}", a1Row.L35);
                             usee.AE350Specified = true;
                         }
                         if (!a1Row.IsL30Null() && a1Row.L30.Length > 2)
@@ -523,11 +530,11 @@ namespace ZenleRex.TaxEngine2019
                     if (a1Row.L44 > 0)
                     {
                         MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Commercants_EauxUsées_Formulaire_1 usee = new MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Commercants_EauxUsées_Formulaire_1();
-                        usee.AE440 = String.Format("{0:0.00}", a1Row.L44);
+                        usee.AE440 = String.Format(CultureInfo.InvariantCulture, "{0:0.00}", a1Row.L44);
                         usee.AE440Specified = true;
                         if (a1Row.L43 > 0)
                         {
-                            usee.AE430 = String.Format("{0:0.00}", a1Row.L43);
+                            usee.AE430 = String.Format(CultureInfo.InvariantCulture, "{0:0.00}", a1Row.L43);
                             usee.AE430Specified = true;
                         }
                         if (!a1Row.IsL41Null() && a1Row.L41.Length > 2)
