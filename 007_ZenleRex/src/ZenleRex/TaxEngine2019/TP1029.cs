@@ -685,7 +685,10 @@ namespace ZenleRex.TaxEngine2019
                         if (Temp.U.Length > 0)
                         {
                             if (Temp.U.Length < 18)
+                            {
                                 Temp.S = Temp.U;
+                                Temp.R = String.Empty;
+                            }
                             else
                             {
                                 Temp.S = Temp.U.Substring(0, 18);
@@ -704,7 +707,10 @@ namespace ZenleRex.TaxEngine2019
                             // MX and at most 17 more in OX. Rows whose ZX is flagged by SZ() keep
                             // their earlier MX and OX.
                             if (Temp.ZX.Length < 18)
+                            {
                                 Temp.MX = Temp.ZX;
+                                Temp.OX = String.Empty;
+                            }
                             else
                             {
                                 Temp.MX = Temp.ZX.Substring(0, 18);
