@@ -666,10 +666,10 @@ namespace ZenleRex.TaxEngine2019
                 {
                     alGRT.Add(RTLine100("65050", userTaxResult.Line484 * 100, "RC71", -1));
                     alGRT.Add(RTLine100("65070", GetValue("RC71", "L6507") * 100, "RC71", -1));
-                    // The RC71 date line is added when any one of the year, month or day parts has
-                    // its full length. The parts are joined as YYYYMMDD.
-                    if (GetString("RC71", "L6509Y").Length == 4 || GetString("RC71", "L6509M").Length == 2
-                        || GetString("RC71", "L6509D").Length == 2)
+                    // The RC71 date line is added only when the year, month and day parts all have
+                    // their full length. The parts are joined as YYYYMMDD.
+                    if (GetString("RC71", "L6509Y").Length == 4 && GetString("RC71", "L6509M").Length == 2
+                        && GetString("RC71", "L6509D").Length == 2)
                     {
                         alGRT.Add(RTLine("65090", GetString("RC71", "L6509Y") + GetString("RC71", "L6509M") + GetString("RC71", "L6509D")));
                     }
