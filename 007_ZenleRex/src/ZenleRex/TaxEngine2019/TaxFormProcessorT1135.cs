@@ -78,7 +78,7 @@ namespace ZenleRex.TaxEngine2019
                 CanadianHeldForeignPropertyRecord.CanadianHeldForeignPropertyCountryCode = strVal;
             }
 
-            CanadianHeldForeignPropertyRecord.CanadianHeldForeignPropertyMaximumYearlyFairMarketValueAmount = ConvertToString(T1135_att.Col1);
+            CanadianHeldForeignPropertyRecord.CanadianHeldForeignPropertyMaximumYearlyFairMarketValueAmount = ConvertToString(T1135_att.IsCol1Null() ? 0 : T1135_att.Col1);
 
             // A null column is written as "0", not omitted. Non-null values are truncated to int,
             // so 99.9 becomes "99".
@@ -145,7 +145,7 @@ namespace ZenleRex.TaxEngine2019
                 otherForeignPropertyRecord.OtherForeignPropertyCountryCode = strVal;
             }
 
-            otherForeignPropertyRecord.OtherForeignPropertyMaximumYearlyCostAmount = ConvertToString(T1135_att.Col1);
+            otherForeignPropertyRecord.OtherForeignPropertyMaximumYearlyCostAmount = ConvertToString(T1135_att.IsCol1Null() ? 0 : T1135_att.Col1);
 
             int val = T1135_att.IsCol2Null() ? 0 : (int)T1135_att.Col2;
             otherForeignPropertyRecord.OtherForeignPropertyYearEndCostAmount = Convert.ToString(val);
@@ -210,7 +210,7 @@ namespace ZenleRex.TaxEngine2019
                 foreignRealPropertyRecord.ForeignRealPropertyCountryCode = strVal;
             }
 
-            foreignRealPropertyRecord.ForeignRealPropertyMaximumYearlyCostAmount = ConvertToString(T1135_att.Col1);
+            foreignRealPropertyRecord.ForeignRealPropertyMaximumYearlyCostAmount = ConvertToString(T1135_att.IsCol1Null() ? 0 : T1135_att.Col1);
 
             int val = T1135_att.IsCol2Null() ? 0 : (int)T1135_att.Col2;
             foreignRealPropertyRecord.ForeignRealPropertyYearEndCostAmount = Convert.ToString(val);
@@ -282,7 +282,7 @@ namespace ZenleRex.TaxEngine2019
                 NonResidentTrustInterestRecord.NonResidentTrustInterestCountryCode = strVal;
             }
 
-            NonResidentTrustInterestRecord.NonResidentTrustInterestMaximumYearlyCostAmount = ConvertToString(T1135_att.Col1);
+            NonResidentTrustInterestRecord.NonResidentTrustInterestMaximumYearlyCostAmount = ConvertToString(T1135_att.IsCol1Null() ? 0 : T1135_att.Col1);
 
             int val = T1135_att.IsCol2Null() ? 0 : (int)T1135_att.Col2;
             NonResidentTrustInterestRecord.NonResidentTrustInterestYearEndCostAmount = Convert.ToString(val);
@@ -350,7 +350,7 @@ namespace ZenleRex.TaxEngine2019
                 nonResidentIndebtednessRecord.NonResidentIndebtednessCountryCode = strVal;
             }
 
-            nonResidentIndebtednessRecord.NonResidentIndebtednessMaximumYearlyCostAmount = ConvertToString(T1135_att.Col1);
+            nonResidentIndebtednessRecord.NonResidentIndebtednessMaximumYearlyCostAmount = ConvertToString(T1135_att.IsCol1Null() ? 0 : T1135_att.Col1);
 
             int val = T1135_att.IsCol2Null() ? 0 : (int)T1135_att.Col2;
             nonResidentIndebtednessRecord.NonResidentIndebtednessYearEndCostAmount = Convert.ToString(val);
@@ -414,7 +414,7 @@ namespace ZenleRex.TaxEngine2019
                 nonResidentCorporationShareRecord.NonResidentCorporationCountryCode = strVal;
             }
 
-            nonResidentCorporationShareRecord.NonResidentCorporationShareMaximumYearlyCostAmount = ConvertToString(T1135_att.Col1);
+            nonResidentCorporationShareRecord.NonResidentCorporationShareMaximumYearlyCostAmount = ConvertToString(T1135_att.IsCol1Null() ? 0 : T1135_att.Col1);
 
             int val = T1135_att.IsCol2Null() ? 0 : (int)T1135_att.Col2;
             nonResidentCorporationShareRecord.NonResidentCorporationShareYearEndCostAmount = Convert.ToString(val);
@@ -477,7 +477,7 @@ namespace ZenleRex.TaxEngine2019
                 foreignFundsRecord.ForeignFundsCountryCode = strVal;
             }
 
-            foreignFundsRecord.ForeignFundsMaximumYearlyHeldAmount = ConvertToString(T1135_att.Col1);
+            foreignFundsRecord.ForeignFundsMaximumYearlyHeldAmount = ConvertToString(T1135_att.IsCol1Null() ? 0 : T1135_att.Col1);
 
             int val = T1135_att.IsCol2Null() ? 0 : (int)T1135_att.Col2;
             foreignFundsRecord.ForeignFundsHeldYearEndAmount = Convert.ToString(val);
