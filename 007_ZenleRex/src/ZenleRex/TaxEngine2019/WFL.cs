@@ -87,7 +87,7 @@ namespace A
                     RYY(true);
                     var factor = (float) SKY;
                     C.V = OIY();
-                    // The V amount is scaled by SKY unless XCY is false. XCY is false when the
+                    // The V amount is scaled by SKY only when XCY is false. XCY is false when the
                     // worksheet W matches KYY.
                     if (!XCY) {
                         C.V = NVY(C.V, factor);
