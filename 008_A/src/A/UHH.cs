@@ -716,9 +716,9 @@ namespace A
         {
           try
           {
-            // Minus signs and parentheses are removed before parsing, so "-12" and "(12)" both
-            // parse as 12. Text that does not parse leaves value at 0.
-            if (Double.TryParse(BZ.Text.Replace("-", "").Replace("(", "").Replace(")", ""), out value))
+            // Parentheses are removed before parsing, and minus signs too unless PZ allows
+            // negatives. Text that does not parse leaves value at 0.
+            if (Double.TryParse(PZ ? BZ.Text.Replace("(", "").Replace(")", "") : BZ.Text.Replace("-", "").Replace("(", "").Replace(")", ""), out value))
               if (KZ)
                 value = Math.Round(value);
           }
