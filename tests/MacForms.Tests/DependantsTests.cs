@@ -30,5 +30,34 @@ namespace MacForms.Tests
 				YAL.NC(engine.GY);
 			}
 		}
+
+		[Fact]
+		public void ACopiedDependantKeepsEachOfItsExpenses()
+		{
+			XAL engine = YAL.XC(true);
+			try
+			{
+				ChildInfoCollection entered = new ChildInfoCollection();
+				ChildInfo.Init(entered);
+				ChildInfo ann = ChildInfo.AddChild(entered, "Ann", "Roy");
+				ann.Expenses.Add(new ChildCareExp(ChildCareExp.nextExpSeq++, "ON", 0, 100, 0, 100));
+				ann.Expenses.Add(new ChildCareExp(ChildCareExp.nextExpSeq++, "ON", 0, 200, 0, 200));
+				ChildInfo.CommitChanges(entered);
+
+				ChildInfo copy = new ChildInfo("", "");
+				copy.MakeCopy(ann);
+				ChildInfoCollection edited = new ChildInfoCollection();
+				edited.Add(copy);
+				ChildInfo.CommitChanges(edited);
+
+				ChildInfoCollection read = new ChildInfoCollection();
+				ChildInfo.Init(read);
+				Assert.Equal(new double[] { 100, 200 }, new[] { read[0].Expenses[0].Exp, read[0].Expenses[1].Exp });
+			}
+			finally
+			{
+				YAL.NC(engine.GY);
+			}
+		}
 	}
 }
