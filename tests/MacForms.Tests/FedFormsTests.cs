@@ -35,5 +35,12 @@ namespace MacForms.Tests
 			Assert.StartsWith("Quebec", FedForms("QC").First(f => f.name == "FS11").TaxForms[0]);
 			Assert.DoesNotContain("Quebec", FedForms("ON").First(f => f.name == "FS11").TaxForms[0]);
 		}
+
+		[Fact]
+		public void QuebecReturnGetsQuebecSchedule2()
+		{
+			Assert.StartsWith("Quebec", FedForms("QC").First(f => f.name == "FS2").TaxForms[0]);
+			Assert.DoesNotContain("Quebec", FedForms("ON").First(f => f.name == "FS2").TaxForms[0]);
+		}
 	}
 }
