@@ -81,5 +81,32 @@ namespace Windows.Tests
 				YAL.NC(engine.GY);
 			}
 		}
+
+		[Fact]
+		public void ChangeInADependantsPaymentsOpensTheSelectedPaymentWhenARemovedOneComesFirst()
+		{
+			var dependant = new NA("Ann", "Roy");
+			dependant.PI.S(new GA(0, "removed", 0, 0, 0, 0));
+			dependant.PI.S(new GA(1, "daycare", 0, 700, 0, 0));
+			string opened = null;
+			using (var dialog = new CO(dependant))
+			using (var timer = new Timer { Interval = 50 })
+			{
+				dialog.Show();
+				((ListView)Get(dialog, "paymentsList")).Items[0].Selected = true;
+				timer.Tick += (s, e) =>
+				{
+					PH edit = Application.OpenForms.OfType<PH>().FirstOrDefault(f => f.Visible);
+					if (edit == null)
+						return;
+					timer.Stop();
+					opened = edit.RI;
+					edit.Close();
+				};
+				timer.Start();
+				((Button)Get(dialog, "changeButton")).PerformClick();
+			}
+			Assert.Equal("daycare", opened);
+		}
 	}
 }
