@@ -87,6 +87,17 @@ namespace Provinces.Tests
         }
 
         [Fact]
+        public void CreditLineAboveItsLimitIsCappedNotDropped()
+        {
+            // CFL's 479 credit line HY is limited to 1250: an entry of 2000 keeps 1250
+            XAL engine = TestReturn.New(JVL.V(400998));
+            CYA calculator = Assert.IsType<CFL>(YAL.IF(engine, 0));
+            ((WMV)engine.PA.P479.Rows[0]).HY = 2000;
+            calculator.WO();
+            Assert.Equal(1250, ((WMV)engine.PA.P479.Rows[0]).HY, 2);
+        }
+
+        [Fact]
         public void NunavutTaxesInTheSecondBracket()
         {
             // 1817 + (50000 - 45414) x 7% - 16000 x 4%
