@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using ZenleRex.TaxEngine2019;
 using A;
 using Xunit;
@@ -56,6 +57,18 @@ namespace Engine.Tests
 			{
 				File.Delete(file);
 			}
+		}
+
+		[Fact]
+		public void QuebecCheckListsAShortDateOfTP752InsteadOfStopping()
+		{
+			// TP-75.2's first date "19" is not of the tax year: the check lists it and goes on
+			XAL engine = TestReturn.New(JVL.V(400853));
+			YYA calc = YAL.IF(engine, 0);
+			((TaxQCDataRep.JNW)((TaxQCDataRep)engine.VC).TP75_2.Rows[0]).OY = "19";
+			string[] messages = calc.ZT(true).Cast<string>().ToArray();
+			Assert.Contains(string.Format(JVL.V(20618), "19", XAL.V), messages);
+			Assert.DoesNotContain(messages, m => m.StartsWith(JVL.V(24772)));
 		}
 
 		[Fact]
