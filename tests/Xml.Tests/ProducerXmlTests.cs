@@ -32,6 +32,13 @@ public class ProducerXmlTests
 	}
 
 	[Fact]
+	public void StatementSerializedInUtf8WithItsByteOrderMarkParses()
+	{
+		string text = YYA.YFY(new ZenleRex.TaxEngine2019.T1135XML.ForeignIncomeVerificationStatementType(), Encoding.UTF8);
+		Assert.Equal("ForeignIncomeVerificationStatement", XDocument.Parse(text).Root.Name.LocalName);
+	}
+
+	[Fact]
 	public void NetfileT1ReturnFromTheReturnParses()
 	{
 		XAL engine = TestReturn.New(JVL.V(400470));
