@@ -21,5 +21,19 @@ namespace Engine.Tests
 				TaxApplication.taxFormLanguage = XFL.C;
 			}
 		}
+
+		[Fact]
+		public void FrenchMedicalTransferTipIsNotThePensionSplittingTip()
+		{
+			try
+			{
+				TaxApplication.taxFormLanguage = XFL.A;
+				Assert.NotEqual(BKW.S(MSGID.SavingT1032), BKW.S(MSGID.SavingMedical));
+			}
+			finally
+			{
+				TaxApplication.taxFormLanguage = XFL.C;
+			}
+		}
 	}
 }
