@@ -124,16 +124,16 @@ try {
 									eligibleRow.MX=dependant.MZ()==false?dependant.V:KBH.Z(208);
 									string address=dependant.JP()==false?dependant.Q:KBH.Z(208);
 									// Addresses longer than 25 characters are split at the first
-									// separator at or after position 20. If there is none, IndexOf
-									// returns -1 and Substring throws; the catch leaves the row
-									// partly filled.
-									if (address.Length > 25) {
+									// separator at or after position 20. If there is none, the
+									// address stays whole on the first line.
+									if (address.Length > 25 && address.IndexOf(KBH.Z(224), 20) >= 0) {
 										int splitAt=0;
 										splitAt = address.IndexOf(KBH.Z(224), 20, (address.Length - 20));
 										eligibleRow.T=address.Substring(0,splitAt);
 										eligibleRow.XX=address.Substring(splitAt);
 									} else {
 										eligibleRow.T=address;
+										eligibleRow.XX="";
 									}
 								}
 							}
@@ -269,13 +269,14 @@ while (rowIndex<this.A.XM.FS5List.Rows.Count) {
 									listRow.Q=((dependant.MZ()==false)?dependant.V:KBH.Z(208));
 									listRow.R=((birthDate.Length > 4) ? birthDate.Substring(0,4) : "");
 									string address=dependant.JP()==false?dependant.Q:KBH.Z(208);
-									if (address.Length > 25) {
+									if (address.Length > 25 && address.IndexOf(KBH.Z(224), 20) >= 0) {
 										int splitAt=0;
 										splitAt = address.IndexOf(KBH.Z(224), 20, (address.Length - 20));
 										listRow.U=address.Substring(0,splitAt);
 										listRow.S=address.Substring(splitAt);
 									} else {
 										listRow.U=address;
+										listRow.S="";
 									}
 									dependant.TX=KBH.Z(513);
 								}
@@ -337,7 +338,7 @@ while (dependantRow<this.A.XM.Dependant.Rows.Count) {
 					threshold=threshold * 0.03;
 					transferLimit=threshold;
 					if (threshold>DP) {threshold=DP;}
-					if (creditRow<3) {
+					if (creditRow<3 && creditRow<this.A.XM.PWS.Rows.Count) {
 						JCO workRow=(this.A.XM.PWS.Rows[creditRow] as JCO);
 						workRow.IP=dependant.UX;
 						workRow.GP=threshold;
@@ -356,7 +357,7 @@ while (dependantRow<this.A.XM.Dependant.Rows.Count) {
 						if (transferLimit>OX.VP) {transferLimit=OX.VP;}
 						transferAmount=GOX(dependant.UX,transferLimit);
 						if (transferAmount>OX.JP) {transferAmount=OX.JP;}
-						if (creditRow<3) {
+						if (creditRow<3 && creditRow<this.A.XM.PWS.Rows.Count) {
 							(this.A.XM.PWS.Rows[creditRow] as JCO).AP=transferAmount;
 						}
 						OX.YP+=transferAmount;
