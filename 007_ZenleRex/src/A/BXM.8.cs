@@ -200,6 +200,10 @@ namespace A
 				}
 				try
 				{
+					if (dataTable.Rows[i].IsNull(columnName))
+					{
+						continue;
+					}
 					// The unboxing cast fails for values not stored as double; Convert handles
 					// those.
 					double value = (double)dataTable.Rows[i][columnName];
