@@ -37,7 +37,7 @@ namespace A
                 stream = (MemoryStream) xmlWriter.BaseStream;
                 // The bytes are decoded with the same encoding P that was given to the writer, so
                 // the string matches what was written.
-                return P.GetString(stream.ToArray());
+                return P.GetString(stream.ToArray()).TrimStart('\uFEFF');
             }
             catch (Exception)
             {
