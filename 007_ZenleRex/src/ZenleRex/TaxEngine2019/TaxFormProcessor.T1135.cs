@@ -620,8 +620,8 @@ namespace ZenleRex.TaxEngine2019
                 mem_stream = (MemoryStream)xw.BaseStream;
 
                 // The bytes are decoded with the same encoding used for writing. If the writer
-                // emitted a byte-order mark, it ends up in the returned string.
-                return encode.GetString(mem_stream.ToArray());
+                // emitted a byte-order mark, it is trimmed from the returned string.
+                return encode.GetString(mem_stream.ToArray()).TrimStart('\uFEFF');
 
             }
             catch (Exception)
