@@ -139,12 +139,12 @@ namespace ZenleRex.TaxEngine2019
                 if (dr.L36 > 0)
                 {
                     TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_2 wtp1 = new TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_EauxUsées_Formulaire_2();
-                    wtp1.AE361 = String.Format("{0:0.00}", dr.L36);
+                    wtp1.AE361 = String.Format(CultureInfo.InvariantCulture, "{0:0.00}", dr.L36);
                     wtp1.AE361Specified = true;
 
                     if (dr.L35 > 0)
                     {
-                        wtp1.AE351 = String.Format("{0:0.00}", dr.L35);
+                        wtp1.AE351 = String.Format(CultureInfo.InvariantCulture, "{0:0.00}", dr.L35);
                         wtp1.AE351Specified = true;
                     }
                     if (!dr.IsL30Null() && dr.L30.Length > 2) wtp1.AE301 = dr.L30;
@@ -171,12 +171,12 @@ namespace ZenleRex.TaxEngine2019
                 if (dr.L44 > 0)
                 {
                     TP1DDeclarationFormulaire_TP1DTP1D_Commercants_EauxUsées_Formulaire_2 wtp2 = new TP1DDeclarationFormulaire_TP1DTP1D_Commercants_EauxUsées_Formulaire_2();
-                    wtp2.AE441 = String.Format("{0:0.00}", dr.L44);
+                    wtp2.AE441 = String.Format(CultureInfo.InvariantCulture, "{0:0.00}", dr.L44);
                     wtp2.AE441Specified = true;
 
                     if (dr.L43 > 0)
                     {
-                        wtp2.AE431 = String.Format("{0:0.00}", dr.L43);
+                        wtp2.AE431 = String.Format(CultureInfo.InvariantCulture, "{0:0.00}", dr.L43);
                         wtp2.AE431Specified = true;
                     }
                     if (!dr.IsL41Null() && dr.L41.Length > 2) wtp2.AE411 = dr.L41;
@@ -593,7 +593,7 @@ namespace ZenleRex.TaxEngine2019
                 foreach (System.Data.DataRow r in _qcDataRep.TP1029_RV1.Rows) {
                     TaxQCDataRep.TP1029_RV1Row dr = r as TaxQCDataRep.TP1029_RV1Row;
                     if (!dr.IsL30Null() && dr.L30.Length != 0) {
-                        if (dr.L30.Length < 18) dr.L30_1 = dr.L30;
+                        if (dr.L30.Length < 18) { dr.L30_1 = dr.L30; dr.L30_2 = ""; }
                         else {
                             dr.L30_1 = dr.L30.Substring(0, 18);
                             dr.L30_2 = dr.L30.Substring(18);
@@ -601,7 +601,7 @@ namespace ZenleRex.TaxEngine2019
                         }
                     }
                     if (!dr.IsL41Null() && dr.L41.Length != 0) {
-                        if (dr.L41.Length < 18) dr.L41_1 = dr.L41;
+                        if (dr.L41.Length < 18) { dr.L41_1 = dr.L41; dr.L41_2 = ""; }
                         else {
                             dr.L41_1 = dr.L41.Substring(0, 18);
                             dr.L41_2 = dr.L41.Substring(18);
