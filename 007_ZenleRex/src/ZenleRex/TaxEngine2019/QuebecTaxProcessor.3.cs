@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
+using System.Globalization;
 using System.Xml.Serialization;
 
 namespace ZenleRex.TaxEngine2019
@@ -134,13 +135,13 @@ namespace ZenleRex.TaxEngine2019
                         ZenleRex.TaxEngine2019.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_RenoVert_Formulaire_1 item = new ZenleRex.TaxEngine2019.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_RenoVert_Formulaire_1();
                         // Written with two decimals, so 1234.5 becomes "1234.50". The Specified
                         // flag makes XmlSerializer emit the element.
-                        item.RV360 =  string.Format("{0:0.00}", myrow.L36);
+                        item.RV360 =  string.Format(CultureInfo.InvariantCulture, "{0:0.00}", myrow.L36);
                         item.RV360Specified =  true;
                         // A zero or negative L35 leaves RV350Specified false, so the element is
                         // left out rather than written as zero.
                         if(myrow.L35 > 0)
 						{
-                            item.RV350 =  string.Format("{0:0.00}", myrow.L35);
+                            item.RV350 =  string.Format(CultureInfo.InvariantCulture, "{0:0.00}", myrow.L35);
                             item.RV350Specified =  true;
 						}
                         if(!myrow.IsL30Null() && myrow.L30.Length > 2)
@@ -188,11 +189,11 @@ namespace ZenleRex.TaxEngine2019
                     if (myrow.L44 > 0)
 					{
                         ZenleRex.TaxEngine2019.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Commercants_RenoVert_Formulaire_1 item = new ZenleRex.TaxEngine2019.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Commercants_RenoVert_Formulaire_1();
-                        item.RV440 =  string.Format("{0:0.00}", myrow.L44);
+                        item.RV440 =  string.Format(CultureInfo.InvariantCulture, "{0:0.00}", myrow.L44);
                         item.RV440Specified =  true;
                         if(myrow.L43 > 0)
 						{
-                            item.RV430 =  string.Format("{0:0.00}", myrow.L43);
+                            item.RV430 =  string.Format(CultureInfo.InvariantCulture, "{0:0.00}", myrow.L43);
                             item.RV430Specified =  true;
 						}
                         // Values of 2 characters or fewer are skipped.
@@ -352,11 +353,11 @@ namespace ZenleRex.TaxEngine2019
                         ZenleRex.TaxEngine2019.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_RenoVert_Formulaire_2 item = new ZenleRex.TaxEngine2019.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Entrepreneurs_RenoVert_Formulaire_2();
                         // Uses two decimals, as in part 1. The _2 element names end in 1, such as
                         // RV361, RV351 and RV3710.
-                        item.RV361 =  string.Format("{0:0.00}", myrow.L36);
+                        item.RV361 =  string.Format(CultureInfo.InvariantCulture, "{0:0.00}", myrow.L36);
                         item.RV361Specified =  true;
 						if(myrow.L35 > 0)
 						{
-                            item.RV351 =  string.Format("{0:0.00}", myrow.L35);
+                            item.RV351 =  string.Format(CultureInfo.InvariantCulture, "{0:0.00}", myrow.L35);
                             item.RV351Specified =  true;
 						}
 						if(!myrow.IsL30Null() && myrow.L30.Length > 2)
@@ -394,11 +395,11 @@ namespace ZenleRex.TaxEngine2019
 					if (myrow.L44 > 0)
 					{
                         ZenleRex.TaxEngine2019.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Commercants_RenoVert_Formulaire_2 item = new ZenleRex.TaxEngine2019.MRQXML.TP1DDeclarationFormulaire_TP1DTP1D_Commercants_RenoVert_Formulaire_2();
-                        item.RV441 =  string.Format("{0:0.00}", myrow.L44);
+                        item.RV441 =  string.Format(CultureInfo.InvariantCulture, "{0:0.00}", myrow.L44);
                         item.RV441Specified =  true;
 						if(myrow.L43 > 0)
 						{
-                            item.RV431 =  string.Format("{0:0.00}", myrow.L43);
+                            item.RV431 =  string.Format(CultureInfo.InvariantCulture, "{0:0.00}", myrow.L43);
                             item.RV431Specified =  true;
 						}
 						if(!myrow.IsL41Null() && myrow.L41.Length > 2)
