@@ -43,6 +43,7 @@ namespace A
 			if (text.Length < 18)
 			{
 				HRY(C, A, text);
+				HRY(C, V, "");
 				return;
 			}
 			HRY(C, A, text.Substring(0, 18));
