@@ -493,10 +493,9 @@ namespace A
                         if (RAY(transferRow.E))
                         {
                             TP1DDeclarationFormulaire_TP1DTP1D_Transfert_enfant_majeur_post first = new TP1DDeclarationFormulaire_TP1DTP1D_Transfert_enfant_majeur_post();
-                            // The first child uses its raw fields, while the others pass through
-                            // JWY.
-                            first.S17 = !transferRow.AF() ? transferRow.IY : "";
-                            first.S18 = !transferRow.CF() ? transferRow.O : "";
+                            // Each child's names pass through JWY.
+                            first.S17 = !transferRow.AF() ? JWY(transferRow.IY) : "";
+                            first.S18 = !transferRow.CF() ? JWY(transferRow.O) : "";
                             if (!transferRow.WF())
                                 first.S19 = EGY(transferRow.YY);
                             first = ELY(first, "Prov_Enf/Prov_Enf_Nom", transferRow.E) as TP1DDeclarationFormulaire_TP1DTP1D_Transfert_enfant_majeur_post;
