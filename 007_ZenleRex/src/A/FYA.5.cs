@@ -809,9 +809,9 @@ namespace A
 						ZenleRex.TaxEngine2019.MRQXML.TP1DDeclarationFormulaire_TP1DTP10299_Permis_proprietaire_Formulaire_1 tP1DDeclarationFormulaire_TP1DTP10299_Permis_proprietaire_Formulaire_ = new ZenleRex.TaxEngine2019.MRQXML.TP1DDeclarationFormulaire_TP1DTP10299_Permis_proprietaire_Formulaire_1();
 						declaration.TP10299_Permis_proprietaire_Formulaire_1[permitIndex++] = tP1DDeclarationFormulaire_TP1DTP10299_Permis_proprietaire_Formulaire_;
 						double permitAmount = (double) tP1029_9_e[column];
-						// The amount goes through the JVL.V(3209) format. The optional text fields
-						// are copied only when their columns are not null.
-						tP1DDeclarationFormulaire_TP1DTP10299_Permis_proprietaire_Formulaire_.TAXI31E0 = string.Format(JVL.V(3209), permitAmount);
+						// The amount goes through the JVL.V(3209) format in the invariant culture. The optional
+						// text fields are copied only when their columns are not null.
+						tP1DDeclarationFormulaire_TP1DTP10299_Permis_proprietaire_Formulaire_.TAXI31E0 = string.Format(CultureInfo.InvariantCulture, JVL.V(3209), permitAmount);
 						tP1DDeclarationFormulaire_TP1DTP10299_Permis_proprietaire_Formulaire_.TAXI31E0Specified = true;
 						// The column variable is reused for the related fields of the same
 						// numbered entry, so j must stay the same across these steps.
@@ -860,7 +860,7 @@ namespace A
 						ZenleRex.TaxEngine2019.MRQXML.TP1DDeclarationFormulaire_TP1DTP10299_Pourcentage_participation_SP_Formulaire_1 tP1DDeclarationFormulaire_TP1DTP10299_Pourcentage_participation_SP_Formulaire_ = new ZenleRex.TaxEngine2019.MRQXML.TP1DDeclarationFormulaire_TP1DTP10299_Pourcentage_participation_SP_Formulaire_1();
 						declaration.TP10299_Pourcentage_participation_SP_Formulaire_1[shareIndex++] = tP1DDeclarationFormulaire_TP1DTP10299_Pourcentage_participation_SP_Formulaire_;
 						double shareAmount = (double) tP1029_9_e[shareColumn];
-						tP1DDeclarationFormulaire_TP1DTP10299_Pourcentage_participation_SP_Formulaire_.TAXI50E0 = string.Format(JVL.V(3209), shareAmount);
+						tP1DDeclarationFormulaire_TP1DTP10299_Pourcentage_participation_SP_Formulaire_.TAXI50E0 = string.Format(CultureInfo.InvariantCulture, JVL.V(3209), shareAmount);
 						tP1DDeclarationFormulaire_TP1DTP10299_Pourcentage_participation_SP_Formulaire_.TAXI50E0Specified = true;
 						shareColumn = JVL.V(20478) + m.ToString();
 						if (!tP1029_9_e.IsNull(shareColumn))
