@@ -333,13 +333,13 @@ namespace A
                 if (this.KWY()) stringCollection.Add(BKW.S(SKW.DeceasedNoDD));
 
 
-                // The death date is assumed to be in yyyyMMdd form. A shorter string makes
-                // Substring throw here.
+                // The death date is assumed to be in yyyyMMdd form. A shorter string has no
+                // month and raises no message here.
                 if (!this.NAY(this.T.WY))
                 {
                     dateText = this.IY.KY;
-                    int deathMonth = Convert.ToInt32(dateText.Substring(4, 2));
-                    if (deathMonth <= 6) stringCollection.Add(BKW.S(SKW.DeceasedNo453));
+                    int deathMonth = dateText.Length >= 6 ? Convert.ToInt32(dateText.Substring(4, 2)) : 0;
+                    if (deathMonth != 0 && deathMonth <= 6) stringCollection.Add(BKW.S(SKW.DeceasedNo453));
                 }
             }
 
@@ -538,8 +538,8 @@ namespace A
 
 
             // The birth year must not be later than the tax year XAL.A, and the age from VAY()
-            // must not exceed 120.
-            if (Convert.ToInt32(this.IY.VY.Substring(0, 4)) > XAL.A ||
+            // must not exceed 120. The year test is skipped when VY has fewer than 4 characters.
+            if ((this.IY.VY.Length >= 4 && Convert.ToInt32(this.IY.VY.Substring(0, 4)) > XAL.A) ||
                 this.VAY() > 120)
                 stringCollection.Add(BKW.S(SKW.AGE_ERROR));
 
