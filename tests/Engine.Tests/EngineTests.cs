@@ -72,6 +72,16 @@ namespace Engine.Tests
 		}
 
 		[Fact]
+		public void CheckOfAReturnWithNoBirthDateListsItsMessagesInsteadOfStopping()
+		{
+			// the same Alberta return with and without a birth date: the check goes on past the birth year
+			string[] dated = YAL.IF(TestReturn.New(JVL.V(400470)), 0).ZT(true).Cast<string>().ToArray();
+			XAL engine = TestReturn.New(JVL.V(400470));
+			((WIW)engine.PA.UserInfo.Rows[0]).VY = "";
+			Assert.Equal(dated, YAL.IF(engine, 0).ZT(true).Cast<string>().ToArray());
+		}
+
+		[Fact]
 		public void LinkingAnotherSpouseUnlinksTheFirst()
 		{
 			XAL filer = YAL.XC(false), first = YAL.XC(false), second = YAL.XC(false);
