@@ -53,7 +53,7 @@ namespace Windows.Tests
 		static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Any).GetValue(owner);
 
 		/// <summary>
-		/// A return in the main window as a.RT leaves it after the wizard (a.5.cs:349-440): the engine return made current with
+		/// A return in the main window as a.RT leaves it after the wizard (a.NewOpenClose.cs:349-440): the engine return made current with
 		/// the wizard's tables (SG adds them), its jurisdiction's engine built (EG -> FT), listed in the return tree, the return
 		/// commands enabled.
 		/// </summary>
@@ -107,7 +107,7 @@ namespace Windows.Tests
 				VIR r = JIR.QS;
 				r.GA(OZ.R(36816), OZ.R(438316), DateTime.Today.AddDays(30).ToString("yyyyMMdd"));
 				r.GA(OZ.R(36816), OZ.R(438329), 45000.0);
-				// In trial mode Help G only tells the user the service needs a licensed copy (a.3.cs:71, YH).
+				// In trial mode Help G only tells the user the service needs a licensed copy (a.HelpViewDeveloperMenus.cs:71, YH).
 				string notice = null;
 				WithDialogs(() => Call(window, "VH", window, EventArgs.Empty), f => { notice = f.Text; f.Close(); return true; });
 				Assert.Equal(OZ.R(64322), notice);
@@ -154,7 +154,7 @@ namespace Windows.Tests
 				engine.PA.AcceptChanges();
 				AHJ netfile = Field<AHJ[]>(window, "P")[7];
 				var seen = new System.Collections.Generic.List<string>();
-				// Without a licence the user is sent to registration (CW, A.8.cs:151) and no filing dialog opens.
+				// Without a licence the user is sent to registration (CW, a.CheckEfileProfileLanguage.cs:151) and no filing dialog opens.
 				Assert.Null(Walk(() => netfile.PerformClick(), seen, false));
 				Assert.Equal("CW", seen.Single().Split(' ')[0]);
 			}
@@ -166,7 +166,7 @@ namespace Windows.Tests
 			Server();
 			using (a window = OpenReturn(OZ.R(68836), out XAL engine))
 			{
-				// A saved Quebec return (its type is the one a.9.cs:430 shows the Quebec menu for) with what the Netfile Quebec
+				// A saved Quebec return (its type is the one a.ReturnSwitchAndStatus.cs:430 shows the Quebec menu for) with what the Netfile Quebec
 				// checks ask: address, Quebec residence, phone, correspondence language, foreign property and Indian Act answers, sex.
 				engine.WF = OZ.R(55759);
 				var me = (WIW)engine.PA.UserInfo.Rows[0];

@@ -150,10 +150,10 @@ namespace Windows.Tests
 				a window = w.W;
 				Recent(window, path);
 				JIR.QS.GA(OZ.R(5918), OZ.R(5935), "Anne");
-				// The return's id changed (as the client profile does, A.8.cs:353): saving it counts as a new return.
+				// The return's id changed (as the client profile does, a.CheckEfileProfileLanguage.cs:353): saving it counts as a new return.
 				((WZ)typeof(a).GetField("B", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window)).QMI = true;
 				Item(window, OZ.R(58454)).PerformClick();
-				// Refused with the save's error message (SM): the limit is read from a hidden string (a.6.cs:328).
+				// Refused with the save's error message (SM): the limit is read from a hidden string (a.FormCommandsAndSave.cs:328).
 				Assert.Contains(OZ.R(73059), Assert.Single(w.Dialogs.Seen));
 				Assert.Equal(0, ZenleRex.TaxEngine.ApplicationStorage.BI());
 				// Closing asks whether to save the edit: No.

@@ -18,7 +18,7 @@ namespace Windows.Tests
 			typeof(a).GetMethods(Own).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(window, args);
 
 		/// <summary>
-		/// The main window with a new return open as RT (a.5.cs:299) leaves it after the wizard: a new return made current
+		/// The main window with a new return open as RT (a.NewOpenClose.cs:299) leaves it after the wizard: a new return made current
 		/// (JIR.OS) with the wizard's tables (SG adds them), the identity the wizard writes (names, province type), then RT's own steps.
 		/// </summary>
 		internal static a OpenReturn()

@@ -8,7 +8,7 @@ namespace Windows.Tests
 {
 	public class MainWindowTests
 	{
-		// The main window as IO (a.7.cs) builds it, after the engine's message texts are loaded.
+		// The main window as IO (a.ControlsAndEntry.cs) builds it, after the engine's message texts are loaded.
 		internal static a OpenMainWindow()
 		{
 			VIR.A = OZ.R(81114);

@@ -70,7 +70,7 @@ namespace Windows.Tests
 			{
 				window.Show();
 				Application.DoEvents();
-				// File > New (a.RT, a.5.cs:299) past its first line, the trial limit (which throws on its hidden string):
+				// File > New (a.RT, a.NewOpenClose.cs:299) past its first line, the trial limit (which throws on its hidden string):
 				// a new return in a new slot, the wizard walked to Finish.
 				typeof(a).GetField("KI", Own).SetValue(window, JIR.OS(true).BI);
 				var timer = new Timer { Interval = 50 };
@@ -87,7 +87,7 @@ namespace Windows.Tests
 				// The birth date the engine reads (the wizard keeps its own under the program's names).
 				XAL engine = (XAL)JIR.QS;
 				((WIW)engine.PA.UserInfo.Rows[0]).VY = "19800101";
-				// RT's steps after the wizard (a.5.cs:357-440) for a return without a spouse.
+				// RT's steps after the wizard (a.NewOpenClose.cs:357-440) for a return without a spouse.
 				Call(window, "SH");
 				Call(window, "EG", true, false);
 				JIR.QS.RS();

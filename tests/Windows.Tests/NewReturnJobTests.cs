@@ -111,7 +111,7 @@ namespace Windows.Tests
 			a window = MainWindowTests.OpenMainWindow();
 			window.Show();
 			Application.DoEvents();
-			// File > New (IT -> RT, a.5.cs:299) stops at RT's first line: the trial limit ZT() (a.6.cs:326) parses a hidden string,
+			// File > New (IT -> RT, a.NewOpenClose.cs:299) stops at RT's first line: the trial limit ZT() (a.FormCommandsAndSave.cs:326) parses a hidden string,
 			// which throws. The wizard is opened as RT opens it past that line, on a new slot of the registry.
 			Run(window, () =>
 			{

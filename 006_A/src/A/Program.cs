@@ -2,7 +2,7 @@ using System;
 
 namespace A
 {
-	// The program's start: the main window's entry method IO (a.7.cs) does the work.
+	// The program's start: the main window's entry method IO (a.ControlsAndEntry.cs) does the work.
 	public partial class a
 	{
 		[STAThread]

@@ -90,7 +90,7 @@ namespace A {
 			get { return m_myControl.LM; }
 		}
 
-		// The names the main window (A.8.cs QO/YO) calls: N sets the flags, R checks the e-mail address, M the error
+		// The names the main window (a.CheckEfileProfileLanguage.cs QO/YO) calls: N sets the flags, R checks the e-mail address, M the error
 		// list (XT.K), O the other messages (XT.T), Q the match flag.
 		public void N(bool bOnlineToggle, bool bLocalData, bool bOMRFlag) { SetOMRReg(bOnlineToggle, bLocalData, bOMRFlag); }
 		public bool R() { return CheckOmr(); }

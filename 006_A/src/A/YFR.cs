@@ -50,7 +50,7 @@ namespace A
 			WFR entry;
 			if (!Ids.TryGetValue(data, out entry))
 			{
-				// The return's id (as the main window reads it, A.8.cs:426), else the next free one.
+				// The return's id (as the main window reads it, a.CheckEfileProfileLanguage.cs:426), else the next free one.
 				DataTable info = data.Tables[OZ.R(5918)];
 				int id;
 				if (info == null || info.Rows.Count == 0 || !info.Columns.Contains(OZ.R(27098)) || !int.TryParse(Convert.ToString(info.Rows[0][OZ.R(27098)]), out id))

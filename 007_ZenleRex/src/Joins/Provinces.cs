@@ -1,6 +1,6 @@
 namespace A
 {
-	// 006's names for the 13 jurisdiction calculators that a.FT builds (a.5.cs:198-270); YAL.IF builds the same ones
+	// 006's names for the 13 jurisdiction calculators that a.FT builds (a.NewOpenClose.cs:198-270); YAL.IF builds the same ones
 	// in the same order for the same province codes (YAL.cs:685-766). a.FT passes the return's registry slot (KI); each
 	// return has its own data set, where the filer is row 0, the row the calculator works on.
 	public class KKU : YSW { public KKU(VIR C, int A) : base((XAL)C, 0) { } }

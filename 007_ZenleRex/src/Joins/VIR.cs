@@ -22,11 +22,11 @@ public abstract partial class VIR
 
 	/// <summary>008: review mode, fields are marked instead of edited.</summary>
 	public static bool S;
-	/// <summary>The short code the program sets at start (a.7.cs:699), kept by the registry.</summary>
+	/// <summary>The short code the program sets at start (a.ControlsAndEntry.cs:699), kept by the registry.</summary>
 	public static string A { get => YAL.L; set => YAL.L = value; }
-	/// <summary>Program side: a pending command (two-character prefix, then a value, a.9.cs:222, 390).</summary>
+	/// <summary>Program side: a pending command (two-character prefix, then a value, a.ReturnSwitchAndStatus.cs:222, 390).</summary>
 	public string C = "";
-	/// <summary>Program side: the form set's state saved with the return (a.5.cs:190).</summary>
+	/// <summary>Program side: the form set's state saved with the return (a.NewOpenClose.cs:190).</summary>
 	public object WK;
 	/// <summary>The return file's password (Mac TaxEngineManager.Password), kept for the next save.</summary>
 	public string OU { get; set; } = "";

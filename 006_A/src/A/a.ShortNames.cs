@@ -5,7 +5,7 @@ namespace A
 {
 	/// <summary>
 	/// The short names the other parts of the main window call. The toolbar, the form list and the form views are
-	/// built by the readable methods of a.4.cs under these names: SG rebuilds the toolbar after VS is cleared (basic
+	/// built by the readable methods of a.ToolbarAndFormViews.cs under these names: SG rebuilds the toolbar after VS is cleared (basic
 	/// buttons while no return is open), OG/MG close and open the form views around a return switch (HN), GG/TG fill
 	/// the form list (UQ), RG sets the activation button's image. QH opens files through CreateProvincialForms.
 	/// </summary>
