@@ -1,5 +1,5 @@
 // Designer part of the return interview wizard: creates the controls SG.cs declares, lays them out on the wizard
-// pages and wires the handlers of SG's other parts. Texts come from InitializeLocalizedText (SG.2.cs).
+// pages and wires the handlers of SG's other parts. Texts come from InitializeLocalizedText (SG.LocalizedText.cs).
 using System;
 using System.Collections.Specialized;
 using System.Drawing;

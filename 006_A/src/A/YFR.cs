@@ -97,7 +97,7 @@ namespace A
 		void DbDriverInterface.YY(DataTable table) { if (table.DataSet != null) V.Tie(table.DataSet, this); V.YY(table); }
 		void DbDriverInterface.Fill(DataSet data) { V.Fill(this, data); V.Tie(data, this); }
 
-		/// <summary>The return's id, its SIN as the engine's user (the wizard sets a return's id to the SIN, SG.3.cs:560).</summary>
+		/// <summary>The return's id, its SIN as the engine's user (the wizard sets a return's id to the SIN, SG.IdentityAndAddress.cs:560).</summary>
 		public int N { get { return SIN; } set { SIN = value; } }
 		public YFR V;
 		public QFR C;
