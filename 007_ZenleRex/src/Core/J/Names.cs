@@ -8,7 +8,7 @@ namespace ZenleRex.TaxEngine2019
 	/// <summary>Clear name of the form calculator base YYA, as the taken clear files use it.</summary>
 	public static class TaxFormProcessor
 	{
-		/// <summary>The product's version text (what the Quebec return states as the software version, FYA.9.cs:106).</summary>
+		/// <summary>The product's version text (what the Quebec return states as the software version, FYA.NetFileXml.cs:106).</summary>
 		public static string CurrentVersion { get { return A.YYA.JFY; } }
 	}
 }
