@@ -10,7 +10,7 @@ namespace A
 	/// are the two editions that print no statement header and get their own product codes (YYA.cs:433-435).</summary>
 	public enum FAL { A, V, C, L, W }
 
-	/// <summary>Licence kind of the registered user record (YAL.UY): C none, A the e-file kind (YYA.7.cs:28).</summary>
+	/// <summary>Licence kind of the registered user record (YAL.UY): C none, A the e-file kind (YYA.T1ReturnXml.cs:28).</summary>
 	public enum RFL { C, A }
 
 	/// <summary>The registered user (preparer) record, YAL.P: C e-file number (one letter, four digits), A and V

@@ -28,7 +28,7 @@ namespace A
 		public static string V(this TaxDataTables C) { return C.ToString(); }
 	}
 
-	/// <summary>The licence kind that the filing header names (YYA.3.cs:24); J's other name for RFL.A.</summary>
+	/// <summary>The licence kind that the filing header names (YYA.T1135Statement.cs:24); J's other name for RFL.A.</summary>
 	public static class MHV
 	{
 		public const RFL Z = RFL.A;
