@@ -6,7 +6,7 @@ using ZenleRex.TaxEngine2019;
 
 namespace A
 {
-	// The TP-1029.RV and TP-1029.AE pieces (clear twins: QuebecTaxProcessor.2.cs ProcessTP1029_RV, RequireTP1029_RV,
+	// The TP-1029.RV and TP-1029.AE pieces (clear twins: QuebecTaxProcessor.TP1029AEAndRV.cs ProcessTP1029_RV, RequireTP1029_RV,
 	// FixLine30And40, ErrorT1029_AE; FormIsFilled is BRY). Lines that no calculator of this copy names
 	// (the RV computation lines, the AE address lines, the RV1 print halves) are read and written by their form
 	// line names, as the clear code has them.
