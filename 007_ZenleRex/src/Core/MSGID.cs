@@ -1,6 +1,6 @@
 namespace ZenleRex.TaxEngine2019
 {
-	/// <summary>Message ids of the engine catalogue (texts in TaxEngineNLS.2.cs, in the same order).</summary>
+	/// <summary>Message ids of the engine catalogue (texts in TaxEngineNLS.Messages.cs, in the same order).</summary>
 	public enum MSGID
 	{
 		FILE_NOT_FOUND, EMIGRATED, LEFT_CANADA, WorldSPIncError, CAIS_ERROR, RC267_RC268_RC269, NETFILE_DEAD,
