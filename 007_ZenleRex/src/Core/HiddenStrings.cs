@@ -1,4 +1,4 @@
-// Stand-ins for the engine's hidden-string lookups (PLAN decision 5): each returns a placeholder made
+// Stand-ins for the engine's hidden-string lookups: each returns a placeholder made
 // from its key alone (same key, same text; different keys, different texts). Nothing is decoded.
 namespace A
 {
