@@ -18,7 +18,7 @@ namespace A
 		private System.Windows.Forms.GroupBox lookup_field;
 		private System.Windows.Forms.TreeView treeView1;
 		private System.Windows.Forms.RichTextBox richTextBox1;
-		private KS SQLComm=null;
+		private SqliteConnection SQLComm=null;
 
 		private string TaxYear="";
 		private string NOI_field="";
@@ -65,11 +65,11 @@ namespace A
 			  try
 			  {
 				  // Open a connection
-				  SQLComm = new KS(datbasefile);
+				  SQLComm = new SqliteConnection("Data Source="+datbasefile);
 				  SQLComm.Open();
 
 				  //create a command object
-				  MS command = SQLComm.KI();
+				  SqliteCommand command = SQLComm.CreateCommand();
 				
 				  //Get the codes and decriptions from the database for all noi codes
 				  Dictionary<string,string> databaserec=new Dictionary<string,string>();
@@ -90,7 +90,7 @@ namespace A
 					+" code_num LIKE 'J38%' OR"
 					+" code_num LIKE 'J4%' OR"
 					+" code_num LIKE 'J6%'")+")";
-				  RU results=command.FI();
+				  SqliteDataReader results=command.ExecuteReader();
 				  //read all the records from the above call
 				  while(results.Read())
 				  {
@@ -180,7 +180,7 @@ namespace A
 			//Begin getting the new text
 			if(SQLComm!=null)
 			{
-				MS command = SQLComm.KI();
+				SqliteCommand command = SQLComm.CreateCommand();
 				// The column is picked from two fixed names, and the node name goes in only as a
 				// parameter.
 				command.CommandText="SELECT "+(qualifier==VFR.English?"long":"short")+"name FROM noi_code WHERE code_num=@name";
@@ -188,7 +188,7 @@ namespace A
 				parameter.ParameterName="@name";
 				parameter.Value=datname;
 				command.Parameters.Add(parameter);
-				RU results=command.FI();
+				SqliteDataReader results=command.ExecuteReader();
 				//Add all records found to the screen display
 				while(results.Read())
 				{
