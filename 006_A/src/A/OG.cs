@@ -3946,7 +3946,7 @@ namespace A
 					// The preview window is capped at 1000 high and 800 wide, or the working area
 					// if smaller.
 					Rectangle workingArea = Screen.GetWorkingArea(this);
-					new NO
+					new PrintPreviewDialog
 					{
 						Document = this.printDocument1,
 						UseAntiAlias = true,
