@@ -41,7 +41,7 @@ namespace A
             // the page also held as _pageHelp. _pageSettings and _pageHelp are therefore the same
             // page.
             TabPage page = popularTabs.TabPages[0];
-            IO ie = new IO();
+            WebBrowser ie = new WebBrowser();
             ie.Size = _pageHelp.Size;
             page.Controls.Add(ie);
             tabPage3 = popularTabs.TabPages[1];
