@@ -660,10 +660,10 @@ namespace A {
                     ((KI)this.ZI).PA(true);
                 }
                 if (PS.Controls.Count >= 1) {
-                    QN viewer = PS.Controls[0] as QN;
+                    System.Windows.Forms.WebBrowser viewer = PS.Controls[0] as System.Windows.Forms.WebBrowser;
                     if (viewer != null) {
                         // Reloads the viewer page, since its path is the same in both languages.
-                        viewer.Z(ZenleRex.TaxEngine.ApplicationStorage.InstallDir + OZ.R(90900));
+                        viewer.Navigate(ZenleRex.TaxEngine.ApplicationStorage.InstallDir + OZ.R(90900));
                     }
                 }
             } else {
@@ -745,9 +745,9 @@ namespace A {
                     ((KI)this.ZI).PA(false);
                 }
                 if (PS.Controls.Count >= 1) {
-                    QN viewer = PS.Controls[0] as QN;
+                    System.Windows.Forms.WebBrowser viewer = PS.Controls[0] as System.Windows.Forms.WebBrowser;
                     if (viewer != null) {
-                        viewer.Z(ZenleRex.TaxEngine.ApplicationStorage.InstallDir + OZ.R(90900));
+                        viewer.Navigate(ZenleRex.TaxEngine.ApplicationStorage.InstallDir + OZ.R(90900));
                     }
                 }
             }
