@@ -18,7 +18,7 @@ namespace A
 		/// <summary>Recalculates the return (Recalculate) and marks it calculated.</summary>
 		public void FFI(bool C) { AFI(); HHI = true; }
 		/// <summary>Marks the return's form set modified (MarkModified): it is saved on the next save.</summary>
-		public void IFI(bool C) => QMI = C;
+		public void IFI(bool modified) => QMI = modified;
 		/// <summary>The form set's state kept with the return (GetFormsState, VIR.WK).</summary>
 		public object EHI() => new[] { LMI, QMI };
 	}

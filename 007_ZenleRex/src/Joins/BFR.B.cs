@@ -6,10 +6,10 @@ namespace A
 
 	public abstract partial class BFR
 	{
-		public System.Xml.XmlDocument YP(DIR C, bool A, bool V) => YP(new ZAL(), A, V);
+		public System.Xml.XmlDocument YP(DIR page, bool barcode, bool provincialOnly) => YP(new ZAL(), barcode, provincialOnly);
 		/// <summary>The T1 return as filing text: amended (NE) or original (ME).</summary>
-		public string NE(DIR C) => Y.GH(new ZAL());
-		public string ME(DIR C) => Y.NH(new ZAL());
+		public string NE(DIR page) => Y.GH(new ZAL());
+		public string ME(DIR page) => Y.NH(new ZAL());
 		/// <summary>Records the filed return's status once it holds its confirmation.</summary>
 		public void DE() => Y.VLY();
 	}

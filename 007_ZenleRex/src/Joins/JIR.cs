@@ -17,19 +17,19 @@ public static partial class JIR
 
 	// Returns: the current one, by slot, by id; new (C: made current), open from a store, make current, free a slot.
 	public static VIR QS => YAL.RC;
-	public static VIR VS(int C) => YAL.JC(C);
-	public static VIR ZS(int C) => YAL.MC(C);
-	public static VIR OS(bool C) => YAL.XC(C);
-	public static int ES(BFL C, KFL A) => YAL.OC(C, A);
-	public static int BS(int C) => YAL.TC(C);
-	public static void XS(int C) => YAL.GC(C);
+	public static VIR VS(int slot) => YAL.JC(slot);
+	public static VIR ZS(int id) => YAL.MC(id);
+	public static VIR OS(bool makeCurrent) => YAL.XC(makeCurrent);
+	public static int ES(BFL driver, KFL user) => YAL.OC(driver, user);
+	public static int BS(int id) => YAL.TC(id);
+	public static void XS(int slot) => YAL.GC(slot);
 
 	/// <summary>Builds the return's calculator for its province (a.FT's choice, done by the engine).</summary>
-	public static CYA FU(VIR C, int A) => YAL.IF((XAL)C, A);
+	public static CYA FU(VIR engine, int row) => YAL.IF((XAL)engine, row);
 
 	/// <summary>Refills the dependants schedule of the current return and its spouse's, or of one return.</summary>
 	public static void IU() => YAL.YF();
-	public static void IU(VIR C) => YAL.YF((XAL)C);
+	public static void IU(VIR engine) => YAL.YF((XAL)engine);
 
 	// Recent files; Windows NT 6.0 (TLS 1.0 only); a registered user; messages routed to T (batch filing); stamps.
 	public static StringCollection GS => YAL.KC;

@@ -22,40 +22,40 @@ namespace ZenleRex.TaxEngine
 		/// <summary>The forms open in the return's federal and provincial form sets (the form sets keep them here).</summary>
 		private readonly StringCollection fedForms = new StringCollection(), provForms = new StringCollection();
 
-		// Values by table and column (first row) or row, of the return with id C, or by typed table and column.
-		public object GetData(string C, string A) => X.YW(C, A);
-		public object GetData(string C, string A, int V) => X.YW(C, A, V);
-		public object GetData(int C, string A, string V) => X.YW(C, A, V);
-		public double GetValue(string C, string A) => X.JV(C, A);
-		public double GetValue(string C, string A, int V) => X.JV(C, A, V);
-		public double GetValue2(DataTable C, DataColumn A, int V) => X.JV(C, A.ColumnName, V);
-		public string GetString(string C, string A) => X.OV(C, A);
-		public string GetString(string C, string A, int V) => X.OV(C, A, V);
-		public string GetString2(DataTable C, DataColumn A, int V) => X.OV(C, A.ColumnName, V);
-		public int GetInt(string C, string A) => X.TC(C, A);
-		public int GetInt(string C, string A, int V) => X.DV(C, A, V);
-		public int GetNumber(DataTable C, DataColumn A, int V) => (int)X.JV(C, A.ColumnName, V);
-		public double GetMultiValue(string C, string A) => X.KW(C, A);
-		public bool IsChecked(string C, string A) => X.HC(C, A);
-		public void SetData(string C, string A, object V) => X.AV(C, A, V);
-		public void SetData(string C, string A, int V, object W) => X.AV(C, A, V, W);
-		public void SetData2(DataTable C, DataColumn A, int V, object W) => X.AV(C, A.ColumnName, V, W);
-		public void SetData(int C, string A, string V, object W) => YAL.MC(C)?.AV(A, V, W);
-		public double GetValue(DataTable C, DataColumn A, int V) => X.JV(C, A.ColumnName, V);
-		public string GetString(DataTable C, DataColumn A, int V) => X.OV(C, A.ColumnName, V);
-		public void SetData(DataTable C, DataColumn A, object V) => X.AV(C, A.ColumnName, V);
-		public void SetData(DataTable C, DataColumn A, int V, object W) => X.AV(C, A.ColumnName, V, W);
-		public int RowCount(string C) => X.WV(C);
-		public int RowCount(DataTable C) => C == null ? 0 : C.Rows.Count;
-		public DataTable FindTable(string C) => X.BA(C);
-		/// <summary>The sequence of row A: its key (XAL.CW), or the row's index in a table without a key column.</summary>
-		public int GetSeq(DataTable C, int A) => X.CW(C, A) < 0 && C != null && A >= 0 && A < C.Rows.Count ? A : X.CW(C, A);
-		public int GetSeq(string C, int A) => GetSeq(X.BA(C), A);
+		// Values by table and column (first row) or row, of the return with id returnId, or by typed table and column.
+		public object GetData(string table, string column) => X.YW(table, column);
+		public object GetData(string table, string column, int row) => X.YW(table, column, row);
+		public object GetData(int returnId, string table, string column) => X.YW(returnId, table, column);
+		public double GetValue(string table, string column) => X.JV(table, column);
+		public double GetValue(string table, string column, int row) => X.JV(table, column, row);
+		public double GetValue2(DataTable table, DataColumn column, int row) => X.JV(table, column.ColumnName, row);
+		public string GetString(string table, string column) => X.OV(table, column);
+		public string GetString(string table, string column, int row) => X.OV(table, column, row);
+		public string GetString2(DataTable table, DataColumn column, int row) => X.OV(table, column.ColumnName, row);
+		public int GetInt(string table, string column) => X.TC(table, column);
+		public int GetInt(string table, string column, int row) => X.DV(table, column, row);
+		public int GetNumber(DataTable table, DataColumn column, int row) => (int)X.JV(table, column.ColumnName, row);
+		public double GetMultiValue(string table, string column) => X.KW(table, column);
+		public bool IsChecked(string table, string column) => X.HC(table, column);
+		public void SetData(string table, string column, object value) => X.AV(table, column, value);
+		public void SetData(string table, string column, int row, object value) => X.AV(table, column, row, value);
+		public void SetData2(DataTable table, DataColumn column, int row, object value) => X.AV(table, column.ColumnName, row, value);
+		public void SetData(int returnId, string table, string column, object value) => YAL.MC(returnId)?.AV(table, column, value);
+		public double GetValue(DataTable table, DataColumn column, int row) => X.JV(table, column.ColumnName, row);
+		public string GetString(DataTable table, DataColumn column, int row) => X.OV(table, column.ColumnName, row);
+		public void SetData(DataTable table, DataColumn column, object value) => X.AV(table, column.ColumnName, value);
+		public void SetData(DataTable table, DataColumn column, int row, object value) => X.AV(table, column.ColumnName, row, value);
+		public int RowCount(string table) => X.WV(table);
+		public int RowCount(DataTable table) => table == null ? 0 : table.Rows.Count;
+		public DataTable FindTable(string table) => X.BA(table);
+		/// <summary>The sequence of a row: its key (XAL.CW), or the row's index in a table without a key column.</summary>
+		public int GetSeq(DataTable table, int row) => X.CW(table, row) < 0 && table != null && row >= 0 && row < table.Rows.Count ? row : X.CW(table, row);
+		public int GetSeq(string table, int row) => GetSeq(X.BA(table), row);
 		public ZenleRex.TaxEngine2019.TaxDataRep DataCache => X.PA;
 
 		// Recalculation of a table or the whole return; a bulk update; loading (no change events).
-		public void RefreshTable(string C) => X.YV(C);
-		public void RefreshTable(string C, string A) => X.YV(C);
+		public void RefreshTable(string table) => X.YV(table);
+		public void RefreshTable(string table, string column) => X.YV(table);
 		public void RefreshReturn() => X.CV();
 		public void StartTransaction() => X.JA("");
 		public void CommitTransaction() => X.TA();
@@ -67,24 +67,24 @@ namespace ZenleRex.TaxEngine
 		public bool IsDead => X.NC;
 		/// <summary>The filer's SIN (the user record of an opened file, else the UserInfo row).</summary>
 		public int SIN => X.User != null ? X.User.SIN : X.PA.UserInfo.Rows.Count == 0 ? 0 : ((ZenleRex.TaxEngine2019.TaxDataRep.WIW)X.PA.UserInfo.Rows[0]).A;
-		public YYA GetProcessor(string C, int A) => X.EW(C, A);
+		public YYA GetProcessor(string form, int row) => X.EW(form, row);
 		public YYA NetfileEfileHandler => X.JY;
-		public void ExcludeTable(string C) => X.WW(C);
+		public void ExcludeTable(string table) => X.WW(table);
 		public void ClearExcludeList() => X.LW();
 		public string CurrentForm { get => X.RA; set => X.RA = value; }
-		public void ReportError(TaxEngineSeverity C, ZenleRex.TaxEngine2019.MSGID A) => X.NW((KKW)C, A);
+		public void ReportError(TaxEngineSeverity severity, ZenleRex.TaxEngine2019.MSGID message) => X.NW((KKW)severity, message);
 
 		// The forms open in the form sets.
-		public void AddFedForm(string C) { if (!fedForms.Contains(C)) fedForms.Add(C); }
-		public void RemoveFedForm(string C) => fedForms.Remove(C);
+		public void AddFedForm(string form) { if (!fedForms.Contains(form)) fedForms.Add(form); }
+		public void RemoveFedForm(string form) => fedForms.Remove(form);
 		public StringCollection GetFedForms() => fedForms;
-		public void AddProvForm(string C) { if (!provForms.Contains(C)) provForms.Add(C); }
-		public void RemoveProvForm(string C) => provForms.Remove(C);
+		public void AddProvForm(string form) { if (!provForms.Contains(form)) provForms.Add(form); }
+		public void RemoveProvForm(string form) => provForms.Remove(form);
 		public StringCollection GetProvForms() => provForms;
 
 		// The spouse's return: linked, its manager and id, link and unlink.
 		public bool IsLinkedReturns { get => X.OC; set { if (!value) X.UnlinkReturns(); } }
-		public void LinkReturns(int C) => X.LinkReturns(TaxApplication.BySin(C));
+		public void LinkReturns(int sin) => X.LinkReturns(TaxApplication.BySin(sin));
 		public TaxEngineManager SpouseEngineMgr => X.YF;
 		public int SpouseReturnId => X.IF;
 		public void UnlinkReturns() => X.UnlinkReturns();
@@ -95,8 +95,8 @@ namespace ZenleRex.TaxEngine
 		public void Save() => X.TF();
 		public string Password { get => X.OU; set => X.OU = value; }
 		public string ProductType { get => X.DY.ProductType; set => X.DY.ProductType = value; }
-		/// <summary>Makes the return of filer C the current one; its id.</summary>
-		public int Activate(int C) => TaxApplication.Activate(C);
+		/// <summary>Makes the return of the filer with this sin the current one; its id.</summary>
+		public int Activate(int sin) => TaxApplication.Activate(sin);
 		public void CloseDb() => X.DY?.Close();
 		/// <summary>Closes the return: its registry slot is freed and its file closed.</summary>
 		public void Close() { YAL.NC(X.GY); X.DY?.Close(); }
@@ -107,11 +107,11 @@ namespace ZenleRex.TaxEngine
 
 		// The return's file in the recent-file list (YAL.KC: label, separator, path), first when saved or opened.
 		private string file;
-		public void AddFileToHistory(string C)
+		public void AddFileToHistory(string path)
 		{
 			RemoveFileFromHistory();
-			file = C;
-			YAL.KC.Insert(0, ReturnName + JVL.V(400452) + C);
+			file = path;
+			YAL.KC.Insert(0, ReturnName + JVL.V(400452) + path);
 			while (YAL.KC.Count > 4) YAL.KC.RemoveAt(4);
 			YAL.UC();
 		}
@@ -147,7 +147,7 @@ namespace ZenleRex.TaxEngine
 	/// <summary>The return file's version check (SchemaVersion) for the Mac program's edition names.</summary>
 	public static class SchemaVersion
 	{
-		public static void VersionCheck(DbDriverInterface C, ProductVersionType A) => ZenleRex.TaxEngine2019.SchemaVersion.VersionCheck(C, (ZenleRex.TaxEngine2019.ProductVersionType)A);
+		public static void VersionCheck(DbDriverInterface driver, ProductVersionType version) => ZenleRex.TaxEngine2019.SchemaVersion.VersionCheck(driver, (ZenleRex.TaxEngine2019.ProductVersionType)version);
 	}
 
 	/// <summary>A return file (J's BFL) with the Mac program's names: its connection, open, its user records.</summary>
@@ -155,7 +155,7 @@ namespace ZenleRex.TaxEngine
 	{
 		IDbConnection Connection { get; }
 		void Open();
-		List<UserId> ListUsers(string C);
+		List<UserId> ListUsers(string userName);
 	}
 
 	/// <summary>The return file in SQLite (J's driver) with the Mac program's names.</summary>
@@ -166,8 +166,8 @@ namespace ZenleRex.TaxEngine
 		public IDbConnection Connection => Z;
 		public void Open() => D();
 
-		/// <summary>The filers whose returns the file holds (one a file: the UserInfo row, SIN in its column A), user name C unused.</summary>
-		public List<UserId> ListUsers(string C)
+		/// <summary>The filers whose returns the file holds (one a file: the UserInfo row, SIN in its column A), userName unused.</summary>
+		public List<UserId> ListUsers(string userName)
 		{
 			DataSet data = new DataSet();
 			data.Tables.Add(new ZenleRex.TaxEngine2019.TaxDataRep().UserInfo.Clone());
@@ -186,41 +186,41 @@ namespace ZenleRex.TaxEngine
 		/// <summary>The NETFILE edition: no preparer (e-file user) is registered.</summary>
 		public static bool IsProductVersionNetfile => YAL.BY;
 		public static ProductVersionType ProductVersion => YAL.BY ? ProductVersionType.Standard : ProductVersionType.PRODUCTVERSIONTYPE_PRO;
-		public static TaxEngineManager EngineForId(int C) => YAL.MC(C);
+		public static TaxEngineManager EngineForId(int id) => YAL.MC(id);
 		public static void InitListOfdependants() => YAL.YF();
-		public static void InitListOfdependants(TaxEngineManager C) => YAL.YF((XAL)C);
-		/// <summary>Opens the return of user A from file C; its id.</summary>
-		public static int Load(DbDriverInterface C, UserId A) => YAL.JC(YAL.OC(C, A)).GY;
+		public static void InitListOfdependants(TaxEngineManager engine) => YAL.YF((XAL)engine);
+		/// <summary>Opens the user's return from the file driver; its id.</summary>
+		public static int Load(DbDriverInterface driver, UserId user) => YAL.JC(YAL.OC(driver, user)).GY;
 
 		// The Mac program finds returns by their filer's SIN, the engine by id (XAL.GY).
-		internal static XAL BySin(int C)
+		internal static XAL BySin(int sin)
 		{
 			for (int i = 0, found = 0; found < YAL.EC(); i++)
 			{
 				XAL x = YAL.JC(i);
 				if (x.GY == -1) continue;
-				if (x.SIN == C) return x;
+				if (x.SIN == sin) return x;
 				found++;
 			}
 			return null;
 		}
-		public static TaxEngineManager Engine(int C) => BySin(C);
-		/// <summary>Makes the return of filer C the current one; its id (-1 when none is open).</summary>
-		public static int Activate(int C) { XAL x = BySin(C); return x == null || YAL.TC(x.GY) < 0 ? -1 : x.GY; }
+		public static TaxEngineManager Engine(int sin) => BySin(sin);
+		/// <summary>Makes the return of the filer with this sin the current one; its id (-1 when none is open).</summary>
+		public static int Activate(int sin) { XAL x = BySin(sin); return x == null || YAL.TC(x.GY) < 0 ? -1 : x.GY; }
 	}
 
 	// The Mac program's names for the 13 jurisdiction calculators, those YAL.IF builds for the same provinces.
-	public class OntarioTaxProcessor : YSW { public OntarioTaxProcessor(TaxEngineManager C, int A) : base((XAL)C, A) { } }
-	public class AlbertaTaxProcessor : EKW { public AlbertaTaxProcessor(TaxEngineManager C, int A) : base((XAL)C, A) { } }
-	public class BCTaxProcessor : DKW { public BCTaxProcessor(TaxEngineManager C, int A) : base((XAL)C, A) { } }
-	public class NewfoundlandTaxProcessor : TKW { public NewfoundlandTaxProcessor(TaxEngineManager C, int A) : base((XAL)C, A) { } }
-	public class PEITaxProcessor : CSW { public PEITaxProcessor(TaxEngineManager C, int A) : base((XAL)C, A) { } }
-	public class NovascotiaTaxProcessor : HKW { public NovascotiaTaxProcessor(TaxEngineManager C, int A) : base((XAL)C, A) { } }
-	public class NewBrunswickTaxProcessor : MKW { public NewBrunswickTaxProcessor(TaxEngineManager C, int A) : base((XAL)C, A) { } }
-	public class QuebecTaxProcessor : FYA { public QuebecTaxProcessor(TaxEngineManager C, int A, bool V) : base((XAL)C, A, V) { } }
-	public class ManitobaTaxProcessor : JKW { public ManitobaTaxProcessor(TaxEngineManager C, int A) : base((XAL)C, A) { } }
-	public class SaskatchewanTaxProcessor : YFL { public SaskatchewanTaxProcessor(TaxEngineManager C, int A) : base((XAL)C, A) { } }
-	public class NWTTaxProcessor : ISW { public NWTTaxProcessor(TaxEngineManager C, int A) : base((XAL)C, A) { } }
-	public class YukonTaxProcessor : CFL { public YukonTaxProcessor(TaxEngineManager C, int A) : base((XAL)C, A) { } }
-	public class NunavutTaxProcessor : OKW { public NunavutTaxProcessor(TaxEngineManager C, int A) : base((XAL)C, A) { } }
+	public class OntarioTaxProcessor : YSW { public OntarioTaxProcessor(TaxEngineManager engine, int row) : base((XAL)engine, row) { } }
+	public class AlbertaTaxProcessor : EKW { public AlbertaTaxProcessor(TaxEngineManager engine, int row) : base((XAL)engine, row) { } }
+	public class BCTaxProcessor : DKW { public BCTaxProcessor(TaxEngineManager engine, int row) : base((XAL)engine, row) { } }
+	public class NewfoundlandTaxProcessor : TKW { public NewfoundlandTaxProcessor(TaxEngineManager engine, int row) : base((XAL)engine, row) { } }
+	public class PEITaxProcessor : CSW { public PEITaxProcessor(TaxEngineManager engine, int row) : base((XAL)engine, row) { } }
+	public class NovascotiaTaxProcessor : HKW { public NovascotiaTaxProcessor(TaxEngineManager engine, int row) : base((XAL)engine, row) { } }
+	public class NewBrunswickTaxProcessor : MKW { public NewBrunswickTaxProcessor(TaxEngineManager engine, int row) : base((XAL)engine, row) { } }
+	public class QuebecTaxProcessor : FYA { public QuebecTaxProcessor(TaxEngineManager engine, int row, bool V) : base((XAL)engine, row, V) { } }
+	public class ManitobaTaxProcessor : JKW { public ManitobaTaxProcessor(TaxEngineManager engine, int row) : base((XAL)engine, row) { } }
+	public class SaskatchewanTaxProcessor : YFL { public SaskatchewanTaxProcessor(TaxEngineManager engine, int row) : base((XAL)engine, row) { } }
+	public class NWTTaxProcessor : ISW { public NWTTaxProcessor(TaxEngineManager engine, int row) : base((XAL)engine, row) { } }
+	public class YukonTaxProcessor : CFL { public YukonTaxProcessor(TaxEngineManager engine, int row) : base((XAL)engine, row) { } }
+	public class NunavutTaxProcessor : OKW { public NunavutTaxProcessor(TaxEngineManager engine, int row) : base((XAL)engine, row) { } }
 }

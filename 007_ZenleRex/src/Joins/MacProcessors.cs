@@ -16,15 +16,15 @@ namespace A
 		/// <summary>The form has data (it is printed, and its selected financial data records are filed): IH.</summary>
 		public bool ShouldPrint => IH;
 		public bool HasSFDRecords => IH;
-		/// <summary>Records a filing message (category C: T1 NETFILE, T1135) in the return's filing history.</summary>
-		public void SaveFilingMessage(string C, string A) => JH(C, A);
+		/// <summary>Records a filing message (category: T1 NETFILE, T1135) in the return's filing history.</summary>
+		public void SaveFilingMessage(string message, string category) => JH(message, category);
 		/// <summary>Saves the filing's snapshot in the return's history: confirmation code C, date A (OH).</summary>
 		public void SaveSnapShot(string C, string A) => OH(C, A);
 		// The filing (NetfileEfileHandlerInterface): netfile-only lines worked out and put back around the XML, the
 		// NETFILE XML, and the filing's tabs and values.
 		public void ProcessNetfileOnlyLines() => HT();
 		public void PostProcessNetfile() => KH();
-		public string GenNetFile(ZAL C) => NH(C);
+		public string GenNetFile(ZAL tracker) => NH(tracker);
 		public ZenleRex.TaxEngine2019.TaxDataRep.FilingsTabDataTable FilingsTab => EH;
 		public ZenleRex.TaxEngine2019.TaxDataRep.FilingsValuesDataTable FilingsValues => DH;
 
@@ -69,7 +69,7 @@ namespace A
 		public bool RequireSN => YTY;
 		public bool RequireSO => FTY;
 		public bool RequireSJ => KMY;
-		public bool RequireTPZ1029MD5(int C) => SMY(C);
+		public bool RequireTPZ1029MD5(int index) => SMY(index);
 		public bool RequireSP => PTY;
 		public bool RequireSQ => BTY;
 		public bool RequireSR => XTY;
@@ -78,25 +78,25 @@ namespace A
 		public bool RequireLM53 => TMY;
 		public bool RequireSV => YZY;
 		public bool RequireTP232_1 => AZY;
-		public bool RequireTP59(int C) => BNY(C);
+		public bool RequireTP59(int index) => BNY(index);
 		public bool RequireTP75_2 => BZY;
 		public bool RequireTP752_HA => NXY;
 		public bool RequireTP776_1_ND => MRY;
 		public bool RequireTP78 => RZY;
 		public bool RequireTP274 => DXY;
 		public bool RequireTP78_4 => SZY;
-		public bool RequireTP1029_9(int C) => HRY(C);
-		public bool RequireTP1029_RV(int C) => XRY(C);
-		public bool RequireTP1029_AE(int C) => WRY(C);
+		public bool RequireTP1029_9(int index) => HRY(index);
+		public bool RequireTP1029_RV(int index) => XRY(index);
+		public bool RequireTP1029_AE(int index) => WRY(index);
 		public bool RequireTP1029_BF => HXY;
 		public bool RequireTP776_42 => PZY;
 		public bool RequireVD358 => SNY;
 		public bool RequireSF_A => TJY;
 		public bool RequiredLM => KEY;
 		public bool RequireTP1029_8_66_2 => FRY;
-		public bool RequireTP1029_AE1(int C) => LRY(C);
+		public bool RequireTP1029_AE1(int index) => LRY(index);
 		public bool RequireTP1029_TM => MXY;
-		public bool RequireTP348(int C) => WZY(C);
+		public bool RequireTP348(int index) => WZY(index);
 		public bool RequireTP772 => NZY;
 		public bool RequireTP965_32 => EZY;
 		public bool RequireTP752_0_0_6 => TZY;
@@ -121,22 +121,22 @@ namespace ZenleRex.TaxEngine
 	/// <summary>The Quebec business statement calculator (TP-80, J's IFL) under the Mac program's name, with its statics.</summary>
 	public class TP80Processor : IFL
 	{
-		public TP80Processor(TaxEngineManager C, int A) : base((XAL)C, A) { }
-		public static bool HasTP1086_23_12(int C) => XOY(C);
-		public static bool HasTP1086_23_12A(int C) => ROY(C);
+		public TP80Processor(TaxEngineManager engine, int row) : base((XAL)engine, row) { }
+		public static bool HasTP1086_23_12(int personIndex) => XOY(personIndex);
+		public static bool HasTP1086_23_12A(int personIndex) => ROY(personIndex);
 		public static bool HasTP80_1(int C) => IIC(C);
 		public static void ClearKeyingSummaryData() => ZOY();
-		public void SetKeyingSummaryData(int C) => NOY(C);
+		public void SetKeyingSummaryData(int rowIndex) => NOY(rowIndex);
 	}
 
 	/// <summary>The Quebec rental statement calculator (TP-128, J's GMW) under the Mac program's name, with its statics.</summary>
 	public class TP128Processor : GMW
 	{
-		public TP128Processor(TaxEngineManager C, int A) : base((XAL)C, A) { }
-		public static bool HasTP1086_23_12(int C) => XOY(C);
-		public static bool HasTP1086_23_12A(int C) => ROY(C);
+		public TP128Processor(TaxEngineManager engine, int row) : base((XAL)engine, row) { }
+		public static bool HasTP1086_23_12(int personIndex) => XOY(personIndex);
+		public static bool HasTP1086_23_12A(int personIndex) => ROY(personIndex);
 		public static void ClearKeyingSummaryData() => ZOY();
-		public void SetKeyingSummaryData(int C) => NOY(C);
+		public void SetKeyingSummaryData(int rowIndex) => NOY(rowIndex);
 	}
 
 	/// <summary>The rental statements (T776; J's VVL): T776COUNT statements per return.</summary>

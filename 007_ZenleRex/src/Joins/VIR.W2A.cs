@@ -4,8 +4,8 @@ public abstract partial class VIR
 {
 	private string fileName;
 	public string AS => ReturnName;
-	public string JS(string C) => string.IsNullOrEmpty(fileName) ? C : fileName;
-	public void SS(string C) => fileName = C;
+	public string JS(string defaultName) => string.IsNullOrEmpty(fileName) ? defaultName : fileName;
+	public void SS(string name) => fileName = name;
 	public void RJ() { ((A.XAL)this).RJ(); GetProvForms().Clear(); }
 }
 

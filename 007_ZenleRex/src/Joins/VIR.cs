@@ -31,53 +31,53 @@ public abstract partial class VIR
 	/// <summary>The return file's password (Mac TaxEngineManager.Password), kept for the next save.</summary>
 	public string OU { get; set; } = "";
 
-	// Values by table and column (first row), by row, or of the return in registry slot C.
-	public object MK(string C, string A) => X.YW(C, A) ?? DBNull.Value;
-	public object MK(string C, string A, int V) => X.YW(C, A, V) ?? DBNull.Value;
-	public object MK(int C, string A, string V) => YAL.JC(C).YW(A, V) ?? DBNull.Value;
-	public string JK(string C, string A) => X.OV(C, A);
-	public string JK(string C, string A, int V) => X.OV(C, A, V);
-	public string JK(DataTable C, DataColumn A) => X.OV(C, A.ColumnName);
-	public string JK(DataTable C, DataColumn A, int V) => X.OV(C, A.ColumnName, V);
-	public string HK(DataTable C, DataColumn A, int V) => X.OV(C, A.ColumnName, V);
-	public double UK(string C, string A) => X.JV(C, A);
-	public double UK(string C, string A, int V) => X.JV(C, A, V);
-	public double UK(DataTable C, DataColumn A) => X.JV(C, A.ColumnName);
-	public double GK(DataTable C, DataColumn A, int V) => X.JV(C, A.ColumnName, V);
-	public double ZK(string C, string A) => X.KW(C, A);
-	public int IK(string C, string A) => X.TC(C, A);
-	public int IK(string C, string A, int V) => X.DV(C, A, V);
-	public int TK(string C, string A) => X.TC(C, A);
-	public int TK(string C, string A, int V) => X.DV(C, A, V);
-	public int TK(int C, string A, string V) => YAL.JC(C).TC(A, V);
-	public int TK(DataTable C, DataColumn A, int V) => (int)X.JV(C, A.ColumnName, V);
-	public bool FU(string C, string A) => X.HC(C, A);
-	public void GA(string C, string A, object V) => X.AV(C, A, V);
-	public void GA(string C, string A, int V, object W) => X.AV(C, A, V, W);
-	public void GA(DataTable C, DataColumn A, object V) => X.AV(C, A.ColumnName, V);
-	public void GA(int C, string A, string V, object W) => YAL.JC(C).AV(A, V, W);
-	public void GA(int C, string A, string V, int W, object R) => YAL.JC(C).AV(A, V, W, R);
-	public void TA(DataTable C, DataColumn A, int V, object W) => X.AV(C, A.ColumnName, V, W);
-	public int NA(string C) => X.WV(C);
-	public int NA(DataTable C) => C == null ? 0 : C.Rows.Count;
-	public DataTable WR(string C) => X.BA(C);
+	// Values by table and column (first row), by row, or of the return in registry slot.
+	public object MK(string table, string column) => X.YW(table, column) ?? DBNull.Value;
+	public object MK(string table, string column, int row) => X.YW(table, column, row) ?? DBNull.Value;
+	public object MK(int slot, string table, string column) => YAL.JC(slot).YW(table, column) ?? DBNull.Value;
+	public string JK(string table, string column) => X.OV(table, column);
+	public string JK(string table, string column, int row) => X.OV(table, column, row);
+	public string JK(DataTable table, DataColumn column) => X.OV(table, column.ColumnName);
+	public string JK(DataTable table, DataColumn column, int row) => X.OV(table, column.ColumnName, row);
+	public string HK(DataTable table, DataColumn column, int row) => X.OV(table, column.ColumnName, row);
+	public double UK(string table, string column) => X.JV(table, column);
+	public double UK(string table, string column, int row) => X.JV(table, column, row);
+	public double UK(DataTable table, DataColumn column) => X.JV(table, column.ColumnName);
+	public double GK(DataTable table, DataColumn column, int row) => X.JV(table, column.ColumnName, row);
+	public double ZK(string table, string column) => X.KW(table, column);
+	public int IK(string table, string column) => X.TC(table, column);
+	public int IK(string table, string column, int row) => X.DV(table, column, row);
+	public int TK(string table, string column) => X.TC(table, column);
+	public int TK(string table, string column, int row) => X.DV(table, column, row);
+	public int TK(int slot, string table, string column) => YAL.JC(slot).TC(table, column);
+	public int TK(DataTable table, DataColumn column, int row) => (int)X.JV(table, column.ColumnName, row);
+	public bool FU(string table, string column) => X.HC(table, column);
+	public void GA(string table, string column, object value) => X.AV(table, column, value);
+	public void GA(string table, string column, int row, object value) => X.AV(table, column, row, value);
+	public void GA(DataTable table, DataColumn column, object value) => X.AV(table, column.ColumnName, value);
+	public void GA(int slot, string table, string column, object value) => YAL.JC(slot).AV(table, column, value);
+	public void GA(int slot, string table, string column, int row, object value) => YAL.JC(slot).AV(table, column, row, value);
+	public void TA(DataTable table, DataColumn column, int row, object value) => X.AV(table, column.ColumnName, row, value);
+	public int NA(string table) => X.WV(table);
+	public int NA(DataTable table) => table == null ? 0 : table.Rows.Count;
+	public DataTable WR(string table) => X.BA(table);
 	public DataTableCollection NR => X.PA.Tables;
 	public TaxDataRep OR => X.PA;
 
-	/// <summary>The row index of the A-th row of table C that is not deleted (-1 when there is none).</summary>
-	public int NK(DataTable C, int A)
+	/// <summary>The row index of the ordinal-th row of the table that is not deleted (-1 when there is none).</summary>
+	public int NK(DataTable table, int ordinal)
 	{
-		for (int i = 0; i < C.Rows.Count; i++)
-			if (C.Rows[i].RowState != DataRowState.Deleted && A-- == 0) return i;
+		for (int i = 0; i < table.Rows.Count; i++)
+			if (table.Rows[i].RowState != DataRowState.Deleted && ordinal-- == 0) return i;
 		return -1;
 	}
 
 	/// <summary>008: whether the column takes negative amounts: its type is a signed number.</summary>
-	public bool HA(string C, string A)
+	public bool HA(string table, string column)
 	{
-		DataTable t = X.BA(C);
-		if (t == null || !t.Columns.Contains(A)) return false;
-		switch (Type.GetTypeCode(t.Columns[A].DataType))
+		DataTable t = X.BA(table);
+		if (t == null || !t.Columns.Contains(column)) return false;
+		switch (Type.GetTypeCode(t.Columns[column].DataType))
 		{
 			case TypeCode.Double: case TypeCode.Decimal: case TypeCode.Single: case TypeCode.Int16: case TypeCode.Int32: case TypeCode.Int64:
 				return true;
@@ -86,7 +86,7 @@ public abstract partial class VIR
 	}
 
 	// Recalculation: a table (RefreshTable), every table, the calculator's full pass, bulk updates.
-	public void KA(string C) => X.YV(C);
+	public void KA(string table) => X.YV(table);
 	public void JA() => X.CV();
 	public void YU() => X.UF();
 	public void RS() => X.JY?.QXY(X);
@@ -103,7 +103,7 @@ public abstract partial class VIR
 	public BFR EI => X.JY;
 	public bool FS => !X.PA.HasChanges();
 	public int GU() => X.JY.VAY();
-	public string TU(string C) => X.KF(C);
+	public string TU(string text) => X.KF(text);
 	public int CR { get => X.ZA; set => X.ZA = value; }
 	public string XR { get => X.RA; set => X.RA = value; }
 	public string YR { get => X.XA; set => X.XA = value; }
@@ -112,23 +112,23 @@ public abstract partial class VIR
 	public bool IU { get => X.OC; set { if (!value) X.UnlinkReturns(); } }
 	public int SU => X.YF == null ? -1 : X.YF.EY;
 	public VIR UU => X.YF;
-	public void RU(int C) => X.LinkReturns(YAL.MC(C));
+	public void RU(int id) => X.LinkReturns(YAL.MC(id));
 	public void AU() => X.UnlinkReturns();
 	public bool LS => X.JY != null && X.JY.JVY;
 
 	// The registry: make current, count, remove; form requests and messages to the program.
-	public int JR(int C) => YAL.TC(C);
+	public int JR(int id) => YAL.TC(id);
 	public int KR() => YAL.EC();
 	public void UR() => YAL.NC(X.GY);
-	public void IJ(object C, string A) => X.RW(C, A);
-	public void UJ(QAU C, WAU A) => JIR.Report(X, XAU.O(A), C);
-	public void KJ(QAU C, WAU A, string V) => JIR.Report(X, XAU.N(A, V), C);
-	public void JJ(QAU C, WAU A, string V, string W) => JIR.Report(X, XAU.Q(A, V, W), C);
+	public void IJ(object source, string form) => X.RW(source, form);
+	public void UJ(QAU severity, WAU code) => JIR.Report(X, XAU.O(code), severity);
+	public void KJ(QAU severity, WAU code, string first) => JIR.Report(X, XAU.N(code, first), severity);
+	public void JJ(QAU severity, WAU code, string first, string second) => JIR.Report(X, XAU.Q(code, first, second), severity);
 
 	// The return file: the driver (store) it is saved to, save, save to another (kept, or a copy only), close.
 	public BFL PI { get => X.DY; set => X.DY = value; }
 	public void EU() => X.TF();
-	public void PU(BFL C) => X.SaveAsToDb(C);
-	public void VU(BFL C) { BFL keep = X.DY; X.SaveAsToDb(C); X.DY = keep; }
+	public void PU(BFL driver) => X.SaveAsToDb(driver);
+	public void VU(BFL driver) { BFL keep = X.DY; X.SaveAsToDb(driver); X.DY = keep; }
 	public void ZU() => X.DY?.Close();
 }

@@ -18,18 +18,18 @@ namespace A
 		public void UE() => Y.KH();
 		/// <summary>Checks before filing (isQuebec: the provincial part goes to Revenu Québec); the final review's
 		/// messages; blocking problems; eligible for NETFILE.</summary>
-		public StringCollection TP(bool C) => Y.ZT(C);
+		public StringCollection TP(bool isQuebec) => Y.ZT(isQuebec);
 		public StringCollection LP() => Y.JT();
-		public StringCollection FE(bool C, bool A) => Y.VH(C, A);
+		public StringCollection FE(bool skipDeceasedCheck, bool deceasedAllowed) => Y.VH(skipDeceasedCheck, deceasedAllowed);
 		public bool WP() => Y.ZCY();
 		/// <summary>The form groups with amounts (for the EFILE return) and the additional forms.</summary>
 		public System.Collections.ArrayList NP() => Y.GT();
 		public StringCollection SE => Y.PH;
-		/// <summary>The Revenu Québec return as XML (for the 2-D barcode when C; A: provincial part only).</summary>
-		public XmlDocument YP(ZAL C, bool A, bool V) => Y.TT(C, A, V);
+		/// <summary>The Revenu Québec return as XML (for the 2-D barcode when barcode; provincialOnly: provincial part only).</summary>
+		public XmlDocument YP(ZAL tracker, bool barcode, bool provincialOnly) => Y.TT(tracker, barcode, provincialOnly);
 		/// <summary>A filing message kept in the return's filing history (SaveFilingMessage), and a snapshot (SaveSnapShot).</summary>
-		public void XE(string C, string A) => Y.JH(C, A);
-		public void ZE(string C, string A) => Y.OH(C, A);
+		public void XE(string message, string category) => Y.JH(message, category);
+		public void ZE(string note, string title) => Y.OH(note, title);
 	}
 
 	/// <summary>006's name for the form calculator YYA (clear TaxFormProcessor): its version, build date and province.</summary>
@@ -39,12 +39,12 @@ namespace A
 		public static string M => YYA.K;
 		/// <summary>The encoding of the filing files.</summary>
 		public static string U => YYA.A;
-		public static DataTable FGI(string C) => YYA.BWY(C);
+		public static DataTable FGI(string tableName) => YYA.BWY(tableName);
 		public string AE => ((YYA)this).QH;
 		/// <summary>The printed return's 2-D barcode: how many copy records (1 or 2), each record (C: the first), the
 		/// identity record.</summary>
 		public int XUI => ((YYA)this).NCY;
-		public string ZUI(bool C) => ((YYA)this).JCY(C);
+		public string ZUI(bool first) => ((YYA)this).JCY(first);
 		public string DUI() => ((YYA)this).MCY();
 	}
 
@@ -66,7 +66,7 @@ namespace A
 		public static double BS => CYA.BA;
 		public static double ZS => CYA.BA;
 		/// <summary>Moves slip amounts to the province's rows (AXY).</summary>
-		public static void PLI(VIR C, string A) => CYA.AXY((XAL)C, A);
+		public static void PLI(VIR engine, string province) => CYA.AXY((XAL)engine, province);
 		/// <summary>Detaches the calculator from its return (it no longer follows its changes).</summary>
 		public void NMI() => ((CYA)this).OPY();
 		/// <summary>Calculates the return (the step YAL.IF ends with); a.FT builds for the current return.</summary>
