@@ -37,9 +37,9 @@ namespace A
 		/// <summary>True when the form language is French (messages that carry their own alternative text).</summary>
 		public static bool W { get { return TaxEngineNLS.IsFrensh; } }
 
-		public static string S(SKW C) { return TaxEngineNLS.ErrorMessage(C); }
-		public static string Q(SKW C, string A) { return TaxEngineNLS.ErrorMessage1(C, A); }
-		public static string B(SKW C, string A, string V) { return TaxEngineNLS.ErrorMessage2(C, A, V); }
-		public static string U(SKW C, string A, string V, string W) { return TaxEngineNLS.ErrorMessage3(C, A, V, W); }
+		public static string S(SKW code) { return TaxEngineNLS.ErrorMessage(code); }
+		public static string Q(SKW code, string first) { return TaxEngineNLS.ErrorMessage1(code, first); }
+		public static string B(SKW code, string first, string second) { return TaxEngineNLS.ErrorMessage2(code, first, second); }
+		public static string U(SKW code, string first, string second, string third) { return TaxEngineNLS.ErrorMessage3(code, first, second, third); }
 	}
 }

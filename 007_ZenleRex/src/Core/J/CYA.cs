@@ -52,36 +52,36 @@ namespace A
 		private XAL.QAL DV;
 		private XAL.LAL TV;
 
-		/// <summary>The calculator of return C for person A; it follows the return's changes until OPY. As the copy-K
+		/// <summary>The calculator of the engine's return for the person at row; it follows the return's changes until OPY. As the copy-K
 		/// calculator does: notification off while it is set up, PPIP only for a Quebec return (BV), the tax year
 		/// (QV), and the three settings of table 1632.</summary>
-		protected CYA(XAL C, int A) : base(C)
+		protected CYA(XAL engine, int row) : base(engine)
 		{
-			bool da = C.DA;
-			C.DA = true;
+			bool da = engine.DA;
+			engine.DA = true;
 			try
 			{
-				N = A;
-				ZV = C.YF;
+				N = row;
+				ZV = engine.YF;
 				EV = IXY;
 				GV = QXY;
 				DV = BXY;
 				TV = (sender, begin) => { if (begin) LXY(sender); else PXY(sender); };
-				C.E += EV;
+				engine.E += EV;
 				YAL.AY += GV;
-				C.T += DV;
-				C.CY += TV;
+				engine.T += DV;
+				engine.CY += TV;
 				SV = true;
 				BV = QH.Equals(JVL.V(1256));
 				HFY(); // the tag-to-group mapping that the NETFILE export clears (OFY) and marks (IAY)
 				QV = XAL.A;
-				C.AV(JVL.V(1632), JVL.V(16599), (object)JVL.V(513));
-				C.AV(JVL.V(1632), JVL.V(16612), (object)(XAL.V + JVL.V(14417)));
-				C.AV(JVL.V(1632), JVL.V(16621), (object)(XAL.V + JVL.V(16626)));
+				engine.AV(JVL.V(1632), JVL.V(16599), JVL.V(513));
+				engine.AV(JVL.V(1632), JVL.V(16612), XAL.V + JVL.V(14417));
+				engine.AV(JVL.V(1632), JVL.V(16621), XAL.V + JVL.V(16626));
 			}
 			finally
 			{
-				C.DA = da;
+				engine.DA = da;
 			}
 		}
 
@@ -107,13 +107,13 @@ namespace A
 		/// federal calculator has none of its own.</summary>
 		protected virtual void YPY() { }
 
-		/// <summary>Marginal rate (%) of the federal tax on taxable income C; the provinces add theirs.</summary>
-		protected virtual double YO(double C)
+		/// <summary>Marginal rate (%) of the federal tax on taxableIncome; the provinces add theirs.</summary>
+		protected virtual double YO(double taxableIncome)
 		{
-			if (C <= 47630) return 15;
-			if (C <= 95259) return 20.5;
-			if (C <= 147667) return 26;
-			if (C <= 210371) return 29;
+			if (taxableIncome <= 47630) return 15;
+			if (taxableIncome <= 95259) return 20.5;
+			if (taxableIncome <= 147667) return 26;
+			if (taxableIncome <= 210371) return 29;
 			return 33;
 		}
 	}

@@ -5,10 +5,10 @@ namespace A
 {
     public partial class FYA
     {
-        /// <summary>A TP-1029.AE form (row C) is filled when one of its three work types (YY, IY, CY) is ticked.</summary>
-        private bool BRY(TaxQCDataRep.CNW C)
+        /// <summary>A TP-1029.AE form (a row) is filled when one of its three work types (YY, IY, CY) is ticked.</summary>
+        private bool BRY(TaxQCDataRep.CNW form)
         {
-            return C != null && (OVY(C.YY) || OVY(C.IY) || OVY(C.CY));
+            return form != null && (OVY(form.YY) || OVY(form.IY) || OVY(form.CY));
         }
 
         /// <summary>The spouse's TP-1029.AE (form 2: row V 10, co-owner, contractor and merchant rows from V 10 on)

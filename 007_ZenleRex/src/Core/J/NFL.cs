@@ -25,7 +25,7 @@ namespace A
 
 	public static class TaxDataTablesName
 	{
-		public static string V(this TaxDataTables C) { return C.ToString(); }
+		public static string V(this TaxDataTables table) { return table.ToString(); }
 	}
 
 	/// <summary>The licence kind that the filing header names (YYA.T1135Statement.cs:24); J's other name for RFL.A.</summary>

@@ -13,7 +13,7 @@ namespace A
 		public static int BM { get { return ccaRowCount; } }
 		protected int SM;
 
-		public VVL(XAL C, int A) : base(C, A) { SM = A; }
+		public VVL(XAL engine, int row) : base(engine, row) { SM = row; }
 
 		protected HHV YJ { get { return JM; } }
 
@@ -21,17 +21,17 @@ namespace A
 
 		protected abstract void SCY(string field, double amount);
 
-		public virtual double FFC(double C) { return C; }
+		public virtual double FFC(double amount) { return amount; }
 
-		/// <summary>A value of this statement's row in table C (VCC), and setting it (ACC).</summary>
-		protected double VCC(string C, string A) { return BAY(C, A, SM); }
-		protected void ACC(string C, string A, double V) { RVY(C, A, SM, V); }
+		/// <summary>A value of this statement's row in a table (VCC), and setting it (ACC).</summary>
+		protected double VCC(string table, string column) { return BAY(table, column, SM); }
+		protected void ACC(string table, string column, double value) { RVY(table, column, SM, value); }
 	}
 
 	/// <summary>The federal rental statement (T776), found by EW for Quebec's federal statements; its
 	/// calculator is not in the given code, so no return has one yet.</summary>
 	public abstract class IVL : VVL
 	{
-		protected IVL(XAL C, int A) : base(C, A) { }
+		protected IVL(XAL engine, int row) : base(engine, row) { }
 	}
 }

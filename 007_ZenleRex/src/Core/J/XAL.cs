@@ -53,11 +53,11 @@ namespace A
 		private int bulk;
 		private System.Collections.Generic.Dictionary<string, YYA> processors = new System.Collections.Generic.Dictionary<string, YYA>();
 
-		/// <summary>C true: the empty placeholder of the registry (id -1); false: a new return (its one-record tables get their row).</summary>
-		public XAL(bool C)
+		/// <summary>placeholder true: the empty placeholder of the registry (id -1); false: a new return (its one-record tables get their row).</summary>
+		public XAL(bool placeholder)
 		{
 			PA = new TaxDataRep();
-			if (C)
+			if (placeholder)
 			{
 				GY = -1;
 				return;
@@ -68,18 +68,18 @@ namespace A
 			Watch();
 		}
 
-		/// <summary>Opens the return that driver C holds, for user A.</summary>
-		public XAL(BFL C, KFL A)
+		/// <summary>Opens the return that driver holds, for user.</summary>
+		public XAL(BFL driver, KFL user)
 		{
 			PA = new TaxDataRep();
-			GY = A != null ? A.SIN : YAL.GY;
-			DY = C;
-			User = A;
+			GY = user != null ? user.SIN : YAL.GY;
+			DY = driver;
+			User = user;
 			WA = true;
 			try
 			{
 				PA.EnforceConstraints = false;
-				(A?.DbDriver ?? C).Fill(PA);
+				(user?.DbDriver ?? driver).Fill(PA);
 				PA.InitRows();
 				PA.AcceptChanges();
 			}
@@ -121,7 +121,7 @@ namespace A
 			YF = null;
 		}
 
-		public DataTable BA(string C) { return PA.Tables[C]; }
+		public DataTable BA(string table) { return PA.Tables[table]; }
 
 		private DataRow Row(DataTable t, int r, bool add)
 		{
@@ -130,111 +130,111 @@ namespace A
 			return r >= 0 && r < t.Rows.Count ? t.Rows[r] : null;
 		}
 
-		public void AV(string C, string A, object V) { AV(BA(C), A, 0, V); }
-		public void AV(DataTable C, string A, object V) { AV(C, A, 0, V); }
-		public void AV(string C, string A, int V, object W) { AV(BA(C), A, V, W); }
+		public void AV(string table, string column, object value) { AV(BA(table), column, 0, value); }
+		public void AV(DataTable table, string column, object value) { AV(table, column, 0, value); }
+		public void AV(string table, string column, int row, object value) { AV(BA(table), column, row, value); }
 
 		/// <summary>Sets a value (adding rows up to the row when needed), converted to the column's type;
 		/// the change event follows from the table.</summary>
-		public void AV(DataTable C, string A, int V, object W)
+		public void AV(DataTable table, string column, int index, object newValue)
 		{
-			DataRow row = C != null && C.Columns.Contains(A) ? Row(C, V, true) : null;
+			DataRow row = table != null && table.Columns.Contains(column) ? Row(table, index, true) : null;
 			if (row == null) return;
-			Type type = C.Columns[A].DataType;
-			object value = W == null || W is DBNull || (W is string && ((string)W).Length == 0 && type != typeof(string)) ? (object)DBNull.Value : Convert.ChangeType(W, type);
-			if (!row[A].Equals(value)) row[A] = value;
+			Type type = table.Columns[column].DataType;
+			object value = newValue == null || newValue is DBNull || (newValue is string && ((string)newValue).Length == 0 && type != typeof(string)) ? DBNull.Value : Convert.ChangeType(newValue, type);
+			if (!row[column].Equals(value)) row[column] = value;
 		}
 
 		/// <summary>Sets a value and recalculates: the change is told even while notification is off.</summary>
-		public void YV(string C, string A, int V, object W)
+		public void YV(string table, string column, int row, object value)
 		{
 			bool da = DA;
 			DA = false;
-			try { AV(C, A, V, W); }
+			try { AV(table, column, row, value); }
 			finally { DA = da; }
 		}
 
-		public object YW(string C, string A) { return YW(BA(C), A, 0); }
-		public object YW(DataTable C, string A) { return YW(C, A, 0); }
-		public object YW(string C, string A, int V) { return YW(BA(C), A, V); }
+		public object YW(string table, string column) { return YW(BA(table), column, 0); }
+		public object YW(DataTable table, string column) { return YW(table, column, 0); }
+		public object YW(string table, string column, int row) { return YW(BA(table), column, row); }
 
 		/// <summary>The value, or null when the table, column or row is not there.</summary>
-		public object YW(DataTable C, string A, int V)
+		public object YW(DataTable table, string column, int index)
 		{
-			DataRow row = C != null && C.Columns.Contains(A) ? Row(C, V, false) : null;
-			return row == null || row.RowState == DataRowState.Deleted ? null : row[A];
+			DataRow row = table != null && table.Columns.Contains(column) ? Row(table, index, false) : null;
+			return row == null || row.RowState == DataRowState.Deleted ? null : row[column];
 		}
 
-		public string OV(string C, string A) { return OV(BA(C), A, 0); }
-		public string OV(DataTable C, string A) { return OV(C, A, 0); }
-		public string OV(string C, string A, int V) { return OV(BA(C), A, V); }
-		public string OV(DataTable C, string A, int V) { return Convert.ToString(YW(C, A, V) ?? ""); }
+		public string OV(string table, string column) { return OV(BA(table), column, 0); }
+		public string OV(DataTable table, string column) { return OV(table, column, 0); }
+		public string OV(string table, string column, int row) { return OV(BA(table), column, row); }
+		public string OV(DataTable table, string column, int row) { return Convert.ToString(YW(table, column, row) ?? ""); }
 
-		public double JV(string C, string A) { return JV(BA(C), A, 0); }
-		public double JV(DataTable C, string A) { return JV(C, A, 0); }
-		public double JV(string C, string A, int V) { return JV(BA(C), A, V); }
+		public double JV(string table, string column) { return JV(BA(table), column, 0); }
+		public double JV(DataTable table, string column) { return JV(table, column, 0); }
+		public double JV(string table, string column, int row) { return JV(BA(table), column, row); }
 
-		public double JV(DataTable C, string A, int V)
+		public double JV(DataTable table, string column, int row)
 		{
-			object value = YW(C, A, V);
+			object value = YW(table, column, row);
 			double d;
 			return value == null || value is DBNull ? 0.0 : value is string ? (double.TryParse((string)value, out d) ? d : 0.0) : Convert.ToDouble(value);
 		}
 
-		public double JV(int C, string A, string V)
+		public double JV(int returnId, string table, string column)
 		{
-			XAL other = C == GY ? this : YAL.MC(C);
-			return other == null ? 0.0 : other.JV(A, V);
+			XAL other = returnId == GY ? this : YAL.MC(returnId);
+			return other == null ? 0.0 : other.JV(table, column);
 		}
 
-		/// <summary>Values of the return with id C (the spouse's, through IF); nothing when there is none.</summary>
-		public object YW(int C, string A, string V)
+		/// <summary>Values of the return with id returnId (the spouse's, through IF); nothing when there is none.</summary>
+		public object YW(int returnId, string table, string column)
 		{
-			XAL other = C == GY ? this : YAL.MC(C);
-			return other == null ? null : other.YW(A, V);
+			XAL other = returnId == GY ? this : YAL.MC(returnId);
+			return other == null ? null : other.YW(table, column);
 		}
 
-		public string OV(int C, string A, string V) { return Convert.ToString(YW(C, A, V) ?? ""); }
+		public string OV(int returnId, string table, string column) { return Convert.ToString(YW(returnId, table, column) ?? ""); }
 
-		public int DV(string C, string A, int V) { return (int)JV(C, A, V); }
-		public int TC(string C, string A) { return (int)JV(C, A); }
+		public int DV(string table, string column, int row) { return (int)JV(table, column, row); }
+		public int TC(string table, string column) { return (int)JV(table, column); }
 
 		/// <summary>A column's total over the table's rows.</summary>
-		public double KW(string C, string A) { return KW(BA(C), A); }
+		public double KW(string table, string column) { return KW(BA(table), column); }
 
-		public double KW(DataTable C, string A)
+		public double KW(DataTable table, string column)
 		{
 			double sum = 0.0;
-			if (C != null)
-				for (int i = 0; i < C.Rows.Count; i++) sum += JV(C, A, i);
+			if (table != null)
+				for (int i = 0; i < table.Rows.Count; i++) sum += JV(table, column, i);
 			return sum;
 		}
 
 		/// <summary>A box's total over every table (slip) of the return that has it.</summary>
-		public double XW(string C)
+		public double XW(string column)
 		{
 			double sum = 0.0;
 			foreach (DataTable table in PA.Tables)
-				if (table.Columns.Contains(C)) sum += KW(table, C);
+				if (table.Columns.Contains(column)) sum += KW(table, column);
 			return sum;
 		}
 
 		/// <summary>The total of the amount columns of an item list (e.g. medical expense items).</summary>
-		public double MV(string C) { return MV(BA(C)); }
+		public double MV(string table) { return MV(BA(table)); }
 
-		public double MV(DataTable C)
+		public double MV(DataTable table)
 		{
 			double sum = 0.0;
-			if (C != null)
-				foreach (DataColumn column in C.Columns)
-					if (column.DataType == typeof(double) || column.DataType == typeof(decimal)) sum += KW(C, column.ColumnName);
+			if (table != null)
+				foreach (DataColumn column in table.Columns)
+					if (column.DataType == typeof(double) || column.DataType == typeof(decimal)) sum += KW(table, column.ColumnName);
 			return sum;
 		}
 
 		/// <summary>True for a ticked box: true, a non-zero number, or text other than "", "0", "N" and "false".</summary>
-		public bool HC(string C, string A)
+		public bool HC(string table, string column)
 		{
-			object value = YW(C, A);
+			object value = YW(table, column);
 			if (value == null || value is DBNull) return false;
 			if (value is bool) return (bool)value;
 			string text = Convert.ToString(value).Trim();
@@ -243,27 +243,27 @@ namespace A
 			return text.Length > 0 && text != "N" && !text.Equals("false", StringComparison.OrdinalIgnoreCase);
 		}
 
-		public int WV(string C)
+		public int WV(string name)
 		{
-			DataTable table = BA(C);
+			DataTable table = BA(name);
 			return table == null ? 0 : table.Rows.Count;
 		}
 
 		/// <summary>The id (first key column) of a slip row, -1 when there is none.</summary>
-		public int CW(DataTable C, int A)
+		public int CW(DataTable table, int index)
 		{
-			DataRow row = Row(C, A, false);
-			if (row == null || C.PrimaryKey.Length == 0 || row.IsNull(C.PrimaryKey[0])) return -1;
-			return Convert.ToInt32(row[C.PrimaryKey[0]]);
+			DataRow row = Row(table, index, false);
+			if (row == null || table.PrimaryKey.Length == 0 || row.IsNull(table.PrimaryKey[0])) return -1;
+			return Convert.ToInt32(row[table.PrimaryKey[0]]);
 		}
 
 		/// <summary>A province as its two-letter symbol.</summary>
-		public string KF(string C) { return (C ?? "").Trim().ToUpperInvariant(); }
+		public string KF(string province) { return (province ?? "").Trim().ToUpperInvariant(); }
 
-		/// <summary>Recalculates table C (RefreshTable).</summary>
-		public void YV(string C)
+		/// <summary>Recalculates a table (RefreshTable).</summary>
+		public void YV(string table)
 		{
-			if (T != null) T(this, C);
+			if (T != null) T(this, table);
 		}
 
 		/// <summary>A bulk update starts (JA) and ends (TA); the calculators defer their work to its end.</summary>
@@ -272,48 +272,48 @@ namespace A
 		public void TA() { TA(""); }
 		public void TA(string C) { if (bulk > 0 && --bulk == 0 && CY != null) CY(this, false); }
 
-		/// <summary>The calculator of form C at row (slot) A, made on first use.</summary>
-		public YYA EW(string C, int A)
+		/// <summary>The calculator of a form at a row (slot), made on first use.</summary>
+		public YYA EW(string form, int row)
 		{
-			string key = C + "#" + A;
+			string key = form + "#" + row;
 			YYA processor;
 			if (!processors.TryGetValue(key, out processor))
 			{
-				processor = NewProcessor(C, A);
+				processor = NewProcessor(form, row);
 				if (processor != null) processors[key] = processor;
 			}
 			return processor;
 		}
 
-		private YYA NewProcessor(string C, int A)
+		private YYA NewProcessor(string form, int row)
 		{
-			if (C == JVL.V(146)) return JY is FYA ? new IFL(this, A) : new YVL(this, A);
-			if (C == JVL.V(23627)) return new GMW(this, A);
-			if (C == JVL.V(1423)) return new MAL(this);
-			if (C == JVL.V(4894)) return new AVL(this);
-			if (C == JVL.V(189)) return A < PA.T777.Rows.Count ? new WVL(this, A) : null;
+			if (form == JVL.V(146)) return JY is FYA ? new IFL(this, row) : new YVL(this, row);
+			if (form == JVL.V(23627)) return new GMW(this, row);
+			if (form == JVL.V(1423)) return new MAL(this);
+			if (form == JVL.V(4894)) return new AVL(this);
+			if (form == JVL.V(189)) return row < PA.T777.Rows.Count ? new WVL(this, row) : null;
 			return null;
 		}
 
-		/// <summary>Registers the Quebec data of return A, read from the return's file when it has them; its one-record
+		/// <summary>Registers the Quebec data of return returnId, read from the return's file when it has them; its one-record
 		/// tables get their row.</summary>
-		public void KC(DataSet C, int A, bool V)
+		public void KC(DataSet data, int returnId, bool V)
 		{
-			if (A != GY) return;
-			VC = C;
-			if (DY != null) DY.Fill(C);
-			TypedDataSet typed = C as TypedDataSet;
+			if (returnId != GY) return;
+			VC = data;
+			if (DY != null) DY.Fill(data);
+			TypedDataSet typed = data as TypedDataSet;
 			if (typed != null) typed.InitRows();
 		}
 
-		public void NW(KKW C, SKW A) { YAL.VC(BKW.S(A), C); }
-		public void DW(KKW C, SKW A, string V) { YAL.VC(BKW.Q(A, V), C); }
-		public void JW(KKW C, SKW A, string V, string W) { YAL.VC(BKW.B(A, V, W), C); }
+		public void NW(KKW severity, SKW code) { YAL.VC(BKW.S(code), severity); }
+		public void DW(KKW severity, SKW code, string first) { YAL.VC(BKW.Q(code, first), severity); }
+		public void JW(KKW severity, SKW code, string first, string second) { YAL.VC(BKW.B(code, first, second), severity); }
 
-		/// <summary>Shows form A (GotoForm).</summary>
-		public void RW(object C, string A) { YAL.FC(C ?? this, A); }
+		/// <summary>Shows a form (GotoForm).</summary>
+		public void RW(object source, string form) { YAL.FC(source ?? this, form); }
 
-		public void WW(string C) { if (!UW.Contains(C)) UW.Add(C); }
+		public void WW(string table) { if (!UW.Contains(table)) UW.Add(table); }
 		public void LW() { UW.Clear(); }
 
 		/// <summary>Every table recalculated (after the return is made or opened, CV; when it becomes the current one, UF).</summary>
@@ -335,9 +335,9 @@ namespace A
 		}
 
 		/// <summary>Writes the return to another driver, which it keeps from then on (SaveAsToDb).</summary>
-		public void SaveAsToDb(BFL C)
+		public void SaveAsToDb(BFL driver)
 		{
-			DY = C;
+			DY = driver;
 			TF();
 		}
 	}
