@@ -17,7 +17,7 @@ namespace A
         // Medical expenses above the lesser of 3% of net income and 2221.
         protected override double MedicalThresholdMax => 2221;
 
-        public DKW(XAL C, int A) : base(C, A)
+        public DKW(XAL engine, int row) : base(engine, row)
         {
             // Political contributions: 75% of the first 100, 50% of the next 450, 33.33% of the next
             // 600, at most 500.
@@ -47,10 +47,10 @@ namespace A
             base.KO();
         }
 
-        protected override double YO(double C)
+        protected override double YO(double taxableIncome)
         {
             double rate = LY.V <= LY.Z ? 5.06 : LY.V <= LY.IY ? 7.7 : LY.V <= LY.WY ? 10.5 : LY.V <= LY.UY ? 12.29 : LY.V <= LY.DY ? 14.7 : 16.8;
-            return rate + base.YO(C);
+            return rate + base.YO(taxableIncome);
         }
 
         public override string QH => JVL.V(922);

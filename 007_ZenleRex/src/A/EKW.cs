@@ -16,7 +16,7 @@ namespace A
         // Medical expenses above the lesser of 3% of net income and 2503.
         protected override double MedicalThresholdMax => 2503;
 
-        public EKW(XAL C, int A) : base(C, A)
+        public EKW(XAL engine, int row) : base(engine, row)
         {
             // Political contributions: 75% of the first 200, 50% of the next 900, 33.33% of the next
             // 1200, at most 1000.
@@ -40,10 +40,10 @@ namespace A
         protected override double UYY => 17970 + 11212;
         protected override double XYY => 7569 + 11212;
 
-        protected override double YO(double C)
+        protected override double YO(double taxableIncome)
         {
             double rate = LY.V <= LY.Z ? 10 : LY.V <= LY.IY ? 12 : LY.V <= LY.WY ? 13 : LY.V <= LY.UY ? 14 : 15;
-            return rate + base.YO(C);
+            return rate + base.YO(taxableIncome);
         }
 
         public override string QH => JVL.V(7431);

@@ -12,14 +12,14 @@ namespace A
 	// line names, as the clear code has them.
 	public partial class FYA : WFL
 	{
-		/// <summary>TP-1029.RV form C (0: V 0, 1: V 10) is needed when its line 116 credit is not zero; its
+		/// <summary>TP-1029.RV form number form (0: V 0, 1: V 10) is needed when its line 116 credit is not zero; its
 		/// contractor and merchant names are then split into their two print lines.</summary>
-		public bool XRY(int C)
+		public bool XRY(int form)
 		{
 			bool show = false;
-			if (C == 0 || C == 1)
+			if (form == 0 || form == 1)
 				foreach (TaxQCDataRep.VNW row in BK.TP1029_RV.Rows)
-					if (row.V == C * 10) show = RAY(row.MY);
+					if (row.V == form * 10) show = RAY(row.MY);
 			if (show)
 			{
 				try
@@ -37,30 +37,30 @@ namespace A
 			return show;
 		}
 
-		/// <summary>A name's first 18 characters on line A, the next 17 at most on line V.</summary>
-		private void JRY(DataRow C, string text, string A, string V)
+		/// <summary>A name's first 18 characters on firstLine, the next 17 at most on secondLine.</summary>
+		private void JRY(DataRow row, string text, string firstLine, string secondLine)
 		{
 			if (text.Length < 18)
 			{
-				HRY(C, A, text);
-				HRY(C, V, "");
+				HRY(row, firstLine, text);
+				HRY(row, secondLine, "");
 				return;
 			}
-			HRY(C, A, text.Substring(0, 18));
+			HRY(row, firstLine, text.Substring(0, 18));
 			string rest = text.Substring(18);
-			HRY(C, V, rest.Length > 17 ? rest.Substring(0, 17) : rest);
+			HRY(row, secondLine, rest.Length > 17 ? rest.Substring(0, 17) : rest);
 		}
 
-		/// <summary>A line of row C by its name (0 or "" when the table has no such line); HRY writes it.</summary>
-		private double URY(DataRow C, string A)
+		/// <summary>A line of a row by its name (0 or "" when the table has no such line); HRY writes it.</summary>
+		private double URY(DataRow row, string line)
 		{
-			return C.Table.Columns.Contains(A) && !C.IsNull(A) ? Convert.ToDouble(C[A]) : 0.0;
+			return row.Table.Columns.Contains(line) && !row.IsNull(line) ? Convert.ToDouble(row[line]) : 0.0;
 		}
 
-		private double HRY(DataRow C, string A, object V)
+		private double HRY(DataRow row, string line, object value)
 		{
-			if (C.Table.Columns.Contains(A) && !C[A].Equals(V)) C[A] = V;
-			return V is double ? (double)V : 0.0;
+			if (row.Table.Columns.Contains(line) && !row[line].Equals(value)) row[line] = value;
+			return value is double ? (double)value : 0.0;
 		}
 
 		/// <summary>Computes both TP-1029.RV forms (V 0 and V 10: expenses over 2,500 at 20 %, at most 10,000 less the
@@ -110,7 +110,7 @@ namespace A
 		}
 
 		/// <summary>Checks both TP-1029.AE forms (V 0 is form 1, V 10 form 2; TP1029_AE1 rows below 10 belong to form 1).</summary>
-		private void URY(StringCollection C)
+		private void URY(StringCollection messages)
 		{
 			TaxQCDataRep.CNW first = null, second = null;
 			foreach (TaxQCDataRep.CNW row in BK.TP1029_AE.Rows)
@@ -121,7 +121,7 @@ namespace A
 			if (first == null && second == null) return;
 			bool french = BKW.W;
 			if (BRY(second) && !BRY(first))
-				C.Add(french ? "Si vous devez remplir un seul TP-1029.AE, alors remplir le premier formulaire, TP-1029.AE (1)" : "If you need to complete only one TP-1029.AE, then complete the first form, TP-1029.AE(1)");
+				messages.Add(french ? "Si vous devez remplir un seul TP-1029.AE, alors remplir le premier formulaire, TP-1029.AE (1)" : "If you need to complete only one TP-1029.AE, then complete the first form, TP-1029.AE(1)");
 			for (int i = 0; i < 2; i++)
 			{
 				TaxQCDataRep.CNW form = i == 0 ? first : second;
@@ -131,18 +131,18 @@ namespace A
 				// Line 10 (W): 1 when the dwelling is the one at the taxpayer's address, which then need not be given.
 				string line10 = form.RA() ? "" : Convert.ToString(form.W);
 				if (line10.Length == 0)
-					C.Add(string.Format(section, "2.1"));
+					messages.Add(string.Format(section, "2.1"));
 				string postal = UAY(form, "L13");
 				if (!line10.Equals("1") && (UAY(form, "L11_2").Length == 0 || UAY(form, "L11_3").Length == 0 || UAY(form, "L12").Length == 0 || postal.Length != 6))
-					C.Add(string.Format(section, "2.1"));
+					messages.Add(string.Format(section, "2.1"));
 				if (postal.Length == 6 && !SEY(postal))
-					C.Add(BKW.Q(SKW.SFDInvalidPostalCode, name));
+					messages.Add(BKW.Q(SKW.SFDInvalidPostalCode, name));
 				string built = UAY(form, "L14");
 				int year = 0;
 				if (built.Length != 4)
-					C.Add(string.Format(section, "2.2"));
+					messages.Add(string.Format(section, "2.2"));
 				else if (!int.TryParse(built, out year) || year == 0 || year > XAL.A - 2)
-					C.Add(name + (french ? ":L'année de fin de la construction de l’habitation est invalide ou plus récent que " : ":The year in which construction of the dwelling was completed is invalid or more recent than ") + (XAL.A - 2));
+					messages.Add(name + (french ? ":L'année de fin de la construction de l’habitation est invalide ou plus récent que " : ":The year in which construction of the dwelling was completed is invalid or more recent than ") + (XAL.A - 2));
 				bool incomplete = true;
 				foreach (TaxQCDataRep.FNW row in BK.TP1029_AE1.Rows)
 				{
@@ -151,7 +151,7 @@ namespace A
 					if (incomplete) break;
 				}
 				if (incomplete)
-					C.Add(string.Format(section, "3.1"));
+					messages.Add(string.Format(section, "3.1"));
 			}
 			// The contractors' dates (line 34) are checked on every row.
 			foreach (TaxQCDataRep.FNW row in BK.TP1029_AE1.Rows)
@@ -162,9 +162,9 @@ namespace A
 				bool invalid = !DateTime.TryParseExact(row.N, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out date);
 				bool outside = !invalid && (date < new DateTime(2017, 4, 1) || date > new DateTime(2022, 3, 31));
 				if (invalid || !(row.N.StartsWith(XAL.V) || row.N.StartsWith(Convert.ToString(XAL.A + 1)) || row.N.StartsWith(Convert.ToString(XAL.A - 1))))
-					C.Add(french ? "TP-1029.AE(" + sheet + "): Format du date de la ligne 34 est incorrect. Saisissez la date en utilisant le format AAAAMMJJ comme " + XAL.V + "1231" : "TP-1029.AE-V(" + sheet + "): Invalid date format on line 34. Enter the date using the Format YYYYMMDD as " + XAL.V + "1231");
+					messages.Add(french ? "TP-1029.AE(" + sheet + "): Format du date de la ligne 34 est incorrect. Saisissez la date en utilisant le format AAAAMMJJ comme " + XAL.V + "1231" : "TP-1029.AE-V(" + sheet + "): Invalid date format on line 34. Enter the date using the Format YYYYMMDD as " + XAL.V + "1231");
 				if (outside)
-					C.Add(french ? "TP-1029.AE(" + sheet + "): La date à la ligne 34 doit être postérieure au 2017-04-01 et avant 2022-03-31" : "TP-1029.AE-V(" + sheet + "): The date on line 34 must be after 2017-04-01 and before 2022-03-31");
+					messages.Add(french ? "TP-1029.AE(" + sheet + "): La date à la ligne 34 doit être postérieure au 2017-04-01 et avant 2022-03-31" : "TP-1029.AE-V(" + sheet + "): The date on line 34 must be after 2017-04-01 and before 2022-03-31");
 			}
 		}
 	}

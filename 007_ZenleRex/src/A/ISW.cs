@@ -15,7 +15,7 @@ namespace A
         // Medical expenses above the lesser of 3% of net income and 2352.
         protected override double MedicalThresholdMax => 2352;
 
-        public ISW(XAL C, int A) : base(C, A)
+        public ISW(XAL engine, int row) : base(engine, row)
         {
             // Political contributions: 100% of the first 100 and 50% of the next 800, at most 500.
             BJ.V = 0; BJ.P = 100; BJ.W = 1; BJ.L = 0;
@@ -38,10 +38,10 @@ namespace A
         protected override double UYY => 16766 + 4908;
         protected override double XYY => 6966 + 4908;
 
-        protected override double YO(double C)
+        protected override double YO(double taxableIncome)
         {
             double rate = LY.V <= LY.Z ? 5.9 : LY.V <= LY.IY ? 8.6 : LY.V <= LY.WY ? 12.2 : 14.05;
-            return rate + base.YO(C);
+            return rate + base.YO(taxableIncome);
         }
 
         public override string QH => JVL.V(989);

@@ -18,7 +18,7 @@ namespace A
         protected override double MedicalThresholdMax => 2323;
         private static double ReductionThreshold = 17750;
 
-        public MKW(XAL C, int A) : base(C, A)
+        public MKW(XAL engine, int row) : base(engine, row)
         {
             // Political contributions: 75% of the first 200, 50% of the next 550, 33.33% of the
             // rest, at most 500 (reached at 975).
@@ -48,10 +48,10 @@ namespace A
             base.KO();
         }
 
-        protected override double YO(double C)
+        protected override double YO(double taxableIncome)
         {
             double rate = LY.V <= LY.Z ? 9.68 : LY.V <= LY.IY ? 14.82 : LY.V <= LY.WY ? 16.52 : LY.V <= LY.UY ? 17.84 : 20.3;
-            return rate + base.YO(C);
+            return rate + base.YO(taxableIncome);
         }
 
         public override string QH => JVL.V(5287);

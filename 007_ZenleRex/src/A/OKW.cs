@@ -16,7 +16,7 @@ namespace A
         // Medical expenses above the lesser of 3% of net income and 2352.
         protected override double MedicalThresholdMax => 2352;
 
-        public OKW(XAL C, int A) : base(C, A)
+        public OKW(XAL engine, int row) : base(engine, row)
         {
             VY.S = 0.15;
             // Caregiver and infirm dependant: 4908 each, reduced above 16766 and 6966 of the
@@ -35,10 +35,10 @@ namespace A
         protected override double UYY => 16766 + 4908;
         protected override double XYY => 6966 + 4908;
 
-        protected override double YO(double C)
+        protected override double YO(double taxableIncome)
         {
             double rate = LY.V <= LY.Z ? 4 : LY.V <= LY.IY ? 7 : LY.V <= LY.WY ? 9 : 11.5;
-            return rate + base.YO(C);
+            return rate + base.YO(taxableIncome);
         }
 
         public override string QH => JVL.V(7436);

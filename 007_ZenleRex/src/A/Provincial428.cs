@@ -10,7 +10,7 @@ namespace A
     /// </summary>
     public abstract class Provincial428 : WFL
     {
-        protected Provincial428(XAL C, int A) : base(C, A)
+        protected Provincial428(XAL engine, int row) : base(engine, row)
         {
         }
 

@@ -17,7 +17,7 @@ namespace A
         // Medical expenses above the lesser of 3% of net income and 2050.
         protected override double MedicalThresholdMax => 2050;
 
-        public TKW(XAL C, int A) : base(C, A)
+        public TKW(XAL engine, int row) : base(engine, row)
         {
             // Political contributions: 100% of the first 100, 50% of the next 450, 33.33% of the
             // rest, at most 500 (reached at 1075).
@@ -47,10 +47,10 @@ namespace A
             base.KO();
         }
 
-        protected override double YO(double C)
+        protected override double YO(double taxableIncome)
         {
             double rate = LY.V <= LY.Z ? 8.7 : LY.V <= LY.IY ? 14.5 : LY.V <= LY.WY ? 15.8 : LY.V <= LY.UY ? 17.3 : 18.3;
-            return rate + base.YO(C);
+            return rate + base.YO(taxableIncome);
         }
 
         public override string QH => JVL.V(984);
