@@ -56,27 +56,27 @@ public abstract class AGJ {
    protected virtual ITJ PH { get { return new ITJ( ( int ) C.S, ( int ) C.U ); } }
 
    /// <summary>Draws on a form view.</summary>
-   public virtual void QH( RGJ S ) { }
-   /// <summary>Prints on S.W, shifted by left and top.</summary>
-   public virtual void ZH( RGJ S, int left, int top ) { }
-   /// <summary>Draws on a PDF page, S.C, shifted by left and top.</summary>
-   public virtual void DH( RGJ S, int left, int top ) { }
+   public virtual void QH( RGJ context ) { }
+   /// <summary>Prints on context.W, shifted by left and top.</summary>
+   public virtual void ZH( RGJ context, int left, int top ) { }
+   /// <summary>Draws on a PDF page, context.C, shifted by left and top.</summary>
+   public virtual void DH( RGJ context, int left, int top ) { }
 
    /// <summary>Moves right, left, down, up.</summary>
-   public virtual void RG( float S ) { C = new FTJ( C.S + S, C.U ); }
-   public virtual void AG( float S ) { C = new FTJ( C.S - S, C.U ); }
-   public virtual void KG( float S ) { C = new FTJ( C.S, C.U + S ); }
-   public virtual void JG( float S ) { C = new FTJ( C.S, C.U - S ); }
+   public virtual void RG( float distance ) { C = new FTJ( C.S + distance, C.U ); }
+   public virtual void AG( float distance ) { C = new FTJ( C.S - distance, C.U ); }
+   public virtual void KG( float distance ) { C = new FTJ( C.S, C.U + distance ); }
+   public virtual void JG( float distance ) { C = new FTJ( C.S, C.U - distance ); }
 
    /// <summary>Top-left and bottom-right corners.</summary>
-   public virtual void TH( ref ITJ S, ref ITJ U ) {
-      S = new ITJ( ( int ) C.S, ( int ) C.U );
-      U = new ITJ( S.S + Q.Width, S.U + Q.Height );
+   public virtual void TH( ref ITJ topLeft, ref ITJ bottomRight ) {
+      topLeft = new ITJ( ( int ) C.S, ( int ) C.U );
+      bottomRight = new ITJ( topLeft.S + Q.Width, topLeft.U + Q.Height );
    }
 
-   /// <summary>Whether the item's position lies in the box from S to U.</summary>
-   public virtual bool MH( ITJ S, ITJ U ) {
-      return C.S >= S.S && C.S <= U.S && C.U >= S.U && C.U <= U.U;
+   /// <summary>Whether the item's position lies in the box from topLeft to bottomRight.</summary>
+   public virtual bool MH( ITJ topLeft, ITJ bottomRight ) {
+      return C.S >= topLeft.S && C.S <= bottomRight.S && C.U >= topLeft.U && C.U <= bottomRight.U;
    }
 
    /// <summary>Releases the item's controls.</summary>
@@ -98,10 +98,10 @@ public abstract class EGJ : AGJ {
    public int DQ, BQ;
 
    /// <summary>Whole dollars with thousands grouped: "1,234,567" in English, "1 234 567" in French.</summary>
-   public static string LQ( int S ) {
+   public static string LQ( int amount ) {
       NumberFormatInfo format = new NumberFormatInfo();
       format.NumberGroupSeparator = JIR.O == VFR.French ? " " : ",";
-      return S.ToString( "#,0", format );
+      return amount.ToString( "#,0", format );
    }
 }
 
@@ -140,17 +140,17 @@ public abstract class THJ : EGJ {
    /// UU the stored value is not a plain amount; RU the value could not be read.</summary>
    public bool AU, KU, IW, JU, MU, TU, UU, RU;
 
-   /// <summary>Places the field at S and reads its value from the return.</summary>
-   public void Place( FTJ S ) {
-      C = S;
-      JH( S );
+   /// <summary>Places the field at position and reads its value from the return.</summary>
+   public void Place( FTJ position ) {
+      C = position;
+      JH( position );
    }
 
-   protected abstract void JH( FTJ S );
+   protected abstract void JH( FTJ position );
 
    /// <summary>Stores a value in the return.</summary>
-   public virtual void WH( object S ) {
-      SW.GA( XT, VT, S );
+   public virtual void WH( object value ) {
+      SW.GA( XT, VT, value );
    }
 
    /// <summary>The value stored in the return.</summary>

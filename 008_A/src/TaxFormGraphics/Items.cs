@@ -49,34 +49,34 @@ public class GHJ : EGJ {
       g.DrawString( text, font, brush, box.TopLeft, XStringFormats.TopLeft );
    }
 
-   private bool Skip( RGJ S, string text ) {
-      return text.Length == 0 || ( ZN != VFR.All && ZN != S.R );
+   private bool Skip( RGJ context, string text ) {
+      return text.Length == 0 || ( ZN != VFR.All && ZN != context.R );
    }
 
-   public override void QH( RGJ S ) {
-      ZH( S, 0, 0 );
+   public override void QH( RGJ context ) {
+      ZH( context, 0, 0 );
    }
 
-   public override void ZH( RGJ S, int left, int top ) {
+   public override void ZH( RGJ context, int left, int top ) {
       string text = Text();
-      if ( Skip( S, text ) ) {
+      if ( Skip( context, text ) ) {
          return;
       }
-      using ( Font font = new Font( FontFamily.GenericSansSerif, this.S * S.U, B ? FontStyle.Bold : FontStyle.Regular, GraphicsUnit.Point ) )
+      using ( Font font = new Font( FontFamily.GenericSansSerif, this.S * context.U, B ? FontStyle.Bold : FontStyle.Regular, GraphicsUnit.Point ) )
       using ( SolidBrush brush = new SolidBrush( AS ? Color.Black : W ) ) {
-         Write( ( ( DGJ ) S ).W, text, font, brush, new RectangleF( C.S * S.S + left, C.U * S.U + top, Q.Width * S.S, Q.Height * S.U ) );
+         Write( ( ( DGJ ) context ).W, text, font, brush, new RectangleF( C.S * context.S + left, C.U * context.U + top, Q.Width * context.S, Q.Height * context.U ) );
       }
    }
 
-   public override void DH( RGJ S, int left, int top ) {
+   public override void DH( RGJ context, int left, int top ) {
       string text = Text();
-      if ( Skip( S, text ) ) {
+      if ( Skip( context, text ) ) {
          return;
       }
-      XFont font = new XFont( Family, this.S * S.U, B ? XFontStyleEx.Bold : XFontStyleEx.Regular );
+      XFont font = new XFont( Family, this.S * context.U, B ? XFontStyleEx.Bold : XFontStyleEx.Regular );
       Color ink = AS ? Color.Black : W;
       XSolidBrush brush = new XSolidBrush( XColor.FromArgb( ink.A, ink.R, ink.G, ink.B ) );
-      Write( ( ( DGJ ) S ).C, text, font, brush, new XRect( C.S * S.S + left, C.U * S.U + top, Q.Width * S.S, Q.Height * S.U ) );
+      Write( ( ( DGJ ) context ).C, text, font, brush, new XRect( C.S * context.S + left, C.U * context.U + top, Q.Width * context.S, Q.Height * context.U ) );
    }
 }
 
@@ -110,17 +110,17 @@ public class DHJ : GHJ {
 
 /// <summary>The check of a social insurance number: nine digits whose Luhn sum (every second digit doubled) ends in 0.</summary>
 public static class VGJ {
-   public static bool TQ( int S ) {
-      return S > 0 && TQ( S.ToString( "D9" ) );
+   public static bool TQ( int sin ) {
+      return sin > 0 && TQ( sin.ToString( "D9" ) );
    }
 
-   public static bool TQ( string S ) {
-      if ( S == null || S.Length != 9 || !S.All( char.IsDigit ) ) {
+   public static bool TQ( string sin ) {
+      if ( sin == null || sin.Length != 9 || !sin.All( char.IsDigit ) ) {
          return false;
       }
       int sum = 0;
       for ( int i = 0; i < 9; i++ ) {
-         int d = ( S[ i ] - '0' ) * ( i % 2 + 1 );
+         int d = ( sin[ i ] - '0' ) * ( i % 2 + 1 );
          sum += d > 9 ? d - 9 : d;
       }
       return sum % 10 == 0;
@@ -151,9 +151,9 @@ public class XHJ : EGJ {
       }
    }
 
-   public override void QH( RGJ S ) {
-      DG.Visible = ZN == VFR.All || ZN == S.R;
-      DG.Bounds = new Rectangle( ( int ) ( C.S * S.S ), ( int ) ( C.U * S.U ), ( int ) ( Q.Width * S.S ), ( int ) ( Q.Height * S.U ) );
+   public override void QH( RGJ context ) {
+      DG.Visible = ZN == VFR.All || ZN == context.R;
+      DG.Bounds = new Rectangle( ( int ) ( C.S * context.S ), ( int ) ( C.U * context.U ), ( int ) ( Q.Width * context.S ), ( int ) ( Q.Height * context.U ) );
    }
 
    public override void GT() {
@@ -171,9 +171,9 @@ public class MHJ : AGJ {
    public string N = "";
 
    /// <summary>Stores an image under a name (a signature, say), for the pictures that name it.</summary>
-   public static void IO( string S, Bitmap U ) {
+   public static void IO( string name, Bitmap image ) {
       lock ( images ) {
-         images[ S ] = U;
+         images[ name ] = image;
       }
    }
 
@@ -199,22 +199,22 @@ public class MHJ : AGJ {
       }
    }
 
-   public override void QH( RGJ S ) {
-      ZH( S, 0, 0 );
+   public override void QH( RGJ context ) {
+      ZH( context, 0, 0 );
    }
 
-   public override void ZH( RGJ S, int left, int top ) {
+   public override void ZH( RGJ context, int left, int top ) {
       Bitmap image = Picture();
-      if ( image != null && ( ZN == VFR.All || ZN == S.R ) ) {
-         ( ( DGJ ) S ).W.DrawImage( image, C.S * S.S + left, C.U * S.U + top, Q.Width * S.S, Q.Height * S.U );
+      if ( image != null && ( ZN == VFR.All || ZN == context.R ) ) {
+         ( ( DGJ ) context ).W.DrawImage( image, C.S * context.S + left, C.U * context.U + top, Q.Width * context.S, Q.Height * context.U );
       }
    }
 
-   public override void DH( RGJ S, int left, int top ) {
+   public override void DH( RGJ context, int left, int top ) {
       Bitmap image = Picture();
-      if ( image != null && ( ZN == VFR.All || ZN == S.R ) ) {
+      if ( image != null && ( ZN == VFR.All || ZN == context.R ) ) {
          using ( XImage picture = Pdf( image ) ) {
-            ( ( DGJ ) S ).C.DrawImage( picture, C.S * S.S + left, C.U * S.U + top, Q.Width * S.S, Q.Height * S.U );
+            ( ( DGJ ) context ).C.DrawImage( picture, C.S * context.S + left, C.U * context.U + top, Q.Width * context.S, Q.Height * context.U );
          }
       }
    }

@@ -12,7 +12,7 @@ using PdfSharp.Drawing;
 /// <summary>The items of one form page. GI: the page is landscape (turned 90 degrees when printed).</summary>
 public class VHJ : List<AGJ> {
    /// <summary>Called before a page is drawn on print or PDF (a watermark, say): the target and whether it is the form's first copy.</summary>
-   public delegate void CHJ( DGJ S, bool U );
+   public delegate void CHJ( DGJ target, bool firstCopy );
    public static event CHJ S;
    /// <summary>Set while the filing copy is printed: items of the filing copy only (F) are drawn then.</summary>
    public static bool U;
@@ -94,14 +94,14 @@ public class NGJ : UserControl {
    private readonly float top;
    private readonly bool print;
 
-   /// <summary>R: the return; U: the copy (row) of a repeated form the page shows, or -1 for the rows the items name;
+   /// <summary>taxReturn: the return; copy: the copy (row) of a repeated form the page shows, or -1 for the rows the items name;
    /// width and height: the page size; top: added to every item's y; print: fields take the print layout, else they take input.</summary>
-   public NGJ( VIR R, int U, int width, int height, float top, string file, bool print ) : this( R, U, width, height, top, VHJ.Load( file ), print ) {
+   public NGJ( VIR taxReturn, int copy, int width, int height, float top, string file, bool print ) : this( taxReturn, copy, width, height, top, VHJ.Load( file ), print ) {
    }
 
-   public NGJ( VIR R, int U, int width, int height, float top, VHJ page, bool print ) {
-      data = R;
-      row = U;
+   public NGJ( VIR taxReturn, int copy, int width, int height, float top, VHJ page, bool print ) {
+      data = taxReturn;
+      row = copy;
       this.width = width;
       this.height = height;
       this.top = top;
@@ -149,10 +149,10 @@ public class NGJ : UserControl {
       return VHJ.U || !E.F.Contains( item );
    }
 
-   /// <summary>Prints the page on S (a printer page, scaled by the caller to the 850 x 1100 grid), moved by x and y.</summary>
-   public void BI( Graphics S, int x = 0, int y = 0 ) {
+   /// <summary>Prints the page on graphics (a printer page, scaled by the caller to the 850 x 1100 grid), moved by x and y.</summary>
+   public void BI( Graphics graphics, int x = 0, int y = 0 ) {
       DGJ target = Target();
-      target.W = S;
+      target.W = graphics;
       VHJ.Before( target, row <= 0 );
       foreach ( AGJ item in E ) {
          if ( Drawn( item ) ) {
@@ -163,12 +163,12 @@ public class NGJ : UserControl {
 
    /// <summary>Draws the page on a PDF page, moved by x and y; image, when given, fills the page under the items,
    /// and footer is written at its foot.</summary>
-   public void FS( XGraphics S, int x = 0, int y = 0, string footer = null, Bitmap image = null ) {
+   public void FS( XGraphics graphics, int x = 0, int y = 0, string footer = null, Bitmap image = null ) {
       DGJ target = Target();
-      target.C = S;
+      target.C = graphics;
       if ( image != null ) {
          using ( XImage picture = MHJ.Pdf( image ) ) {
-            S.DrawImage( picture, x, y, width, height );
+            graphics.DrawImage( picture, x, y, width, height );
          }
       }
       VHJ.Before( target, row <= 0 );
@@ -178,7 +178,7 @@ public class NGJ : UserControl {
          }
       }
       if ( footer != null ) {
-         S.DrawString( footer, new XFont( GHJ.Family, 8 ), XBrushes.Black, new XPoint( x + 40 * target.S, y + height - 10 ) );
+         graphics.DrawString( footer, new XFont( GHJ.Family, 8 ), XBrushes.Black, new XPoint( x + 40 * target.S, y + height - 10 ) );
       }
    }
 
