@@ -9,7 +9,7 @@ namespace ZenleRex
 	/// <summary>The dialogs' clear names for writing to the open return and logging to its message list.</summary>
 	public static class DataStoreMessages
 	{
-		public static void SetValue(this VIR R, string table, string column, object value) => R.SetData(table, column, value);
-		public static void LogMessage(this VIR R, MessageLevel level, MSGID code, string detail) => YAL.VC(BKW.Q(code, detail), (KKW)level);
+		public static void SetValue(this VIR taxReturn, string table, string column, object value) => taxReturn.SetData(table, column, value);
+		public static void LogMessage(this VIR taxReturn, MessageLevel level, MSGID code, string detail) => YAL.VC(BKW.Q(code, detail), (KKW)level);
 	}
 }

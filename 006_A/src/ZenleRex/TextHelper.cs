@@ -5,6 +5,6 @@ namespace ZenleRex
 	/// <summary>Amount text as typed: CleanNumber drops the blanks (A.QW.M) and the currency sign, leaving "1,234.50" of "$ 1,234.50".</summary>
 	public static class TextHelper
 	{
-		public static string CleanNumber(string C) => A.QW.M(C).Replace(NumberFormatInfo.CurrentInfo.CurrencySymbol, "").Replace("$", "");
+		public static string CleanNumber(string text) => A.QW.M(text).Replace(NumberFormatInfo.CurrentInfo.CurrencySymbol, "").Replace("$", "");
 	}
 }

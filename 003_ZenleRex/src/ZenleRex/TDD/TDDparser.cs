@@ -38,8 +38,8 @@ namespace ZenleRex.TDD
             DataRow[] rows = int.TryParse(code, out n) ? ProgramCodes.Select("Code=" + n) : new DataRow[0];
             if (rows.Length == 0)
                 return code;
-            bool EN = TaxApplication.taxFormLanguage == TaxFormLanguage.EN;
-            return code + " - " + rows[0][EN ? "ProNameEn" : "ProNameFr"] + " - " + rows[0][EN ? "NameEn" : "NameFr"];
+            bool english = TaxApplication.taxFormLanguage == TaxFormLanguage.EN;
+            return code + " - " + rows[0][english ? "ProNameEn" : "ProNameFr"] + " - " + rows[0][english ? "NameEn" : "NameFr"];
         }
     }
 }
