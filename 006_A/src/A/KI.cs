@@ -13,21 +13,21 @@ namespace A
 	/// </summary>
 	public abstract class KI
 	{
-		public delegate void AI(object S, string U);
+		public delegate void AI(object sender, string form);
 		public event AI IS;
 		protected readonly VIR HJ;
 		protected readonly FS KS;
 		protected readonly int W, H;
 		protected E[] N = new E[0];
 
-		/// <param name="R">page width and</param>
-		/// <param name="U">page height in pixels</param>
-		protected KI(VIR S, FS T, int R, int U)
+		/// <param name="pageWidth">page width and</param>
+		/// <param name="pageHeight">page height in pixels</param>
+		protected KI(VIR taxReturn, FS tabs, int pageWidth, int pageHeight)
 		{
-			HJ = S;
-			KS = T;
-			W = R;
-			H = U;
+			HJ = taxReturn;
+			KS = tabs;
+			W = pageWidth;
+			H = pageHeight;
 		}
 
 		/// <summary>The set's catalogue, in order.</summary>
@@ -43,25 +43,25 @@ namespace A
 		}
 
 		/// <summary>Forms of the client copy.</summary>
-		public virtual StringCollection QA(WZ S)
+		public virtual StringCollection QA(WZ calculator)
 		{
 			return new StringCollection();
 		}
 
 		/// <summary>Forms of the filing copy.</summary>
-		public virtual StringCollection ZA(WZ S)
+		public virtual StringCollection ZA(WZ calculator)
 		{
 			return new StringCollection();
 		}
 
 		/// <summary>Forms of the client copy whose data go in the 2-D bar code.</summary>
-		public virtual StringCollection EA(WZ S)
+		public virtual StringCollection EA(WZ calculator)
 		{
-			return QA(S);
+			return QA(calculator);
 		}
 
-		/// <summary>Adds the set's condensed pages of the filing copy to U.</summary>
-		public virtual void DA(WZ S, L U)
+		/// <summary>Adds the set's condensed pages of the filing copy to printout.</summary>
+		public virtual void DA(WZ calculator, L printout)
 		{
 		}
 
@@ -76,17 +76,17 @@ namespace A
 		}
 
 		/// <summary>Records a form as loaded in the return, and as no longer loaded.</summary>
-		protected virtual void VN(string S)
+		protected virtual void VN(string form)
 		{
 		}
 
-		protected virtual void QN(string S)
+		protected virtual void QN(string form)
 		{
 		}
 
-		protected E Entry(string S)
+		protected E Entry(string form)
 		{
-			return Array.Find(N, e => e != null && e.C == S);
+			return Array.Find(N, e => e != null && e.C == form);
 		}
 
 		/// <summary>Starts a return: no form is open or marked.</summary>
@@ -114,22 +114,22 @@ namespace A
 		}
 
 		/// <summary>The entry of the named form when its tab is open, else null.</summary>
-		public E FJ(string S)
+		public E FJ(string form)
 		{
-			E e = Entry(S);
-			return e != null && KS.GetPageByKey(S) != null ? e : null;
+			E e = Entry(form);
+			return e != null && KS.GetPageByKey(form) != null ? e : null;
 		}
 
 		/// <summary>Opens a tab for the named form, one page per template, unless it is open or not in the set.</summary>
-		public void PK(string S)
+		public void PK(string form)
 		{
-			E e = Entry(S);
-			if (e == null || KS.GetPageByKey(S) != null)
+			E e = Entry(form);
+			if (e == null || KS.GetPageByKey(form) != null)
 			{
 				return;
 			}
 			Open(e);
-			VN(S);
+			VN(form);
 		}
 
 		protected void Open(E e)
@@ -148,45 +148,45 @@ namespace A
 			page.Key = e.C;
 			KS.AddRef(page);
 			// The form whose tab the user enters becomes current.
-			((Control)page.GUI).Enter += (S, U) => IS?.Invoke(this, e.C);
+			((Control)page.GUI).Enter += (sender, args) => IS?.Invoke(this, e.C);
 			e.NI = true;
 		}
 
 		/// <summary>Closes the named form's tab and records it as no longer loaded.</summary>
-		public void EK(string S)
+		public void EK(string form)
 		{
-			E e = Entry(S);
-			if (e == null || !KS.RemovePageByKey(S))
+			E e = Entry(form);
+			if (e == null || !KS.RemovePageByKey(form))
 			{
 				return;
 			}
 			e.NI = false;
-			QN(S);
+			QN(form);
 		}
 
-		/// <summary>Selects the named form's tab, opening it first if needed (U tells). False when the form is not in the set.</summary>
-		public bool BA(string S, out bool U)
+		/// <summary>Selects the named form's tab, opening it first if needed (opened tells). False when the form is not in the set.</summary>
+		public bool BA(string form, out bool opened)
 		{
-			U = false;
-			E e = Entry(S);
+			opened = false;
+			E e = Entry(form);
 			if (e == null)
 			{
 				return false;
 			}
-			EI page = KS.GetPageByKey(S);
+			EI page = KS.GetPageByKey(form);
 			if (page == null)
 			{
-				PK(S);
-				U = true;
-				page = KS.GetPageByKey(S);
+				PK(form);
+				opened = true;
+				page = KS.GetPageByKey(form);
 			}
 			((Crownwood.Magic.Controls.TabPage)page.GUI).Selected = true;
-			IS?.Invoke(this, S);
+			IS?.Invoke(this, form);
 			return true;
 		}
 
-		/// <summary>Language of the forms: French when S; the open pages are drawn again.</summary>
-		public virtual void PA(bool S)
+		/// <summary>Language of the forms: French when french is true; the open pages are drawn again.</summary>
+		public virtual void PA(bool french)
 		{
 			foreach (E e in N)
 			{
@@ -216,13 +216,13 @@ namespace A
 	{
 		protected KI F;
 
-		protected XI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		protected XI(VIR taxReturn, FS tabs, int pageWidth, int pageHeight) : base(taxReturn, tabs, pageWidth, pageHeight)
 		{
 		}
 
-		public void OA(KI S)
+		public void OA(KI federal)
 		{
-			F = S;
+			F = federal;
 		}
 
 		public override string XA
@@ -275,13 +275,13 @@ namespace A
 			get { int i = T.IndexOf(':'); return i < 0 ? T : T.Substring(i + 1).Trim(); }
 		}
 
-		/// <summary>Adds the pages to print to S and returns, for each page added, the row it shows.</summary>
-		public int[] GI(StringCollection S)
+		/// <summary>Adds the pages to print to pages and returns, for each page added, the row it shows.</summary>
+		public int[] GI(StringCollection pages)
 		{
 			int[] rows = new int[FI.Length];
 			for (int i = 0; i < FI.Length; i++)
 			{
-				S.Add(FI[i]);
+				pages.Add(FI[i]);
 				rows[i] = R;
 			}
 			return rows;

@@ -7,7 +7,7 @@ namespace A
 	/// <summary>Return type OZ.R(68434), engine KKU.</summary>
 	public class NI : XI
 	{
-		public NI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		public NI(VIR taxReturn, FS tabs, int pageWidth, int pageHeight) : base(taxReturn, tabs, pageWidth, pageHeight)
 		{
 		}
 	}
@@ -15,7 +15,7 @@ namespace A
 	/// <summary>Return type OZ.R(68449), engine PAU.</summary>
 	public class FI : XI
 	{
-		public FI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		public FI(VIR taxReturn, FS tabs, int pageWidth, int pageHeight) : base(taxReturn, tabs, pageWidth, pageHeight)
 		{
 		}
 	}
@@ -23,7 +23,7 @@ namespace A
 	/// <summary>Return type OZ.R(68464), engine EAU.</summary>
 	public class II : XI
 	{
-		public II(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		public II(VIR taxReturn, FS tabs, int pageWidth, int pageHeight) : base(taxReturn, tabs, pageWidth, pageHeight)
 		{
 		}
 	}
@@ -31,7 +31,7 @@ namespace A
 	/// <summary>Return type OZ.R(68538), engine SKU.</summary>
 	public class GI : XI
 	{
-		public GI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		public GI(VIR taxReturn, FS tabs, int pageWidth, int pageHeight) : base(taxReturn, tabs, pageWidth, pageHeight)
 		{
 		}
 	}
@@ -39,7 +39,7 @@ namespace A
 	/// <summary>Return type OZ.R(68636), engine JKU.</summary>
 	public class QI : XI
 	{
-		public QI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		public QI(VIR taxReturn, FS tabs, int pageWidth, int pageHeight) : base(taxReturn, tabs, pageWidth, pageHeight)
 		{
 		}
 	}
@@ -47,7 +47,7 @@ namespace A
 	/// <summary>Return type OZ.R(68720), engine UKU.</summary>
 	public class TI : XI
 	{
-		public TI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		public TI(VIR taxReturn, FS tabs, int pageWidth, int pageHeight) : base(taxReturn, tabs, pageWidth, pageHeight)
 		{
 		}
 	}
@@ -55,7 +55,7 @@ namespace A
 	/// <summary>Return type OZ.R(68774), engine IKU.</summary>
 	public class HI : XI
 	{
-		public HI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		public HI(VIR taxReturn, FS tabs, int pageWidth, int pageHeight) : base(taxReturn, tabs, pageWidth, pageHeight)
 		{
 		}
 	}
@@ -66,7 +66,7 @@ namespace A
 		/// <summary>How many of this set's entries JcRepository scans.</summary>
 		public static int WU;
 
-		public CI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		public CI(VIR taxReturn, FS tabs, int pageWidth, int pageHeight) : base(taxReturn, tabs, pageWidth, pageHeight)
 		{
 			WU = TA.Length;
 		}
@@ -75,7 +75,7 @@ namespace A
 	/// <summary>Return type OZ.R(68849), engine FKU.</summary>
 	public class JI : XI
 	{
-		public JI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		public JI(VIR taxReturn, FS tabs, int pageWidth, int pageHeight) : base(taxReturn, tabs, pageWidth, pageHeight)
 		{
 		}
 	}
@@ -83,7 +83,7 @@ namespace A
 	/// <summary>Return type OZ.R(68866), engine JFR.</summary>
 	public class VI : XI
 	{
-		public VI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		public VI(VIR taxReturn, FS tabs, int pageWidth, int pageHeight) : base(taxReturn, tabs, pageWidth, pageHeight)
 		{
 		}
 	}
@@ -91,7 +91,7 @@ namespace A
 	/// <summary>Return type OZ.R(68891), engine AKU.</summary>
 	public class OI : XI
 	{
-		public OI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		public OI(VIR taxReturn, FS tabs, int pageWidth, int pageHeight) : base(taxReturn, tabs, pageWidth, pageHeight)
 		{
 		}
 	}
@@ -99,7 +99,7 @@ namespace A
 	/// <summary>Return type OZ.R(68985), engine HFR.</summary>
 	public class ZI : XI
 	{
-		public ZI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		public ZI(VIR taxReturn, FS tabs, int pageWidth, int pageHeight) : base(taxReturn, tabs, pageWidth, pageHeight)
 		{
 		}
 	}
@@ -107,7 +107,7 @@ namespace A
 	/// <summary>Return type OZ.R(68996), engine RKU.</summary>
 	public class MI : XI
 	{
-		public MI(VIR S, FS T, int R, int U) : base(S, T, R, U)
+		public MI(VIR taxReturn, FS tabs, int pageWidth, int pageHeight) : base(taxReturn, tabs, pageWidth, pageHeight)
 		{
 		}
 	}

@@ -17,7 +17,7 @@ namespace A
 		private VIR EY => EngineData;
 
 		/// <summary>Help button: the wizard's help topic.</summary>
-		private void PY(object S, EventArgs U) => ShowHelpFile(S, U);
+		private void PY(object sender, EventArgs e) => ShowHelpFile(sender, e);
 
 		/// <summary>After the date picker HM gets its range and value, it stays usable only while DN is checked.</summary>
 		private void BY() => HM.Enabled = DN.Checked;

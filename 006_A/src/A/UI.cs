@@ -16,20 +16,20 @@ namespace A
 	public class UI : KI
 	{
 		private static readonly ConditionalWeakTable<VIR, Cat.QWL> Returns = new ConditionalWeakTable<VIR, Cat.QWL>();
-		private readonly Cat.QWL Q;
-		private readonly Cat.DJ D = new Cat.DJ();
-		private readonly Cat.TA T;
+		private readonly Cat.QWL data;
+		private readonly Cat.DJ openPages = new Cat.DJ();
+		private readonly Cat.TA catalogue;
 
-		public UI(VIR S, FS U, int R, int W) : base(S, U, R, W)
+		public UI(VIR taxReturn, FS tabs, int pageWidth, int pageHeight) : base(taxReturn, tabs, pageWidth, pageHeight)
 		{
-			Q = Returns.GetValue(S, r => new Cat.QWL(r.OR));
-			Q.TL = S.HU ?? "";
-			Cat.NWL.ZJ = Q;
+			data = Returns.GetValue(taxReturn, r => new Cat.QWL(r.OR));
+			data.TL = taxReturn.HU ?? "";
+			Cat.NWL.ZJ = data;
 			Cat.NWL.P = JIR.O == VFR.French ? Cat.QKL.French : Cat.QKL.English;
 			// The catalogue is cached for one jurisdiction: this return's is read afresh.
 			Cat.TA.TO();
-			T = new Cat.TA(Q, D, R, W);
-			N = Array.ConvertAll(Array.FindAll(T.XN, f => f != null), f => new E(f.FA, f.B, f.Row, f.Pages, f.En, f.Fr, f.Removable));
+			catalogue = new Cat.TA(data, openPages, pageWidth, pageHeight);
+			N = Array.ConvertAll(Array.FindAll(catalogue.XN, f => f != null), f => new E(f.FA, f.B, f.Row, f.Pages, f.En, f.Fr, f.Removable));
 		}
 
 		/// <summary>First fixed page of the filing copy.</summary>
@@ -54,27 +54,27 @@ namespace A
 
 		public override StringCollection NA
 		{
-			get { return T.TN; }
+			get { return catalogue.TN; }
 		}
 
-		public override StringCollection QA(WZ S)
+		public override StringCollection QA(WZ calculator)
 		{
-			return T.FN(new Cat.FH { WFA = ((CYA)S).KQY });
+			return catalogue.FN(new Cat.FH { WFA = ((CYA)calculator).KQY });
 		}
 
-		public override StringCollection ZA(WZ S)
+		public override StringCollection ZA(WZ calculator)
 		{
-			return T.YN(new Cat.FH { WFA = ((CYA)S).KQY });
+			return catalogue.YN(new Cat.FH { WFA = ((CYA)calculator).KQY });
 		}
 
 		/// <summary>
 		/// The condensed pages: each template the rules name, then for each section a block headed by its group
 		/// heading and label, one line per column of the return's table that holds a value. Blocks follow on.
 		/// </summary>
-		public override void DA(WZ S, L U)
+		public override void DA(WZ calculator, L printout)
 		{
 			Cat.CA output = new Cat.CA();
-			T.GN(new Cat.FH { WFA = ((CYA)S).KQY }, output);
+			catalogue.GN(new Cat.FH { WFA = ((CYA)calculator).KQY }, output);
 			VHJ page = null;
 			float y = 0;
 			foreach (string[] item in output.Items)
@@ -83,7 +83,7 @@ namespace A
 				{
 					if (File.Exists(item[0]))
 					{
-						U.JS.Add(VHJ.Load(item[0]));
+						printout.JS.Add(VHJ.Load(item[0]));
 					}
 					page = null;
 					continue;
@@ -95,7 +95,7 @@ namespace A
 				}
 				if (page == null || y > 1000)
 				{
-					U.JS.Add(page = new VHJ());
+					printout.JS.Add(page = new VHJ());
 					y = 50;
 				}
 				y = Line(page, item[1], null, y, true);
@@ -107,7 +107,7 @@ namespace A
 					{
 						if (y > 1050)
 						{
-							U.JS.Add(page = new VHJ());
+							printout.JS.Add(page = new VHJ());
 							y = 50;
 						}
 						y = Line(page, c.ColumnName, new GHJ { XT = table.TableName, VT = c.ColumnName }, y, false);
@@ -133,32 +133,32 @@ namespace A
 			return y + 20;
 		}
 
-		protected override void VN(string S)
+		protected override void VN(string form)
 		{
-			T.VN(S);
+			catalogue.VN(form);
 		}
 
-		protected override void QN(string S)
+		protected override void QN(string form)
 		{
-			T.QN(S);
+			catalogue.QN(form);
 		}
 
 		/// <summary>Opens the forms the user cannot remove and the return's loaded forms; the first is selected.</summary>
 		public override void VA()
 		{
-			Cat.NWL.ZJ = Q;
-			T.HN();
-			for (int i = 0; i < D.M; i++)
+			Cat.NWL.ZJ = data;
+			catalogue.HN();
+			for (int i = 0; i < openPages.M; i++)
 			{
-				E e = Entry(D.N(i).Name);
+				E e = Entry(openPages.N(i).Name);
 				if (e != null && KS.GetPageByKey(e.C) == null)
 				{
 					Open(e);
 				}
 			}
-			if (D.M != 0)
+			if (openPages.M != 0)
 			{
-				EI page = KS.GetPageByKey(D.N(0).Name);
+				EI page = KS.GetPageByKey(openPages.N(0).Name);
 				if (page != null)
 				{
 					((Crownwood.Magic.Controls.TabPage)page.GUI).Selected = true;
@@ -166,10 +166,10 @@ namespace A
 			}
 		}
 
-		public override void PA(bool S)
+		public override void PA(bool french)
 		{
-			Cat.NWL.P = S ? Cat.QKL.French : Cat.QKL.English;
-			base.PA(S);
+			Cat.NWL.P = french ? Cat.QKL.French : Cat.QKL.English;
+			base.PA(french);
 		}
 	}
 }
