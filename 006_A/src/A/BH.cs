@@ -18,17 +18,17 @@ namespace A
 		private System.Windows.Forms.TextBox otherCosts;
 		private System.Windows.Forms.TextBox medical;
 		private System.Windows.Forms.TextBox partMedical;
-		private VIR B;
+		private VIR taxReturn;
 
-		public BH(VIR S, double U, bool R, double A, double T, double M)
+		public BH(VIR taxReturn, double attendantCare, bool isClaimed, double attendantEarnings, double livingExpenses, double otherAmount)
 		{
 			InitializeComponent();
-			this.B = S;
-			this.attendant.Text = QW.T(U);
-			this.claimed.Checked = R;
-			this.earnings.Text = QW.T(A);
-			this.expenses.Text = QW.T(T);
-			this.otherCosts.Text = QW.T(M);
+			this.taxReturn = taxReturn;
+			this.attendant.Text = QW.T(attendantCare);
+			this.claimed.Checked = isClaimed;
+			this.earnings.Text = QW.T(attendantEarnings);
+			this.expenses.Text = QW.T(livingExpenses);
+			this.otherCosts.Text = QW.T(otherAmount);
 		}
 
 		public double WI { get { return this.attendant.Text.Length == 0 ? 0 : QW.O(this.attendant.Text); } }

@@ -10,29 +10,29 @@ namespace A
 	/// </summary>
 	public static class MSR
 	{
-		public static bool HAS(VIR S, int U) => Copy(OZ.R(136905), S, U);
-		public static void UAS(VIR S, int U) => Clear(OZ.R(136905), S, U);
+		public static bool HAS(VIR taxReturn, int row) => Copy(OZ.R(136905), taxReturn, row);
+		public static void UAS(VIR taxReturn, int row) => Clear(OZ.R(136905), taxReturn, row);
 
-		/// <summary>Copies the set cells of row U of table T to the same row of S's linked return.</summary>
-		internal static bool Copy(string T, VIR S, int U)
+		/// <summary>Copies the set cells of a row of a table to the same row of the return's linked return.</summary>
+		internal static bool Copy(string tableName, VIR taxReturn, int row)
 		{
-			DataTable table = S.WR(T);
-			VIR target = S.UU;
-			if (table == null || target == null || U < 0 || U >= table.Rows.Count)
+			DataTable table = taxReturn.WR(tableName);
+			VIR target = taxReturn.UU;
+			if (table == null || target == null || row < 0 || row >= table.Rows.Count)
 				return false;
 			foreach (DataColumn column in table.Columns)
-				if (!table.Rows[U].IsNull(column))
-					target.GA(T, column.ColumnName, U, table.Rows[U][column]);
+				if (!table.Rows[row].IsNull(column))
+					target.GA(tableName, column.ColumnName, row, table.Rows[row][column]);
 			return true;
 		}
 
-		/// <summary>Empties every cell of row U of table T.</summary>
-		internal static void Clear(string T, VIR S, int U)
+		/// <summary>Empties every cell of a row of a table.</summary>
+		internal static void Clear(string tableName, VIR taxReturn, int row)
 		{
-			DataTable table = S.WR(T);
-			if (table != null && U >= 0 && U < table.Rows.Count)
+			DataTable table = taxReturn.WR(tableName);
+			if (table != null && row >= 0 && row < table.Rows.Count)
 				foreach (DataColumn column in table.Columns)
-					S.GA(T, column.ColumnName, U, DBNull.Value);
+					taxReturn.GA(tableName, column.ColumnName, row, DBNull.Value);
 		}
 	}
 }
