@@ -5,11 +5,11 @@ namespace A
 	/// </summary>
 	public class FJ : OkDialog
 	{
-		private string B;
+		private string name;
 
-		public FJ(string S) : base("FJ")
+		public FJ(string name) : base("FJ")
 		{
-			this.B = S;
+			this.name = name;
 		}
 	}
 }

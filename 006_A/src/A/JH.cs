@@ -10,17 +10,17 @@ namespace A
 		void BA();
 		void BR();
 		void CA();
-		void CR(string S, string U, string R);
+		void CR(string table, string englishTitle, string frenchTitle);
 		void DA(string message);
 		void DA(string message, string defaultmessage, QAU mType);
-		void DR(string S);
+		void DR(string name);
 		void EA();
 		void ER();
-		void FA(string S);
+		void FA(string form);
 		void FK();
 		void GA();
 		void GK();
-		void GR(int S);
+		void GR(int index);
 		void HA();
 		void HK();
 		void IA();
@@ -28,19 +28,19 @@ namespace A
 		void JA();
 		void JK(string first, string second);
 		void KK();
-		void MK(string S);
-		void MR(int S);
+		void MK(string field);
+		void MR(int index);
 		void NA();
-		void NK(string S, string U);
-		bool NR(string S);
+		void NK(string title, string text);
+		bool NR(string path);
 		void OA();
 		void OR(int S);
 		void PA();
 		void QA();
-		bool QR(string S);
+		bool QR(string path);
 		void RK(string topic);
 		void TA();
-		void TK(object S);
+		void TK(object argument);
 		void UK();
 		void VA(KH infoType, string heading, string detail, int number);
 		void VR();
@@ -51,7 +51,7 @@ namespace A
 		int YA();
 		void YR();
 		void ZA();
-		void ZK(bool S);
+		void ZK(bool busy);
 		void ZR();
 	}
 

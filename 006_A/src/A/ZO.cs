@@ -8,7 +8,7 @@ namespace A
 	/// </summary>
 	public class ZO : ZenleRex.OTPTaxFilingName
 	{
-		public ZO(string S) : base(S)
+		public ZO(string table) : base(table)
 		{
 		}
 

@@ -11,7 +11,7 @@ namespace A
 	/// </summary>
 	public partial class a
 	{
-		private void SG(bool S) => CreateToolbarButtons(S);
+		private void SG(bool basicOnly) => CreateToolbarButtons(basicOnly);
 
 		private void OG() => CloseReturnViews();
 
@@ -21,19 +21,19 @@ namespace A
 
 		private void TG() => BuildAlternateFormList();
 
-		private void RG(AHJ S, Assembly U) => SetStorageButtonImage(S, U);
+		private void RG(AHJ button, Assembly assembly) => SetStorageButtonImage(button, assembly);
 
-		internal WZ CreateProvincialForms(bool S, int U, bool R) => FT(S, U, R);
+		internal WZ CreateProvincialForms(bool recalculate, int returnIndex, bool loadDefaults) => FT(recalculate, returnIndex, loadDefaults);
 
 		/// <summary>
 		/// Tools N, listed in the store modes only: the store's returns (PM) in WebDatedTaxHistoryForm. Tools O: the
 		/// returns of past years (UM) in PastYearTaxDataForm.
 		/// </summary>
-		private void KG(object S, EventArgs U) { using (WebDatedTaxHistoryForm form = new WebDatedTaxHistoryForm()) form.ShowDialog(this); }
+		private void KG(object sender, EventArgs e) { using (WebDatedTaxHistoryForm form = new WebDatedTaxHistoryForm()) form.ShowDialog(this); }
 
-		private void HG(object S, EventArgs U) { using (PastYearTaxDataForm form = new PastYearTaxDataForm()) form.ShowDialog(this); }
+		private void HG(object sender, EventArgs e) { using (PastYearTaxDataForm form = new PastYearTaxDataForm()) form.ShowDialog(this); }
 
 		/// <summary>Help item E, shown with the online service button HI: the same service.</summary>
-		private void AG(object S, EventArgs U) => OnOnlineServiceMenuClick(S, U);
+		private void AG(object sender, EventArgs e) => OnOnlineServiceMenuClick(sender, e);
 	}
 }
