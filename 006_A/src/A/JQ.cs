@@ -7,27 +7,27 @@ namespace A
 	public delegate void PIR(object sender, string formName);
 
 	/// <summary>
-	/// Result line of a form group (OG's form groups, TaxNetFileForm): II is its text; the link names the form R
-	/// (field A, row N or T) and raises O with it.
+	/// Result line of a form group (OG's form groups, TaxNetFileForm): II is its text; the link names the form
+	/// (with its field, row and last text) and raises O with it.
 	/// </summary>
 	public class JQ : System.Windows.Forms.UserControl
 	{
 		private System.Windows.Forms.Label text;
 		private System.Windows.Forms.LinkLabel link;
-		private VIR B;
-		private string F;
+		private VIR taxReturn;
+		private string form;
 		public event PIR O;
 
-		public JQ(VIR S, string R, string A, int N, string K) : this(S, R, A, N, null, K)
+		public JQ(VIR taxReturn, string form, string field, int row, string lastText) : this(taxReturn, form, field, row, null, lastText)
 		{
 		}
 
-		public JQ(VIR S, string R, string A, int N, string T, string M)
+		public JQ(VIR taxReturn, string form, string field, int row, string rowText, string lastText)
 		{
 			InitializeComponent();
-			this.B = S;
-			this.F = R;
-			this.link.Text = R + " " + A + " " + (T ?? Convert.ToString(N)) + " " + M;
+			this.taxReturn = taxReturn;
+			this.form = form;
+			this.link.Text = form + " " + field + " " + (rowText ?? Convert.ToString(row)) + " " + lastText;
 		}
 
 		public string II
@@ -39,7 +39,7 @@ namespace A
 		private void OnLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			if (this.O != null)
-				this.O(this, this.F);
+				this.O(this, this.form);
 		}
 
 		#region Component Designer generated code

@@ -7,14 +7,14 @@ public class Q
 	public readonly string A, B, C, D, E, F;
 	public readonly int G;
 
-	public Q(string A, string B, string C, string D, string E, string F, int G)
+	public Q(string xmlName, string box, string description, string table, string column, string kind, int item)
 	{
-		this.A = A;
-		this.B = B;
-		this.C = C;
-		this.D = D;
-		this.E = E;
-		this.F = F;
-		this.G = G;
+		this.A = xmlName;
+		this.B = box;
+		this.C = description;
+		this.D = table;
+		this.E = column;
+		this.F = kind;
+		this.G = item;
 	}
 }
