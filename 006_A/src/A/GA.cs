@@ -15,14 +15,14 @@ namespace A
 		public double U, R, A;
 		public bool O;
 
-		public GA(int M, string K, int T, double U, double R, double A)
+		public GA(int row, string description, int count, double amount, double quebecAmount, double federalAmount)
 		{
-			this.M = M;
-			this.K = K;
-			this.T = T;
-			this.U = U;
-			this.R = R;
-			this.A = A;
+			this.M = row;
+			this.K = description;
+			this.T = count;
+			this.U = amount;
+			this.R = quebecAmount;
+			this.A = federalAmount;
 		}
 
 		public void N()
@@ -35,7 +35,7 @@ namespace A
 	/// <summary>A dependant's expense entries (NA.Q); S adds one.</summary>
 	public class OA : List<GA>
 	{
-		public void S(GA C) => Add(C);
+		public void S(GA entry) => Add(entry);
 	}
 
 	/// <summary>

@@ -15,29 +15,29 @@ namespace A
 		private int column;
 		private int row;
 
-		public MJ(int S, int U, double R) : this(S, U, QW.T(R))
+		public MJ(int column, int row, double amount) : this(column, row, QW.T(amount))
 		{
 		}
 
-		public MJ(int S, int U, string R)
+		public MJ(int column, int row, string text)
 		{
 			InitializeComponent();
-			this.column = S;
-			this.row = U;
-			this.value.Text = R;
+			this.column = column;
+			this.row = row;
+			this.value.Text = text;
 		}
 
 		public delegate void TJ(object sender, int column, int rowIndex);
 		public event TJ T;
 
-		public void V(double S)
+		public void V(double amount)
 		{
-			this.value.Text = QW.T(S);
+			this.value.Text = QW.T(amount);
 		}
 
-		public void Z(string S)
+		public void Z(string text)
 		{
-			this.value.Text = S;
+			this.value.Text = text;
 		}
 
 		public string L { get { return this.value.Text; } }

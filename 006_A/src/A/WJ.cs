@@ -11,21 +11,21 @@ namespace A
 	{
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.Label label;
-		private string B;
-		private string D;
+		private string shortText;
+		private string longText;
 
-		public WJ(string S, string U, System.Drawing.ContentAlignment R, bool T)
+		public WJ(string shortText, string longText, System.Drawing.ContentAlignment alignment, bool total)
 		{
 			InitializeComponent();
-			this.B = S;
-			this.D = U;
-			this.label.TextAlign = R;
-			this.label.Text = S;
+			this.shortText = shortText;
+			this.longText = longText;
+			this.label.TextAlign = alignment;
+			this.label.Text = shortText;
 		}
 
-		public void T(bool S)
+		public void T(bool fullWidth)
 		{
-			this.label.Text = S ? this.D : this.B;
+			this.label.Text = fullWidth ? this.longText : this.shortText;
 		}
 
 		protected override void Dispose(bool disposing)
