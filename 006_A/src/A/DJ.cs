@@ -12,19 +12,19 @@ namespace A
 		private System.ComponentModel.IContainer components = null;
 		private ZenleRex.OkCancel okCancel;
 		private System.Windows.Forms.DataGridView grid;
-		private VIR B;
-		private int D;
+		private VIR engine;
+		private int column;
 
-		public DJ(VIR S, int U, bool R, string[,] T)
+		public DJ(VIR engine, int column, bool R, string[,] options)
 		{
 			InitializeComponent();
-			this.B = S;
-			this.D = U;
+			this.engine = engine;
+			this.column = column;
 			this.grid.Columns.Add("label", "");
 			this.grid.Columns.Add("amount", "");
 			this.grid.Columns[0].ReadOnly = true;
-			for (int i = 0; i < T.GetLength(0); i++)
-				this.grid.Rows.Add(T[i, 0], "");
+			for (int i = 0; i < options.GetLength(0); i++)
+				this.grid.Rows.Add(options[i, 0], "");
 		}
 
 		public double UI

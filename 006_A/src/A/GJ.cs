@@ -15,14 +15,14 @@ namespace A
 		private int row;
 		private string Q;
 
-		public GJ(int S, int U, double R, bool T, string M)
+		public GJ(int column, int row, double amount, bool editable, string M)
 		{
 			InitializeComponent();
-			this.column = S;
-			this.row = U;
+			this.column = column;
+			this.row = row;
 			this.Q = M;
-			this.amount.Text = QW.T(R);
-			this.amount.ReadOnly = !T;
+			this.amount.Text = QW.T(amount);
+			this.amount.ReadOnly = !editable;
 		}
 
 		public delegate void HJ(object sender, int column, int rowIndex, double value);

@@ -11,14 +11,14 @@ namespace A
 		private System.ComponentModel.IContainer components = null;
 		private ZenleRex.OkCancel okCancel;
 		private System.Windows.Forms.TextBox notes;
-		private VIR B;
-		private int D;
+		private VIR engine;
+		private int column;
 
-		public SJ(VIR S, int U, bool R)
+		public SJ(VIR engine, int column, bool R)
 		{
 			InitializeComponent();
-			this.B = S;
-			this.D = U;
+			this.engine = engine;
+			this.column = column;
 		}
 
 		public string L

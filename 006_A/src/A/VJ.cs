@@ -13,16 +13,16 @@ namespace A
 		private System.Windows.Forms.TextBox text;
 		private int column;
 		private int row;
-		private string Q;
+		private string option;
 
-		public VJ(int S, int U, string R, string T, bool M)
+		public VJ(int column, int row, string text, string option, bool editable)
 		{
 			InitializeComponent();
-			this.column = S;
-			this.row = U;
-			this.Q = T;
-			this.text.Text = R;
-			this.text.ReadOnly = !M;
+			this.column = column;
+			this.row = row;
+			this.option = option;
+			this.text.Text = text;
+			this.text.ReadOnly = !editable;
 		}
 
 		public delegate void CJ(object sender, int column, int rowIndex, string value);
