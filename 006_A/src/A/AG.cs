@@ -2,9 +2,9 @@ using System.Windows.Forms;
 
 namespace A
 {
-	/// <summary>A profile wizard page (SG) for return C.</summary>
+	/// <summary>A profile wizard page (SG) for a return.</summary>
 	public class AG : UserControl
 	{
-		public AG(VIR C) { Dock = DockStyle.Fill; }
+		public AG(VIR taxReturn) { Dock = DockStyle.Fill; }
 	}
 }

@@ -5,11 +5,11 @@ namespace A
 	/// </summary>
 	public class BG : OkDialog
 	{
-		private VIR B;
+		private VIR taxReturn;
 
-		public BG(VIR S) : base("BG")
+		public BG(VIR taxReturn) : base("BG")
 		{
-			this.B = S;
+			this.taxReturn = taxReturn;
 		}
 	}
 }

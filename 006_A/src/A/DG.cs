@@ -5,7 +5,7 @@ namespace A
 	/// </summary>
 	public class DG : FormSelectionDialog
 	{
-		public DG(VIR S) : base(S, "DG")
+		public DG(VIR taxReturn) : base(taxReturn, "DG")
 		{
 		}
 

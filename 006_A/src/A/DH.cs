@@ -11,12 +11,12 @@ namespace A
 		private System.ComponentModel.IContainer components = null;
 		private ZenleRex.OkCancel okCancel;
 		private System.Windows.Forms.NumericUpDown amount;
-		private VIR B;
+		private VIR taxReturn;
 
-		public DH(VIR S)
+		public DH(VIR taxReturn)
 		{
 			InitializeComponent();
-			this.B = S;
+			this.taxReturn = taxReturn;
 		}
 
 		public int N

@@ -6,11 +6,11 @@ namespace A
 	/// </summary>
 	public class DN : OkDialog
 	{
-		private VIR B;
+		private VIR taxReturn;
 
-		public DN(VIR S) : base("DN")
+		public DN(VIR taxReturn) : base("DN")
 		{
-			this.B = S;
+			this.taxReturn = taxReturn;
 		}
 	}
 }

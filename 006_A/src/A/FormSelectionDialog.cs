@@ -15,15 +15,15 @@ namespace A
 		private System.ComponentModel.IContainer components = null;
 		private ZenleRex.OkCancel okCancel;
 		private System.Windows.Forms.ListBox list;
-		private VIR B;
+		private VIR taxReturn;
 
-		protected FormSelectionDialog(VIR S, string name, params string[] entries)
+		protected FormSelectionDialog(VIR taxReturn, string name, params string[] entries)
 		{
 			InitializeComponent();
-			this.B = S;
+			this.taxReturn = taxReturn;
 			this.Name = name;
 			this.list.Items.AddRange(entries);
-			foreach (Cat.PA f in new Cat.TA(new Cat.QWL(S.OR) { TL = S.HU }, new Cat.DJ(), 0, 0).XN)
+			foreach (Cat.PA f in new Cat.TA(new Cat.QWL(taxReturn.OR) { TL = taxReturn.HU }, new Cat.DJ(), 0, 0).XN)
 				if (f != null) this.list.Items.Add(f.B);
 		}
 

@@ -5,11 +5,11 @@ namespace A
 	/// </summary>
 	public class HQ : OkDialog
 	{
-		private VIR B;
+		private VIR taxReturn;
 
-		public HQ(VIR S) : base("HQ")
+		public HQ(VIR taxReturn) : base("HQ")
 		{
-			this.B = S;
+			this.taxReturn = taxReturn;
 		}
 	}
 }

@@ -5,7 +5,7 @@ namespace A
 	/// </summary>
 	public class JW : FormSelectionDialog
 	{
-		public JW(VIR S) : base(S, "JW", OZ.R(68236))
+		public JW(VIR taxReturn) : base(taxReturn, "JW", OZ.R(68236))
 		{
 		}
 

@@ -10,12 +10,12 @@ namespace A
 	{
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.Label text;
-		private VIR B;
+		private VIR taxReturn;
 
-		public KQ(VIR S)
+		public KQ(VIR taxReturn)
 		{
 			InitializeComponent();
-			this.B = S;
+			this.taxReturn = taxReturn;
 		}
 
 		public string II
