@@ -5,13 +5,13 @@ namespace A
 	/// </summary>
 	public class AN : OkDialog
 	{
-		private string B;
-		private string D;
+		private string tab;
+		private string column;
 
-		public AN(string S, string U) : base("AN")
+		public AN(string tab, string column) : base("AN")
 		{
-			this.B = S;
-			this.D = U;
+			this.tab = tab;
+			this.column = column;
 		}
 	}
 }

@@ -6,7 +6,7 @@ namespace A
 {
 	/// <summary>
 	/// The returns of an opened tax file (OpenTaxFileForm, XT): KI sets the file and lists its entries;
-	/// QI are the ticked entries, WI all of them; ticking an entry raises U with it; XI ticks the entry named N.
+	/// QI are the ticked entries, WI all of them; ticking an entry raises U with it; XI ticks the entry with the given id.
 	/// </summary>
 	public class CM : System.Windows.Forms.UserControl
 	{
@@ -20,17 +20,17 @@ namespace A
 
 		public delegate void YM(WFR item);
 		public event YM U;
-		private List<WFR> B = new List<WFR>();
+		private List<WFR> entries = new List<WFR>();
 
 		public YFR KI
 		{
 			set
 			{
-				this.B.Clear();
+				this.entries.Clear();
 				this.list.Items.Clear();
 				foreach (WFR entry in value.RI(null))
 				{
-					this.B.Add(entry);
+					this.entries.Add(entry);
 					this.list.Items.Add(entry.firstName + " " + entry.lastName);
 				}
 			}
@@ -42,25 +42,25 @@ namespace A
 			{
 				List<WFR> result = new List<WFR>();
 				foreach (int index in this.list.CheckedIndices)
-					result.Add(this.B[index]);
+					result.Add(this.entries[index]);
 				return result;
 			}
 		}
 
 		public List<WFR> WI
 		{
-			get { return new List<WFR>(this.B); }
+			get { return new List<WFR>(this.entries); }
 		}
 
 		private void OnItemCheck(object sender, ItemCheckEventArgs e)
 		{
 			if (this.U != null && e.NewValue == CheckState.Checked)
-				this.U(this.B[e.Index]);
+				this.U(this.entries[e.Index]);
 		}
 
-		public void XI(int N)
+		public void XI(int id)
 		{
-			int index = this.B.FindIndex(entry => entry.N == N);
+			int index = this.entries.FindIndex(entry => entry.N == id);
 			if (index >= 0)
 				this.list.SetItemChecked(index, true);
 		}

@@ -20,17 +20,17 @@ namespace A
 		public delegate void HL(object sender);
 		public event HL S;
 
-		public void R(System.Collections.Specialized.StringCollection S)
+		public void R(System.Collections.Specialized.StringCollection texts)
 		{
 			this.list.Controls.Clear();
-			foreach (string text in S)
+			foreach (string text in texts)
 				this.Add(text);
 		}
 
-		public void R(System.Collections.ArrayList S)
+		public void R(System.Collections.ArrayList items)
 		{
 			this.list.Controls.Clear();
-			foreach (object item in S)
+			foreach (object item in items)
 			{
 				Control control = item as Control;
 				if (control != null)

@@ -12,16 +12,16 @@ namespace A
 	/// </summary>
 	public class KT : WebView
 	{
-		public KT(string S, string U) : base(S, U)
+		public KT(string html, string pageCode) : base(html, pageCode)
 		{
-			if (S.Length == 0)
+			if (html.Length == 0)
 				return;
 			WebBrowser browser = Controls.OfType<WebBrowser>().First();
-			if (U == "PRINT")
+			if (pageCode == "PRINT")
 				browser.DocumentCompleted += delegate { browser.Print(); };
-			browser.DocumentText = S;
+			browser.DocumentText = html;
 		}
 
-		public static string B(string S) => GetHtmlString(S);
+		public static string B(string filename) => GetHtmlString(filename);
 	}
 }

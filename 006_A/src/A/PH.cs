@@ -11,7 +11,7 @@ namespace A
 		{
 		}
 
-		public PH(string K, double U, double R, double A, int T) : base(K, U, R, A, T)
+		public PH(string description, double firstAmount, double secondAmount, double thirdAmount, int count) : base(description, firstAmount, secondAmount, thirdAmount, count)
 		{
 		}
 
