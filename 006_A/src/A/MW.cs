@@ -5,11 +5,11 @@ namespace A
 	/// </summary>
 	public class MW : OkDialog
 	{
-		private VIR B;
+		private VIR taxReturn;
 
-		public MW(VIR S) : base("MW")
+		public MW(VIR taxReturn) : base("MW")
 		{
-			this.B = S;
+			this.taxReturn = taxReturn;
 		}
 	}
 }

@@ -5,11 +5,11 @@ namespace A
 	/// </summary>
 	public class PG : OkDialog
 	{
-		private VIR B;
+		private VIR taxReturn;
 
-		public PG(VIR S) : base("PG")
+		public PG(VIR taxReturn) : base("PG")
 		{
-			this.B = S;
+			this.taxReturn = taxReturn;
 		}
 	}
 }

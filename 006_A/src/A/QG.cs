@@ -10,12 +10,12 @@ namespace A
 	public class QG : System.Windows.Forms.UserControl
 	{
 		private System.ComponentModel.IContainer components = null;
-		private VIR B;
+		private VIR taxReturn;
 
-		public QG(VIR S)
+		public QG(VIR taxReturn)
 		{
 			InitializeComponent();
-			this.B = S;
+			this.taxReturn = taxReturn;
 		}
 
 		public void HU()

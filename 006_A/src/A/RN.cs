@@ -5,7 +5,7 @@ namespace A
 	/// </summary>
 	public class RN : FormSelectionDialog
 	{
-		public RN(VIR S) : base(S, "RN", OZ.R(68236))
+		public RN(VIR taxReturn) : base(taxReturn, "RN", OZ.R(68236))
 		{
 		}
 

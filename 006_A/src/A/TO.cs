@@ -6,11 +6,11 @@ namespace A
 	/// </summary>
 	public class TO : FormSelectionDialog
 	{
-		private int D;
+		private int formType;
 
-		public TO(VIR S, int U) : base(S, "TO", OZ.R(68236))
+		public TO(VIR taxReturn, int formType) : base(taxReturn, "TO", OZ.R(68236))
 		{
-			this.D = U;
+			this.formType = formType;
 		}
 
 		/// <summary>

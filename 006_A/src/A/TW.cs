@@ -5,7 +5,7 @@ namespace A
 	/// </summary>
 	public class TW : FormSelectionDialog
 	{
-		public TW(VIR S) : base(S, "TW", OZ.R(68236))
+		public TW(VIR taxReturn) : base(taxReturn, "TW", OZ.R(68236))
 		{
 		}
 
