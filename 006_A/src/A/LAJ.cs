@@ -6,11 +6,11 @@ namespace A
 	/// or a new return given a copy of the entry's data, not tied to the file (New).</summary>
 	public static class LAJ
 	{
-		public static void R(List<WFR> C, VAJ A)
+		public static void R(List<WFR> entries, VAJ mode)
 		{
-			foreach (WFR entry in C)
+			foreach (WFR entry in entries)
 			{
-				if (A == VAJ.Existing)
+				if (mode == VAJ.Existing)
 					JIR.ES(entry, entry);
 				else
 					entry.V.Fill(entry, JIR.OS(false).OR);

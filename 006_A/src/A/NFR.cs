@@ -33,8 +33,8 @@ namespace A
 				hash = string.IsNullOrEmpty(password) ? "" : Convert.ToBase64String(sha.ComputeHash(Encoding.UTF8.GetBytes(password)));
 		}
 
-		/// <summary>Makes the file a new return file under its password; C leaves it open for the writes that follow.</summary>
-		public void XI(bool C = false)
+		/// <summary>Makes the file a new return file under its password, left open for the writes that follow when keepOpen is set.</summary>
+		public void XI(bool keepOpen = false)
 		{
 			KI();
 			connection = new SqliteConnection("Data Source=" + path);
@@ -45,7 +45,7 @@ namespace A
 			foreach (string sql in new[] { "DROP TABLE IF EXISTS Returns", "DROP TABLE IF EXISTS FileInfo", "CREATE TABLE FileInfo (Name TEXT PRIMARY KEY, Value TEXT)", "CREATE TABLE Returns (" + columns + ")" })
 				Execute(sql);
 			Execute("INSERT INTO FileInfo VALUES ('Password', @p0)", hash);
-			if (!C)
+			if (!keepOpen)
 				KI();
 		}
 

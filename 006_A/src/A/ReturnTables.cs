@@ -12,9 +12,9 @@ namespace A
 	/// </summary>
 	internal static class ReturnTables
 	{
-		internal static void Add(VIR C)
+		internal static void Add(VIR taxReturn)
 		{
-			DataSet data = C.OR;
+			DataSet data = taxReturn.OR;
 			using (var reader = new StreamReader(typeof(ReturnTables).Assembly.GetManifestResourceStream(ZenleRex.SlipDefinitions.ResourceNameSpace + "ReturnTables.txt")))
 				for (string line; (line = reader.ReadLine()) != null;)
 				{
@@ -30,8 +30,8 @@ namespace A
 					if (name == names[0] && table.Rows.Count == 0)
 						table.Rows.Add(table.NewRow());
 				}
-			if (C.JK(OZ.R(5918), OZ.R(27098)) == "0")
-				C.GA(OZ.R(5918), OZ.R(27098), ((XAL)C).GY);
+			if (taxReturn.JK(OZ.R(5918), OZ.R(27098)) == "0")
+				taxReturn.GA(OZ.R(5918), OZ.R(27098), ((XAL)taxReturn).GY);
 		}
 	}
 }
