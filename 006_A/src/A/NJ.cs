@@ -13,12 +13,12 @@ namespace A
 		private int column;
 		private int row;
 
-		public NJ(int S, int U, bool R)
+		public NJ(int column, int row, bool isChecked)
 		{
 			InitializeComponent();
-			this.column = S;
-			this.row = U;
-			this.check.Checked = R;
+			this.column = column;
+			this.row = row;
+			this.check.Checked = isChecked;
 		}
 
 		public delegate void OJ(object sender, int column, int rowIndex, bool value);

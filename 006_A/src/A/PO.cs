@@ -8,7 +8,7 @@ namespace A
 	/// </summary>
 	public class PO : ZenleRex.MessageForm
 	{
-		public PO(string S, string U, Icon R) : base(S, U, R)
+		public PO(string text, string title, Icon icon) : base(text, title, icon)
 		{
 		}
 	}

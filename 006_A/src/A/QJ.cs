@@ -9,9 +9,9 @@ namespace A
 	/// </summary>
 	public class QJ : UserControl
 	{
-		public QJ(Point S)
+		public QJ(Point location)
 		{
-			this.Location = S;
+			this.Location = location;
 			this.Name = "QJ";
 			this.Size = new Size(130, 26);
 		}

@@ -13,10 +13,10 @@ namespace A
 		private System.Windows.Forms.TextBox firstName;
 		private System.Windows.Forms.TextBox lastName;
 
-		public QO(string S)
+		public QO(string lastName)
 		{
 			InitializeComponent();
-			this.lastName.Text = S;
+			this.lastName.Text = lastName;
 		}
 
 		public string Q { get { return this.firstName.Text.Trim(); } }

@@ -39,7 +39,7 @@ namespace A
 		}
 
 		/// <summary>Gives a dialog's button the program's pointer: the hand over a clickable button.</summary>
-		public static void A(System.Windows.Forms.Control C) => C.Cursor = System.Windows.Forms.Cursors.Hand;
+		public static void A(System.Windows.Forms.Control control) => control.Cursor = System.Windows.Forms.Cursors.Hand;
 
 		public static string M(string text) => string.Concat(text.Where(c => !char.IsWhiteSpace(c)));
 	}

@@ -11,13 +11,13 @@ namespace A
 	{
 		static readonly Dictionary<IX.FX, IX> forms = new Dictionary<IX.FX, IX>();
 
-		public static void R(IX.FX S)
+		public static void R(IX.FX mode)
 		{
-			if (!forms.TryGetValue(S, out IX form) || form.IsDisposed)
-				forms[S] = form = new IX(S);
+			if (!forms.TryGetValue(mode, out IX form) || form.IsDisposed)
+				forms[mode] = form = new IX(mode);
 			form.ShowDialog();
 		}
 
-		public static void A(IX.FX S) => IX.XI(S);
+		public static void A(IX.FX mode) => IX.XI(mode);
 	}
 }

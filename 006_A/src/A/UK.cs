@@ -6,15 +6,15 @@ namespace A
 	/// </summary>
 	public class UK : OkDialog
 	{
-		private bool B;
+		private bool formPrint;
 
 		public UK() : this(false)
 		{
 		}
 
-		public UK(bool S) : base("UK", false)
+		public UK(bool formPrint) : base("UK", false)
 		{
-			this.B = S;
+			this.formPrint = formPrint;
 		}
 	}
 }

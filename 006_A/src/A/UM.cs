@@ -21,11 +21,11 @@ namespace A
 		public delegate void IM(YFR sender);
 		public event IM T;
 		public static System.Collections.Hashtable S = new System.Collections.Hashtable();
-		private VT B;
+		private VT view;
 
-		public void JI(VT S)
+		public void JI(VT view)
 		{
-			this.B = S;
+			this.view = view;
 			this.years.Items.Clear();
 			foreach (object year in UM.S.Keys)
 				this.years.Items.Add(year);

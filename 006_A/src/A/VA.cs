@@ -5,11 +5,11 @@ namespace A
 	/// </summary>
 	public class VA : OkDialog
 	{
-		private object B;
+		private object value;
 
-		public VA(object S) : base("VA")
+		public VA(object value) : base("VA")
 		{
-			this.B = S;
+			this.value = value;
 		}
 	}
 }
