@@ -15,33 +15,33 @@ namespace A
 		private System.Windows.Forms.TextBox q;
 		private System.Windows.Forms.TextBox o;
 		private System.Windows.Forms.TextBox u;
-		private VIR B;
-		private TA D;
+		private VIR taxReturn;
+		private TA record;
 
-		public VH(VIR S, TA U)
+		public VH(VIR taxReturn, TA record)
 		{
 			InitializeComponent();
-			this.B = S;
-			this.D = U;
-			this.a.Text = QW.T(U.A);
-			this.q.Text = QW.T(U.Q);
-			this.o.Text = QW.T(U.O);
-			this.u.Text = QW.T(U.U);
+			this.taxReturn = taxReturn;
+			this.record = record;
+			this.a.Text = QW.T(record.A);
+			this.q.Text = QW.T(record.Q);
+			this.o.Text = QW.T(record.O);
+			this.u.Text = QW.T(record.U);
 		}
 
 		public TA QI
 		{
-			get { return this.D; }
+			get { return this.record; }
 		}
 
 		private void OnOk(object sender, EventArgs e)
 		{
 			double value = this.a.Text.Length == 0 ? 0 : QW.O(this.a.Text);
-			if (value != this.D.A) { this.D.A = value; this.D.K = true; }
+			if (value != this.record.A) { this.record.A = value; this.record.K = true; }
 			value = this.q.Text.Length == 0 ? 0 : QW.O(this.q.Text);
-			if (value != this.D.Q) { this.D.Q = value; this.D.W = true; }
+			if (value != this.record.Q) { this.record.Q = value; this.record.W = true; }
 			double o = this.o.Text.Length == 0 ? 0 : QW.O(this.o.Text), u = this.u.Text.Length == 0 ? 0 : QW.O(this.u.Text);
-			if (o != this.D.O || u != this.D.U) { this.D.O = o; this.D.U = u; this.D.R = true; }
+			if (o != this.record.O || u != this.record.U) { this.record.O = o; this.record.U = u; this.record.R = true; }
 		}
 
 		protected override void Dispose(bool disposing)

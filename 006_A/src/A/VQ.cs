@@ -2,9 +2,9 @@ using System.Windows.Forms;
 
 namespace A
 {
-	/// <summary>The profile wizard's page for return C in its province (SG.OP picks it by the province code).</summary>
+	/// <summary>The profile wizard's page for a return in its province (SG.OP picks it by the province code).</summary>
 	public class VQ : UserControl
 	{
-		public VQ(VIR C) { Dock = DockStyle.Fill; }
+		public VQ(VIR taxReturn) { Dock = DockStyle.Fill; }
 	}
 }

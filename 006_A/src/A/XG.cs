@@ -5,11 +5,11 @@ namespace A
 	/// </summary>
 	public class XG : OkDialog
 	{
-		private VIR B;
+		private VIR taxReturn;
 
-		public XG(VIR S) : base("XG")
+		public XG(VIR taxReturn) : base("XG")
 		{
-			this.B = S;
+			this.taxReturn = taxReturn;
 		}
 	}
 }

@@ -5,11 +5,11 @@ namespace A
 	/// </summary>
 	public class YG : OkDialog
 	{
-		private VIR B;
+		private VIR taxReturn;
 
-		public YG(VIR S) : base("YG")
+		public YG(VIR taxReturn) : base("YG")
 		{
-			this.B = S;
+			this.taxReturn = taxReturn;
 		}
 	}
 }

@@ -2,9 +2,9 @@ using System.Windows.Forms;
 
 namespace A
 {
-	/// <summary>The profile wizard's page for return C in its province (SG.OP picks it by the province code).</summary>
+	/// <summary>The profile wizard's page for a return in its province (SG.OP picks it by the province code).</summary>
 	public class ZQ : UserControl
 	{
-		public ZQ(VIR C) { Dock = DockStyle.Fill; }
+		public ZQ(VIR taxReturn) { Dock = DockStyle.Fill; }
 	}
 }
