@@ -13,13 +13,13 @@ namespace A
 		private int column;
 		private int row;
 
-		public YJ(int S, int U, int R, bool T)
+		public YJ(int column, int row, int number, bool enabled)
 		{
 			InitializeComponent();
-			this.column = S;
-			this.row = U;
-			this.number.Value = R;
-			this.number.Enabled = T;
+			this.column = column;
+			this.row = row;
+			this.number.Value = number;
+			this.number.Enabled = enabled;
 		}
 
 		public delegate void XJ(object sender, int column, int rowIndex, int value);

@@ -67,14 +67,14 @@ namespace A
 			}
 		}
 
-		/// <summary>Draws part QS on the page; C: its quiet zone is first painted white.</summary>
-		public void TU(WR target, bool C)
+		/// <summary>Draws part QS on the page; with clearQuietZone its quiet zone is first painted white.</summary>
+		public void TU(WR target, bool clearQuietZone)
 		{
 			if (symbols == null) TS();
 			BitMatrix m = symbols[QS];
 			GraphicsWrapper page = (GraphicsWrapper)target;
 			float row = AU * JS / 10f, quiet = KU * AU;
-			if (C)
+			if (clearQuietZone)
 				Fill(page, Color.White, FU - m.Height * row - quiet, IU - quiet, m.Height * row + 2 * quiet, m.Width * AU + 2 * quiet);
 			for (int y = 0; y < m.Height; y++)
 				for (int x = 0, start; x < m.Width; x++)

@@ -19,12 +19,12 @@ namespace A
 			InitializeComponent();
 		}
 
-		public ZH(string K, double U, int T)
+		public ZH(string description, double amount, int count)
 		{
 			InitializeComponent();
-			this.description.Text = K;
-			this.amount.Text = QW.T(U);
-			this.count.Text = Convert.ToString(T);
+			this.description.Text = description;
+			this.amount.Text = QW.T(amount);
+			this.count.Text = Convert.ToString(count);
 		}
 
 		public string B { get { return this.description.Text; } }
