@@ -12,26 +12,26 @@ namespace A
 		private System.ComponentModel.IContainer components = null;
 		private ZenleRex.OkCancel okCancel;
 		private System.Windows.Forms.CheckedListBox list;
-		private E[] B;
-		private E[] D;
+		private E[] federalForms;
+		private E[] provincialForms;
 
-		public HW(KI S, XI U)
+		public HW(KI federal, XI provincial)
 		{
 			InitializeComponent();
-			this.B = S.TA;
-			this.D = ((KI)U).TA;
-			foreach (E entry in this.B)
+			this.federalForms = federal.TA;
+			this.provincialForms = provincial.TA;
+			foreach (E entry in this.federalForms)
 				this.list.Items.Add(entry.C, entry.NI);
-			foreach (E entry in this.D)
+			foreach (E entry in this.provincialForms)
 				this.list.Items.Add(entry.C, entry.NI);
 		}
 
 		private void OnOk(object sender, EventArgs e)
 		{
-			// Items hold B's entries first, then D's, in the order they were added.
-			for (int i = 0; i < this.B.Length + this.D.Length; i++)
+			// Items hold the federal forms first, then the provincial ones, in the order they were added.
+			for (int i = 0; i < this.federalForms.Length + this.provincialForms.Length; i++)
 			{
-				E entry = i < this.B.Length ? this.B[i] : this.D[i - this.B.Length];
+				E entry = i < this.federalForms.Length ? this.federalForms[i] : this.provincialForms[i - this.federalForms.Length];
 				entry.Z = this.list.GetItemChecked(i) != entry.NI;
 			}
 		}
