@@ -1,7 +1,7 @@
 namespace A
 {
 	/// <summary>
-	/// Receipt dialog shown after a transmission was accepted (TaxSheetClient_17). The caller reads no result.
+	/// Receipt dialog shown after a transmission was accepted (XT.TransmissionAndResponse.cs). The caller reads no result.
 	/// </summary>
 	public class KK : OkDialog
 	{
