@@ -615,10 +615,7 @@ namespace A
                             // A birth date too short or with a non-numeric year leaves this
                             // dependant uncounted, and the loop goes on to the later dependants.
                             int birthYear;
-                            try {
-                                birthYear = Convert.ToInt32(birthDate.Substring(0, 4));
-                            }
-                            catch (Exception) {
+                            if (birthDate.Length < 4 || !int.TryParse(birthDate.Substring(0, 4), out birthYear)) {
                                 continue;
                             }
                             int age = XAL.A - birthYear;
