@@ -95,7 +95,6 @@ namespace ZenleRex
                 groupBox6.Text = BaseResource.str1560; // French = "Information pour le Transfert automatique  par Virement Électronique";
                 label156.Text = BaseResource.str3151; // Frenc = "Addresse électronique:";
                 label157.Text = BaseResource.str3210; // French = "Nom:";
-                label157.Text = BaseResource.str3221; //  French ="Prénom";
                 this.Text = BaseResource.str3238;    // French = "E-transfert"
             }
         }

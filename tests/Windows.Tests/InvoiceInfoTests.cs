@@ -25,5 +25,18 @@ namespace Windows.Tests
 				Assert.Equal(17.25f, invoice.Amount);
 			}
 		}
+
+		[Fact]
+		public void FrenchEtransferKeepsTheLastNameLabel()
+		{
+			var culture = System.Threading.Thread.CurrentThread.CurrentUICulture;
+			System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("fr-CA");
+			try
+			{
+				using (var transfer = new EtransferInfo())
+					Assert.Equal(BaseResource.str3210, ((Label)typeof(EtransferInfo).GetField("label157", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(transfer)).Text);
+			}
+			finally { System.Threading.Thread.CurrentThread.CurrentUICulture = culture; }
+		}
 	}
 }
