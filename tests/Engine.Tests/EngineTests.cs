@@ -34,6 +34,21 @@ namespace Engine.Tests
 		}
 
 		[Fact]
+		public void T691WorksheetTakesTheMinimumAmountOfTheSamePass()
+		{
+			// T691 with 200000 at UC: (200000 - 40000) x 15% - 1810.35 (12069 x 15%) = 22189.65 (JA);
+			// with nothing to take from it, one run carries it through IW to BW.
+			XAL engine = TestReturn.New(JVL.V(400470));
+			YAL.IF(engine, 0);
+			var row = (ZOV)engine.PA.T691.Rows[0];
+			row.UC = 200000;
+			engine.EW(JVL.V(4894), 0).MT();
+			Assert.Equal(22189.65, row.JA, 2);
+			Assert.Equal(22189.65, row.IW, 2);
+			Assert.Equal(22189.65, row.BW, 2);
+		}
+
+		[Fact]
 		public void SavedReturnReopensWithItsValuesAndRefusesAWrongPassword()
 		{
 			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");

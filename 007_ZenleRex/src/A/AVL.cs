@@ -242,6 +242,8 @@ namespace A
         row.DA = row.OF;
       }
       row.JA = row.QF;
+      // JA, JF, DA, OF and GA are set only now, so ComputeLineBW runs again for IW, KW, SW and BW.
+      ComputeLineBW(row);
       row.TA = row.DA;
       row.HA = ZVY(row.JA, row.TA);
       row.OA = row.PA;
