@@ -147,7 +147,8 @@ namespace A
         row.SY = row.FY - row.KY;
         row.QY = row.SY * 0.3;
         row.BY = YY.PY;
-        if (row.SY > 0)
+        // Only a positive SY has its 30 percent share UY held to BY.
+        if (row.SY <= 0)
         {
           row.UY = row.QY;
         }
