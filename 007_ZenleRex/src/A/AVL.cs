@@ -147,7 +147,8 @@ namespace A
         row.SY = row.FY - row.KY;
         row.QY = row.SY * 0.3;
         row.BY = YY.PY;
-        if (row.SY > 0)
+        // Only a positive SY has its 30 percent share UY held to BY.
+        if (row.SY <= 0)
         {
           row.UY = row.QY;
         }
@@ -242,6 +243,8 @@ namespace A
         row.DA = row.OF;
       }
       row.JA = row.QF;
+      // JA, JF, DA, OF and GA are set only now, so ComputeLineBW runs again for IW, KW, SW and BW.
+      ComputeLineBW(row);
       row.TA = row.DA;
       row.HA = ZVY(row.JA, row.TA);
       row.OA = row.PA;
