@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using A;
 using Xunit;
 using ZenleRex.TaxEngine2019;
@@ -34,6 +36,20 @@ namespace Engine.Tests
 			{
 				TaxApplication.taxFormLanguage = XFL.C;
 			}
+		}
+
+		[Fact]
+		public void FilingSnapshotThatCannotBeSavedIsReported()
+		{
+			// the return's file was in a folder that is gone (a removed drive): saving the filing's snapshot fails
+			string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+			Directory.CreateDirectory(folder);
+			XAL engine = YAL.XC(false);
+			YYA calc = YAL.IF(TestReturn.Fill(engine, JVL.V(400470)), 0);
+			engine.SaveAsToDb(new SQLiteDbDriver(Path.Combine(folder, "return.db"), ""));
+			engine.DY.Close();
+			Directory.Delete(folder, true);
+			Assert.ThrowsAny<System.Data.Common.DbException>(() => calc.OH("12345678", "2020-03-01"));
 		}
 	}
 }

@@ -220,6 +220,7 @@ namespace A
             catch (Exception e)
             {
                 string s = e.Message;
+                throw;
             }
         }
 

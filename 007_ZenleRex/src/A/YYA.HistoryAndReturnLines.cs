@@ -15,7 +15,7 @@ namespace A
     /// <summary>
     /// Saves one history snapshot: title and note under a new sequence, every tab row from the
     /// current sequence's first tab id onward, every recorded line value, then the advanced
-    /// counters. Any failure ends the save with nothing reported to the caller.
+    /// counters. Any failure ends the save and is passed on to the caller.
     /// </summary>
     public void OH(string note, string title)
     {
@@ -102,6 +102,7 @@ namespace A
       }
       catch (Exception)
       {
+        throw;
       }
     }
 
