@@ -621,10 +621,10 @@ namespace A {
 
         int copyCount = NCY;
         string copies = JVL.V(697);
-        // The real copy count is written only when NCY is 2 or less and Z.DC is off; otherwise a
-        // fixed code is written. The value written is AWY, not NCY.
+        // The copy count NCY is written only when it is 2 or less and Z.DC is off; otherwise a
+        // fixed code is written.
         if(copyCount <= 2 && !Z.DC) {
-          copies = System.Convert.ToString(AWY);
+          copies = System.Convert.ToString(copyCount);
           copies = copies.PadLeft(2, '0');
         }
         record = record + copies;

@@ -1030,15 +1030,15 @@ namespace A
                 }
 
                 int dependentCount = DependentCount;
-                // The dependant field holds the raw ZBX count padded to two digits (3 becomes
-                // "03") when EngineObj.GP is false, and the KBH.Z(697) default otherwise.
+                // The dependant field holds DependentCount padded to two digits (1 becomes "01")
+                // when EngineObj.GP is false, and the KBH.Z(697) default otherwise.
                 string dependentText = KBH.Z(697);
 
                 if (dependentCount <= 2)
                 {
                     if (!EngineObj.GP)
                     {
-                        dependentText = System.Convert.ToString(ZBX);
+                        dependentText = System.Convert.ToString(dependentCount);
                         dependentText = dependentText.PadLeft(2, '0');
                     }
                 }
