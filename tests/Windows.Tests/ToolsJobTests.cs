@@ -216,5 +216,36 @@ namespace Windows.Tests
 			}
 			finally { JL.XI = FT.HS = false; YAL.NC(engine.GY); }
 		}
+
+		/// <summary>Job 21: Tools, export (a.GQ) with a return open: OK writes the Text choice (the default) as padded text to
+		/// the _1040.txt name, and the XLSX choice as the table (SO.sHeader first) to the name it switches to, _1040.xlsx.</summary>
+		[Fact]
+		public void ExportWritesTextForTheTextChoiceAndTheTableForXlsx()
+		{
+			JL.XI = true;
+			XAL engine = YAL.XC(true);
+			string dir = Path.Combine(Path.GetTempPath(), "export" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			try
+			{
+				// Each writer then shows its file in the help viewer (here true, which shows nothing).
+				Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", "true");
+				using (a window = Window())
+				{
+					typeof(a).GetMethod("KH", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { true });
+					foreach (bool xlsx in new[] { false, true })
+						Assert.Equal(new[] { typeof(SO) }, Open(Item(window, 1, 59790).PerformClick, f =>
+						{
+							F<TextBox>(f, "tbDir").Text = dir;
+							F<TextBox>(f, "tbTo").Text = Path.Combine(dir, "ATax_1040.txt");
+							F<RadioButton>(f, "rbXLSXOption").Checked = xlsx;
+							F<Button>(F<OkCancel>(f, "okCancel1"), "okButton").PerformClick();
+						}));
+				}
+				Assert.False(File.ReadAllText(Path.Combine(dir, "ATax_1040.txt")).StartsWith(SO.sHeader));
+				Assert.StartsWith(SO.sHeader, File.ReadAllText(Path.Combine(dir, "ATax_1040.xlsx")));
+			}
+			finally { JL.XI = false; YAL.NC(engine.GY); Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", null); Directory.Delete(dir, true); }
+		}
 	}
 }

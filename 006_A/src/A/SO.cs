@@ -404,7 +404,7 @@ namespace A
             return listFilesNames();
         }
 
-        private void export_statements_to_txt()
+        private void export_statements_to_excel()
         {
             if (!confirmOverwrite())
                 return;
@@ -461,7 +461,7 @@ namespace A
             Help.ShowHelp(this, tbTo.Text);
         }
 
-        private void export_statements_to_excel()
+        private void export_statements_to_txt()
         {
             if (!confirmOverwrite())
                 return;
