@@ -83,6 +83,30 @@ namespace Windows.Tests
 		}
 
 		[Fact]
+		public void StoredPasswordOptionIsShownAndKeptWhenTheUserSettingsDialogIsClosedWithOk()
+		{
+			XAL engine = YAL.XC(true);
+			try
+			{
+				// The wizard adds the program's tables; their layout lists no column for the option, so one is added, holding it enabled.
+				new SG(true).Dispose();
+				engine.BA(OZ.R(5909)).Columns.Add(OZ.R(426258));
+				JIR.QS.GA(OZ.R(5909), OZ.R(426258), OZ.R(10859));
+				using (var dialog = new UserAdmin())
+				{
+					dialog.Show();
+					Assert.True(((RadioButton)Get(dialog, "radioButtonYes")).Checked);
+					((Button)Get(Get(dialog, "okCancel"), "okButton")).PerformClick();
+				}
+				Assert.Equal(OZ.R(10859), JIR.QS.JK(OZ.R(5909), OZ.R(426258)));
+			}
+			finally
+			{
+				YAL.NC(engine.GY);
+			}
+		}
+
+		[Fact]
 		public void ChangeInADependantsPaymentsOpensTheSelectedPaymentWhenARemovedOneComesFirst()
 		{
 			var dependant = new NA("Ann", "Roy");

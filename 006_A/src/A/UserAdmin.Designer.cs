@@ -87,7 +87,7 @@ namespace A
 
 		private void UserAdmin_Load(object sender, EventArgs e)
 		{
-			this.radioButtonYes.Checked = (this.radioButtonNo.Checked = false);
+			this.radioButtonNo.Checked = !(this.radioButtonYes.Checked = JIR.QS.JK(OZ.R(5909), OZ.R(426258)).Equals(OZ.R(10859)));
 			if (JIR.QS.UK(OZ.R(5909), OZ.R(26210)) <= 2.0)
 			{
 				this.groupBoxModes.Visible = false;
