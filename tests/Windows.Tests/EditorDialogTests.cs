@@ -88,9 +88,8 @@ namespace Windows.Tests
 			XAL engine = YAL.XC(true);
 			try
 			{
-				// The wizard adds the program's tables; their layout lists no column for the option, so one is added, holding it enabled.
+				// The wizard adds the program's tables; the option is stored as enabled.
 				new SG(true).Dispose();
-				engine.BA(OZ.R(5909)).Columns.Add(OZ.R(426258));
 				JIR.QS.GA(OZ.R(5909), OZ.R(426258), OZ.R(10859));
 				using (var dialog = new UserAdmin())
 				{
