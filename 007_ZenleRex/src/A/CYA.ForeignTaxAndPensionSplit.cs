@@ -573,6 +573,13 @@ namespace A
                     row.QY = row.KY;
                     if (primary)
                     {
+                        row.OY = VW + WW;
+                    }
+                }
+                else
+                {
+                    if (primary)
+                    {
                         if (row.PY > 0.0)
                         {
                             // OY is scaled by the share of PY that falls within the room. For
@@ -580,13 +587,6 @@ namespace A
                             double ratio = row.QY / row.PY;
                             row.OY = VW + WW * ratio;
                         }
-                    }
-                }
-                else
-                {
-                    if (primary)
-                    {
-                        row.OY = VW + WW;
                     }
                 }
                 row.HY = ZVY(row.OY, row.YC) + row.CC;

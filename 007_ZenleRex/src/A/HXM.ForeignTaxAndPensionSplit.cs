@@ -655,16 +655,16 @@ namespace A
 			if (t.FX > t.SX)
 			{
 				t.FX = t.SX;
-				if (flag && t.UX > 0.0)
+				if (flag)
 				{
-					// When FX is limited to SX, TX is scaled by FX/UX. UX>0 guards the division.
-					double num7 = t.FX / t.UX;
-					t.TX = CO + DO * num7;
+					t.TX = CO + DO;
 				}
 			}
-			else if (flag)
+			else if (flag && t.UX > 0.0)
 			{
-				t.TX = CO + DO;
+				// When FX is limited to the room RX, TX is scaled by FX/UX. UX>0 guards the division.
+				double num7 = t.FX / t.UX;
+				t.TX = CO + DO * num7;
 			}
 			t.EX = GOX(t.TX, t.KP) + t.XP;
 			t.QX = t.ZX + t.FX;
