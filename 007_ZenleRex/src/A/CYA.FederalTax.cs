@@ -942,6 +942,10 @@ namespace A
 					}
 					AW = false;
 				}
+				else
+				{
+					AW = false;
+				}
 				if (UQY)
 				{
 					PO(true);

@@ -1049,6 +1049,10 @@ namespace A
                }
                this.NO = false;
             }
+            else
+            {
+               this.NO = false;
+            }
             if (this.WFX)
             {
                TE(true);
