@@ -12,8 +12,8 @@ namespace Windows.Tests
 	public class FileJobTests
 	{
 		/// <summary>A return file as saved through the engine: a new return with the wizard's tables (SG adds them), its
-		/// identity as the wizard fills it: first and last name, id, form set.</summary>
-		private static string Saved(string first)
+		/// identity as the wizard fills it: first and last name, id, form set (the province type, the first of a.FT's unless given).</summary>
+		private static string Saved(string first, string province = null)
 		{
 			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
 			XAL engine = YAL.XC(true);
@@ -22,7 +22,7 @@ namespace Windows.Tests
 			r.GA(OZ.R(5918), OZ.R(5935), first);
 			r.GA(OZ.R(5918), OZ.R(5957), "Roy");
 			r.GA(OZ.R(5918), OZ.R(27098), "4242");
-			r.GA(OZ.R(5918), OZ.R(68417), OZ.R(68434));
+			r.GA(OZ.R(5918), OZ.R(68417), province ?? OZ.R(68434));
 			NFR file = new NFR(path);
 			file.XI();
 			engine.PU(file);
@@ -119,6 +119,27 @@ namespace Windows.Tests
 				Item(window, OZ.R(58441)).PerformClick();
 				Assert.Equal(0, JIR.QS.KR());
 				Assert.DoesNotContain(path, window.Text);
+			}
+		}
+
+		[Fact]
+		public void AFileWhoseReturnHasAProvinceWithNoFormSetIsRefusedAndTheWindowStaysEmpty()
+		{
+			string path = Saved("Ann", "ZZ");
+			using (var w = new Window())
+			{
+				a window = w.W;
+				string title = window.Text;
+				Recent(window, path);
+				// The window names the province it has no forms for; nothing else is said and nothing is opened.
+				Assert.Contains(w.Dialogs.Seen, s => s.Contains(OZ.R(69335) + "ZZ"));
+				Assert.DoesNotContain(w.Dialogs.Seen, s => s.StartsWith("MessageBoxForm"));
+				Assert.Equal(0, JIR.QS.KR());
+				Assert.Equal(title, window.Text);
+				// A good file then opens with its province's forms.
+				Recent(window, Saved("Bob"));
+				Assert.Equal("Bob", First);
+				Assert.NotNull(typeof(a).GetField("ZI", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window));
 			}
 		}
 

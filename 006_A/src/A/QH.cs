@@ -55,8 +55,9 @@ namespace A
 		}
 
 		/// <summary>
-		/// Opens file: false when it is missing, already open, has no return, or the user gives up on its password. A file
-		/// that only opens with a password is retried with the window's password, or its backup, or asks for one.
+		/// Opens file: false when it is missing, already open, has no return, has a return with no forms engine (a.FT), or the
+		/// user gives up on its password. A file that only opens with a password is retried with the window's password, or its
+		/// backup, or asks for one.
 		/// </summary>
 		public bool Q(string file)
 		{
@@ -76,6 +77,10 @@ namespace A
 			}
 			global::A.UI.NK();
 			UN tree = window.QK as UN;
+			// What the window shows, given back when a return read has no forms engine (below).
+			VIR shown = H;
+			WZ shownForms = R;
+			string shownFile = U, shownTitle = window.Text;
 			string password = "";
 			try
 			{
@@ -293,6 +298,30 @@ namespace A
 				A.Add(file);
 				window.UJ();
 				return true;
+			}
+			catch (ArgumentException)
+			{
+				// A return read has a type with no forms engine (the window has said so): the returns read are let go,
+				// the spouse's node too, and the window shows what it showed before (with no return left, its no-return state).
+				int spouseId = H.IU ? Id(57973) : -1;
+				if (spouseId != -1)
+				{
+					tree?.XI(spouseId);
+					JIR.ZS(spouseId).UR();
+				}
+				H.UR();
+				R = shownForms;
+				U = shownFile;
+				if (H.KR() > 0)
+				{
+					S = JIR.BS(shown.DI);
+				}
+				else
+				{
+					window.ShowNoReturn();
+				}
+				window.FJ(shownTitle);
+				return false;
 			}
 			finally
 			{

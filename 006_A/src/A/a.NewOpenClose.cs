@@ -193,7 +193,7 @@ namespace A
         /// <summary>
         /// Builds the engine for return index U from its type text, with HJ.MR true during
         /// construction and cleared at the end. S reaches only the LZ engine, and R decides whether
-        /// AFI runs.
+        /// AFI runs. A type with no engine is reported and throws ArgumentException.
         /// </summary>
         private WZ FT(bool S, int U, bool R)
         {
@@ -255,6 +255,8 @@ namespace A
             else
             {
                 DK(this, OZ.R(69335) + text + OZ.R(69380), OZ.R(69417) + text + OZ.R(69464), (QAU)2);
+                HJ.MR = false;
+                throw new ArgumentException(OZ.R(69335) + text + OZ.R(69380));
             }
 
             if (R)

@@ -159,8 +159,11 @@ namespace TaxPreparation
 			}
 			else
 			{
-				// When no code matches, an error is shown and no form set is built.
+				// When no code matches, an error is shown, no form set is built and loading ends; the
+				// ArgumentException stops the caller (OpenReturn turns it into false).
 				mainForm.ShowMessage(StringTable.Get(69011), StringTable.Get(151444), MessageKind.Error);
+				Return.IsLoading = false;
+				throw new ArgumentException(StringTable.Get(69011));
 			}
 
 			if (loadDefaults)
