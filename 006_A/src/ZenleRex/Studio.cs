@@ -53,8 +53,8 @@ namespace ZenleRex
  
             // Record total amount due
 			double amount = 0;
-		    // Empty or unparsable text leaves amount at 0, and that 0 is then compared and stored
-		    // as the total tax.
+		    // Empty text leaves amount at 0, and that 0 is then compared and stored as the total tax.
+		    // Text that fails to parse takes the stored total, so, as for the fields below, nothing changes.
 		    if( textBoxAmount.Text.Length > 0 )
 		    {
 				try 
@@ -62,7 +62,9 @@ namespace ZenleRex
 					amount = NumberUtil.ParseAmount( textBoxAmount.Text );
 				} 
 				catch (Exception) 
-				{}
+				{
+					amount = te.GetItemDoubleData( "Abstract", "TotalTax" );
+				}
 			}
 
 			// TaxSS is raised, and TotalTax written, only when the parsed amount differs from the
