@@ -940,12 +940,8 @@ namespace A
 						DKY(false);
 						return;
 					}
-					AW = false;
 				}
-				else
-				{
-					AW = false;
-				}
+				AW = false;
 				if (UQY)
 				{
 					PO(true);

@@ -1047,12 +1047,8 @@ namespace A
                      return;
                   }
                }
-               this.NO = false;
             }
-            else
-            {
-               this.NO = false;
-            }
+            this.NO = false;
             if (this.WFX)
             {
                TE(true);
